@@ -1,0 +1,44 @@
+using System;
+using System.Data;
+namespace garreLix
+{
+    public class Contacts : SQLTable
+    {
+        public Contacts()
+        {
+            this.KeyID = "contactid";
+            this.UniqueID = "contactname";
+        }
+       public int cgid { get; set; }
+       public string emailid { get; set; }
+       public string contacttype { get; set; }
+       public string contactname { get; set; }
+       public string phoneno { get; set; }
+       public string faxno { get; set; }
+       public int compid { get; set; }
+
+        /// <summary>
+        /// Lists the current company's contacts of one contacttype. An empty contacttype matches
+        /// only rows whose type is the empty string, not every type. A null contacttype is treated
+        /// as empty.
+        /// </summary>
+        public static DataRow[] ShowList(System.Windows.Forms.Control x,System.Drawing.Point? p=null, string contacttype = "")
+        {
+            PopupForm dg = new PopupForm();
+            DataRow[] popdr = null;
+            dg.Titles = "...;Name;Phone;Group;Email;Notes";
+            dg.Columns = "slno,contactname,phoneno,cgname,emailid,contacttype";
+            dg.ColSeq = "r:asgein,slno,sDataRow:Group;sDataRow:Type,r:naNeNn,contactname,phoneno,dr:emailid,8,12,r:un,r:fr,r:cr,bn,contacttype,r:";
+            // Single quotes are doubled so the value stays inside the SQL literal; for example,
+            // Sub's becomes 'Sub''s'.
+            if (dg.Show("Select * from contacts", "compid=" + UserProfile.compid + " and contacttype='" + (contacttype ?? string.Empty).Replace("'", "''") + "'", "r:asgein,slno,sDataRow:Group;sDataRow:Type,r:naNeNn,contactname,phoneno,dr:emailid,8,12,r:un,r:fr,r:cr,bn,contacttype,r:", x, p))
+            {
+                popdr = dg.selrows;
+            }
+            dg.Close();
+            dg.Dispose();
+            dg = null;
+            return popdr;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace garreLix
+{
+    /// <summary>
+    /// Has no members. Nothing here can be referenced until constants are added.
+    /// </summary>
+    public sealed class Messages1
+    {
+    }
+}
