@@ -8,6 +8,7 @@ using System.IO;
 using System.Drawing.Imaging;
 using Elegant.Ui;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using FlexCell;
 using System.Reflection;
 using System.Collections;

@@ -1,6 +1,7 @@
 using System;
 using Elegant.Ui;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using System.Data.OleDb;
 using System.Data;
 using System.Data.SqlClient;

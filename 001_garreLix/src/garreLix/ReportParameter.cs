@@ -1,6 +1,7 @@
 using System.Data.OleDb;
 using System.Data;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using teldeVex;
 using Elegant.Ui;
 using garlaTecBiz;

@@ -2,6 +2,7 @@ using System.Data.OleDb;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using teldeVex;
 using Elegant.Ui;
 using garlaTecBiz;
