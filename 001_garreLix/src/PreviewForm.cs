@@ -57,7 +57,6 @@ public sealed class PreviewForm : System.Windows.Forms.Form
 		this.Controls.Add(this.previewControl);
 		this.Name = "PreviewForm";
 		this.Text = "Preview";
-		this.WindowState = FormWindowState.Maximized;
 		this.ResumeLayout(false);
 	}
 }
