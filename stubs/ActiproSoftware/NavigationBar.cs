@@ -98,7 +98,12 @@ namespace ActiproSoftware.UIStudio.NavigationBar
 		}
 
 		public void BeginInit() { }
-		public void EndInit() { UpdateButtons(); }
+		/// <summary>Docks the panes again (the designer's Anchor settings undo Dock) and lays out the buttons.</summary>
+		public void EndInit()
+		{
+			foreach (NavigationPane p in panes) p.Dock = DockStyle.Fill;
+			UpdateButtons();
+		}
 	}
 
 	/// <summary>The Office 2007 look; its fills are kept for the record.</summary>
