@@ -133,6 +133,63 @@ namespace garreLix
             }
         }
 
+    public class Customer : SQLTable
+        {
+        public Customer()
+            {
+            KeyID = "custid";
+            UniqueID = "custname";
+            }
+        public string custcode { get; set; }
+        public string custname { get; set; }
+        public string displayname { get; set; }
+        public string offaddr { get; set; }
+        public string offcity { get; set; }
+        public string offzipcode { get; set; }
+        public string offstate { get; set; }
+        public string offcountry { get; set; }
+        public string offphone { get; set; }
+        public string offfax { get; set; }
+        public string offemail { get; set; }
+        public string billaddr { get; set; }
+        public string billcity { get; set; }
+        public string billzipcode { get; set; }
+        public string billstate { get; set; }
+        public string billcountry { get; set; }
+        public string billphone { get; set; }
+        public string billfax { get; set; }
+        public string billemail { get; set; }
+        public string taxno { get; set; }
+        public string payterm { get; set; }
+        public int paytermid { get; set; }
+        public int accid { get; set; }
+        public string accname { get; set; }
+        public string acccode { get; set; }
+        public int compid { get; set; }
+        public string status { get; set; }
+        public string notes { get; set; }
+
+        ///Display  popup help listing
+        /// x - control, custtype - kept for the callers' shape, as in Supplier.ShowList
+        ///
+        public static DataRow[] ShowList(Control x, string custtype = "", Point? p = null)
+            {
+            PopupForm frm = new PopupForm();
+            DataRow[] sel = null;
+            frm.Titles = "Code,80,Name,150,Address,150,City,100,Zip Code,0,Id,0";
+            frm.Columns = "custcode,custname,offaddr,offcity,offzipcode,custid";
+            frm.ShowAddNew = true;
+            if (frm.Show("Customer", "compid=" + UserProfile.compid, "custname", x, p))
+                {
+                sel = frm.selrows;
+                }
+            frm.Close();
+            frm.Dispose();
+            frm = null;
+            return sel;
+            }
+        }
+
     public class TextNotes : SQLTable
         {
         public TextNotes()

@@ -33,7 +33,7 @@ namespace garreLix
             es.Open(esid);
       
 
-            Attachment att;
+            System.Net.Mail.Attachment att;
             SmtpClient smtpClient = new SmtpClient();
 
             try
@@ -108,12 +108,12 @@ namespace garreLix
                             // file name with no attachment row is never sent.
                             if (qry.GetBytes("dataattached") != null)
                             {
-                                att = new Attachment(saveFileName);
+                                att = new(saveFileName);
                                 message.Attachments.Add(att);
                             }
                             else if (System.IO.File.Exists(filename))
                             {
-                                att = new Attachment(filename);
+                                att = new(filename);
                                 message.Attachments.Add(att);
                             }
                         }
