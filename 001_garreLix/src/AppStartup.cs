@@ -325,9 +325,9 @@ static class AppStartup
 
     public static bool CheckDataFileExists()
     {
-        // Takes the first three characters of the startup path, e.g. "C:\" from "C:\App\bin", so
+        // Takes the root of the startup path, e.g. "C:\" from "C:\App\bin" ("/" on Linux), so
         // connection.xml is expected at the drive root.
-        string rootfolder = Application.StartupPath.Substring(0, 3);
+        string rootfolder = Path.GetPathRoot(Application.StartupPath);
 
         if (!File.Exists(rootfolder + "\\connection.xml"))
         {
@@ -353,7 +353,7 @@ static class AppStartup
         string dpath = string.Empty;
         string dbtype = string.Empty;
 
-        string rootfolder = Application.StartupPath.Substring(0, 3);
+        string rootfolder = Path.GetPathRoot(Application.StartupPath);
 
         XmlTextReader reader = new XmlTextReader(rootfolder + "\\connection.xml");
         reader.XmlResolver = null;
@@ -431,7 +431,7 @@ static class AppStartup
 
             // The SQL fragments stored in UserProfile are later placed into query text, so they
             // must match the provider. Access needs the quoted 'd' interval and substr; the other
-            // branch uses SQL Server syntax with a 5 second timeout.
+            // branch uses SQL Server syntax (dates quoted with ') with a 5 second timeout.
             if (ConnectionInfo.dbtype.ToUpper() == "MSACCESS")
             {
                 string cnpwd = "";
@@ -451,7 +451,7 @@ static class AppStartup
             else
             {
                 ConnectionInfo.constring = @"SERVER = " + ConnectionInfo.ServerName + @"; DATABASE = " + ConnectionInfo.DatabaseName + @"; UID = " + ConnectionInfo.Username + @"; PWD = " + ConnectionInfo.Password + @"; Connect Timeout=5";
-                UserProfile.dateinc = "DATEADD(d,?,?)";
+                UserProfile.dateinc = "'";
                 UserProfile.substrkey = "substring";
                 UserProfile.sqlcastfunc = "cast(@c as datetime)";
             }

@@ -98,7 +98,7 @@ public sealed class DatabaseSetupForm : System.Windows.Forms.Form
 
         // Takes the first three characters of the startup path, e.g. "C:\" from "C:\Pos\bin". A
         // shorter path throws.
-        DriveName = Application.StartupPath.Substring(0,3); 
+        DriveName = Path.GetPathRoot(Application.StartupPath); 
        
 		XmlTextReader reader = new XmlTextReader(DriveName +  "\\Program Files\\IDel-Pi\\garlaTecDbCon.idpcon");
 		// Keeps the reader from fetching external DTDs or entities.
@@ -173,7 +173,7 @@ public sealed class DatabaseSetupForm : System.Windows.Forms.Form
             System.IO.StreamWriter SWriter;
 			string DriveName;
 
-			DriveName = Application.StartupPath.Substring(0,3); 
+			DriveName = Path.GetPathRoot(Application.StartupPath); 
 
 			// Only an existing file is rewritten. When the file is missing nothing is written, yet
 			// the method still returns true.
