@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using NUnit.Framework;
+using garreLix;
+
+namespace tests
+{
+	// Starts the program as Main does up to the licence check, on the test database that
+	// tests/run.sh made with db/setup.sh (it wrote connection.xml), then sets what a login sets.
+	[SetUpFixture]
+	public class Harness
+	{
+		public static readonly List<string> Messages = new List<string>();
+		static Timer closer;
+
+		[OneTimeSetUp]
+		public void Start()
+		{
+			Call("setSaltkeys");
+			Assert.IsTrue(AppStartup.CheckDataFileExists(), "connection.xml");
+			Call("readConfig");
+			Assert.IsTrue(AppStartup.TestDatabaseConnection(), "database connection");
+			LogIn();
+		}
+
+		// What LoginForm sets for the seeded admin of company 1, and what follows it in Main.
+		public static void LogIn()
+		{
+			UserProfile.compid = 1;
+			UserProfile.userid = 1;
+			UserProfile.username = "admin";
+			UserProfile.IsAdmin = 1;
+			UserProfile.yearid = 1;
+			UserProfile.finyearclosed = 0;
+			AppStartup.LoadCompanyGroup();
+			AppStartup.LoadLocation();
+			AppStartup.LoadCompanySettings();
+		}
+
+		static void Call(string name)
+		{
+			typeof(AppStartup).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+		}
+
+		// Closes the modal dialogs (message boxes, error dialogs) that the code opens, keeping
+		// their text in Messages, so a test that reaches one goes on.
+		public static void CloseDialogs()
+		{
+			if (closer != null)
+				return;
+			closer = new Timer { Interval = 200 };
+			closer.Tick += delegate
+			{
+				foreach (Form f in new List<Form>(OpenForms()))
+				{
+					if (!f.Modal)
+						continue;
+					Messages.Add(f.Text + ": " + Texts(f));
+					f.DialogResult = DialogResult.Cancel;
+					f.Close();
+				}
+			};
+			closer.Start();
+		}
+
+		static IEnumerable<Form> OpenForms()
+		{
+			foreach (Form f in Application.OpenForms)
+				yield return f;
+		}
+
+		static string Texts(Control c)
+		{
+			string s = "";
+			foreach (Control child in c.Controls)
+				s += child.Text + " " + Texts(child);
+			return s;
+		}
+	}
+}
