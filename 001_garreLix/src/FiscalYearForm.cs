@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using Elegant.Ui;
 using FlexCell;
-using FlexCell.Grid;
+using static FlexCell.Grid;
 using garreLix;
 using System.Windows.Forms;
 using System.Drawing;

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using garreLix;
+using FlexCell;
 
 /// <summary>
 /// Payment voucher entry

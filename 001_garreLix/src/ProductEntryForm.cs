@@ -5,7 +5,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using teldeVex;
 using garreLix;
-using FlexCell.Grid;
+using static FlexCell.Grid;
 
 public sealed class ProductEntryForm : BaseForm
 {
