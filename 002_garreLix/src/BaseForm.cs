@@ -2634,7 +2634,7 @@ namespace garreLix
                         {
                             foreach (Control cont in ctrl.TabPages[0].Controls)
                             {
-                                if (cont.GetType().ToString() == "tortaRo.RSFlexGrid")
+                                if (cont.GetType().ToString() == "garreLix.RSFlexGrid")
                                 {
                                     RSFlexGrid grid = (RSFlexGrid)ctrl.TabPages[0].Controls[cont.Name];
 
@@ -2647,7 +2647,7 @@ namespace garreLix
                             }
                         }
                     }
-                    else if (child.GetType().ToString() == "tortaRo.RSFlexGrid")
+                    else if (child.GetType().ToString() == "garreLix.RSFlexGrid")
                     {
                         RSFlexGrid grid = (RSFlexGrid)tab.TabPages[1].Controls[child.Name];
 

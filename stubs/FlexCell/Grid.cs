@@ -111,7 +111,7 @@ namespace FlexCell
 			DoubleBuffered = true;
 			AutoScroll = true;
 			SetStyle(ControlStyles.Selectable, true);
-			editor.KeyDown += (s, e) => { RaiseKeyDown(e); if (e.KeyCode == Keys.Enter) { e.SuppressKeyPress = true; EndEdit(true); } else if (e.KeyCode == Keys.Escape) EndEdit(false); };
+			editor.KeyDown += (s, e) => { OnGridKeyDown(e); if (e.KeyCode == Keys.Enter) { e.SuppressKeyPress = true; EndEdit(true); } else if (e.KeyCode == Keys.Escape) EndEdit(false); };
 			editor.Leave += (s, e) => EndEdit(true);
 			list.SelectionChangeCommitted += (s, e) => PickItem();
 			list.Leave += (s, e) => list.Visible = false;
@@ -296,7 +296,7 @@ namespace FlexCell
 			Rectangle rc = CellRect(row, col);
 			CellTypeEnum type = cols[col].CellType;
 			if (type == CellTypeEnum.Button && e.X >= rc.Right - ButtonWidth)
-				ButtonClick?.Invoke(this, new ButtonClickEventArgs { Row = row, Col = col });
+				RaiseButtonClick(row, col);
 			else if (type == CellTypeEnum.CheckBox && !IsLocked(row, col))
 				SetText(row, col, GetText(row, col) == "1" ? "0" : "1");
 			else if (type == CellTypeEnum.ComboBox && !IsLocked(row, col) && !(cols[col].combo?.Locked ?? false))
@@ -309,12 +309,15 @@ namespace FlexCell
 
 		protected override bool IsInputKey(Keys keyData) => (keyData & Keys.KeyCode) is Keys.Up or Keys.Down or Keys.Left or Keys.Right or Keys.Enter || base.IsInputKey(keyData);
 
-		private void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
+		/// <summary>Raises KeyDown, for keys pressed on the grid or in its text box.</summary>
+		protected virtual void OnGridKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
+
+		protected void RaiseButtonClick(int row, int col) => ButtonClick?.Invoke(this, new ButtonClickEventArgs { Row = row, Col = col });
 
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			base.OnKeyDown(e);
-			RaiseKeyDown(e);
+			OnGridKeyDown(e);
 			if (e.Handled || e.SuppressKeyPress || rows.Count <= FixedRows || cols.Count <= FixedCols) return;
 			int r = Math.Max(activeRow, FixedRows), c = Math.Max(activeCol, FixedCols);
 			switch (e.KeyCode)
