@@ -1,0 +1,214 @@
+// Stand-in for the OLE DB data provider (System.Data.OleDb) and the SQL Server behind it, which can't
+// be had here: Mono's own System.Data.OleDb throws "OleDb is not implemented". It keeps the names and
+// the members the program uses and hands the work on to Npgsql 4.1 and PostgreSQL 15. It is compiled
+// into the program from source, so the compiler prefers it to the framework's (CS0436 is silenced).
+//
+// Connection string: SERVER (or Data Source; "host,port" gives the port), DATABASE (Initial Catalog),
+// UID (User ID), PWD (Password) and Connect Timeout become Npgsql's; Provider and other keys are dropped.
+//
+// SQL rewriting: only the SQL Server syntax of the code's literal SQL (shared notes db.md §1.7, §5, §6.1),
+// and outside string literals:
+//   DATEADD(d,?,?)text DATEADD(d,?,?)   -> 'text'   (UserProfile.dateinc used as a date delimiter)
+//   convert(date,x[,DATEADD(d,?,?)|n])  -> CAST(x AS date)
+//   convert(n?varchar[(n)],x,101|106)   -> to_char(x,'MM/DD/YYYY'|'DD Mon YYYY')
+//   SELECT [DISTINCT] TOP n ...         -> SELECT [DISTINCT] ... LIMIT n
+//   EXEC name a,b                       -> SELECT * FROM name(a,b); a StoredProcedure command likewise,
+//                                          with its input parameters in order
+//   [Name]                              -> "name" (the lower case PostgreSQL folds unquoted names to)
+//   (nolock), dbo.                      -> dropped;  SYS..SYSCOLUMNS -> the column names of information_schema
+//   ISNULL( LEN( YEAR( MONTH( GETDATE() -> coalesce( length( date_part('year', date_part('month', localtimestamp
+//   ?                                   -> @p1, @p2 ... bound to the parameters in order
+// Not rewritten: "+" string concatenation, Convert(nvarchar,x), CREATE DATABASE ... ON(...), Access SQL.
+// Parameters named in the text (@Prop) bind by name. Database errors are thrown as OleDbException.
+// Readers are read whole at once, so one left open never blocks the shared connection.
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Npgsql;
+using NpgsqlTypes;
+
+namespace System.Data.OleDb
+{
+    public class OleDbConnection
+    {
+        internal NpgsqlConnection c;
+        public string ConnectionString { get; set; }
+        public ConnectionState State => c == null ? ConnectionState.Closed : c.State;
+
+        public void Open()
+        {
+            c?.Dispose();
+            c = new NpgsqlConnection(ToNpgsql(ConnectionString));
+            OleDbCommand.Run(() => { c.Open(); return 0; });
+        }
+
+        public void Close() => c?.Close();
+
+        public OleDbTransaction BeginTransaction() => OleDbCommand.Run(() => new OleDbTransaction { t = c.BeginTransaction() });
+
+        // Only OleDbSchemaGuid.Columns is asked for, restricted by table name (restrictions[2]).
+        public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
+        {
+            var cmd = new OleDbCommand("SELECT column_name AS \"COLUMN_NAME\", data_type AS \"DATA_TYPE\", character_maximum_length AS \"CHARACTER_MAXIMUM_LENGTH\" FROM information_schema.columns WHERE table_name = lower(?) ORDER BY ordinal_position", this);
+            cmd.Parameters.Add(new OleDbParameter("table", restrictions[2]));
+            var t = new DataTable();
+            new OleDbDataAdapter(cmd).Fill(t);
+            return t;
+        }
+
+        static string ToNpgsql(string s)
+        {
+            var b = new DbConnectionStringBuilder { ConnectionString = s };
+            var n = new NpgsqlConnectionStringBuilder();
+            foreach (string k in b.Keys)
+            {
+                string v = b[k].ToString().Trim();
+                switch (k.ToLowerInvariant())
+                {
+                    case "server": case "data source":
+                        string[] hp = v.Split(',');
+                        n.Host = hp[0].Trim();
+                        if (hp.Length > 1) n.Port = int.Parse(hp[1]);
+                        break;
+                    case "database": case "initial catalog": n.Database = v; break;
+                    case "uid": case "user id": n.Username = v; break;
+                    case "pwd": case "password": n.Password = v; break;
+                    case "connect timeout": n.Timeout = int.Parse(v); break;
+                }
+            }
+            return n.ConnectionString;
+        }
+    }
+
+    public class OleDbConnectionStringBuilder : DbConnectionStringBuilder
+    {
+        public string Provider { set { this["Provider"] = value; } }
+    }
+
+    public class OleDbTransaction
+    {
+        internal NpgsqlTransaction t;
+        public void Commit() => OleDbCommand.Run(() => { t.Commit(); return 0; });
+        public void Rollback() => OleDbCommand.Run(() => { t.Rollback(); return 0; });
+    }
+
+    public sealed class OleDbException : DbException
+    {
+        internal OleDbException(Exception e) : base(e.Message, e) { }
+    }
+
+    public static class OleDbSchemaGuid
+    {
+        public static readonly Guid Columns = new Guid("c8b52214-5cf3-11ce-ade5-00aa0044773d");
+    }
+
+    public enum OleDbType { VarBinary = 204 }
+
+    public class OleDbParameter
+    {
+        internal OleDbType? type;
+        public OleDbParameter(string name, object value) { ParameterName = name; Value = value; }
+        public OleDbParameter(string name, OleDbType dbType, int size) { ParameterName = name; type = dbType; }
+        public string ParameterName { get; set; }
+        public object Value { get; set; }
+        public ParameterDirection Direction { get; set; } = ParameterDirection.Input;
+    }
+
+    public class OleDbParameterCollection : List<OleDbParameter> { }
+
+    public class OleDbCommand
+    {
+        public OleDbCommand() { }
+        public OleDbCommand(string text, OleDbConnection con, OleDbTransaction trans = null) { CommandText = text; Connection = con; Transaction = trans; }
+        public string CommandText { get; set; }
+        public CommandType CommandType { get; set; } = CommandType.Text;
+        public OleDbConnection Connection { get; set; }
+        public OleDbTransaction Transaction { get; set; }
+        public OleDbParameterCollection Parameters { get; } = new OleDbParameterCollection();
+
+        public int ExecuteNonQuery() => Run(() => { using (var c = ToNpgsql()) return c.ExecuteNonQuery(); });
+
+        public OleDbDataReader ExecuteReader()
+        {
+            var t = new DataTable();
+            Fill(a => a.Fill(t));
+            return new OleDbDataReader(t.CreateDataReader());
+        }
+
+        internal int Fill(Func<NpgsqlDataAdapter, int> fill) => Run(() => { using (var c = ToNpgsql()) return fill(new NpgsqlDataAdapter(c)); });
+
+        internal static T Run<T>(Func<T> f)
+        {
+            try { return f(); }
+            catch (NpgsqlException e) { throw new OleDbException(e); }
+        }
+
+        NpgsqlCommand ToNpgsql()
+        {
+            var ins = Parameters.Where(p => p.Direction != ParameterDirection.Output).ToList();
+            string sql = CommandType == CommandType.StoredProcedure
+                ? "SELECT * FROM " + CommandText + "(" + string.Join(",", ins.Select(p => "?")) + ")" : CommandText;
+            int n = 0;
+            var c = new NpgsqlCommand(ToPostgres(sql, ref n), Connection?.c, Transaction?.t);
+            for (int i = 0; i < ins.Count && (n == 0 || i < n); i++)
+            {
+                var p = new NpgsqlParameter(n > 0 ? "p" + (i + 1) : ins[i].ParameterName.TrimStart('@', ':'), ins[i].Value ?? DBNull.Value);
+                if (ins[i].type == OleDbType.VarBinary) p.NpgsqlDbType = NpgsqlDbType.Bytea;
+                c.Parameters.Add(p);
+            }
+            return c;
+        }
+
+        const RegexOptions I = RegexOptions.IgnoreCase | RegexOptions.Singleline;
+        static readonly Regex Tsql = new Regex(@"'(?:[^']|'')*'|\[([^\]]*)\]|\(\s*nolock\s*\)|\bdbo\.|\bSYS\.\.SYSCOLUMNS\b|\b(isnull|len|year|month)\s*\(|\bgetdate\s*\(\s*\)|\?", I);
+
+        // Rewrites the SQL Server syntax (see the top of the file); n counts the ? placeholders.
+        internal static string ToPostgres(string sql, ref int n)
+        {
+            sql = Regex.Replace(sql, @"\bconvert\s*\(\s*date\s*,\s*('[^']*'|[^,()]+?)\s*(?:,\s*(?:DATEADD\(d,\?,\?\)|\d+)\s*)?\)", "CAST($1 AS date)", I);
+            sql = Regex.Replace(sql, @"DATEADD\(d,\?,\?\)(.*?)DATEADD\(d,\?,\?\)", "'$1'", I);
+            sql = Regex.Replace(sql, @"\bconvert\s*\(\s*n?varchar(?:\(\d+\))?\s*,\s*([^,()]+?)\s*,\s*(101|106)\s*\)",
+                m => "to_char(" + m.Groups[1].Value + (m.Groups[2].Value == "101" ? ",'MM/DD/YYYY')" : ",'DD Mon YYYY')"), I);
+            sql = Regex.Replace(sql, @"^\s*exec(?:ute)?\s+([\w.]+)\s*(.*?)\s*;?\s*$", "SELECT * FROM $1($2)", I);
+            var top = Regex.Match(sql, @"^(\s*select(?:\s+distinct)?)\s+top\s+(\d+)\b", I);
+            if (top.Success)
+                sql = top.Groups[1].Value + sql.Substring(top.Length).TrimEnd().TrimEnd(';') + " LIMIT " + top.Groups[2].Value;
+            int k = n;
+            sql = Tsql.Replace(sql, m =>
+            {
+                string v = m.Value.ToLowerInvariant();
+                if (v[0] == '\'') return m.Value;
+                if (v[0] == '[') return "\"" + m.Groups[1].Value.ToLowerInvariant() + "\"";
+                if (v == "?") return "@p" + ++k;
+                if (m.Groups[2].Success)
+                    return v.StartsWith("isnull") ? "coalesce(" : v.StartsWith("len") ? "length(" : "date_part('" + m.Groups[2].Value.ToLowerInvariant() + "',";
+                if (v.StartsWith("sys")) return "(SELECT column_name AS name FROM information_schema.columns) syscolumns";
+                if (v.StartsWith("getdate")) return "localtimestamp";
+                return "";
+            });
+            n = k;
+            return sql;
+        }
+    }
+
+    public class OleDbDataReader
+    {
+        readonly DataTableReader r;
+        internal OleDbDataReader(DataTableReader reader) { r = reader; }
+        public bool HasRows => r.HasRows;
+        public bool Read() => r.Read();
+        public void Close() => r.Close();
+        public object this[int i] => r[i];
+        public object this[string name] => r[name];
+    }
+
+    public class OleDbDataAdapter
+    {
+        public OleDbDataAdapter() { }
+        public OleDbDataAdapter(OleDbCommand selectCommand) { SelectCommand = selectCommand; }
+        public OleDbCommand SelectCommand { get; set; }
+        public int Fill(DataTable table) => SelectCommand.Fill(a => a.Fill(table));
+        public int Fill(DataSet set) => SelectCommand.Fill(a => a.Fill(set));
+    }
+}
