@@ -16,9 +16,10 @@
 //                                          with its input parameters in order
 //   [Name]                              -> "name" (the lower case PostgreSQL folds unquoted names to)
 //   (nolock), dbo.                      -> dropped;  SYS..SYSCOLUMNS -> the column names of information_schema
-//   ISNULL( LEN( YEAR( MONTH( GETDATE() -> coalesce( length( date_part('year', date_part('month', localtimestamp
 //   ?                                   -> @p1, @p2 ... bound to the parameters in order
-// Not rewritten: "+" string concatenation, Convert(nvarchar,x), CREATE DATABASE ... ON(...), Access SQL.
+// ISNULL, GETDATE, LEN, YEAR and MONTH are functions in the database's schema (db/schema.sql). Not rewritten:
+// "+" string concatenation, Convert(nvarchar,x), CREATE DATABASE ... ON(...), Access SQL.
+// A function that returns void gives an empty result (its one row of type void can't go in a DataTable).
 // Parameters named in the text (@Prop) bind by name. Database errors are thrown as OleDbException.
 // Readers are read whole at once, so one left open never blocks the shared connection.
 using System.Collections.Generic;
@@ -136,7 +137,15 @@ namespace System.Data.OleDb
             return new OleDbDataReader(t.CreateDataReader());
         }
 
-        internal int Fill(Func<NpgsqlDataAdapter, int> fill) => Run(() => { using (var c = ToNpgsql()) return fill(new NpgsqlDataAdapter(c)); });
+        internal int Fill(Func<NpgsqlDataAdapter, int> fill) => Run(() =>
+        {
+            using (var c = ToNpgsql())
+            {
+                var a = new NpgsqlDataAdapter(c);
+                a.FillError += (s, e) => e.Continue = e.DataTable.Columns.Cast<DataColumn>().Any(col => col.DataType == typeof(DBNull));
+                return fill(a);
+            }
+        });
 
         internal static T Run<T>(Func<T> f)
         {
@@ -149,8 +158,7 @@ namespace System.Data.OleDb
             var ins = Parameters.Where(p => p.Direction != ParameterDirection.Output).ToList();
             string sql = CommandType == CommandType.StoredProcedure
                 ? "SELECT * FROM " + CommandText + "(" + string.Join(",", ins.Select(p => "?")) + ")" : CommandText;
-            int n = 0;
-            var c = new NpgsqlCommand(ToPostgres(sql, ref n), Connection?.c, Transaction?.t);
+            var c = new NpgsqlCommand(ToPostgres(sql, out int n), Connection?.c, Transaction?.t);
             for (int i = 0; i < ins.Count && (n == 0 || i < n); i++)
             {
                 var p = new NpgsqlParameter(n > 0 ? "p" + (i + 1) : ins[i].ParameterName.TrimStart('@', ':'), ins[i].Value ?? DBNull.Value);
@@ -161,10 +169,10 @@ namespace System.Data.OleDb
         }
 
         const RegexOptions I = RegexOptions.IgnoreCase | RegexOptions.Singleline;
-        static readonly Regex Tsql = new Regex(@"'(?:[^']|'')*'|\[([^\]]*)\]|\(\s*nolock\s*\)|\bdbo\.|\bSYS\.\.SYSCOLUMNS\b|\b(isnull|len|year|month)\s*\(|\bgetdate\s*\(\s*\)|\?", I);
+        static readonly Regex Tsql = new Regex(@"'(?:[^']|'')*'|\[([^\]]*)\]|\(\s*nolock\s*\)|\bdbo\.|\bSYS\.\.SYSCOLUMNS\b|\?", I);
 
         // Rewrites the SQL Server syntax (see the top of the file); n counts the ? placeholders.
-        internal static string ToPostgres(string sql, ref int n)
+        internal static string ToPostgres(string sql, out int n)
         {
             sql = Regex.Replace(sql, @"\bconvert\s*\(\s*date\s*,\s*('[^']*'|[^,()]+?)\s*(?:,\s*(?:DATEADD\(d,\?,\?\)|\d+)\s*)?\)", "CAST($1 AS date)", I);
             sql = Regex.Replace(sql, @"DATEADD\(d,\?,\?\)(.*?)DATEADD\(d,\?,\?\)", "'$1'", I);
@@ -174,18 +182,14 @@ namespace System.Data.OleDb
             var top = Regex.Match(sql, @"^(\s*select(?:\s+distinct)?)\s+top\s+(\d+)\b", I);
             if (top.Success)
                 sql = top.Groups[1].Value + sql.Substring(top.Length).TrimEnd().TrimEnd(';') + " LIMIT " + top.Groups[2].Value;
-            int k = n;
+            int k = 0;
             sql = Tsql.Replace(sql, m =>
             {
                 string v = m.Value.ToLowerInvariant();
                 if (v[0] == '\'') return m.Value;
                 if (v[0] == '[') return "\"" + m.Groups[1].Value.ToLowerInvariant() + "\"";
                 if (v == "?") return "@p" + ++k;
-                if (m.Groups[2].Success)
-                    return v.StartsWith("isnull") ? "coalesce(" : v.StartsWith("len") ? "length(" : "date_part('" + m.Groups[2].Value.ToLowerInvariant() + "',";
-                if (v.StartsWith("sys")) return "(SELECT column_name AS name FROM information_schema.columns) syscolumns";
-                if (v.StartsWith("getdate")) return "localtimestamp";
-                return "";
+                return v.StartsWith("sys") ? "(SELECT column_name AS name FROM information_schema.columns) syscolumns" : "";
             });
             n = k;
             return sql;
