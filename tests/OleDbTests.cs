@@ -7,7 +7,7 @@ namespace tests
 {
 	// The data access through the OLE DB stand-in (stubs/OleDb) on the test database, and RSSEncrypt2
 	// through the PasswordDeriveBytes stand-in. Assumes the fixture has done what Main does up to the
-	// connection: ConnectionInfo.constring set and UserProfile.dateinc = "DATEADD(d,?,?)".
+	// connection: ConnectionInfo.constring and UserProfile.dateinc set.
 	[TestFixture]
 	public class OleDbTests
 	{

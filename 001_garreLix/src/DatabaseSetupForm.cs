@@ -96,8 +96,7 @@ public sealed class DatabaseSetupForm : System.Windows.Forms.Form
        
         string DriveName;
 
-        // Takes the first three characters of the startup path, e.g. "C:\" from "C:\Pos\bin". A
-        // shorter path throws.
+        // Takes the root of the startup path, e.g. "C:\" from "C:\Pos\bin" ("/" on Linux).
         DriveName = Path.GetPathRoot(Application.StartupPath); 
        
 		XmlTextReader reader = new XmlTextReader(DriveName +  "\\Program Files\\IDel-Pi\\garlaTecDbCon.idpcon");

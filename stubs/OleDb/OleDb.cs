@@ -8,8 +8,7 @@
 //
 // SQL rewriting: only the SQL Server syntax of the code's literal SQL (shared notes db.md §1.7, §5, §6.1),
 // and outside string literals:
-//   DATEADD(d,?,?)text DATEADD(d,?,?)   -> 'text'   (UserProfile.dateinc used as a date delimiter)
-//   convert(date,x[,DATEADD(d,?,?)|n])  -> CAST(x AS date)
+//   convert(date,x[,n])                 -> CAST(x AS date)
 //   convert(n?varchar[(n)],x,101|106)   -> to_char(x,'MM/DD/YYYY'|'DD Mon YYYY')
 //   SELECT [DISTINCT] TOP n ...         -> SELECT [DISTINCT] ... LIMIT n
 //   EXEC name a,b                       -> SELECT * FROM name(a,b); a StoredProcedure command likewise,
@@ -174,8 +173,7 @@ namespace System.Data.OleDb
         // Rewrites the SQL Server syntax (see the top of the file); n counts the ? placeholders.
         internal static string ToPostgres(string sql, out int n)
         {
-            sql = Regex.Replace(sql, @"\bconvert\s*\(\s*date\s*,\s*('[^']*'|[^,()]+?)\s*(?:,\s*(?:DATEADD\(d,\?,\?\)|\d+)\s*)?\)", "CAST($1 AS date)", I);
-            sql = Regex.Replace(sql, @"DATEADD\(d,\?,\?\)(.*?)DATEADD\(d,\?,\?\)", "'$1'", I);
+            sql = Regex.Replace(sql, @"\bconvert\s*\(\s*date\s*,\s*('[^']*'|[^,()]+?)\s*(?:,\s*\d+\s*)?\)", "CAST($1 AS date)", I);
             sql = Regex.Replace(sql, @"\bconvert\s*\(\s*n?varchar(?:\(\d+\))?\s*,\s*([^,()]+?)\s*,\s*(101|106)\s*\)",
                 m => "to_char(" + m.Groups[1].Value + (m.Groups[2].Value == "101" ? ",'MM/DD/YYYY')" : ",'DD Mon YYYY')"), I);
             sql = Regex.Replace(sql, @"^\s*exec(?:ute)?\s+([\w.]+)\s*(.*?)\s*;?\s*$", "SELECT * FROM $1($2)", I);
