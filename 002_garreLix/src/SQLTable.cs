@@ -1100,6 +1100,12 @@ namespace garreLix
             }
         }
 
+        // PopupForm's quick-add fields are named "tbx" plus the column.
+        public void AssignValues(Form form)
+        {
+            AssignValues(form, "tbx");
+        }
+
         public void SetPropValue(string prop, object value)
         {
             string fieldname = "_" + prop.ToLower();
