@@ -139,7 +139,7 @@ namespace garreLix
 
         public void CloseCon()
         {
-            if (SQLUtils.con != null && SQLUtils.trans == null)
+            if (SQLUtils.con != null)
                 SQLUtils.con.Close();
         }
     }

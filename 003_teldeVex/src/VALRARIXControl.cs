@@ -941,5 +941,14 @@ namespace teldeVex
         Double = 4,
         Percent = 5,
         NegCurrency = 6,
+        // The spellings the program's forms use for the same types.
+        String = Text, STRING = Text, @string = Text, text = Text, Str = Text, StringType = Text, emString = Text,
+        Char = Text, Character = Text, CharData = Text, char50 = Text, FtCHAR = Text, VarChar = Text, CText = Text,
+        AlphaNumeric = Text, Alpanumeric = Text, DT_TEXT = Text, FD_STRING = Text, VALRARIXString = Text, General = Text, t = Text,
+        Numeric = Number, numeric = Number, Numerical = Number, CNumber = Number, n = Number,
+        Integer = Number, INTEGER = Number, emInt32 = Number, VALRARIXInt = Number,
+        Decimal = Double, DT_DOUBLE = Double, SINGLE_DECIMAL = Double, NUMERIC1 = Double, Rate = Double,
+        Amount = Currency, Money = Currency, emCurrency = Currency,
+        DateTime = Date, Time = Date,
     }
 }
