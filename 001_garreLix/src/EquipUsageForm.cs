@@ -171,7 +171,7 @@ public sealed partial class EquipUsageForm : BaseForm
         if (Document.IsAuto(StringTable.GetResource(1331088535)))
         {
             int autonum = 0;
-            this.txtDocNo.Text = Document.NewID(StringTable.GetResource(1331088535), out autonum, string.Empty);
+            this.txtDocNo.Text = Document.NewID(StringTable.GetResource(1331088535), ref autonum, string.Empty);
             this.curtab.SetValue(StringTable.GetResource(1331063847), autonum);
             this.txtDocNo.ReadOnly = true;
             return;
@@ -191,8 +191,8 @@ public sealed partial class EquipUsageForm : BaseForm
         // overwritten only when it differs from the number shown since AfterNew.
         if (this.iMode == 0 && Document.IsAuto(StringTable.GetResource(1331088535)))
         {
-            int autoNum;
-            var sid = Document.NewID(StringTable.GetResource(1331088535), out autoNum, string.Empty);
+            int autoNum = 0;
+            var sid = Document.NewID(StringTable.GetResource(1331088535), ref autoNum, string.Empty);
             this.curtab.SetValue(StringTable.GetResource(1331063847), autoNum);
             if (this.txtDocNo.Text != sid)
             {

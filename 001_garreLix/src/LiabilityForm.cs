@@ -313,7 +313,7 @@ public sealed class LiabilityForm : BaseForm
 		int n = 0;
 		if(Document.IsAuto(StringTable.Get(1331126431)))
 		{
-			this.codeTextBox.Text = Document.NewID(StringTable.Get(1331126431), out n, string.Empty);
+			this.codeTextBox.Text = Document.NewID(StringTable.Get(1331126431), ref n, string.Empty);
 			this.curtab.SetValue(StringTable.Get(1331063847), n);
 			// Read-only because the code must match the number just stored in curtab.
 			this.codeTextBox.ReadOnly = true;
@@ -336,7 +336,7 @@ public sealed class LiabilityForm : BaseForm
 			string s = string.Empty;
 			if(Document.IsAuto(StringTable.Get(1331126431)))
 			{			
-				s = Document.NewID(StringTable.Get(1331126431), out n, string.Empty);
+				s = Document.NewID(StringTable.Get(1331126431), ref n, string.Empty);
 				this.curtab.SetValue(StringTable.Get(1331063847), n);
 				// The number drawn here can differ from the one AfterNew showed, so the box is
 				// overwritten to match the value just stored in curtab.

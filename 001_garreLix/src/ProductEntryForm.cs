@@ -203,7 +203,7 @@ public sealed class ProductEntryForm : BaseForm
 			string docno = string.Empty;
 			int docid = 0;
 			if (Document.IsAuto(document)) {
-				docno = Document.NewID(document,out docid,"PRODENT_DATE",true);
+				docno = Document.NewID(document,ref docid,"PRODENT_DATE",true);
 				curtab.SetValue("PRODENT_HDRID",docid);
 				if (txDocCode.Text != docno)
 					txDocCode.Text = docno;
@@ -218,7 +218,7 @@ public sealed class ProductEntryForm : BaseForm
 		// Automatic numbering fills and locks the number box. Otherwise the user types it and the
 		// header id starts at 0.
 		if (Document.IsAuto(document)) {
-			txDocCode.Text = Document.NewID(document,out docid,"PRODENT_DATE",true);
+			txDocCode.Text = Document.NewID(document,ref docid,"PRODENT_DATE",true);
 			curtab.SetValue("PRODENT_HDRID",docid);
 			this.txDocCode.ReadOnly = true;
 		} else {

@@ -184,7 +184,7 @@ public sealed class RecurringInvoiceForm : BaseForm
     {
         if (Document.IsAuto("Recurrence Invoice") == true)
         {
-            docNoBox.Text = Document.NewID("Recurrence Invoice", out newDocId, String.Empty, true);
+            docNoBox.Text = Document.NewID("Recurrence Invoice", ref newDocId, String.Empty, true);
             curtab.SetValue("recurrednum", newDocId);
             docNoBox.ReadOnly = true;
         }
@@ -263,7 +263,7 @@ public sealed class RecurringInvoiceForm : BaseForm
             newDocId = 0;
             if (Document.IsAuto("Recurrence Invoice") == true)
             {
-                docNo = Document.NewID("Recurrence Invoice", out newDocId, String.Empty, true);
+                docNo = Document.NewID("Recurrence Invoice", ref newDocId, String.Empty, true);
                 curtab.SetValue("recurrednum", newDocId);
 
                 if (docNoBox.Text != docNo)
@@ -398,7 +398,7 @@ public sealed class RecurringInvoiceForm : BaseForm
                 cv.New(String.Empty);
                 // The header must be saved before any detail, because each detail line takes its
                 // entryid from cv.ID.
-                cv.jrno = Document.NewID("dt_CRHeader", out ddocuid, String.Empty, true);
+                cv.jrno = Document.NewID("dt_CRHeader", ref ddocuid, String.Empty, true);
                 cv.jrdate = DateTime.Today;
                 cv.jramount = frmGenInv.AmountBox.DoubleValue;
                 cv.jrtype = JournalType.jtNormal;
@@ -453,7 +453,7 @@ public sealed class RecurringInvoiceForm : BaseForm
                 BVDetail invd = new BVDetail();
                 int ddocuid= 0;
                 invh.New(String.Empty);
-                invh.jrno = Document.NewID("dt_InvoiceHeader", out ddocuid, String.Empty, true);
+                invh.jrno = Document.NewID("dt_InvoiceHeader", ref ddocuid, String.Empty, true);
                 invh.accid = frmGenInv.AccountIdLabel.IntegerValue;
                 invh.jrdate = DateTime.Today;
                 invh.accname = frmGenInv.PayeeBox.Text;

@@ -23,6 +23,11 @@ namespace garreLix
         public string DeleteTables = string.Empty;
         public string CheckDeleteType = string.Empty;
         public string EditDataSource = string.Empty;
+        public string AccessRight = string.Empty;
+        public string document = string.Empty;
+        // The values of iMode: 0 while a new record is entered, 1 while one is edited.
+        public const int INSERT = 0, actNew = 0, actMod = 1;
+        public static class Mode { public const int Insert = 0, New = 0; }
         #endregion
         private System.ComponentModel.IContainer components;
         protected Elegant.Ui.Panel pnlBar;

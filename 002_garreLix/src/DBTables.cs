@@ -287,6 +287,8 @@ namespace garreLix
 
         private static string _reportpath;
         public static string reportpath { get { return _reportpath; } set { _reportpath = value; } }
+        // The item category the product pickers leave out.
+        public static int catidbaranghabis;
 
         private static int _compgroupid;
         public static int compgroupid { get { return _compgroupid; } set { _compgroupid = value; } }
@@ -350,7 +352,7 @@ namespace garreLix
         public static string SaltKeyLicMode { get { return _saltkeylicmode; } set { _saltkeylicmode = value; } }
 
         //align forms
-        public static Point AlignForm(Form form, bool resize)
+        public static Point AlignForm(Form form, bool resize = false)
             {
             int X = 0;
             int Y = 0;

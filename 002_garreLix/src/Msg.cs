@@ -6,6 +6,30 @@ namespace garreLix
 {
     public static class Msg
     {
+        // Texts the first commit lacks (field, table and SQL pieces, captions); like the hidden
+        // strings, each holds its own name, and Msgcode(n) the decimal text of n.
+        public const string ADDINCLUDE = "ADDINCLUDE", AND = "AND", ANDCOMPID = "ANDCOMPID", ANDTABREF = "ANDTABREF";
+        public const string CONFIRMATION = "CONFIRMATION", DEFAULT0 = "DEFAULT0", DEFAULT1 = "DEFAULT1", DESCRIPTION = "DESCRIPTION";
+        public const string DGCTRANSMITTAL = "DGCTRANSMITTAL", EMAIL = "EMAIL", EMAIL1 = "EMAIL1", FAX = "FAX";
+        public const string FIELDCOMPID = "FIELDCOMPID", FIELDDESCRIPTION = "FIELDDESCRIPTION", FIELDEMAIL1 = "FIELDEMAIL1";
+        public const string FIELDFAX = "FIELDFAX", FIELDFILEALIAS = "FIELDFILEALIAS", FIELDLNRFIENTRY = "FIELDLNRFIENTRY";
+        public const string FIELDLNSUBT = "FIELDLNSUBT", FIELDLNTRANSM = "FIELDLNTRANSM", FIELDOBJDATE = "FIELDOBJDATE";
+        public const string FIELDOBJID = "FIELDOBJID", FIELDOBJNAME = "FIELDOBJNAME", FIELDORDERID = "FIELDORDERID";
+        public const string FIELDPGCOUNT = "FIELDPGCOUNT", FIELDPHONE = "FIELDPHONE", FIELDRECORDID = "FIELDRECORDID";
+        public const string FIELDSUBDTE = "FIELDSUBDTE", FIELDTEXT = "FIELDTEXT", FIELDTEXTSUBT = "FIELDTEXTSUBT";
+        public const string FIELDYEARID = "FIELDYEARID", LISTTRANSM = "LISTTRANSM", NOTIFICATIONMESSAGE = "NOTIFICATIONMESSAGE";
+        public const string ORDERBYRECNO = "ORDERBYRECNO", PHONE = "PHONE", SELECTEMAILLISTS = "SELECTEMAILLISTS";
+        public const string SELECTFILNAMRVSNBY = "SELECTFILNAMRVSNBY", SELECTSQLPGVALUE2 = "SELECTSQLPGVALUE2";
+        public const string SELECTSQLTCONTGRP1 = "SELECTSQLTCONTGRP1", SEQTRANSM = "SEQTRANSM", SQLNotFound = "SQLNotFound";
+        public const string TABCONTACTGRP = "TABCONTACTGRP", TABTRANSM = "TABTRANSM", TEXTINSPLOG = "TEXTINSPLOG";
+        public const string TEXTMEETINGMINUTES = "TEXTMEETINGMINUTES", TEXTRFIENTRY = "TEXTRFIENTRY", TEXTSUBMITTALENTRY = "TEXTSUBMITTALENTRY";
+        public const string TEXTTRANSM = "TEXTTRANSM", WHERE = "WHERE", WHEREORDERID = "WHEREORDERID";
+
+        public static string Msgcode(int id)
+        {
+            return StringTable.elf(id);
+        }
+
         /// <summary>
         /// Shows the message modally in frmErrMsg. Close runs only after the user dismisses the
         /// dialog.

@@ -77,7 +77,7 @@ namespace garreLix
         #endregion
 
         #region ExecuteProc
-        public static DataTable ExecuteProc(string procname, OleDbParameter[] sqlparams)
+        public static DataTable ExecuteProc(string procname, params OleDbParameter[] sqlparams)
         {
             OleDbConnection mycon = new OleDbConnection();
             string rconstr = ConnectionInfo.constring;

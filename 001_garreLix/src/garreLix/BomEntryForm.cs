@@ -607,7 +607,7 @@ namespace garreLix
             }
             // In add mode a new document number is drawn again at save time. The number shown
             // since AfterNew may be replaced, and the new serial number is stored on the header.
-            if (Mode == SaveMode.add)
+            if (iMode == SaveMode.add)
             {
                 string IdentityCode = string.Empty;
                 Int32 SN = 0;

@@ -343,7 +343,7 @@ namespace garreLix
             int mautokeyvalue = 0;
             if (Document.IsAuto("SubContractInvoice"))
             {                
-                this.textBox1.Text = Document.NewID("SubContractInvoice", out mautokeyvalue, string.Empty, true);
+                this.textBox1.Text = Document.NewID("SubContractInvoice", ref mautokeyvalue, string.Empty, true);
                 curtab.SetValue("ddocuid", mautokeyvalue);
                 this.textBox1.ReadOnly = true;                
             }
@@ -387,7 +387,7 @@ namespace garreLix
                             
                 if (Document.IsAuto("SubContractInvoice"))
                 {
-                    mdocno = Document.NewID("SubContractInvoice", out mautokeyvalue, string.Empty, true);
+                    mdocno = Document.NewID("SubContractInvoice", ref mautokeyvalue, string.Empty, true);
                     curtab.SetValue("ddocuid", mautokeyvalue);
                     if (this.textBox1.Text != mdocno)
                     {
@@ -799,7 +799,7 @@ namespace garreLix
                     garreLix.CVDetail mcvd = new garreLix.CVDetail();
                     int meid = 0;
                     mcvh.New();
-                    mcvh.jrno = garreLix.Document.NewID("pymtcvs1", out meid, "voucherno", true);
+                    mcvh.jrno = garreLix.Document.NewID("pymtcvs1", ref meid, "voucherno", true);
                     mcvh.jrdate = System.DateTime.Today;
                     mcvh.jramount = mcheck.AmountBox.DoubleValue;
                     mcvh.jrtype = "SubContractInvoice";
@@ -847,7 +847,7 @@ namespace garreLix
                     garreLix.BVDetail mbvd = new garreLix.BVDetail();
                     int meid = 0;
                     mbvh.New();
-                    mbvh.jrno = garreLix.Document.NewID(StringTable.elf(1331057511), out meid, string.Empty, true);
+                    mbvh.jrno = garreLix.Document.NewID(StringTable.elf(1331057511), ref meid, string.Empty, true);
                     mbvh.accid = mcheck.AccountIdLabel.IntegerValue;
                     mbvh.jrdate = System.DateTime.Today;
                     mbvh.accname = mcheck.PayeeBox.Text;

@@ -307,7 +307,7 @@ namespace garreLix
                 int iln = 0;
                 if (Document.IsAuto(Msg.DGCTRANSMITTAL))
                 {
-                    slogtag = Document.NewID(Msg.DGCTRANSMITTAL, out iln, String.Empty, true);
+                    slogtag = Document.NewID(Msg.DGCTRANSMITTAL, ref iln, String.Empty, true);
                     curtab.SetValue(Msg.FIELDLNTRANSM, iln);
                     if (txtRefNumber.Text != slogtag)
                         txtRefNumber.Text = slogtag;
@@ -344,7 +344,7 @@ namespace garreLix
             // record; otherwise the user types the number and the line number is 0.
             if (Document.IsAuto(Msg.DGCTRANSMITTAL))
 			{
-                txtRefNumber.Text = Document.NewID(Msg.DGCTRANSMITTAL, out iln, String.Empty, true);
+                txtRefNumber.Text = Document.NewID(Msg.DGCTRANSMITTAL, ref iln, String.Empty, true);
 				curtab.SetValue(Msg.FIELDLNTRANSM,iln);
                 txtRefNumber.ReadOnly = true;
 			}
