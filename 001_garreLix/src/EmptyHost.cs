@@ -6,4 +6,24 @@ public sealed class EmptyHost
     public EmptyHost()
     {
     }
+    /// <summary>
+    /// Tries the database settings given in the setup form: true when a connection opens.
+    /// </summary>
+    public static bool fo(string server, string userName, string database, string password)
+    {
+        System.Data.OleDb.OleDbConnection con = new System.Data.OleDb.OleDbConnection("SERVER = " + server + "; DATABASE = " + database + "; UID = " + userName + "; PWD = " + password + "; Connect Timeout=5");
+        try
+        {
+            con.Open();
+            return true;
+        }
+        catch (System.Data.OleDb.OleDbException)
+        {
+            return false;
+        }
+        finally
+        {
+            con.Close();
+        }
+    }
 }

@@ -56,6 +56,34 @@ public partial class ImportForm : System.Windows.Forms.Form
         this.InitializeComponent();
     }
     /// <summary>
+    /// The cell text cut to the length of the column it goes into.
+    /// </summary>
+    protected string hc(string text, int maxLen)
+    {
+        return text.Length > maxLen ? text.Substring(0, maxLen) : text;
+    }
+    protected string GetValue(string text, int maxLen)
+    {
+        return hc(text, maxLen);
+    }
+    /// <summary>
+    /// Runs the derived form's check of the grid's header row (its bool Validate... method) before
+    /// an import; true when the form has none.
+    /// </summary>
+    protected bool CheckFields()
+    {
+        foreach (System.Reflection.MethodInfo m in GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+        {
+            if (m.Name.StartsWith("Validate") && m.ReturnType == typeof(bool) && m.GetParameters().Length == 0)
+                return (bool)m.Invoke(this, null);
+        }
+        return true;
+    }
+    protected bool gjq()
+    {
+        return CheckFields();
+    }
+    /// <summary>
     /// components is null unless the designer created it; when disposing is false (finalizer path)
     /// only the base form cleans up.
     /// </summary>
