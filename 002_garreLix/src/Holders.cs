@@ -85,11 +85,6 @@ namespace garreLix
         public const string LIST_SHIPADR_TITLES = "LIST_SHIPADR_TITLES";
     }
 
-    public static class SQLString
-    {
-        public const string GetCountryByCode = "GetCountryByCode";
-    }
-
     public static class DB
     {
         public const string cdb = "cdb", cdbcodegroup = "cdbcodegroup", cdbtitle = "cdbtitle", cdbview = "cdbview";
