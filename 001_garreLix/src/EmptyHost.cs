@@ -11,7 +11,8 @@ public sealed class EmptyHost
     /// </summary>
     public static bool fo(string server, string userName, string database, string password)
     {
-        System.Data.OleDb.OleDbConnection con = new System.Data.OleDb.OleDbConnection("SERVER = " + server + "; DATABASE = " + database + "; UID = " + userName + "; PWD = " + password + "; Connect Timeout=5");
+        System.Data.OleDb.OleDbConnection con = new System.Data.OleDb.OleDbConnection();
+        con.ConnectionString = "SERVER = " + server + "; DATABASE = " + database + "; UID = " + userName + "; PWD = " + password + "; Connect Timeout=5";
         try
         {
             con.Open();

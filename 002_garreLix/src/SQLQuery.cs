@@ -27,7 +27,9 @@ namespace garreLix
             Execute(sql);
         }
 
-        static OleDbCommand Command(string sql, OleDbTransaction trans)
+        // args: an OleDbTransaction to run in (else SQLUtils.trans) and the values of the SQL's
+        // "?" placeholders as OleDbParameters, loose or in an array.
+        static OleDbCommand Command(string sql, object[] args)
         {
             if (SQLUtils.con == null)
                 SQLUtils.con = new OleDbConnection();
@@ -36,13 +38,21 @@ namespace garreLix
                 SQLUtils.con.ConnectionString = ConnectionInfo.constring;
                 SQLUtils.con.Open();
             }
-            return new OleDbCommand(sql, SQLUtils.con, trans ?? SQLUtils.trans);
+            OleDbCommand cmd = new OleDbCommand(sql, SQLUtils.con, SQLUtils.trans);
+            foreach (object arg in args ?? new object[0])
+            {
+                if (arg is OleDbTransaction)
+                    cmd.Transaction = (OleDbTransaction)arg;
+                else if (arg is OleDbParameter)
+                    cmd.Parameters.Add((OleDbParameter)arg);
+            }
+            return cmd;
         }
 
         public static DataTable GetTable(string sql, OleDbTransaction trans = null)
         {
             DataTable dt = new DataTable();
-            new OleDbDataAdapter(Command(sql, trans)).Fill(dt);
+            new OleDbDataAdapter(Command(sql, new object[] { trans })).Fill(dt);
             return dt;
         }
 
@@ -53,9 +63,10 @@ namespace garreLix
             return dt.Rows.Count > 0 ? dt.Rows[0] : null;
         }
 
-        public void Execute(string sql, OleDbTransaction trans = null)
+        public void Execute(string sql, params object[] args)
         {
-            table = GetTable(sql, trans);
+            table = new DataTable();
+            new OleDbDataAdapter(Command(sql, args)).Fill(table);
             row = 0;
             started = false;
         }
@@ -98,6 +109,11 @@ namespace garreLix
         }
 
         public object this[string column]
+        {
+            get { return row < Count ? table.Rows[row][column] : null; }
+        }
+
+        public object this[int column]
         {
             get { return row < Count ? table.Rows[row][column] : null; }
         }
