@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using garreLix;
+using NUnit.Framework;
+
+namespace tests
+{
+	// The program's recordset (SQLQuery), SQLTable.New's next key and the popup's quick-add
+	// AssignValues(Form), on the test database.
+	[TestFixture]
+	public class CoreTests
+	{
+		[TearDown]
+		public void CleanUp()
+		{
+			new SQLQuery(false).ExecuteNonQuery("delete from holdcodes where compid = 77");
+		}
+
+		[Test]
+		public void SqlQueryWalksTheRowsByCountAndNextOrByRead()
+		{
+			var q = new SQLQuery(false);
+			q.ExecuteNonQuery("insert into holdcodes (holdid, holdcode, compid) values (9001, 'A', 77), (9002, 'B', 77)");
+			string sql = "select holdid, holdcode from holdcodes where compid = 77 order by holdid";
+			q.Execute(sql, null);
+			Assert.AreEqual(2, q.Count);
+			Assert.AreEqual("A", q.GetString("holdcode"));
+			q.Next();
+			q.Next();
+			Assert.AreEqual(9002, q.GetInt32("holdid"));
+
+			var reader = new SQLQuery(sql, true);
+			var codes = new List<string>();
+			while (reader.Read())
+				codes.Add(reader.GetString("holdcode"));
+			CollectionAssert.AreEqual(new[] { "A", "B" }, codes);
+		}
+
+		[Test]
+		public void SqlQueryOverAnEmptyResultReadsNothingAndGivesEmptyValues()
+		{
+			var q = new SQLQuery("select holdid, holdcode, notes from holdcodes where compid = 77", true);
+			Assert.AreEqual(0, q.Count);
+			Assert.IsFalse(q.Read());
+			Assert.AreEqual(string.Empty, q.GetString("holdcode"));
+			Assert.AreEqual(0, q.GetInt32("holdid"));
+			Assert.IsNull(SQLQuery.GetRow("select * from holdcodes where compid = 77"));
+		}
+
+		[Test]
+		public void NewGivesTheNextKeyOfTheRowsItsConditionSelects()
+		{
+			var table = new HoldCodes();
+			Assert.IsTrue(table.New("compid = 77"));
+			Assert.AreEqual(1, table.ID);
+			new SQLQuery(false).ExecuteNonQuery("insert into holdcodes (holdid, holdcode, compid) values (9005, 'C', 77)");
+			table.New("compid = 77");
+			Assert.AreEqual(9006, table.ID);
+		}
+
+		[Test]
+		public void AssignValuesTakesThePopupsTbxFields()
+		{
+			var form = new Form();
+			form.Controls.Add(new TextBox { Name = "tbxholdcode", Text = "H1" });
+			var table = new HoldCodes();
+			table.AssignValues(form);
+			Assert.AreEqual("H1", table.holdcode);
+		}
+	}
+}
