@@ -1101,6 +1101,12 @@ namespace garreLix
             }
         }
 
+        // PopupForm's quick-add fields are named "tbx" plus the column.
+        public void AssignValues(Form form)
+        {
+            AssignValues(form, "tbx");
+        }
+
         public void SetPropValue(string prop, object value)
         {
             string fieldname = "_" + prop.ToLower();
