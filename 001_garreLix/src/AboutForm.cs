@@ -1,3 +1,4 @@
+using garreLix;
 public sealed class AboutForm : System.Windows.Forms.Form
 {
 	public bool StartupPending;

@@ -185,7 +185,7 @@ public sealed class DeliveryTermsForm : garreLix.BaseForm
         base.ShowAttachBtn = true;
         base.ShowPrintBtn = true;
         ((System.Windows.Forms.Control)this).Text = "Delivery Terms";
-        ((System.Windows.Forms.Control)this).Load += new System.EventHandler(OnFormLoad);
+        ((System.Windows.Forms.Form)this).Load += new System.EventHandler(OnFormLoad);
         ((System.Windows.Forms.Control)this).Controls.SetChildIndex(pnlBar, 0);
         ((System.Windows.Forms.Control)this).Controls.SetChildIndex(tabControl, 0);
         ((System.Windows.Forms.Control)detailsTab).ResumeLayout(false);
