@@ -1,5 +1,6 @@
+extern alias prog;
 using System;
-using System.Data.OleDb;
+using OleDbParameter = prog::System.Data.OleDb.OleDbParameter;
 using NUnit.Framework;
 using garreLix;
 

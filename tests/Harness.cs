@@ -18,6 +18,7 @@ namespace tests
 		[OneTimeSetUp]
 		public void Start()
 		{
+			CloseDialogs();
 			Call("setSaltkeys");
 			Assert.IsTrue(AppStartup.CheckDataFileExists(), "connection.xml");
 			Call("readConfig");
@@ -58,6 +59,7 @@ namespace tests
 					if (!f.Modal)
 						continue;
 					Messages.Add(f.Text + ": " + Texts(f));
+					Console.WriteLine("(closed dialog) " + Messages[Messages.Count - 1]);
 					f.DialogResult = DialogResult.Cancel;
 					f.Close();
 				}

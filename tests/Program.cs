@@ -11,9 +11,10 @@ namespace tests
 	class Program : ITestListener
 	{
 		int passed, failed;
+		static readonly System.IO.TextWriter output = Console.Out;
 
 		public void TestStarted(ITest test) { }
-		public void TestOutput(TestOutput output) { Console.Write(output.Text); }
+		public void TestOutput(TestOutput text) { output.Write(text.Text); }
 		public void SendMessage(TestMessage message) { }
 
 		public void TestFinished(ITestResult result)
@@ -25,9 +26,9 @@ namespace tests
 			else if (result.ResultState.Status == TestStatus.Failed)
 			{
 				failed++;
-				Console.WriteLine("FAILED " + result.FullName + ": " + result.Message + Environment.NewLine + result.StackTrace);
+				output.WriteLine("FAILED " + result.FullName + ": " + result.Message + Environment.NewLine + result.StackTrace);
 			}
-			Console.WriteLine(result.ResultState.Status + " " + result.FullName);
+			output.WriteLine(result.ResultState.Status + " " + result.FullName);
 		}
 
 		[STAThread]

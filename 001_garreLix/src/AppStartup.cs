@@ -329,7 +329,7 @@ static class AppStartup
         // connection.xml is expected at the drive root.
         string rootfolder = Path.GetPathRoot(Application.StartupPath);
 
-        if (!File.Exists(rootfolder + "\\connection.xml"))
+        if (!File.Exists(Path.Combine(rootfolder, "connection.xml")))
         {
             Msg.Warning("Configuration file is not available, contact your administrator");
             return false;
@@ -355,7 +355,7 @@ static class AppStartup
 
         string rootfolder = Path.GetPathRoot(Application.StartupPath);
 
-        XmlTextReader reader = new XmlTextReader(rootfolder + "\\connection.xml");
+        XmlTextReader reader = new XmlTextReader(Path.Combine(rootfolder, "connection.xml"));
         reader.XmlResolver = null;
         string elementname = string.Empty;
 

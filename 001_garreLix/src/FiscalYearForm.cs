@@ -156,7 +156,7 @@ public sealed class FiscalYearForm : System.Windows.Forms.Form
     private void FiscalYearForm_Load(object sender, System.EventArgs e)
     {
         this.BackColor = UserProfile.backcolor;
-        Point location = UserProfile.AlignForm(this, false);
+        Point location = UserProfile.AlignForm(this);
         this.Location = location;
         // Columns must be defined before LoadPeriods fills cells by column key.
         this.SetupGrid();

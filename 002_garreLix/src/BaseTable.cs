@@ -11,15 +11,16 @@ namespace garreLix
     /// </summary>
     public abstract class BaseTable
     {
-        public int ID { get; set; }
-        public string KeyID { get; set; }
-        public string UniqueID { get; set; }
-        public string TableName { get; set; }
-        public DataTable datatable { get; set; }
-        public string LastError { get; set; }
-        public bool UseReader { get; set; }
+        // Fields, not properties: SQLTable takes every public property of the record as a column.
+        public int ID;
+        public string KeyID;
+        public string UniqueID;
+        public string TableName;
+        public DataTable datatable;
+        public string LastError;
+        public bool UseReader;
         // 1-based position of the current row in datatable, 0 when none is loaded.
-        public int currentrow { get; set; }
+        public int currentrow;
         // Texts the first commit lacks; like the hidden strings, each holds its own name.
         public static readonly string SQL_Select_Header = "SQL_Select_Header", SQL_OrderBy = "SQL_OrderBy";
 
@@ -31,13 +32,14 @@ namespace garreLix
         }
 
         // Shown when a save or update would repeat a UniqueID column value.
-        public string UniqueMsg
+        internal string UniqueMsg
         {
             get { return TableName + ": " + UniqueID.Replace("|", ", ") + " already exists."; }
         }
 
-        // A column of the current record: its property, or else the loaded row's column.
-        public object this[string column]
+        // A column of the current record: its property, or else the loaded row's column. Internal,
+        // so that it is not one of the record's public properties.
+        internal object this[string column]
         {
             get
             {

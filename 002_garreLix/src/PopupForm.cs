@@ -1215,7 +1215,7 @@ namespace garreLix
                         // the whole form, where the "tbx" fields built by SetFieldCtrls live.
                         Customer cust = new Customer();
                         cust.New(string.Empty);
-                        cust.AssignValues(this, "tbx");
+                        cust.AssignValues(this);
                         cust.compid = UserProfile.compid;
                         cust.Save(UserProfile.userid);
                         DataRow dr = mDataTab.NewRow();
@@ -1229,7 +1229,7 @@ namespace garreLix
                     case "city":
                         City city = new City();
                         city.New(string.Empty);
-                        city.AssignValues(this, "tbx");
+                        city.AssignValues(this);
                         city.Save(UserProfile.userid);
 
                         States s = new States();
@@ -1255,7 +1255,7 @@ namespace garreLix
                     case "complgroup":
                         ComplGroups cgs = new ComplGroups();
                         cgs.New(string.Empty);
-                        cgs.AssignValues(this, "tbx");
+                        cgs.AssignValues(this);
                         cgs.compid = UserProfile.compid;
                         cgs.Save(UserProfile.userid);
                         dr = mDataTab.NewRow();
@@ -1267,7 +1267,7 @@ namespace garreLix
                     case "itemgroup":
                         ItemGroup itemgroups = new ItemGroup();
                         itemgroups.New(string.Empty);
-                        itemgroups.AssignValues(this, "tbx");
+                        itemgroups.AssignValues(this);
                         itemgroups.compid = UserProfile.compid;
                         itemgroups.Save(UserProfile.userid);
                         dr = mDataTab.NewRow();
@@ -1279,7 +1279,7 @@ namespace garreLix
                     case "unit":
                         Units unit = new Units();
                         unit.New(string.Empty);
-                        unit.AssignValues(this, "tbx");
+                        unit.AssignValues(this);
                         unit.compid = UserProfile.compid;
                         unit.Save(UserProfile.userid);
                         dr = mDataTab.NewRow();
@@ -1291,7 +1291,7 @@ namespace garreLix
                     case "state":
                         States state = new States();
                         state.New(string.Empty);
-                        state.AssignValues(this, "tbx");
+                        state.AssignValues(this);
                         state.compid = UserProfile.compid;
                         state.Save(UserProfile.userid);
                         dr = mDataTab.NewRow();
@@ -1303,7 +1303,7 @@ namespace garreLix
                     case "companygroup":
                         CompanyGroups cgroup = new CompanyGroups();
                         cgroup.New(string.Empty);
-                        cgroup.AssignValues(this, "tbx");
+                        cgroup.AssignValues(this);
                         cgroup.Save(UserProfile.userid);
                         dr = mDataTab.NewRow();
                         dr["Company Group"] = cgroup.cgname;
@@ -1314,7 +1314,7 @@ namespace garreLix
                     case "equipcategory":
                         EquipCategory equipcategory = new EquipCategory();
                         equipcategory.New(string.Empty);
-                        equipcategory.AssignValues(this, "tbx");
+                        equipcategory.AssignValues(this);
                         equipcategory.compid = UserProfile.compid;
                         equipcategory.Save(UserProfile.userid);
                         dr = mDataTab.NewRow();
@@ -1326,7 +1326,7 @@ namespace garreLix
                     case "ShippingAddress":
                         ShipAddr shipaddr = new ShipAddr();
                         shipaddr.New(string.Empty);
-                        shipaddr.AssignValues(this, "tbx");
+                        shipaddr.AssignValues(this);
                         shipaddr.compid = UserProfile.compid;
                         shipaddr.Save(UserProfile.userid);
                         dr = mDataTab.NewRow();
@@ -1338,7 +1338,7 @@ namespace garreLix
                     case "Suppliers": 
                         Supplier supp = new Supplier();
                         supp.New(string.Empty);
-                        supp.AssignValues(this, "tbx");
+                        supp.AssignValues(this);
                         supp.compid = UserProfile.compid;
                         supp.Save(UserProfile.userid);
                         dr = mDataTab.NewRow();
@@ -1351,7 +1351,7 @@ namespace garreLix
                     case "ItemCategory":
                         ItemCategory itemCategory = new ItemCategory();
                         itemCategory.New(string.Empty);
-                        itemCategory.AssignValues(this, "tbx");
+                        itemCategory.AssignValues(this);
                         itemCategory.compid = UserProfile.compid;
                         itemCategory.Save(UserProfile.userid);
                         dr = mDataTab.NewRow();
@@ -1363,7 +1363,7 @@ namespace garreLix
                     case "Department":
                         Department department = new Department();
                         department.New(string.Empty);
-                        department.AssignValues(this, "tbx");
+                        department.AssignValues(this);
                         department.compid = UserProfile.compid;
                         department.Save(UserProfile.userid);
                         dr = mDataTab.NewRow();
@@ -1375,7 +1375,7 @@ namespace garreLix
                     case "Designation":
                         Designation designation = new Designation();
                         designation.New(string.Empty);
-                        designation.AssignValues(this, "tbx");
+                        designation.AssignValues(this);
                         designation.compid = UserProfile.compid;
                         designation.Save(UserProfile.userid);
                         dr = mDataTab.NewRow();
@@ -1386,7 +1386,7 @@ namespace garreLix
                     case "Country":
                         Country country = new Country();
                         country.New(string.Empty);
-                        country.AssignValues(this, "tbx");
+                        country.AssignValues(this);
                         country.Save(UserProfile.userid);
                         dr = mDataTab.NewRow();
                         dr["Country Code"] = country.countrycode;

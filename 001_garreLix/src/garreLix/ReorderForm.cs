@@ -44,7 +44,7 @@ namespace garreLix
 			btnClose = new Elegant.Ui.Button();
 			SuspendLayout();
 
-			gridReorder.AutoAddCheckCols = false;
+			gridReorder.AutoAddCheckCols = "";
 			gridReorder.AutoAddRow = true;
 			gridReorder.BackColorBkg = Color.WhiteSmoke;
 			gridReorder.BackColorFixed = Color.GhostWhite;
