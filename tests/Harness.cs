@@ -40,6 +40,28 @@ namespace tests
 			AppStartup.LoadCompanySettings();
 		}
 
+		// The real main window, loaded as Application.Run(e) would show it.
+		public static MainForm OpenMainForm()
+		{
+			var main = new MainForm();
+			main.Show();
+			Application.DoEvents();
+			return main;
+		}
+
+		// Runs MainForm's own dispatch (OpenForm or OpenReport) for a menu id and gives the window
+		// it opened (null when it opened none; modal dialogs are closed and kept in Messages).
+		public static Form Open(MainForm main, string dispatch, int menuId)
+		{
+			var before = new List<Form>(OpenForms());
+			typeof(MainForm).GetMethod(dispatch, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { menuId });
+			Application.DoEvents();
+			foreach (Form f in OpenForms())
+				if (!before.Contains(f))
+					return f;
+			return null;
+		}
+
 		static void Call(string name)
 		{
 			typeof(AppStartup).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
