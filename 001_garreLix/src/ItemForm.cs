@@ -72,7 +72,7 @@ namespace garreLix
 			// 
 			EntityFields.Add(this.tabDetail, "itemcode|Code|*;itemname|Name|*;itemtext|Description;iccode|Category|>;icname|Category Name|-;icid||=;unitcode|Unit", 10, 10);
 			EntityFields.Add(this.tabDetail, "unitprice|Sale Price|#;unitrate|Purchase Rate|#;mslqty|Min. Stock|#;reoqty|Reorder Qty|#;taxable|Taxable|?;stocked|Stocked|?", 350, 10);
-			((VALRARIXCustComboBox)this.tabDetail.Controls["flditemcode"]).CustomDropDown += new teldeVex.VALRARIXCustComboBox.CustomDropDownHandler(this.fldiccode_CustomDropDown);
+			((VALRARIXCustComboBox)this.tabDetail.Controls["fldiccode"]).CustomDropDown += new teldeVex.VALRARIXCustComboBox.CustomDropDownHandler(this.fldiccode_CustomDropDown);
 			this.tabDetail.Name = "tabDetail";
 			this.tabDetail.Text = "Item";
 			// 
