@@ -21,6 +21,7 @@ namespace tests
 			Assert.IsTrue(form.Save());
 			VALRARIXListView list = (VALRARIXListView)form.Controls.Find("lvBrowse", true)[0];
 			int row = list.GetTable().Rows.IndexOf(list.GetTable().Select(key.Substring(3) + " = '" + code + "'")[0]);
+			Assert.AreEqual(code, list.List.Items[row].Text);
 			list.List.SelectedIndices.Add(row);
 			Assert.IsTrue(form.Edit());
 			Assert.AreEqual("Test " + code, F(form, name).Text);
