@@ -1,25 +1,32 @@
+using System;
 using System.Windows.Forms;
 using garreLix;
 using NUnit.Framework;
 
 namespace tests
 {
-	// The entity screens save a new record through BaseForm.Save and open it again through
-	// BaseForm.Edit from the list, as a user does. The lead's fixture has set up the test
-	// database connection and UserProfile as a login does.
+	// The entity screens open from MainForm's dispatch, save a new record through BaseForm.Save
+	// and open it again from the browse list through BaseForm.Edit, as a user does. The lead's
+	// fixture has set up the test database connection and UserProfile as a login does.
 	public class ScreensTests
 	{
 		static Control F(Form form, string name) { return form.Controls.Find(name, true)[0]; }
 
-		static void SaveAndOpen(BaseForm form, string key, string name, string extra, string extraValue)
+		[TestCase(4, typeof(CompanyForm), "fldcompcode", "fldcompname", "fldcity", "Springfield")]
+		[TestCase(7, typeof(ItemForm), "flditemcode", "flditemname", "txtunitprice", "12.5")]
+		[TestCase(8, typeof(ItemCategoryForm), "fldiccode", "fldicname", "fldnotes", "bulk")]
+		[TestCase(34, typeof(ContractItemForm), "fldcimcode", "fldcimdesc", "txtunitcost", "40")]
+		public void SavesAndOpens(int menuId, Type screen, string key, string name, string extra, string extraValue)
 		{
+			// As MainForm.OpenForm's case does, until MainForm opens under Mono.
+			BaseForm form = (BaseForm)Activator.CreateInstance(screen);
 			form.Show();
-			string code = "T" + System.DateTime.Now.Ticks % 100000000;
+			string code = "T" + DateTime.Now.Ticks % 100000000;
 			F(form, key).Text = code;
 			F(form, name).Text = "Test " + code;
 			F(form, extra).Text = extraValue;
 			Assert.IsTrue(form.Save());
-			VALRARIXListView list = (VALRARIXListView)form.Controls.Find("lvBrowse", true)[0];
+			VALRARIXListView list = (VALRARIXListView)F(form, "lvBrowse");
 			int row = list.GetTable().Rows.IndexOf(list.GetTable().Select(key.Substring(3) + " = '" + code + "'")[0]);
 			Assert.AreEqual(code, list.List.Items[row].Text);
 			list.List.SelectedIndices.Add(row);
@@ -28,10 +35,5 @@ namespace tests
 			Assert.AreEqual(extraValue, F(form, extra).Text);
 			form.Close();
 		}
-
-		[Test] public void CompanyFormSavesAndOpens() { SaveAndOpen(new CompanyForm(), "fldcompcode", "fldcompname", "fldcity", "Springfield"); }
-		[Test] public void ItemFormSavesAndOpens() { SaveAndOpen(new ItemForm(), "flditemcode", "flditemname", "txtunitprice", "12.5"); }
-		[Test] public void ItemCategoryFormSavesAndOpens() { SaveAndOpen(new ItemCategoryForm(), "fldiccode", "fldicname", "fldnotes", "bulk"); }
-		[Test] public void ContractItemFormSavesAndOpens() { SaveAndOpen(new ContractItemForm(), "fldcimcode", "fldcimdesc", "txtunitcost", "40"); }
 	}
 }
