@@ -191,7 +191,7 @@ create table userpermission (userpermid integer primary key, objectname text, ob
 create table userright (id integer primary key, objectid integer, objectname text, objecttype text, viewaccess integer, addaccess integer, modify integer, deleteaccess integer, printaccess integer, attach integer, compid integer, usergroupid integer);
 create table userroles (roleid integer primary key, rolename text, roledesc text, notes text, compid integer);
 create table users (userid integer primary key, username text, fullname text, userpass text, compid integer, compname text, lastlogin text, groupid integer, empid integer, yearid integer);
-create table usersettings (usersetid integer primary key, navistate integer, compid integer, yearid integer, userid integer);
+create table usersettings (usersetid integer primary key, navistate integer, compid integer, yearid integer, userid integer, usersettid integer);
 create table workactivity (id integer primary key, entryno text, entrydate timestamp, wdgroupname text, wdgroupid integer, workerid integer, workactname text, workactdetails text, starttime text, endtime text, projectid integer, compid integer, rates double precision, ddocuid integer, notes text, workername text, workactid integer, logid integer, totaltime double precision, contractitemid integer, projcontractid integer, yearid integer, tmpentryno text, tmpentrydate timestamp, ismodified integer, isdelete integer, tmpentryid integer);
 create table workactmaster (workactid integer primary key, workactname text, workactdetails text, compid integer, notes text);
 create table workdonegroup (wdgroupid integer primary key, wdgroupname text, compid integer);
@@ -204,7 +204,7 @@ create table krmaster (id integer primary key, name text);
 create table location (id integer primary key, compid integer, krid integer, name text);
 create table finyears (finyearid integer primary key, finyeardescription text, mindate timestamp, maxdate timestamp, closed text, compid integer);
 create table t00009 (accessid integer, accessname text, parentaccess text, groupid text, type integer);
-create table "user" (userid integer, caption text, folder text);
+create table "user" (userid integer, caption text, folder text, minmax integer);
 create table t00007 (ugmemberid integer, usergroupid integer, status text);
 create table s00010 (usergroupid integer, ugmemberid integer, status text);
 create table s00008 (accessid integer, accessname text, ugname text, ugmemberid integer);

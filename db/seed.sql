@@ -3,7 +3,8 @@
 insert into companygroups (objid, cgcode, cgname, parentkey) values (1, 'MAIN', 'Main group', '1');
 insert into company (compid, compcode, compname, cgid, cgname, isdefault, isdeleted, issamplecomp, ddocuid) values (1, 'C1', 'Company 1', 1, 'Main group', 1, 0, 0, 0);
 insert into users (userid, username, fullname, userpass, compid, compname, groupid, empid, yearid) values (1, 'admin', 'Administrator', '', 1, 'Company 1', 1, 0, 1);
-insert into usersettings (usersetid, navistate, compid, yearid, userid) values (1, 0, 1, 1, 1);
+insert into "user" (userid, caption, folder, minmax) values (1, 'admin', null, 1);
+insert into usersettings (usersetid, navistate, compid, yearid, userid, usersettid) values (1, 0, 1, 1, 1, 1);
 insert into finyear (yearid, fromdate, todate, periodname, compid, isdefault, status, inuse, isdeleted) values (1, '2024-01-01', '2024-12-31', '2024', 1, 1, 'Open', 1, 0);
 insert into finyears (finyearid, finyeardescription, mindate, maxdate, closed, compid) values (1, '2024', '2024-01-01', '2024-12-31', 'Open', 1);
 insert into settings (settingid, compid, cursymbol, curcode, curid, dateformat, timeformat, deciplace, cgid, cgname, reportpath, docupath, dodirtycheck, logobackcolor, logoonreport, logopos, showquickhelp, autogenrecurinv, isauditable, showrepmenu, taxid, taxname, taxper, workhrs)

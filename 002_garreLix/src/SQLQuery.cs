@@ -8,7 +8,7 @@ namespace garreLix
     /// A recordset over SQLUtils.con, as SQLTable reads its rows. Execute loads the result and stands
     /// on its first row: callers either walk it with Count and Next, or read it forward with Read,
     /// the first Read staying on the first row. The Get methods read the current row and give
-    /// empty, 0 or null for a null value or when there is no row.
+    /// empty, 0 or null for a null value, when there is no row or no such column.
     /// </summary>
     public class SQLQuery
     {
@@ -66,9 +66,17 @@ namespace garreLix
         public void Execute(string sql, params object[] args)
         {
             table = new DataTable();
-            new OleDbDataAdapter(Command(sql, args)).Fill(table);
             row = 0;
             started = false;
+            // A failing query shows its error, as SQLTable.Execute does, and leaves no rows.
+            try
+            {
+                new OleDbDataAdapter(Command(sql, args)).Fill(table);
+            }
+            catch (OleDbException exp)
+            {
+                Msg.Error(exp.Message);
+            }
         }
 
         public void ExecuteNonQuery(string sql)
@@ -110,7 +118,7 @@ namespace garreLix
 
         public object this[string column]
         {
-            get { return row < Count ? table.Rows[row][column] : null; }
+            get { return row < Count && table.Columns.Contains(column) ? table.Rows[row][column] : null; }
         }
 
         public object this[int column]
