@@ -10,6 +10,8 @@ namespace tests
 	// fixture has set up the test database connection and UserProfile as a login does.
 	public class ScreensTests
 	{
+		static MainForm main;
+
 		static Control F(Form form, string name) { return form.Controls.Find(name, true)[0]; }
 
 		[TestCase(4, typeof(CompanyForm), "fldcompcode", "fldcompname", "fldcity", "Springfield")]
@@ -18,9 +20,9 @@ namespace tests
 		[TestCase(34, typeof(ContractItemForm), "fldcimcode", "fldcimdesc", "txtunitcost", "40")]
 		public void SavesAndOpens(int menuId, Type screen, string key, string name, string extra, string extraValue)
 		{
-			// As MainForm.OpenForm's case does, until MainForm opens under Mono.
-			BaseForm form = (BaseForm)Activator.CreateInstance(screen);
-			form.Show();
+			main = main ?? Harness.OpenMainForm();
+			BaseForm form = (BaseForm)Harness.Open(main, "OpenForm", menuId);
+			Assert.IsInstanceOf(screen, form);
 			string code = "T" + DateTime.Now.Ticks % 100000000;
 			F(form, key).Text = code;
 			F(form, name).Text = "Test " + code;
