@@ -309,3 +309,7 @@ create function prcjobprojecon_getpartialcontract(p_proj integer, p_contract int
   'select itemcode, itemname, coalesce(regrate, 0), unitcode, itemid, equipmentrateid from prcjobprojecon where contractid = p_contract and contractitemid = p_item and compid = p_comp';
 create function prcjobprojmcon_getpartialcontract(p_proj integer, p_contract integer, p_item integer, p_comp integer) returns table (itemcode text, itemname text, rate double precision, unitcode text, itemid integer, matrateid integer) language sql stable as
   'select itemcode, itemname, coalesce(regrate, 0), unitcode, itemid, matrateid from prcjobprojmcon where contractid = p_contract and contractitemid = p_item and compid = p_comp';
+-- Reports (report jobs): the sales-order tables of the sales order slip, the filter dialog's project lookup by number
+create table ar_order_mast (or_no integer, or_activestatus integer, or_postbyid integer, prod_code text, prod_qty integer, cust_code text, cust_name text, g_no text, g_add1 text, a_code text, a_name text, sdate timestamp, edate timestamp, unit_price double precision, gross double precision, amount double precision);
+create table ar_order_dtl (or_no integer, prod_code text, item_no integer, sln_code text, sln_name text, rbh_code text, rbh_name text, amount1 double precision, amount2 double precision, amount3 double precision, amount4 double precision, amount5 double precision, amount6 double precision);
+alter table projects add column projectno text, add column companyid integer;

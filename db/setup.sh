@@ -18,6 +18,9 @@ for f in schema.sql seed.sql; do
   psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U $role -d "$db" -f "$dir/$f"
 done
 mkdir -p /var/lib/garrelix/reports /var/lib/garrelix/documents
+# The report templates that ship under the code's literal names, where PreviewReportFile looks:
+# the report path, the report folder text (Global.reportFolder), the name.
+for f in "$dir"/../001_garreLix/Reports/*; do cp "$f" "/var/lib/garrelix/reports/reportFolder$(basename "$f")"; done
 cat > /connection.xml <<XML
 <connection>
   <dbtype>POSTGRES</dbtype>
