@@ -309,3 +309,7 @@ create function prcjobprojecon_getpartialcontract(p_proj integer, p_contract int
   'select itemcode, itemname, coalesce(regrate, 0), unitcode, itemid, equipmentrateid from prcjobprojecon where contractid = p_contract and contractitemid = p_item and compid = p_comp';
 create function prcjobprojmcon_getpartialcontract(p_proj integer, p_contract integer, p_item integer, p_comp integer) returns table (itemcode text, itemname text, rate double precision, unitcode text, itemid integer, matrateid integer) language sql stable as
   'select itemcode, itemname, coalesce(regrate, 0), unitcode, itemid, matrateid from prcjobprojmcon where contractid = p_contract and contractitemid = p_item and compid = p_comp';
+
+-- Purchasing and Inventory & Production: the stock-on-hand list's parts and closing quantities.
+create table partheader (partid text primary key, partname text, partrepname text, partrepmodel integer);
+create table stockclosingparts (partid text, quantity double precision);

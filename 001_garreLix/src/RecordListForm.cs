@@ -39,8 +39,9 @@ public sealed class RecordListForm : System.Windows.Forms.Form
 
     private void LoadParts()
     {
-        this.ListView.Items.Clear();
+        this.ListView.VirtualListSize = 0;
         this.Working = SQLQuery.GetTable("select PartId [No],PartRepName [Part_Name],null [Qty] from PartHeader where PartRepModel=" + UserProfile.compid + " order by PartName", null);
+        this.Working.Columns.Remove("Qty");
         this.Working.Columns.Add("Qty", typeof(double));
         this.Working.Columns.Add("Status", typeof(string));
         if (this.Working.Rows.Count > 0)

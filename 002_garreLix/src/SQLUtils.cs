@@ -165,7 +165,7 @@ namespace garreLix
                 qty = qty + currqty;
                 
                 drmax = SQLQuery.GetRow("SELECT ITEMID FROM STOCKS WHERE ITEMID=" + itemid + " AND LOCID = " + curlocid, null);
-                if (drmax["ITEMID"] != System.DBNull.Value)
+                if (drmax != null && drmax["ITEMID"] != System.DBNull.Value)
                 {
                     itemno = Convert.ToDouble(drmax["ITEMID"]);
                 }
@@ -229,7 +229,7 @@ namespace garreLix
                 }
                 qty = qty + currqty;
                 drmax = SQLQuery.GetRow("SELECT ITEMID FROM STOCKS WHERE ITEMID=" + itemid + " AND LOCID = " + curlocid + " AND ITEMTYPE='" + sqltype + "'", null);
-                if (drmax["ITEMID"] != System.DBNull.Value)
+                if (drmax != null && drmax["ITEMID"] != System.DBNull.Value)
                 {
                     itemno = Convert.ToDouble(drmax["ITEMID"]);
                 }
