@@ -313,3 +313,7 @@ create function prcjobprojmcon_getpartialcontract(p_proj integer, p_contract int
 create table ar_order_mast (or_no integer, or_activestatus integer, or_postbyid integer, prod_code text, prod_qty integer, cust_code text, cust_name text, g_no text, g_add1 text, a_code text, a_name text, sdate timestamp, edate timestamp, unit_price double precision, gross double precision, amount double precision);
 create table ar_order_dtl (or_no integer, prod_code text, item_no integer, sln_code text, sln_name text, rbh_code text, rbh_name text, amount1 double precision, amount2 double precision, amount3 double precision, amount4 double precision, amount5 double precision, amount6 double precision);
 alter table projects add column projectno text, add column companyid integer;
+
+-- Purchasing and Inventory & Production: the stock-on-hand list's parts and closing quantities.
+create table partheader (partid text primary key, partname text, partrepname text, partrepmodel integer);
+create table stockclosingparts (partid text, quantity double precision);
