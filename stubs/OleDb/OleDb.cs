@@ -16,6 +16,8 @@
 //   [Name]                              -> "name" (the lower case PostgreSQL folds unquoted names to)
 //   (nolock), dbo.                      -> dropped;  SYS..SYSCOLUMNS -> the column names of information_schema
 //   ?                                   -> @p1, @p2 ... bound to the parameters in order
+//   ctid                                -> ct_id (not after @): PostgreSQL refuses a column named ctid, its own
+//                                          system column, so the schema names it ct_id; results name it ctid again
 // ISNULL, GETDATE, LEN, YEAR and MONTH are functions in the database's schema (db/schema.sql). Not rewritten:
 // "+" string concatenation, Convert(nvarchar,x), CREATE DATABASE ... ON(...), Access SQL.
 // A function that returns void gives an empty result (its one row of type void can't go in a DataTable).
@@ -132,19 +134,28 @@ namespace System.Data.OleDb
         public OleDbDataReader ExecuteReader()
         {
             var t = new DataTable();
-            Fill(a => a.Fill(t));
+            Fill(a => a.Fill(t), () => new[] { t });
             return new OleDbDataReader(t.CreateDataReader());
         }
 
-        internal int Fill(Func<NpgsqlDataAdapter, int> fill) => Run(() =>
+        internal int Fill(Func<NpgsqlDataAdapter, int> fill, Func<IEnumerable<DataTable>> tables) => Run(() =>
         {
+            Rename(tables(), "ctid", "ct_id");
             using (var c = ToNpgsql())
             {
                 var a = new NpgsqlDataAdapter(c);
                 a.FillError += (s, e) => e.Continue = e.DataTable.Columns.Cast<DataColumn>().Any(col => col.DataType == typeof(DBNull));
-                return fill(a);
+                int n = fill(a);
+                Rename(tables(), "ct_id", "ctid");
+                return n;
             }
         });
+
+        static void Rename(IEnumerable<DataTable> tables, string from, string to)
+        {
+            foreach (var t in tables)
+                if (t.Columns.Contains(from) && !t.Columns.Contains(to)) t.Columns[from].ColumnName = to;
+        }
 
         internal static T Run<T>(Func<T> f)
         {
@@ -168,7 +179,7 @@ namespace System.Data.OleDb
         }
 
         const RegexOptions I = RegexOptions.IgnoreCase | RegexOptions.Singleline;
-        static readonly Regex Tsql = new Regex(@"'(?:[^']|'')*'|\[([^\]]*)\]|\(\s*nolock\s*\)|\bdbo\.|\bSYS\.\.SYSCOLUMNS\b|\?", I);
+        static readonly Regex Tsql = new Regex(@"'(?:[^']|'')*'|\[([^\]]*)\]|\(\s*nolock\s*\)|\bdbo\.|\bSYS\.\.SYSCOLUMNS\b|(?<!@)\bctid\b|\?", I);
 
         // Rewrites the SQL Server syntax (see the top of the file); n counts the ? placeholders.
         internal static string ToPostgres(string sql, out int n)
@@ -185,8 +196,9 @@ namespace System.Data.OleDb
             {
                 string v = m.Value.ToLowerInvariant();
                 if (v[0] == '\'') return m.Value;
-                if (v[0] == '[') return "\"" + m.Groups[1].Value.ToLowerInvariant() + "\"";
+                if (v[0] == '[') return "\"" + (v == "[ctid]" ? "ct_id" : m.Groups[1].Value.ToLowerInvariant()) + "\"";
                 if (v == "?") return "@p" + ++k;
+                if (v == "ctid") return "ct_id";
                 return v.StartsWith("sys") ? "(SELECT column_name AS name FROM information_schema.columns) syscolumns" : "";
             });
             n = k;
@@ -210,7 +222,7 @@ namespace System.Data.OleDb
         public OleDbDataAdapter() { }
         public OleDbDataAdapter(OleDbCommand selectCommand) { SelectCommand = selectCommand; }
         public OleDbCommand SelectCommand { get; set; }
-        public int Fill(DataTable table) => SelectCommand.Fill(a => a.Fill(table));
-        public int Fill(DataSet set) => SelectCommand.Fill(a => a.Fill(set));
+        public int Fill(DataTable table) => SelectCommand.Fill(a => a.Fill(table), () => new[] { table });
+        public int Fill(DataSet set) => SelectCommand.Fill(a => a.Fill(set), () => set.Tables.Cast<DataTable>());
     }
 }
