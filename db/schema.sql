@@ -235,7 +235,8 @@ create table prcjobprojecon (compid integer, contractid integer, contractitemid 
 create table prcjobprojmcon (compid integer, contractid integer, contractitemid integer, itemcode text, itemid integer, itemname text, matrateid integer, rate double precision, regrate double precision, tminvid integer, unitcode text);
 
 -- Views that forms open through EditDataSource, with the classes' read-only properties.
-create view vw_tminvoice as select t.*, p.projcode, p.projname, pt.paytermcode, pt.paytermdesc, c.contractno, c.contractdesc, c.contractdate
+create view vw_tminvoice as select t.*, p.projcode, p.projname, pt.paytermcode, pt.paytermdesc, c.contractno, c.contractdesc, c.contractdate,
+  t.tminvno as invno, t.tminvdate as invdate, null::text as pono, t.billamt as invamt, t.projectid as projid, pt.paytermdesc as terms, t.custname as name, t.billzipcode as postcode, t.billcity as city, t.billcountry as country, t.tminvno as invdocno
   from tminvoice t left join projects p on p.projectid = t.projectid left join payterm pt on pt.paytermid = t.paytermid left join projcontract c on c.projcontractid = t.projcontractid;
 create view retaininvhead as select t.*, p.projcode, p.projname, pt.paytermcode, pt.paytermdesc, c.contractno, c.contractdesc, c.contractdate
   from retaininvheader t left join projects p on p.projectid = t.projectid left join payterm pt on pt.paytermid = t.paytermid left join projcontract c on c.projcontractid = t.projcontractid;

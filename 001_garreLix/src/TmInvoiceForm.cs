@@ -116,7 +116,7 @@ public sealed class TmInvoiceForm : BaseForm
 	{
 		// Titles, Columns and ColSeq are parallel comma lists and must keep the same number of
 		// entries (6). The list is limited to the user's company and year.
-		invoiceListView.Titles = "No.,Date of Invoice,Customer,Project Name,PO No.,Total";
+		invoiceListView.Titles = "No.,80,Date of Invoice,90,Customer,150,Project Name,150,PO No.,80,Total,90";
 		invoiceListView.Columns = "invno,invdate,custname,projname,pono,invamt";
 		invoiceListView.ColSeq = "2,2,1,1,1,4";
 		invoiceListView.Init("vw_tminvoice", "compid=" + UserProfile.compid + " and yearid=" + UserProfile.yearid, "tminvid");
@@ -2477,7 +2477,7 @@ public sealed class TmInvoiceForm : BaseForm
 		// mainTabControl
 		// 
 		this.mainTabControl.Location = new System.Drawing.Point(6, 41);
-		this.mainTabControl.Name = "mainTabControl";
+		this.mainTabControl.Name = "tabGen";
 		this.mainTabControl.SelectedTabPage = this.itemTabPage;
 		this.mainTabControl.Size = new System.Drawing.Size(1015, 526);
 		this.mainTabControl.TabIndex = 16;
@@ -3370,7 +3370,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.invoiceListView.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.invoiceListView.Location = new System.Drawing.Point(0, 0);
 		this.invoiceListView.LocTitles = null;
-		this.invoiceListView.Name = "invoiceListView";
+		this.invoiceListView.Name = "lvBrowse";
 		this.invoiceListView.ShowContextMenu = false;
 		this.invoiceListView.Size = new System.Drawing.Size(1013, 504);
 		this.invoiceListView.TabIndex = 17;

@@ -1,0 +1,78 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using garreLix;
+using NUnit.Framework;
+using teldeVex;
+
+namespace tests
+{
+	// The Projects & Estimates, Contracts & Billing and Subcontracts jobs, opened through MainForm's
+	// own dispatch on the test database. A job whose load stops (its list's SQL in hidden strings, or
+	// broken in the code itself) stops there as the code handles it: the exception goes to
+	// Application.ThreadException, as under the program's own handler.
+	public class ProjectJobsTests
+	{
+		static MainForm main;
+
+		// The job's window, opened by OpenForm(id), and the failure its load ended with (null if none).
+		static Form Open(int id, Type job, out Exception failure)
+		{
+			Exception caught = null;
+			ThreadExceptionEventHandler h = (o, e) => caught = e.Exception;
+			Application.ThreadException += h;
+			if (main == null) { main = new MainForm(); main.Handle.ToString(); }
+			var before = main.MdiChildren;
+			try
+			{
+				Harness.Open(main, "OpenForm", id);
+				Form form = main.MdiChildren.Single(f => !before.Contains(f) && f.GetType() == job);
+				// The main window can't be shown (its own load stops at its menu query), so its
+				// child's load, due when the child shows, is raised as showing the parent would.
+				try { typeof(Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty }); }
+				catch (TargetInvocationException e) { caught = e.InnerException; }
+				Application.DoEvents();
+				failure = caught;
+				return form;
+			}
+			finally { Application.ThreadException -= h; }
+		}
+
+		// stop: "" when the job loads whole, else a piece of the failure where its load stops.
+		[TestCase(30, typeof(EstimateForm), "1331039483")]
+		[TestCase(31, typeof(ProjectEntryForm), "Operation is not valid")]
+		[TestCase(72, typeof(ProjectEntryForm2), "1331152146")]
+		[TestCase(14, typeof(ProjStatCodeForm), "relation \"projstats\" does not exist")]
+		[TestCase(29, typeof(CostTypeEntryForm), "unterminated quoted string")]
+		[TestCase(11, typeof(BudgetCodeForm), "1331054571")]
+		[TestCase(39, typeof(LaborCategoryForm), "1331133558")]
+		[TestCase(61, typeof(WorkActMasterForm), "1330964056")]
+		[TestCase(62, typeof(ProjectForemanForm), "syntax error")]
+		[TestCase(63, typeof(WorkActivityForm2), "1330969338")]
+		[TestCase(64, typeof(WorkActivityForm), "1330933039")]
+		[TestCase(82, typeof(PunLiEntryForm), "1330920651")]
+		[TestCase(83, typeof(EquipUsageForm), "1331088666")]
+		[TestCase(33, typeof(CustomerEntryForm), "1331095101")]
+		[TestCase(34, typeof(ContractItemForm), "")]
+		[TestCase(35, typeof(ProjectContractForm), "1331164092")]
+		[TestCase(75, typeof(ProgressBillingForm), "relation \"dsprogbillheader\" does not exist")]
+		[TestCase(79, typeof(TmInvoiceForm), "Column 'unitid' does not belong")]
+		[TestCase(90, typeof(RetainInvoiceForm), "column \"p\" does not exist")]
+		[TestCase(104, typeof(AdvanceSettingForm), "relation \"idsales\" does not exist")]
+		[TestCase(73, typeof(SubcontractForm), "1330922019")]
+		[TestCase(84, typeof(SubcontractProgressForm), "syntax error at or near \"in\"")]
+		[TestCase(98, typeof(SubcontractInvoiceForm), "syntax error at or near \"ORDER\"")]
+		public void OpensFromTheDispatch(int id, Type job, string stop)
+		{
+			Exception failure;
+			Form form = Open(id, job, out failure);
+			if (stop == "")
+				Assert.IsNull(failure, failure?.ToString());
+			else
+				StringAssert.Contains(stop, failure?.Message);
+			form.Close();
+		}
+	}
+}
