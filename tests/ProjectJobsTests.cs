@@ -74,5 +74,49 @@ namespace tests
 				StringAssert.Contains(stop, failure?.Message);
 			form.Close();
 		}
+	
+		// A cost type keyed on ctid, a system column name in PostgreSQL: the entity's own save, open
+		// and delete, and the literal SQL, reach the column the schema names ct_id.
+		[Test]
+		public void CostTypeKeyedOnCtidSavesOpensAndDeletes()
+		{
+			var ct = new CostType();
+			Assert.IsTrue(ct.New());
+			int id = ct.ID;
+			ct.ctcode = "CT" + id;
+			ct.ctdesc = "Labour";
+			ct.compid = 1;
+			Assert.IsTrue(ct.Save());
+			var back = new CostType();
+			Assert.IsTrue(back.Open(id));
+			Assert.AreEqual("Labour", back.ctdesc);
+			Assert.AreEqual(id, SQLQuery.GetRow("select ctid from costtype where ctcode = 'CT" + id + "'")["ctid"]);
+			Assert.IsTrue(back.Delete(id));
+			Assert.IsFalse(new CostType().Exists("ctid=" + id));
+		}
+
+		static T Field<T>(Form f, string name) { return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
+
+		// T&M invoice: tax and net cover labour + equipment + material at the active item's tax rate
+		// (1000 + 200 + 300 at 6% gives tax 90, net 1590); a save with no cost line is refused.
+		[Test]
+		public void TmInvoiceTotalsTaxAtTheItemRateAndRefusesASaveWithoutCostLines()
+		{
+			Exception failure;
+			var form = (TmInvoiceForm)Open(79, typeof(TmInvoiceForm), out failure);
+			var items = Field<RSFlexGrid>(form, "itemGrid");
+			items.Cell(1, "taxrate").Text = "6";
+			items.Cell(1, 1).SetFocus();
+			Field<VALRARIXTextBox>(form, "laborTotalTextBox").Text = "1000";
+			Field<VALRARIXTextBox>(form, "equipTotalTextBox").Text = "200";
+			Field<VALRARIXTextBox>(form, "matTotalTextBox").Text = "300";
+			Assert.AreEqual(90, Field<VALRARIXTextBox>(form, "taxTotalTextBox").DoubleValue, 1e-9);
+			Assert.AreEqual(1590, Field<VALRARIXTextBox>(form, "netTotalTextBox").DoubleValue, 1e-9);
+			items.Cell(1, "itemcode").Text = "CI1";
+			items.Cell(1, "itemdesc").Text = "Site works";
+			Assert.IsTrue(items.Validata(true));
+			Assert.IsFalse(form.AfterValidata());
+			form.Close();
+		}
 	}
 }
