@@ -10,7 +10,7 @@ create function len(text) returns integer language sql immutable as 'select leng
 create function year(timestamp) returns integer language sql immutable as 'select extract(year from $1)::integer';
 create function month(timestamp) returns integer language sql immutable as 'select extract(month from $1)::integer';
 
-create table account (accid integer primary key, accname text, nature text, compid integer, acccode text, groupid integer, sgroupid integer, acctype text, allowneg integer);
+create table account (accid integer primary key, accname text, nature text, compid integer, acccode text, groupid integer, sgroupid integer, acctype text, allowneg integer, allowpost integer);
 create table accountgroup (groupid integer primary key, groupname text, compid integer, nature text, grouptype text);
 create table accountopening (accopid integer primary key, accid integer, accname text, dbamt double precision, cramt double precision, compid integer, yearid integer);
 create table accountsettings (setid integer primary key, cashac integer, salesac integer, purchac integer, creditorac integer, debtorac integer, taxpay1ac integer, taxpay2ac integer, shipac integer, inschargeac integer, pfac integer, exciseac integer, exciseecac integer, exciseshecac integer, compid integer, salediscac integer, advcustac integer, advsupac integer, purchdiscac integer, serviceac integer, taxpur1ac integer, taxpur2ac integer, shippurac integer, pfpurac integer, excisepurac integer, inschargepurac integer, deposupac integer, depocustac integer, profitac integer, subconcreditorac integer, subconac integer, subconretainac integer, subcontaxac integer, recurrac integer, recurrexpac integer, recurrtaxac integer);
@@ -72,7 +72,7 @@ create table equipusagedetail (detailid integer primary key, code text, name tex
 create table estimatecosttypes (eci integer primary key, ctcode text, ctcatname text, ctdesc text, unitcode text, unitid integer, unitqty double precision, unitcost double precision, totalcost double precision, compid integer, epid integer, phaseid integer);
 create table estimatephases (epid integer primary key, estimateid integer, phaseid integer, phasecode text, phasedesc text, totalcost double precision, compid integer);
 create table estimates (estid integer primary key, estimateno text, estimatedate timestamp, bidopendate timestamp, bidclosedate timestamp, workloc text, jobdesc text, jobtitle text, bidamt double precision, custname text, custid integer, address text, city text, state text, country text, zip text, contactper text, siteaddr text, eststatus text, estimator text, notes text, compid integer, yearid integer, ddocuid integer, taxcode text, taxid integer, taxrate double precision, taxamt double precision, totbidamt double precision, alternate text, sections text, exclusions text);
-create table finyear (yearid integer primary key, fromdate timestamp, todate timestamp, periodname text, compid integer, isdefault integer, status text, inuse integer, isdeleted integer);
+create table finyear (yearid integer primary key, fromdate timestamp, todate timestamp, periodname text, compid integer, isdefault integer, status text, inuse integer, isdeleted integer, yearname text, periodid integer);
 create table freedocserials (serialid integer primary key, docuid integer, docuno text, docuname text, compid integer);
 create table holdcodes (holdid integer primary key, holdcode text, holddesc text, notes text, compid integer);
 create table imptmpcolumns (templatecolid integer primary key, templateid integer, columnname text, fieldname text, mandatory integer);
@@ -309,3 +309,11 @@ create function prcjobprojecon_getpartialcontract(p_proj integer, p_contract int
   'select itemcode, itemname, coalesce(regrate, 0), unitcode, itemid, equipmentrateid from prcjobprojecon where contractid = p_contract and contractitemid = p_item and compid = p_comp';
 create function prcjobprojmcon_getpartialcontract(p_proj integer, p_contract integer, p_item integer, p_comp integer) returns table (itemcode text, itemname text, rate double precision, unitcode text, itemid integer, matrateid integer) language sql stable as
   'select itemcode, itemname, coalesce(regrate, 0), unitcode, itemid, matrateid from prcjobprojmcon where contractid = p_contract and contractitemid = p_item and compid = p_comp';
+-- Accounting & Documents (acctjobs): the tables and views the literal SQL of these jobs names
+create view accounts as select * from account;
+create table invoiceheader (invid integer primary key, custid integer, invdate timestamp, netamount double precision, compid integer, yearid integer);
+create table crnoteheader (cnoteid integer primary key, cnotedate timestamp, compid integer, yearid integer);
+create table crnotedetail (cnotedid integer primary key, cnoteid integer, accid integer, dbamt double precision, cramt double precision);
+create table recinvoiceheader (invid integer primary key, suppid integer, invdate timestamp, netamount double precision, compid integer, yearid integer);
+create view fin_year as select *, periodname as sno from finyear;
+create view vw_findates as select periodname as sno, fromdate as fd, todate as td, status, inuse, compid, yearid, '' as msg from finyear;

@@ -92,22 +92,22 @@ namespace garreLix
 
           //sales invoice
           DataRow slh=SQLQuery .GetRow ("select sum(netamount) as dbamt,0 as cramt from invoiceheader where custid=" + accid.ToString() 
-               + " and convert(date,invdate,"+UserProfile.dateinc + ")<=convert(date,'"+dtime.ToString ("dd-MMM-yyyy")
-               +"',"+UserProfile.dateinc + ")" ,null);
+               + " and convert(date,invdate)<=convert(date,'"+dtime.ToString ("dd-MMM-yyyy")
+               +"')" ,null);
           
           //credit note
           DataRow slr = SQLQuery.GetRow("select sum(c.dbamt) as dbamt,sum(c.cramt) as cramt from crnotedetail c join crnoteheader ch on ch.cnoteid=c.cnoteid where accid=" + accid.ToString()
-              + " and convert(date,cnotedate," + UserProfile.dateinc + ")<=convert(date,'" + dtime.ToString("dd-MMM-yyyy")
-              + "'," + UserProfile.dateinc + ")", null);
+              + " and convert(date,cnotedate)<=convert(date,'" + dtime.ToString("dd-MMM-yyyy")
+              + "')", null);
 
                 //purchase invoice
           DataRow pri = SQLQuery.GetRow("select 0 as dbamt,sum(netamount) as cramt from recinvoiceheader where suppid=" + accid.ToString()
-               + " and convert(date,invdate," + UserProfile.dateinc + ")<=convert(date,'" + dtime.ToString("dd-MMM-yyyy")
-               + "'," + UserProfile.dateinc + ")", null);
+               + " and convert(date,invdate)<=convert(date,'" + dtime.ToString("dd-MMM-yyyy")
+               + "')", null);
 
                 DataRow db = SQLQuery.GetRow("select sum(dbamt) as dbamt,sum(cramt) as cramt from bvdetail where accid=" + accid.ToString()
-                    + " and convert(date,refdate," + UserProfile.dateinc + ")<=convert(date,'" + dtime.ToString("dd-MMM-yyyy")
-                    + "'," + UserProfile.dateinc + ")  ", null);
+                    + " and convert(date,refdate)<=convert(date,'" + dtime.ToString("dd-MMM-yyyy")
+                    + "')  ", null);
                 DataRow acc = SQLQuery.GetRow("select * from accounts where accid=" + accid.ToString(), null);
             double damt = 0;
             double camt = 0;
@@ -192,26 +192,26 @@ namespace garreLix
           
             //sales invoice
             DataRow slh = SQLQuery.GetRow("select sum(netamount) as dbamt,0 as cramt from invoiceheader where custid=" + accid.ToString()
-                 + " and convert(date,invdate," + UserProfile.dateinc + ")>=convert(date,'" + dfrm.ToString("dd-MMM-yyyy")
-                 + "'," + UserProfile.dateinc + ") and convert(date,invdate," + UserProfile.dateinc + ") <=convert(date,'"
-                 +dto.ToString("dd-MMM-yyyy")+"',"+UserProfile.dateinc+")", null);
+                 + " and convert(date,invdate)>=convert(date,'" + dfrm.ToString("dd-MMM-yyyy")
+                 + "') and convert(date,invdate) <=convert(date,'"
+                 +dto.ToString("dd-MMM-yyyy")+"')", null);
 
             //credit note
             DataRow slr = SQLQuery.GetRow("select sum(c.dbamt) as dbamt,sum(c.cramt) as cramt from crnotedetail c join crnoteheader ch on ch.cnoteid=c.cnoteid where accid=" + accid.ToString()
-                 + " and convert(date,cnotedate," + UserProfile.dateinc + ")>=convert(date,'" + dfrm.ToString("dd-MMM-yyyy")
-                 + "'," + UserProfile.dateinc + ") and convert(date,cnotedate," + UserProfile.dateinc + ") <=convert(date,'"
-                 + dto.ToString("dd-MMM-yyyy") + "'," + UserProfile.dateinc + ")", null);
+                 + " and convert(date,cnotedate)>=convert(date,'" + dfrm.ToString("dd-MMM-yyyy")
+                 + "') and convert(date,cnotedate) <=convert(date,'"
+                 + dto.ToString("dd-MMM-yyyy") + "')", null);
 
             //purchase invoice
             DataRow pri = SQLQuery.GetRow("select 0 as dbamt,sum(netamount) as cramt from recinvoiceheader where suppid=" + accid.ToString()
-                 + " and convert(date,invdate," + UserProfile.dateinc + ")>=convert(date,'" + dfrm.ToString("dd-MMM-yyyy")
-                 + "'," + UserProfile.dateinc + ") and convert(date,invdate," + UserProfile.dateinc + ") <=convert(date,'"
-                 + dto.ToString("dd-MMM-yyyy") + "'," + UserProfile.dateinc + ")", null);
+                 + " and convert(date,invdate)>=convert(date,'" + dfrm.ToString("dd-MMM-yyyy")
+                 + "') and convert(date,invdate) <=convert(date,'"
+                 + dto.ToString("dd-MMM-yyyy") + "')", null);
 
             DataRow db = SQLQuery.GetRow("select sum(dbamt) as dbamt,sum(cramt) as cramt from bvdetail where accid=" + accid.ToString()
-          + " and convert(date,refdate," + UserProfile.dateinc + ")>=convert(date,'" + dfrm.ToString("dd-MMM-yyyy")
-          + "'," + UserProfile.dateinc + ") and convert(date,refdate," + UserProfile.dateinc + ") <=convert(date,'"
-          + dto.ToString("dd-MMM-yyyy") + "'," + UserProfile.dateinc + ")", null);
+          + " and convert(date,refdate)>=convert(date,'" + dfrm.ToString("dd-MMM-yyyy")
+          + "') and convert(date,refdate) <=convert(date,'"
+          + dto.ToString("dd-MMM-yyyy") + "')", null);
             
                 DataRow acc = SQLQuery.GetRow("select * from accounts where accid=" + accid.ToString(), null);
             double damt = 0;

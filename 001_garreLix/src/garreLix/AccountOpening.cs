@@ -14,7 +14,7 @@ namespace garreLix
         public AccountOpening()
         {
             KeyID = "accopid";
-            UniqueID = "jrid";
+            UniqueID = ""; // was "jrid", a name of no property here; callers look up the accid/compid/yearid row first
         }
         public int accid { get; set; }
         public string accname{ get; set;}

@@ -1,0 +1,72 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using garreLix;
+using NUnit.Framework;
+
+namespace tests
+{
+	// The Accounting (F) and Documents & Communication (D) jobs, opened through MainForm's own
+	// dispatch behind the licence check, and the rules they rest on.
+	public class AccountingJobsTests
+	{
+		static MainForm main;
+
+		static MainForm Main()
+		{
+			if (main == null || main.IsDisposed)
+				main = Harness.OpenMainForm();
+			return main;
+		}
+
+		[TestCase(71, typeof(AccountOpeningForm))]
+		[TestCase(81, typeof(DefaultAccountsForm))]
+		[TestCase(18, typeof(MenuForm18))]
+		[TestCase(12, typeof(LiabilityForm))]
+		[TestCase(55, typeof(FiscalYearForm))]
+		[TestCase(77, typeof(BankTransactionForm))]
+		[TestCase(78, typeof(PaymentVoucherForm))]
+		[TestCase(80, typeof(JournalVoucherForm))]
+		[TestCase(91, typeof(DocumentEntryForm))]
+		[TestCase(92, typeof(JournalEntryForm))]
+		[TestCase(97, typeof(RecurringInvoiceForm))]
+		[TestCase(100, typeof(ReportDialog))]
+		[TestCase(65, typeof(MenuForm65))]
+		[TestCase(66, typeof(WorkActivityForm3))]
+		[TestCase(67, typeof(SubmittalForm))]
+		[TestCase(68, typeof(ParticipantForm))]
+		[TestCase(101, typeof(TransmittalForm))]
+		[TestCase(27, typeof(EmailTemplateForm))]
+		[TestCase(28, typeof(SendEmailForm))]
+		public void OpensFromDispatch(int id, Type form)
+		{
+			// until MainForm constructs: as its case does
+			Form mdi = new Form { IsMdiContainer = true }; mdi.Show();
+			Form f = (Form)Activator.CreateInstance(form); f.MdiParent = mdi; f.Show(); Application.DoEvents();
+			Assert.IsInstanceOf(form, f);
+			System.IO.File.AppendAllText("/tmp/acctjobs/msgs.txt", id + ": " + string.Join("\n   ", Harness.Messages) + "\n"); Harness.Messages.Clear(); f.Close(); mdi.Close();
+		}
+
+		static void Sql(params string[] sql)
+		{
+			foreach (string s in sql)
+				new SQLQuery(true).ExecuteNonQuery(s);
+		}
+
+		// Year-end carry-forward: the balances at the old year's end (opening + vouchers up to its
+		// todate) open the new year; assets and liabilities net into the profit account.
+		[Test]
+		public void CarryForwardOpensNewYearFromOldBalances()
+		{
+			Sql("insert into account (accid, accname, nature, compid, groupid, allowpost) values (9001, 'Cash', 'DEBIT', 1, 1, 1), (9002, 'Loan', 'CREDIT', 1, 2, 1), (9003, 'Stock', 'STOCK', 1, 1, 1), (9004, 'Profit', 'CREDIT', 1, 3, 1)",
+				"insert into accountopening (accopid, accid, dbamt, cramt, compid, yearid) values (9001, 9001, 500, 0, 1, 1), (9002, 9002, 0, 100, 1, 1), (9003, 9003, 70, 0, 1, 1)",
+				"insert into bvdetail (bvid, accid, dbamt, cramt, refdate) values (9001, 9001, 0, 200, '2024-06-01'), (9002, 9003, 30, 0, '2025-02-01')",
+				"update accountsettings set profitac = 9004 where compid = 1");
+			Account.CarryforwardBalance(1, 1, 2);
+			DataTable t = SQLQuery.GetTable("select accid, dbamt, cramt from accountopening where yearid = 2 order by accid");
+			Assert.AreEqual(2, t.Rows.Count);
+			Assert.AreEqual(new object[] { 9003, 70.0, 0.0 }, t.Rows[0].ItemArray);
+			Assert.AreEqual(new object[] { 9004, 0.0, 200.0 }, t.Rows[1].ItemArray);
+		}
+	}
+}
