@@ -19,6 +19,19 @@ namespace tests
 			return main;
 		}
 
+		// The job's window as MainForm.OpenForm(id) opens it. Until MainForm constructs (branch
+		// mainform), the form is made as the dispatch's case does, in an MDI parent.
+		static Form Job(int id, Type form)
+		{
+			Form mdi = new Form { IsMdiContainer = true };
+			mdi.Show();
+			Form f = (Form)Activator.CreateInstance(form);
+			f.MdiParent = mdi;
+			f.Show();
+			Application.DoEvents();
+			return f;
+		}
+
 		[TestCase(71, typeof(AccountOpeningForm))]
 		[TestCase(81, typeof(DefaultAccountsForm))]
 		[TestCase(18, typeof(MenuForm18))]
@@ -40,11 +53,9 @@ namespace tests
 		[TestCase(28, typeof(SendEmailForm))]
 		public void OpensFromDispatch(int id, Type form)
 		{
-			// until MainForm constructs: as its case does
-			Form mdi = new Form { IsMdiContainer = true }; mdi.Show();
-			Form f = (Form)Activator.CreateInstance(form); f.MdiParent = mdi; f.Show(); Application.DoEvents();
+			Form f = Job(id, form);
 			Assert.IsInstanceOf(form, f);
-			System.IO.File.AppendAllText("/tmp/acctjobs/msgs.txt", id + ": " + string.Join("\n   ", Harness.Messages) + "\n"); Harness.Messages.Clear(); f.Close(); mdi.Close();
+			System.IO.File.AppendAllText("/tmp/acctjobs/msgs.txt", id + ": " + string.Join("\n   ", Harness.Messages) + "\n"); Harness.Messages.Clear(); f.Close();
 		}
 
 		static void Sql(params string[] sql)
@@ -67,6 +78,34 @@ namespace tests
 			Assert.AreEqual(2, t.Rows.Count);
 			Assert.AreEqual(new object[] { 9003, 70.0, 0.0 }, t.Rows[0].ItemArray);
 			Assert.AreEqual(new object[] { 9004, 0.0, 200.0 }, t.Rows[1].ItemArray);
+		}
+
+		// A journal voucher is refused unless its debits and credits are equal and non-zero, and a
+		// line may not carry both a debit and a credit (the grid's column keys are the code's own).
+		[Test]
+		public void JournalVoucherRefusesUnbalancedLines()
+		{
+			var f = (JournalVoucherForm)Job(80, typeof(JournalVoucherForm));
+			var grid = (RSFlexGrid)typeof(JournalVoucherForm).GetField("dsgCentre", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+			// Its Load stops at the list's hidden table before it adds the grid's columns: add them.
+			typeof(JournalVoucherForm).GetMethod("InitGridColumns", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, null);
+			grid.Rows = 3;
+			for (int r = 1; r < 3; r++)
+			{
+				grid.Cell(r, StringTable.elf(1331049737)).Text = "1";
+				grid.Cell(r, StringTable.elf(1331049168)).Text = "Cash";
+			}
+			grid.Cell(1, StringTable.elf(1331057577)).Text = "150";
+			grid.Cell(2, StringTable.elf(1331057597)).Text = "100";
+			Harness.Messages.Clear();
+			Assert.IsFalse(f.AfterValidata());
+			CollectionAssert.Contains(Harness.Messages, "Warning: OK ");
+			grid.Cell(2, StringTable.elf(1331057597)).Text = "250";
+			grid.Cell(2, StringTable.elf(1331057577)).Text = "100";
+			Harness.Messages.Clear();
+			Assert.IsFalse(f.AfterValidata());
+			CollectionAssert.Contains(Harness.Messages, "Warning: OK ");
+			f.Close();
 		}
 	}
 }
