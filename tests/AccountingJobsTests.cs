@@ -55,7 +55,7 @@ namespace tests
 		{
 			Form f = Job(id, form);
 			Assert.IsInstanceOf(form, f);
-			System.IO.File.AppendAllText("/tmp/acctjobs/msgs.txt", id + ": " + string.Join("\n   ", Harness.Messages) + "\n"); Harness.Messages.Clear(); f.Close();
+			f.Close();
 		}
 
 		static void Sql(params string[] sql)
@@ -106,6 +106,19 @@ namespace tests
 			Assert.IsFalse(f.AfterValidata());
 			CollectionAssert.Contains(Harness.Messages, "Warning: OK ");
 			f.Close();
+		}
+
+		// The next date of a recurring invoice by its frequency (the code's own frequency codes):
+		// months clamp to the month's end, and an unknown frequency gives no next date.
+		[Test]
+		public void RecurringInvoiceNextDate()
+		{
+			var next = typeof(RecurrInv).GetMethod("NextDate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+			DateTime jan31 = new DateTime(2024, 1, 31);
+			Assert.AreEqual(new DateTime(2024, 2, 29), next.Invoke(null, new object[] { jan31, StringTable.elf(1331090710) }));
+			Assert.AreEqual(new DateTime(2024, 2, 7), next.Invoke(null, new object[] { jan31, StringTable.elf(1330913458) }));
+			Assert.AreEqual(new DateTime(2024, 4, 30), next.Invoke(null, new object[] { jan31, StringTable.elf(1330913473) }));
+			Assert.IsNull(next.Invoke(null, new object[] { jan31, "Fortnightly" }));
 		}
 	}
 }
