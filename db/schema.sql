@@ -76,7 +76,7 @@ create table finyear (yearid integer primary key, fromdate timestamp, todate tim
 create table freedocserials (serialid integer primary key, docuid integer, docuno text, docuname text, compid integer);
 create table holdcodes (holdid integer primary key, holdcode text, holddesc text, notes text, compid integer);
 create table imptmpcolumns (templatecolid integer primary key, templateid integer, columnname text, fieldname text, mandatory integer);
-create table imptmpheader (templateid integer primary key, templatename text, importfiletype text, delimeter text);
+create table imptmpheader (templateid integer primary key, templatename text, importfiletype text, delimeter text, name text, remarks text);
 create table insplogentry (entryid integer primary key, entryno text, entrydate timestamp, inspectortype text, inspector text, inspectorid integer, insptype text, inspdetails text, notes text, projectid integer, compid integer, ddocuid integer, yearid integer, starttime text, endtime text, totaltime double precision, tmpentryno text, tmpentrydate timestamp, ismodified integer, isdelete integer, tmpentryid integer);
 create table item (itemid integer primary key, itemcode text, itemname text, itemtext text, igcode text, igname text, igid integer, unitcode text, unitqty double precision, unitprice double precision, unitrate double precision, status text, taxable integer, stocked integer, notes text, compid integer, unitdesc text, iccode text, icname text, icid integer, pricedisc double precision, ratedisc double precision, curstock double precision, taxid integer, ddocuid integer, suppname text, suppid integer, mslqty double precision, reoqty double precision);
 create table itemcategory (icid integer primary key, iccode text, icname text, notes text, compid integer, ddocuid integer, issystem integer);
@@ -190,7 +190,7 @@ create table userlog (trackid integer primary key, logintime text, logouttime te
 create table userpermission (userpermid integer primary key, objectname text, objectid integer, objecttype text, pername text, perid integer, compid integer, permcode text, usergroupid integer);
 create table userright (id integer primary key, objectid integer, objectname text, objecttype text, viewaccess integer, addaccess integer, modify integer, deleteaccess integer, printaccess integer, attach integer, compid integer, usergroupid integer);
 create table userroles (roleid integer primary key, rolename text, roledesc text, notes text, compid integer);
-create table users (userid integer primary key, username text, fullname text, userpass text, compid integer, compname text, lastlogin text, groupid integer, empid integer, yearid integer);
+create table users (userid integer primary key, username text, fullname text, userpass text, compid integer, compname text, lastlogin text, groupid integer, empid integer, yearid integer, default_comp integer);
 create table usersettings (usersetid integer primary key, navistate integer, compid integer, yearid integer, userid integer);
 create table workactivity (id integer primary key, entryno text, entrydate timestamp, wdgroupname text, wdgroupid integer, workerid integer, workactname text, workactdetails text, starttime text, endtime text, projectid integer, compid integer, rates double precision, ddocuid integer, notes text, workername text, workactid integer, logid integer, totaltime double precision, contractitemid integer, projcontractid integer, yearid integer, tmpentryno text, tmpentrydate timestamp, ismodified integer, isdelete integer, tmpentryid integer);
 create table workactmaster (workactid integer primary key, workactname text, workactdetails text, compid integer, notes text);
@@ -309,3 +309,7 @@ create function prcjobprojecon_getpartialcontract(p_proj integer, p_contract int
   'select itemcode, itemname, coalesce(regrate, 0), unitcode, itemid, equipmentrateid from prcjobprojecon where contractid = p_contract and contractitemid = p_item and compid = p_comp';
 create function prcjobprojmcon_getpartialcontract(p_proj integer, p_contract integer, p_item integer, p_comp integer) returns table (itemcode text, itemname text, rate double precision, unitcode text, itemid integer, matrateid integer) language sql stable as
   'select itemcode, itemname, coalesce(regrate, 0), unitcode, itemid, matrateid from prcjobprojmcon where contractid = p_contract and contractitemid = p_item and compid = p_comp';
+
+-- Setup / system utilities: the company and period lists CompanyPeriodForm reads (comp, comp_document).
+create view comp as select compid, compname as name from company;
+create view comp_document as select compid, periodname as name, fromdate as datefrom, todate as dateto, yearid, status as closed from finyear;

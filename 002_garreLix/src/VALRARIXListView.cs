@@ -781,8 +781,6 @@ namespace garreLix
             else
                 dr = dTable.Rows[e.ItemIndex];
 
-            List.Items.Clear();
-
             foreach (string col in cols) {
 
                 string Str = String.Empty;

@@ -49,7 +49,7 @@ namespace garreLix
 		
 		private void frmImportParameters_Load(object sender, EventArgs e)
         {
-        	valrarixListView.Titles = "Name,Remarks";
+        	valrarixListView.Titles = "Name,150,Remarks,250";
         	valrarixListView.Columns = "name,remarks";
         	// The browse list reads imptmpheader, keyed by templateid.
         	valrarixListView.Init("imptmpheader", string.Empty, "templateid");
@@ -396,7 +396,7 @@ namespace garreLix
             // tabControl1
             // 
             this.tabControl1.Location = new System.Drawing.Point(6, 40);
-            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.Name = "tabGen";
             this.tabControl1.SelectedTabPage = this.tabPage3;
             this.tabControl1.Size = new System.Drawing.Size(578, 485);
             this.tabControl1.TabIndex = 16;
@@ -676,7 +676,7 @@ namespace garreLix
             this.valrarixListView.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.valrarixListView.Location = new System.Drawing.Point(0, 0);
             this.valrarixListView.LocTitles = null;
-            this.valrarixListView.Name = "valrarixListView";
+            this.valrarixListView.Name = "lvBrowse";
             this.valrarixListView.ShowContextMenu = false;
             this.valrarixListView.Size = new System.Drawing.Size(576, 463);
             this.valrarixListView.TabIndex = 4;
