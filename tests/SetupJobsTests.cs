@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
+using FlexCell;
 using garreLix;
 using NUnit.Framework;
 
@@ -50,6 +51,80 @@ namespace tests
 			Assert.IsInstanceOf<UserLogForm>(form);
 			Assert.IsNotNull(stop);
 			form.Close();
+		}
+
+		static object Call(object o, Type t, string name, params object[] args) { return t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args); }
+		static int Count(string sql) { return SQLQuery.GetTable(sql, null).Rows.Count; }
+
+		// The Help menu and the toolbar open their windows through MainForm's own handlers.
+		[TestCase("aboutMenuItem_Click", typeof(AboutForm2))] [TestCase("customerButton_Click", typeof(AboutForm2))] [TestCase("userGuideMenuItem_Click", typeof(ExportForm))]
+		public void OpensFromTheMenu(string handler, Type job)
+		{
+			var before = new System.Collections.Generic.List<Form>();
+			foreach (Form f in Application.OpenForms) before.Add(f);
+			stop = null;
+			Call(main, typeof(MainForm), handler, null, EventArgs.Empty);
+			Application.DoEvents();
+			Form opened = null;
+			foreach (Form f in Application.OpenForms) if (!before.Contains(f)) opened = f;
+			Assert.IsInstanceOf(job, opened);
+			Assert.IsNull(stop);
+			opened.Close();
+		}
+
+		// Item import (43): row 1 of the sheet maps the columns; each later row becomes an item
+		// unless CheckSaveDup finds its name already saved; a sheet that lacks a required column
+		// imports nothing.
+		[Test]
+		public void ItemImportSkipsDuplicatesAndRefusesAMissingColumn()
+		{
+			Form form = Harness.Open(main, "OpenForm", 43);
+			var grid = (Grid)typeof(ImportForm).GetField("dataGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+			string[] head = { "A-Item Code", "B-Item Name", "Item Group Code", "Item Group Name", "Item Category Code", "Item Category Name", "Unit Code", "Unit Desc", "Qty", "Price" };
+			string[] row = { "B1", "Bolt " + DateTime.Now.Ticks, "G1", "Fixings", "C1", "Hardware", "EA", "Each", "1", "2.5" };
+			for (int missing = -1; missing <= 1; missing += 2)
+			{
+				grid.Cols = head.Length + 1;
+				grid.Rows = 5;
+				for (int j = 0; j < head.Length; j++)
+				{
+					grid.Cell(1, j + 1).Text = j == missing ? "Name" : head[j];
+					grid.Cell(2, j + 1).Text = grid.Cell(3, j + 1).Text = row[j];
+				}
+				grid.Cell(3, 1).Text = "B2";
+				Harness.Messages.Clear();
+				Call(form, form.GetType(), "btnUpload_Click", null, EventArgs.Empty);
+				Assert.AreEqual(missing < 0, new Item().Open("itemname = '" + row[1] + "'"));
+				row[1] += "x";
+			}
+			StringAssert.StartsWith("Warning", Harness.Messages[0]);
+			Assert.IsFalse(new Item().Open("itemcode = 'B2'"));
+			form.Close();
+		}
+
+		// Company/period switch: the dialog MainForm shows lists the companies and their periods;
+		// Select applies the chosen period to UserProfile, and without a period only warns.
+		[Test]
+		public void CompanyPeriodSwitchAppliesTheChosenPeriod()
+		{
+			var form = new CompanyPeriodForm();
+			form.Show();
+			Application.DoEvents();
+			foreach (ListViewItem item in form.CompanyList.Items)
+				item.Selected = item.SubItems[1].Text == "1";
+			Call(form, form.GetType(), "lvwCompany_Click", null, EventArgs.Empty);
+			UserProfile.yearid = 0;
+			Harness.Messages.Clear();
+			Call(form, form.GetType(), "cmdSelectYear_Click", null, EventArgs.Empty);
+			Assert.AreEqual(0, UserProfile.yearid);
+			StringAssert.StartsWith("Warning", Harness.Messages[0]);
+			form.PeriodList.Items[0].Selected = true;
+			Call(form, form.GetType(), "cmdSelectYear_Click", null, EventArgs.Empty);
+			Assert.AreEqual(1, UserProfile.yearid);
+			Assert.AreEqual("2024", UserProfile.periodname);
+			Assert.AreEqual(1, Count("select userid from users where userid = 1 and yearid = 1"));
+			form.Close();
+			Harness.LogIn();
 		}
 	}
 }

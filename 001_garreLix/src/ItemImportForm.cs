@@ -243,7 +243,7 @@ public sealed class ItemImportForm : ImportForm
 						// both, a new one is created, so the same code with a different name
 						// yields another group. The item takes the ID of whichever group is found
 						// or created.
-						if (!tItmGrp.Open("WHERE igcode = '" + EscapeSql(cellText) + "' and igname = '" + EscapeSql(nextCellText) + "' " ))
+						if (!tItmGrp.Open("igcode = '" + EscapeSql(cellText) + "' and igname = '" + EscapeSql(nextCellText) + "' " ))
 						{
 							tItmGrp.New(string.Empty);
 							tItmGrp.igcode = cellText;
@@ -288,7 +288,7 @@ public sealed class ItemImportForm : ImportForm
 					{
 						// Same rule as item groups: a category is matched on code and name
 						// together and created when absent.
-						if (!tItmCat.Open("WHERE iccode = '" + EscapeSql(cellText) + "' and icname = '" + EscapeSql(nextCellText) + "' "))
+						if (!tItmCat.Open("iccode = '" + EscapeSql(cellText) + "' and icname = '" + EscapeSql(nextCellText) + "' "))
 						{
 							tItmCat.New(string.Empty);
 							tItmCat.iccode = cellText;

@@ -285,7 +285,7 @@ public sealed class SupplierImportForm : ImportForm
 						// Payment terms are matched on description alone. An unknown description
 						// creates a term with zero discount and due periods and empty code and
 						// period types. A blank cell is looked up as an empty description.
-						if (!tTerm.Open("WHERE paytermdesc = '" + EscapeSql(cellText) + "' "))
+						if (!tTerm.Open("paytermdesc = '" + EscapeSql(cellText) + "' "))
 						{
 							tTerm.New(string.Empty);
 							tTerm.paytermdesc = cellText;
