@@ -126,5 +126,26 @@ namespace tests
 			form.Close();
 			Harness.LogIn();
 		}
+
+		// E-mail settings (103): the account saved on the last page comes back when the record
+		// opens again, its password stored encrypted and shown decrypted.
+		[Test]
+		public void EmailSettingsSaveAndOpenAgain()
+		{
+			var form = (RecordForm)Harness.Open(main, "OpenForm", 103);
+			Control.ControlCollection page = form.MainTabs.TabPages[form.MainTabs.TabPages.Count - 1].Controls;
+			page["emailhost"].Text = "smtp.example.org";
+			page["emailpass"].Text = "s3cret";
+			Call(form, typeof(RecordForm), "btnSave_Click", null, EventArgs.Empty);
+			form.Close();
+			var again = new EmailSetting();
+			Assert.IsTrue(again.Open("compid = 1"));
+			Assert.AreNotEqual("s3cret", again.emailpass);
+			form = (RecordForm)Harness.Open(main, "OpenForm", 103);
+			page = form.MainTabs.TabPages[form.MainTabs.TabPages.Count - 1].Controls;
+			Assert.AreEqual("smtp.example.org", page["emailhost"].Text);
+			Assert.AreEqual("s3cret", page["emailpass"].Text);
+			form.Close();
+		}
 	}
 }

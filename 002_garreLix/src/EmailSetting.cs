@@ -8,7 +8,7 @@ namespace garreLix
         public EmailSetting()
         {
             KeyID = "esid";
-            UniqueID = "esid";
+            UniqueID = string.Empty; // the key "esid" is unique by itself and no property carries it for CheckSaveDup
         }
 
         public string emailhost { get; set; }
