@@ -20,36 +20,23 @@ namespace tests
 
 		// Each job's window comes from the dispatch. A job whose list or lookup SQL sits in hidden
 		// strings (or whose literal list SQL names nothing the code saves) stops while it loads, on
-		// the database error the code leaves unhandled; the others load cleanly.
-		[TestCase(1, typeof(CityEntryForm), true)] [TestCase(2, typeof(RecordForm2), true)] [TestCase(3, typeof(CountryForm), true)]
-		[TestCase(4, typeof(CompanyForm), false)] [TestCase(5, typeof(MaintenanceForm), true)] [TestCase(6, typeof(EmployeeForm), true)]
-		[TestCase(10, typeof(DocumentForm), true)] [TestCase(40, typeof(DesignationForm), true)] [TestCase(19, typeof(TextNotesForm), true)]
-		[TestCase(22, typeof(DeleteTablesForm), true)] [TestCase(23, typeof(ComplaintCodeForm), true)] [TestCase(70, typeof(RecordForm), false)]
-		[TestCase(103, typeof(RecordForm), false)] [TestCase(17, typeof(UserRolesForm), true)] [TestCase(25, typeof(UserManagementForm), true)]
-		[TestCase(24, typeof(ReportDesignerForm), true)] [TestCase(99, typeof(ReportDesignerForm2), true)] [TestCase(42, typeof(SupplierImportForm), false)]
-		[TestCase(43, typeof(ItemImportForm), false)] [TestCase(44, typeof(CustomerImportForm), false)] [TestCase(45, typeof(frmImportParameters), false)]
-		[TestCase(87, typeof(DataCopyForm), false)] [TestCase(105, typeof(DatabaseSetupForm), false)] [TestCase(88, typeof(AuditLogDeleteForm), true)]
-		[TestCase(21, typeof(SettingsForm), false, Ignore = "InitializeComponent reads its ImageList stream under a hidden resource name")]
-		public void OpensFromTheDispatch(int id, Type job, bool stopsOnDatabase)
+		// the database error the code leaves unhandled (active sessions, 41, on the column types it
+		// names in hidden strings); the others load cleanly.
+		[TestCase(1, typeof(CityEntryForm), "OleDbException")] [TestCase(2, typeof(RecordForm2), "OleDbException")] [TestCase(3, typeof(CountryForm), "OleDbException")]
+		[TestCase(4, typeof(CompanyForm), null)] [TestCase(5, typeof(MaintenanceForm), "OleDbException")] [TestCase(6, typeof(EmployeeForm), "OleDbException")]
+		[TestCase(10, typeof(DocumentForm), "OleDbException")] [TestCase(40, typeof(DesignationForm), "OleDbException")] [TestCase(19, typeof(TextNotesForm), "OleDbException")]
+		[TestCase(22, typeof(DeleteTablesForm), "OleDbException")] [TestCase(23, typeof(ComplaintCodeForm), "OleDbException")] [TestCase(70, typeof(RecordForm), null)]
+		[TestCase(103, typeof(RecordForm), null)] [TestCase(17, typeof(UserRolesForm), "OleDbException")] [TestCase(25, typeof(UserManagementForm), "OleDbException")]
+		[TestCase(24, typeof(ReportDesignerForm), "OleDbException")] [TestCase(99, typeof(ReportDesignerForm2), "OleDbException")] [TestCase(42, typeof(SupplierImportForm), null)]
+		[TestCase(43, typeof(ItemImportForm), null)] [TestCase(44, typeof(CustomerImportForm), null)] [TestCase(45, typeof(frmImportParameters), null)]
+		[TestCase(87, typeof(DataCopyForm), null)] [TestCase(105, typeof(DatabaseSetupForm), null)] [TestCase(88, typeof(AuditLogDeleteForm), "OleDbException")] [TestCase(41, typeof(UserLogForm), "ArgumentNullException")]
+		[TestCase(21, typeof(SettingsForm), null, Ignore = "InitializeComponent reads its ImageList stream under a hidden resource name")]
+		public void OpensFromTheDispatch(int id, Type job, string stopsOn)
 		{
 			stop = null;
 			Form form = Harness.Open(main, "OpenForm", id);
 			Assert.IsInstanceOf(job, form);
-			if (stopsOnDatabase)
-				Assert.AreEqual("OleDbException", stop == null ? null : stop.GetType().Name);
-			else
-				Assert.IsNull(stop);
-			form.Close();
-		}
-
-		// Active sessions (41) read their table's column types under hidden names.
-		[Test]
-		public void SessionsStopAtHiddenColumnTypes()
-		{
-			stop = null;
-			Form form = Harness.Open(main, "OpenForm", 41);
-			Assert.IsInstanceOf<UserLogForm>(form);
-			Assert.IsNotNull(stop);
+			Assert.AreEqual(stopsOn, stop == null ? null : stop.GetType().Name);
 			form.Close();
 		}
 
