@@ -1,0 +1,138 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using FlexCell;
+using garreLix;
+using NUnit.Framework;
+
+namespace tests
+{
+	// The setup, import/export and system-utility jobs (jobs.md §2 A, X, Y), opened from MainForm's
+	// own dispatch on the test database that the lead's fixture logged into.
+	public class SetupJobsTests
+	{
+		static MainForm main;
+		static Exception stop;
+		static readonly System.Threading.ThreadExceptionEventHandler keep = (o, e) => stop = e.Exception;
+
+		[OneTimeSetUp] public void Start() { Application.ThreadException += keep; main = Harness.OpenMainForm(); }
+		[OneTimeTearDown] public void End() { Application.ThreadException -= keep; main.Close(); Harness.LogIn(); }
+
+		// Each job's window comes from the dispatch. A job whose list or lookup SQL sits in hidden
+		// strings (or whose literal list SQL names nothing the code saves) stops while it loads, on
+		// the database error the code leaves unhandled (active sessions, 41, on the column types it
+		// names in hidden strings); the others load cleanly.
+		[TestCase(1, typeof(CityEntryForm), "OleDbException")] [TestCase(2, typeof(RecordForm2), "OleDbException")] [TestCase(3, typeof(CountryForm), "OleDbException")]
+		[TestCase(4, typeof(CompanyForm), null)] [TestCase(5, typeof(MaintenanceForm), "OleDbException")] [TestCase(6, typeof(EmployeeForm), "OleDbException")]
+		[TestCase(10, typeof(DocumentForm), "OleDbException")] [TestCase(40, typeof(DesignationForm), "OleDbException")] [TestCase(19, typeof(TextNotesForm), "OleDbException")]
+		[TestCase(22, typeof(DeleteTablesForm), "OleDbException")] [TestCase(23, typeof(ComplaintCodeForm), "OleDbException")] [TestCase(70, typeof(RecordForm), null)]
+		[TestCase(103, typeof(RecordForm), null)] [TestCase(17, typeof(UserRolesForm), "OleDbException")] [TestCase(25, typeof(UserManagementForm), "OleDbException")]
+		[TestCase(24, typeof(ReportDesignerForm), "OleDbException")] [TestCase(99, typeof(ReportDesignerForm2), "OleDbException")] [TestCase(42, typeof(SupplierImportForm), null)]
+		[TestCase(43, typeof(ItemImportForm), null)] [TestCase(44, typeof(CustomerImportForm), null)] [TestCase(45, typeof(frmImportParameters), null)]
+		[TestCase(87, typeof(DataCopyForm), null)] [TestCase(105, typeof(DatabaseSetupForm), null)] [TestCase(88, typeof(AuditLogDeleteForm), "OleDbException")] [TestCase(41, typeof(UserLogForm), "ArgumentNullException")]
+		[TestCase(21, typeof(SettingsForm), null, Ignore = "InitializeComponent reads its ImageList stream under a hidden resource name")]
+		public void OpensFromTheDispatch(int id, Type job, string stopsOn)
+		{
+			stop = null;
+			Form form = Harness.Open(main, "OpenForm", id);
+			Assert.IsInstanceOf(job, form);
+			Assert.AreEqual(stopsOn, stop == null ? null : stop.GetType().Name);
+			form.Close();
+		}
+
+		static object Call(object o, Type t, string name, params object[] args) { return t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args); }
+		static int Count(string sql) { return SQLQuery.GetTable(sql, null).Rows.Count; }
+
+		// The Help menu and the toolbar open their windows through MainForm's own handlers.
+		[TestCase("aboutMenuItem_Click", typeof(AboutForm2))] [TestCase("customerButton_Click", typeof(AboutForm2))] [TestCase("userGuideMenuItem_Click", typeof(ExportForm))]
+		public void OpensFromTheMenu(string handler, Type job)
+		{
+			var before = new System.Collections.Generic.List<Form>();
+			foreach (Form f in Application.OpenForms) before.Add(f);
+			stop = null;
+			Call(main, typeof(MainForm), handler, null, EventArgs.Empty);
+			Application.DoEvents();
+			Form opened = null;
+			foreach (Form f in Application.OpenForms) if (!before.Contains(f)) opened = f;
+			Assert.IsInstanceOf(job, opened);
+			Assert.IsNull(stop);
+			opened.Close();
+		}
+
+		// Item import (43): row 1 of the sheet maps the columns; each later row becomes an item
+		// unless CheckSaveDup finds its name already saved; a sheet that lacks a required column
+		// imports nothing.
+		[Test]
+		public void ItemImportSkipsDuplicatesAndRefusesAMissingColumn()
+		{
+			Form form = Harness.Open(main, "OpenForm", 43);
+			var grid = (Grid)typeof(ImportForm).GetField("dataGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+			string[] head = { "A-Item Code", "B-Item Name", "Item Group Code", "Item Group Name", "Item Category Code", "Item Category Name", "Unit Code", "Unit Desc", "Qty", "Price" };
+			string[] row = { "B1", "Bolt " + DateTime.Now.Ticks, "G1", "Fixings", "C1", "Hardware", "EA", "Each", "1", "2.5" };
+			for (int missing = -1; missing <= 1; missing += 2)
+			{
+				grid.Cols = head.Length + 1;
+				grid.Rows = 5;
+				for (int j = 0; j < head.Length; j++)
+				{
+					grid.Cell(1, j + 1).Text = j == missing ? "Name" : head[j];
+					grid.Cell(2, j + 1).Text = grid.Cell(3, j + 1).Text = row[j];
+				}
+				grid.Cell(3, 1).Text = "B2";
+				Harness.Messages.Clear();
+				Call(form, form.GetType(), "btnUpload_Click", null, EventArgs.Empty);
+				Assert.AreEqual(missing < 0, new Item().Open("itemname = '" + row[1] + "'"));
+				row[1] += "x";
+			}
+			StringAssert.StartsWith("Warning", Harness.Messages[0]);
+			Assert.IsFalse(new Item().Open("itemcode = 'B2'"));
+			form.Close();
+		}
+
+		// Company/period switch: the dialog MainForm shows lists the companies and their periods;
+		// Select applies the chosen period to UserProfile, and without a period only warns.
+		[Test]
+		public void CompanyPeriodSwitchAppliesTheChosenPeriod()
+		{
+			var form = new CompanyPeriodForm();
+			form.Show();
+			Application.DoEvents();
+			foreach (ListViewItem item in form.CompanyList.Items)
+				item.Selected = item.SubItems[1].Text == "1";
+			Call(form, form.GetType(), "lvwCompany_Click", null, EventArgs.Empty);
+			UserProfile.yearid = 0;
+			Harness.Messages.Clear();
+			Call(form, form.GetType(), "cmdSelectYear_Click", null, EventArgs.Empty);
+			Assert.AreEqual(0, UserProfile.yearid);
+			StringAssert.StartsWith("Warning", Harness.Messages[0]);
+			form.PeriodList.Items[0].Selected = true;
+			Call(form, form.GetType(), "cmdSelectYear_Click", null, EventArgs.Empty);
+			Assert.AreEqual(1, UserProfile.yearid);
+			Assert.AreEqual("2024", UserProfile.periodname);
+			Assert.AreEqual(1, Count("select userid from users where userid = 1 and yearid = 1"));
+			form.Close();
+			Harness.LogIn();
+		}
+
+		// E-mail settings (103): the account saved on the last page comes back when the record
+		// opens again, its password stored encrypted and shown decrypted.
+		[Test]
+		public void EmailSettingsSaveAndOpenAgain()
+		{
+			var form = (RecordForm)Harness.Open(main, "OpenForm", 103);
+			Control.ControlCollection page = form.MainTabs.TabPages[form.MainTabs.TabPages.Count - 1].Controls;
+			page["emailhost"].Text = "smtp.example.org";
+			page["emailpass"].Text = "s3cret";
+			Call(form, typeof(RecordForm), "btnSave_Click", null, EventArgs.Empty);
+			form.Close();
+			var again = new EmailSetting();
+			Assert.IsTrue(again.Open("compid = 1"));
+			Assert.AreNotEqual("s3cret", again.emailpass);
+			form = (RecordForm)Harness.Open(main, "OpenForm", 103);
+			page = form.MainTabs.TabPages[form.MainTabs.TabPages.Count - 1].Controls;
+			Assert.AreEqual("smtp.example.org", page["emailhost"].Text);
+			Assert.AreEqual("s3cret", page["emailpass"].Text);
+			form.Close();
+		}
+	}
+}
