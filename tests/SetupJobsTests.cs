@@ -21,15 +21,16 @@ namespace tests
 		// Each job's window comes from the dispatch. A job whose list or lookup SQL sits in hidden
 		// strings (or whose literal list SQL names nothing the code saves) stops while it loads, on
 		// the database error the code leaves unhandled (active sessions, 41, on the column types it
-		// names in hidden strings); the others load cleanly.
+		// names in hidden strings); where the failing SQL runs through SQLQuery.Execute, its error
+		// dialog shows and the load goes on (24, 99, 88; 25 then stops on its empty user list).
 		[TestCase(1, typeof(CityEntryForm), "OleDbException")] [TestCase(2, typeof(RecordForm2), "OleDbException")] [TestCase(3, typeof(CountryForm), "OleDbException")]
 		[TestCase(4, typeof(CompanyForm), null)] [TestCase(5, typeof(MaintenanceForm), "OleDbException")] [TestCase(6, typeof(EmployeeForm), "OleDbException")]
 		[TestCase(10, typeof(DocumentForm), "OleDbException")] [TestCase(40, typeof(DesignationForm), "OleDbException")] [TestCase(19, typeof(TextNotesForm), "OleDbException")]
 		[TestCase(22, typeof(DeleteTablesForm), "OleDbException")] [TestCase(23, typeof(ComplaintCodeForm), "OleDbException")] [TestCase(70, typeof(RecordForm), null)]
-		[TestCase(103, typeof(RecordForm), null)] [TestCase(17, typeof(UserRolesForm), "OleDbException")] [TestCase(25, typeof(UserManagementForm), "OleDbException")]
-		[TestCase(24, typeof(ReportDesignerForm), "OleDbException")] [TestCase(99, typeof(ReportDesignerForm2), "OleDbException")] [TestCase(42, typeof(SupplierImportForm), null)]
+		[TestCase(103, typeof(RecordForm), null)] [TestCase(17, typeof(UserRolesForm), "OleDbException")] [TestCase(25, typeof(UserManagementForm), "ArgumentOutOfRangeException")]
+		[TestCase(24, typeof(ReportDesignerForm), null)] [TestCase(99, typeof(ReportDesignerForm2), null)] [TestCase(42, typeof(SupplierImportForm), null)]
 		[TestCase(43, typeof(ItemImportForm), null)] [TestCase(44, typeof(CustomerImportForm), null)] [TestCase(45, typeof(frmImportParameters), null)]
-		[TestCase(87, typeof(DataCopyForm), null)] [TestCase(105, typeof(DatabaseSetupForm), null)] [TestCase(88, typeof(AuditLogDeleteForm), "OleDbException")] [TestCase(41, typeof(UserLogForm), "ArgumentNullException")]
+		[TestCase(87, typeof(DataCopyForm), null)] [TestCase(105, typeof(DatabaseSetupForm), null)] [TestCase(88, typeof(AuditLogDeleteForm), null)] [TestCase(41, typeof(UserLogForm), "ArgumentNullException")]
 		[TestCase(21, typeof(SettingsForm), null, Ignore = "InitializeComponent reads its ImageList stream under a hidden resource name")]
 		public void OpensFromTheDispatch(int id, Type job, string stopsOn)
 		{
