@@ -114,8 +114,8 @@ public sealed class TmInvoiceForm : BaseForm
 	/// </summary>
 	private void OnFormLoad(Object p, EventArgs x)
 	{
-		// Titles, Columns and ColSeq are parallel comma lists and must keep the same number of
-		// entries (6). The list is limited to the user's company and year.
+		// Titles (a title and a width each), Columns and ColSeq are parallel comma lists for the
+		// same 6 columns. The list is limited to the user's company and year.
 		invoiceListView.Titles = "No.,80,Date of Invoice,90,Customer,150,Project Name,150,PO No.,80,Total,90";
 		invoiceListView.Columns = "invno,invdate,custname,projname,pono,invamt";
 		invoiceListView.ColSeq = "2,2,1,1,1,4";
