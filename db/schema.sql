@@ -331,3 +331,6 @@ create view vw_findates as select periodname as sno, fromdate as fd, todate as t
 -- Setup / system utilities: the company and period lists CompanyPeriodForm reads (comp, comp_document).
 create view comp as select compid, compname as name from company;
 create view comp_document as select compid, periodname as name, fromdate as datefrom, todate as dateto, yearid, status as closed from finyear;
+
+-- Reports (wave 3): the documents of the purchase journal report (ReportPurchaseJournal): each supplier invoice ('INV P') and subcontract invoice ('INV SC') by id.
+create view v_emp as select suppid as supp, journalid as doc, 'INV P'::text as flag, compid from purchasejournal union all select suppid, id, 'INV SC', compid from subcontractinvoice;

@@ -12,22 +12,21 @@ namespace tests
 	// once, before the harness's closer would cancel the dialog.
 	public class ReportJobsTests
 	{
-		// Blocker outside this branch: after the merge of branch mainform, MainForm disposes itself
-		// while Harness.OpenMainForm shows it (ObjectDisposedException), so no dispatch can run yet.
-		const string NoMainForm = "MainForm disposes itself when shown (branch mainform)";
 		static MainForm main;
-		static bool answering;
 		static Action<DateRangeFilterForm> entry;
 		static readonly List<Form> answered = new List<Form>();
 
+		// The harness's closer waits while a report starts; the filter dialog is answered first (the
+		// test's entry, then "1" in every mandatory field still empty, then OK), any other dialog
+		// starts the closer again.
+		static Timer closer { get { return (Timer)typeof(Harness).GetField("closer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null); } }
 		static Form Report(int id, Action<DateRangeFilterForm> enter)
 		{
 			if (main == null)
-				main = Harness.OpenMainForm();
-			if (!answering)
 			{
-				answering = true;
-				Application.Idle += delegate
+				main = Harness.OpenMainForm();
+				var answer = new Timer { Interval = 10 };
+				answer.Tick += delegate
 				{
 					foreach (Form f in Application.OpenForms)
 						if (f is DateRangeFilterForm && f.Modal && !answered.Contains(f))
@@ -35,14 +34,32 @@ namespace tests
 							answered.Add(f);
 							if (entry != null)
 								entry((DateRangeFilterForm)f);
+							FillMandatory(f);
 							Invoke(f, "OkButton_Click", null, null);
+							closer.Start();
 							return;
 						}
+						else if (f.Modal && !(f is DateRangeFilterForm))
+							closer.Start();
 				};
+				answer.Start();
 			}
 			entry = enter;
 			Harness.Messages.Clear();
-			return Harness.Open(main, "OpenReport", id);
+			closer.Stop();
+			try { return Harness.Open(main, "OpenReport", id); }
+			finally { closer.Start(); }
+		}
+
+		static void FillMandatory(Control c)
+		{
+			foreach (Control x in c.Controls)
+			{
+				var combo = x as teldeVex.VALRARIXCustComboBox;
+				if (combo != null && combo.Mandatory && combo.Text.Trim() == "")
+					combo.Text = "1";
+				FillMandatory(x);
+			}
 		}
 
 		static object Invoke(object o, string method, params object[] args)
@@ -58,7 +75,6 @@ namespace tests
 			f.ProjectIdLabel.Text = orderNo.ToString();
 		}
 
-		[Ignore(NoMainForm)]
 		[Test]
 		public void SalesOrderSlipReachesThePreviewWithTheCompanyName()
 		{
@@ -74,7 +90,6 @@ namespace tests
 			preview.Close();
 		}
 
-		[Ignore(NoMainForm)]
 		[Test]
 		public void SalesOrderSlipOfAnOrderWithoutRowsSaysNoTransactions()
 		{
@@ -98,16 +113,49 @@ namespace tests
 			f.Close();
 		}
 
-		// A listing (ReportPrinter) and a filtered report (ReportExporter) whose SQL sits in hidden
-		// strings: the query fails and nothing in the code catches it.
-		[Ignore(NoMainForm)]
-		[TestCase(3)]
-		[TestCase(34)]
-		public void ReportStopsAtItsHiddenSql(int id)
+		// Where each report of OpenReport stops, its filter dialog answered. "hidden": its SQL, column
+		// types or template sit in hidden strings; "near ..": Access-only SQL (#date#, alias DO) that
+		// the stand-in does not rewrite; a relation or column: one the code reads without naming what it
+		// holds; "Warning": no rows on the test database (100: Supplier's key column is hidden, so no
+		// invoice of v_emp gets its supplier's name and every row drops out).
+		static readonly string[] Stops =
 		{
-			var e = Assert.Throws<TargetInvocationException>(() => Report(id, null));
-			Assert.AreEqual("OleDbException", e.InnerException.GetType().Name);
-			StringAssert.Contains("syntax error", e.InnerException.Message);
+			"hidden|3 4 5 6 7 8 9 10 11 12 13 14 15 16 17 18 19 20 21 22 23 24 25 26 27 28 29 31 32 33 34 35 36 37 38 39 40 50 51 52 56 60 68 69 70 71 74 90 91 93 99 101 103 106 107 108 110 111 116",
+			"near \"DO\"|41 46 49 72",
+			"near \"AND\"|73 98 102 109",
+			"near \"and\"|42 43 58 59 117",
+			"a.narration|53", "\"tblaccounts\"|55", "\"v_ap_out\"|57", "\"v_supp_dd\"|61", "\"tb\"|62",
+			"\"v_supp\"|63 64", "\"cb\"|65 66", "\"arb\"|67", "\"qry_dailystatus\"|75", "\"qrypurch\"|92",
+			"\"v_supp_his\"|94", "\"ap_order_mast\"|96", "\"acct_details\"|104 105", "\"stock\"|112", "\"qry_stockitems\"|115",
+			"Warning|54 95 100 113 114",
+		};
+
+		static IEnumerable<TestCaseData> StopCases()
+		{
+			foreach (string s in Stops)
+				foreach (string id in s.Split('|')[1].Split(' '))
+					yield return new TestCaseData(int.Parse(id), s.Split('|')[0]);
+		}
+
+		[TestCaseSource("StopCases")]
+		public void ReportStopsWhereItsSqlStops(int id, string stop)
+		{
+			string outcome;
+			try
+			{
+				Form w = Report(id, null);
+				outcome = (w == null ? "" : w.GetType().Name) + " " + string.Join(" / ", Harness.Messages);
+				if (w != null)
+					w.Close();
+			}
+			catch (TargetInvocationException e)
+			{
+				outcome = e.InnerException.Message;
+			}
+			if (stop == "hidden")
+				StringAssert.IsMatch("at or near \"\\d{10}|'dataType'", outcome);
+			else
+				StringAssert.Contains(stop, outcome);
 		}
 
 		[Test]
