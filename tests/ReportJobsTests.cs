@@ -8,8 +8,8 @@ using NUnit.Framework;
 namespace tests
 {
 	// The reports run from MainForm's own dispatch (OpenReport). Most open the filter dialog
-	// DateRangeFilterForm modally first: an idle handler here enters what the test gives and presses OK
-	// once, before the harness's closer would cancel the dialog.
+	// DateRangeFilterForm modally first: a timer here enters what the test gives and presses OK once,
+	// before the harness's closer would cancel the dialog.
 	public class ReportJobsTests
 	{
 		static MainForm main;
@@ -20,6 +20,7 @@ namespace tests
 		// test's entry, then "1" in every mandatory field still empty, then OK), any other dialog
 		// starts the closer again.
 		static Timer closer { get { return (Timer)typeof(Harness).GetField("closer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null); } }
+
 		static Form Report(int id, Action<DateRangeFilterForm> enter)
 		{
 			if (main == null)
