@@ -13,7 +13,7 @@ namespace tests
 	public class Harness
 	{
 		public static readonly List<string> Messages = new List<string>();
-		static Timer closer;
+		public static Timer Closer;
 
 		[OneTimeSetUp]
 		public void Start()
@@ -71,10 +71,10 @@ namespace tests
 		// their text in Messages, so a test that reaches one goes on.
 		public static void CloseDialogs()
 		{
-			if (closer != null)
+			if (Closer != null)
 				return;
-			closer = new Timer { Interval = 200 };
-			closer.Tick += delegate
+			Closer = new Timer { Interval = 200 };
+			Closer.Tick += delegate
 			{
 				foreach (Form f in new List<Form>(OpenForms()))
 				{
@@ -86,7 +86,7 @@ namespace tests
 					f.Close();
 				}
 			};
-			closer.Start();
+			Closer.Start();
 		}
 
 		static IEnumerable<Form> OpenForms()

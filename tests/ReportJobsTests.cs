@@ -19,7 +19,7 @@ namespace tests
 		// The harness's closer waits while a report starts; the filter dialog is answered first (the
 		// test's entry, then "1" in every mandatory field still empty, then OK), any other dialog
 		// starts the closer again.
-		static Timer closer { get { return (Timer)typeof(Harness).GetField("closer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null); } }
+		static Timer closer { get { return Harness.Closer; } }
 
 		static Form Report(int id, Action<DateRangeFilterForm> enter)
 		{
