@@ -23,17 +23,11 @@ namespace tests
 			Exception caught = null;
 			ThreadExceptionEventHandler h = (o, e) => caught = e.Exception;
 			Application.ThreadException += h;
-			if (main == null) { main = new MainForm(); main.Handle.ToString(); }
-			var before = main.MdiChildren;
+			if (main == null || main.IsDisposed) main = Harness.OpenMainForm();
 			try
 			{
-				Harness.Open(main, "OpenForm", id);
-				Form form = main.MdiChildren.Single(f => !before.Contains(f) && f.GetType() == job);
-				// The main window can't be shown (its own load stops at its menu query), so its
-				// child's load, due when the child shows, is raised as showing the parent would.
-				try { typeof(Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty }); }
-				catch (TargetInvocationException e) { caught = e.InnerException; }
-				Application.DoEvents();
+				Form form = Harness.Open(main, "OpenForm", id);
+				Assert.IsInstanceOf(job, form);
 				failure = caught;
 				return form;
 			}
