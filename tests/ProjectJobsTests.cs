@@ -36,7 +36,7 @@ namespace tests
 
 		// stop: "" when the job loads whole, else a piece of the failure where its load stops.
 		[TestCase(30, typeof(EstimateForm), "1331039483")]
-		[TestCase(31, typeof(ProjectEntryForm), "Operation is not valid")]
+		[TestCase(31, typeof(ProjectEntryForm), "1331160737")]
 		[TestCase(72, typeof(ProjectEntryForm2), "1331152146")]
 		[TestCase(14, typeof(ProjStatCodeForm), "relation \"projstats\" does not exist")]
 		[TestCase(29, typeof(CostTypeEntryForm), "unterminated quoted string")]

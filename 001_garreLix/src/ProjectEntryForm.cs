@@ -131,7 +131,7 @@ public sealed class ProjectEntryForm : BaseForm
 
     private void ProjectEntryForm_Load(object sender, EventArgs e)
     {
-        lvList.List.Clear();
+        lvList.List.Columns.Clear();
         lvList.Titles = StringTable.elf(1331160970);
         lvList.Columns = StringTable.elf(1331160600);
         lvList.ColSeq = StringTable.elf(1331160700);
