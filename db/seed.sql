@@ -14,7 +14,8 @@ insert into creden (credid, mode, licinfo) values (1, '', '');
 insert into krmaster (id, name) values (1, 'Main store');
 insert into location (id, compid, krid, name) values (1, 1, 1, 'Main');
 insert into locations (locid, compid) values (1, 1);
-insert into erpconfig_detail (id, cgid, compid, dsetname) values (1, 1, 1, 'ERPAccountMain'), (2, 1, 1, 'ERPVoucherConfigMain'), (3, 1, 1, 'ERPSETTING'),
+-- No 'ERPVoucherConfigMain' row: every screen reads the GlobalQuery it fills as its unit cache.
+insert into erpconfig_detail (id, cgid, compid, dsetname) values (1, 1, 1, 'ERPAccountMain'), (3, 1, 1, 'ERPSETTING'),
   (4, 1, 1, 'ERPAccSetting'), (5, 1, 1, 'ERPSET02'), (6, 1, 1, 'ERPPurchaseOrder'), (7, 1, 1, 'ERPPurchaseRequisition'), (8, 1, 1, 'ERPSET12');
 -- One row per menu id of MainForm.OpenForm (type 0) and OpenReport (type 1), in its pane.
 insert into t00009 (accessid, accessname, parentaccess, groupid, type) values

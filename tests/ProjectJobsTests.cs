@@ -52,7 +52,7 @@ namespace tests
 		[TestCase(34, typeof(ContractItemForm), "")]
 		[TestCase(35, typeof(ProjectContractForm), "1331164092")]
 		[TestCase(75, typeof(ProgressBillingForm), "relation \"dsprogbillheader\" does not exist")]
-		[TestCase(79, typeof(TmInvoiceForm), "Column 'unitid' does not belong")]
+		[TestCase(79, typeof(TmInvoiceForm), "")]
 		[TestCase(90, typeof(RetainInvoiceForm), "column \"p\" does not exist")]
 		[TestCase(104, typeof(AdvanceSettingForm), "relation \"idsales\" does not exist")]
 		[TestCase(73, typeof(SubcontractForm), "1330922019")]
@@ -110,6 +110,32 @@ namespace tests
 			items.Cell(1, "itemdesc").Text = "Site works";
 			Assert.IsTrue(items.Validata(true));
 			Assert.IsFalse(form.AfterValidata());
+			form.Close();
+		}
+
+		// T&M invoice items: the retention total follows the rows' retained amounts. An item is
+		// picked only once a project, then a contract, is chosen (a warning each); with both, the
+		// contract's item list stops at ProjContractItem.ShowList's '|'-separated columns, which
+		// PopupForm's query refuses with its own warning, so no row is filled.
+		[Test]
+		public void TmInvoiceRetentionTotalAndItemPickNeedsProjectAndContract()
+		{
+			Exception failure;
+			var form = (TmInvoiceForm)Open(79, typeof(TmInvoiceForm), out failure);
+			var items = Field<RSFlexGrid>(form, "itemGrid");
+			items.Cell(1, "retainamt").Text = "500";
+			items.Rows = 3;
+			items.Cell(2, "retainamt").Text = "250";
+			Assert.AreEqual(750, Field<VALRARIXTextBox>(form, "retainTotalTextBox").DoubleValue, 1e-9);
+			var click = typeof(FlexCell.Grid).GetMethod("RaiseButtonClick", BindingFlags.NonPublic | BindingFlags.Instance);
+			foreach (string label in new[] { "projectIdLabel", "contractIdLabel", null })
+			{
+				Harness.Messages.Clear();
+				click.Invoke(items, new object[] { 1, items.IndexOf("itemcode") });
+				CollectionAssert.AreEqual(new[] { "Warning: OK " }, Harness.Messages);
+				if (label != null) Field<VALRARIXLabel>(form, label).Text = "1";
+			}
+			Assert.AreEqual("", items.Cell(1, "itemcode").Text);
 			form.Close();
 		}
 	}
