@@ -334,3 +334,5 @@ create view comp_document as select compid, periodname as name, fromdate as date
 
 -- Reports (wave 3): the documents of the purchase journal report (ReportPurchaseJournal): each supplier invoice ('INV P') and subcontract invoice ('INV SC') by id.
 create view v_emp as select suppid as supp, journalid as doc, 'INV P'::text as flag, compid from purchasejournal union all select suppid, id, 'INV SC', compid from subcontractinvoice;
+-- Projects & contracts (projjobs): a contract's items as ProjContractItem.ShowList lists them and TmInvoiceForm picks one.
+create view vw_projcontractitem as select * from projcontractitem;

@@ -23,17 +23,11 @@ namespace tests
 			Exception caught = null;
 			ThreadExceptionEventHandler h = (o, e) => caught = e.Exception;
 			Application.ThreadException += h;
-			if (main == null) { main = new MainForm(); main.Handle.ToString(); }
-			var before = main.MdiChildren;
+			if (main == null || main.IsDisposed) main = Harness.OpenMainForm();
 			try
 			{
-				Harness.Open(main, "OpenForm", id);
-				Form form = main.MdiChildren.Single(f => !before.Contains(f) && f.GetType() == job);
-				// The main window can't be shown (its own load stops at its menu query), so its
-				// child's load, due when the child shows, is raised as showing the parent would.
-				try { typeof(Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty }); }
-				catch (TargetInvocationException e) { caught = e.InnerException; }
-				Application.DoEvents();
+				Form form = Harness.Open(main, "OpenForm", id);
+				Assert.IsInstanceOf(job, form);
 				failure = caught;
 				return form;
 			}
@@ -42,7 +36,7 @@ namespace tests
 
 		// stop: "" when the job loads whole, else a piece of the failure where its load stops.
 		[TestCase(30, typeof(EstimateForm), "1331039483")]
-		[TestCase(31, typeof(ProjectEntryForm), "Operation is not valid")]
+		[TestCase(31, typeof(ProjectEntryForm), "1331160737")]
 		[TestCase(72, typeof(ProjectEntryForm2), "1331152146")]
 		[TestCase(14, typeof(ProjStatCodeForm), "relation \"projstats\" does not exist")]
 		[TestCase(29, typeof(CostTypeEntryForm), "unterminated quoted string")]
@@ -58,7 +52,7 @@ namespace tests
 		[TestCase(34, typeof(ContractItemForm), "")]
 		[TestCase(35, typeof(ProjectContractForm), "1331164092")]
 		[TestCase(75, typeof(ProgressBillingForm), "relation \"dsprogbillheader\" does not exist")]
-		[TestCase(79, typeof(TmInvoiceForm), "Column 'unitid' does not belong")]
+		[TestCase(79, typeof(TmInvoiceForm), "")]
 		[TestCase(90, typeof(RetainInvoiceForm), "column \"p\" does not exist")]
 		[TestCase(104, typeof(AdvanceSettingForm), "relation \"idsales\" does not exist")]
 		[TestCase(73, typeof(SubcontractForm), "1330922019")]
@@ -116,6 +110,32 @@ namespace tests
 			items.Cell(1, "itemdesc").Text = "Site works";
 			Assert.IsTrue(items.Validata(true));
 			Assert.IsFalse(form.AfterValidata());
+			form.Close();
+		}
+
+		// T&M invoice items: the retention total follows the rows' retained amounts. An item is
+		// picked only once a project, then a contract, is chosen (a warning each); with both, the
+		// contract's item list stops at ProjContractItem.ShowList's '|'-separated columns, which
+		// PopupForm's query refuses with its own warning, so no row is filled.
+		[Test]
+		public void TmInvoiceRetentionTotalAndItemPickNeedsProjectAndContract()
+		{
+			Exception failure;
+			var form = (TmInvoiceForm)Open(79, typeof(TmInvoiceForm), out failure);
+			var items = Field<RSFlexGrid>(form, "itemGrid");
+			items.Cell(1, "retainamt").Text = "500";
+			items.Rows = 3;
+			items.Cell(2, "retainamt").Text = "250";
+			Assert.AreEqual(750, Field<VALRARIXTextBox>(form, "retainTotalTextBox").DoubleValue, 1e-9);
+			var click = typeof(FlexCell.Grid).GetMethod("RaiseButtonClick", BindingFlags.NonPublic | BindingFlags.Instance);
+			foreach (string label in new[] { "projectIdLabel", "contractIdLabel", null })
+			{
+				Harness.Messages.Clear();
+				click.Invoke(items, new object[] { 1, items.IndexOf("itemcode") });
+				CollectionAssert.AreEqual(new[] { "Warning: OK " }, Harness.Messages);
+				if (label != null) Field<VALRARIXLabel>(form, label).Text = "1";
+			}
+			Assert.AreEqual("", items.Cell(1, "itemcode").Text);
 			form.Close();
 		}
 	}
