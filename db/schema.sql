@@ -331,3 +331,13 @@ create view vw_findates as select periodname as sno, fromdate as fd, todate as t
 -- Setup / system utilities: the company and period lists CompanyPeriodForm reads (comp, comp_document).
 create view comp as select compid, compname as name from company;
 create view comp_document as select compid, periodname as name, fromdate as datefrom, todate as dateto, yearid, status as closed from finyear;
+
+-- Accounting & Documents (w3acct): recurring invoices' list tables, the submittal list, the e-mail template
+-- list and the sender's template columns, frmAttachment's attachment list
+create table dt_recurrinvheader (recurinvid integer primary key, recurrednum integer, recurrnum integer, recurrstart timestamp, custname text, recurramt double precision, status text, lastruncal timestamp, compid integer, yearid integer);
+create table dt_recurrinvdetail (recurinvid integer);
+create table pur_submittal (pur_submittalid integer, sy_yearid integer, otherexpensesid integer, fieldexp text);
+alter table emailtemplates add column et_id integer generated always as (emailtid) stored, add column et_templatename text generated always as (templatename) stored,
+  add column emailtemplate text generated always as (templatename) stored, add column cmpid integer generated always as (compid) stored;
+create view emailtemplate as select emailtid as emailtemplateid, templatename as emailtemplate, esid as mailagentid, compid as cmpid from emailtemplates;
+create view attachments as select *, screenid as atscreenid, case when attachdata is null then 1 else 0 end as atsavetype from attachment;
