@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using garreLix;
 using NUnit.Framework;
@@ -11,50 +13,45 @@ namespace tests
 	public class AccountingJobsTests
 	{
 		static MainForm main;
+		static Exception stop;
+		static readonly System.Threading.ThreadExceptionEventHandler keep = (o, e) => stop = e.Exception;
 
-		static MainForm Main()
-		{
-			if (main == null || main.IsDisposed)
-				main = Harness.OpenMainForm();
-			return main;
-		}
+		[OneTimeSetUp] public void Start() { Application.ThreadException += keep; main = Harness.OpenMainForm(); }
+		[OneTimeTearDown] public void End() { Application.ThreadException -= keep; main.Close(); }
 
-		// The job's window as MainForm.OpenForm(id) opens it. Until MainForm constructs (branch
-		// mainform), the form is made as the dispatch's case does, in an MDI parent.
-		static Form Job(int id, Type form)
-		{
-			Form mdi = new Form { IsMdiContainer = true };
-			mdi.Show();
-			Form f = (Form)Activator.CreateInstance(form);
-			f.MdiParent = mdi;
-			f.Show();
-			Application.DoEvents();
-			return f;
-		}
+		static Form Job(int id) { stop = null; return Harness.Open(main, "OpenForm", id); }
+		static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args); }
+		static object Field(object o, string name) { return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o); }
 
-		[TestCase(71, typeof(AccountOpeningForm))]
-		[TestCase(81, typeof(DefaultAccountsForm))]
-		[TestCase(18, typeof(MenuForm18))]
-		[TestCase(12, typeof(LiabilityForm))]
-		[TestCase(55, typeof(FiscalYearForm))]
-		[TestCase(77, typeof(BankTransactionForm))]
-		[TestCase(78, typeof(PaymentVoucherForm))]
-		[TestCase(80, typeof(JournalVoucherForm))]
-		[TestCase(91, typeof(DocumentEntryForm))]
-		[TestCase(92, typeof(JournalEntryForm))]
-		[TestCase(97, typeof(RecurringInvoiceForm))]
-		[TestCase(100, typeof(ReportDialog))]
-		[TestCase(65, typeof(MenuForm65))]
-		[TestCase(66, typeof(WorkActivityForm3))]
-		[TestCase(67, typeof(SubmittalForm))]
-		[TestCase(68, typeof(ParticipantForm))]
-		[TestCase(101, typeof(TransmittalForm))]
-		[TestCase(27, typeof(EmailTemplateForm))]
-		[TestCase(28, typeof(SendEmailForm))]
-		public void OpensFromDispatch(int id, Type form)
+		// Each job's window comes from MainForm's dispatch; where its load stops on an exception
+		// the code leaves unhandled, its type is named. Most stop at list or lookup SQL in hidden
+		// strings (or Msg's named pieces); the code's own list SQL stops 78 (its join put after the
+		// where) and 97 (columns split by '|'), 67's list titles carry no widths, and 81 sets the
+		// header of a column "allowneg" that its grid never adds.
+		[TestCase(71, typeof(AccountOpeningForm), null)]
+		[TestCase(81, typeof(DefaultAccountsForm), "ArgumentOutOfRangeException")]
+		[TestCase(18, typeof(MenuForm18), "OleDbException")]
+		[TestCase(12, typeof(LiabilityForm), "OleDbException")]
+		[TestCase(55, typeof(FiscalYearForm), null)]
+		[TestCase(77, typeof(BankTransactionForm), "OleDbException")]
+		[TestCase(78, typeof(PaymentVoucherForm), "OleDbException")]
+		[TestCase(80, typeof(JournalVoucherForm), "OleDbException")]
+		[TestCase(91, typeof(DocumentEntryForm), "OleDbException")]
+		[TestCase(92, typeof(JournalEntryForm), "OleDbException")]
+		[TestCase(97, typeof(RecurringInvoiceForm), "OleDbException")]
+		[TestCase(100, typeof(ReportDialog), null)]
+		[TestCase(65, typeof(MenuForm65), "OleDbException")]
+		[TestCase(66, typeof(WorkActivityForm3), "OleDbException")]
+		[TestCase(67, typeof(SubmittalForm), "IndexOutOfRangeException")]
+		[TestCase(68, typeof(ParticipantForm), "OleDbException")]
+		[TestCase(101, typeof(TransmittalForm), "OleDbException")]
+		[TestCase(27, typeof(EmailTemplateForm), null)]
+		[TestCase(28, typeof(SendEmailForm), null)]
+		public void OpensFromDispatch(int id, Type form, string stopsOn)
 		{
-			Form f = Job(id, form);
+			Form f = Job(id);
 			Assert.IsInstanceOf(form, f);
+			Assert.AreEqual(stopsOn, stop == null ? null : stop.GetType().Name);
 			f.Close();
 		}
 
@@ -85,10 +82,10 @@ namespace tests
 		[Test]
 		public void JournalVoucherRefusesUnbalancedLines()
 		{
-			var f = (JournalVoucherForm)Job(80, typeof(JournalVoucherForm));
-			var grid = (RSFlexGrid)typeof(JournalVoucherForm).GetField("dsgCentre", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+			var f = (JournalVoucherForm)Job(80);
+			var grid = (RSFlexGrid)Field(f, "dsgCentre");
 			// Its Load stops at the list's hidden table before it adds the grid's columns: add them.
-			typeof(JournalVoucherForm).GetMethod("InitGridColumns", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, null);
+			Call(f, "InitGridColumns");
 			grid.Rows = 3;
 			for (int r = 1; r < 3; r++)
 			{
@@ -113,12 +110,73 @@ namespace tests
 		[Test]
 		public void RecurringInvoiceNextDate()
 		{
-			var next = typeof(RecurrInv).GetMethod("NextDate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+			var next = typeof(RecurrInv).GetMethod("NextDate", BindingFlags.NonPublic | BindingFlags.Static);
 			DateTime jan31 = new DateTime(2024, 1, 31);
 			Assert.AreEqual(new DateTime(2024, 2, 29), next.Invoke(null, new object[] { jan31, StringTable.elf(1331090710) }));
 			Assert.AreEqual(new DateTime(2024, 2, 7), next.Invoke(null, new object[] { jan31, StringTable.elf(1330913458) }));
 			Assert.AreEqual(new DateTime(2024, 4, 30), next.Invoke(null, new object[] { jan31, StringTable.elf(1330913473) }));
 			Assert.IsNull(next.Invoke(null, new object[] { jan31, "Fortnightly" }));
+		}
+
+		// Closing a period (55): the active period and the last one are refused, a period followed
+		// by an open one closes in the grid and in fin_year, and a closed one is refused again.
+		[Test]
+		public void FiscalYearClosesOnlyAPeriodFollowedByAnOpenOne()
+		{
+			Sql("insert into finyear (yearid, fromdate, todate, periodname, compid, status, inuse) values (8, '2025-01-01', '2025-12-31', '2025', 1, 'No', 0), (9, '2026-01-01', '2026-12-31', '2026', 1, 'No', 0)");
+			try
+			{
+				var f = (FiscalYearForm)Job(55);
+				var grid = (RSFlexGrid)Field(f, "grid");
+				Assert.AreEqual(4, grid.Rows);
+				int messages = Harness.Messages.Count;
+				foreach (int row in new[] { 1, 3, 2, 2 })
+				{
+					grid.Cell(row, 1).SetFocus();
+					Call(f, "btnClosePeriod_Click", null, EventArgs.Empty);
+					Application.DoEvents();
+				}
+				Assert.AreEqual(new object[] { "Open", "Closed", "No" }, SQLQuery.GetTable("select status from finyear where compid = 1 order by yearid", null).AsEnumerable().Select(r => r[0]).ToArray());
+				Assert.AreEqual("Closed", grid.Cell(2, "status").Text);
+				Assert.AreEqual(messages + 3, Harness.Messages.Count);
+				f.Close();
+			}
+			finally { Sql("delete from finyear where yearid in (8, 9)"); }
+		}
+
+		// Sending an e-mail (28): the account saved as the program's e-mail settings (103) points at
+		// an SMTP server on this machine; the template picked fills the message, which arrives there.
+		[Test]
+		public void SendEmailFromTemplateReachesTheMailServer()
+		{
+			var smtp = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("timeout", "60 python3 -u -m smtpd -n -c DebuggingServer 127.0.0.1:2525") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+			var output = new System.Text.StringBuilder();
+			smtp.OutputDataReceived += (o, e) => { lock (output) output.AppendLine(e.Data); };
+			smtp.BeginOutputReadLine();
+			try
+			{
+				var settings = (RecordForm)Job(103);
+				Control.ControlCollection page = settings.MainTabs.TabPages[settings.MainTabs.TabPages.Count - 1].Controls;
+				page["emailhost"].Text = "127.0.0.1";
+				page["emailport"].Text = "2525";
+				page["emailuserid"].Text = "erp@localhost";
+				((CheckBox)page["enablessl"]).Checked = false;
+				Call(settings, "btnSave_Click", null, EventArgs.Empty);
+				settings.Close();
+				Sql("insert into emailtemplates (emailtid, templatename, subject, msgbody, compid, emailuser, esid) select 9001, 'Site notice', 'Pour on Monday', 'Slab 3 is poured on Monday.', 1, 'site@localhost', esid from emailsetting where compid = 1");
+				for (int i = 0; i < 50 && !new System.Net.Sockets.TcpClient().ConnectAsync("127.0.0.1", 2525).Wait(100); i++) ;
+				var f = (SendEmailForm)Job(28);
+				var templates = (ComboBox)Field(f, "tbtemplatename");
+				templates.SelectedIndex = templates.Items.Count - 1;
+				((Control)Field(f, "tbemailcc")).Text = "office@localhost";
+				Call(f, "sendbtn_Click", null, EventArgs.Empty);
+				for (int i = 0; i < 50 && !output.ToString().Contains("Slab 3"); i++)
+					smtp.WaitForExit(100);
+				StringAssert.Contains("Subject: Pour on Monday", output.ToString());
+				StringAssert.Contains("office@localhost", output.ToString());
+				f.Close();
+			}
+			finally { System.Diagnostics.Process.Start("kill", smtp.Id.ToString()).WaitForExit(); smtp.WaitForExit(5000); Sql("delete from emailtemplates where emailtid = 9001"); }
 		}
 	}
 }

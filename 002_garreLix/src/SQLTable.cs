@@ -822,7 +822,8 @@ namespace garreLix
             {
                 OpenCon();
                 OleDbCommand cmd = null;
-                string query = "select * from " + TableName + " where " + condition;
+                // Callers also pass a whole select (FiscalYearForm, NumConvert): it runs as given.
+                string query = condition.TrimStart().StartsWith("select", StringComparison.OrdinalIgnoreCase) ? condition : "select * from " + TableName + " where " + condition;
                 if (SQLUtils.trans == null)
                     cmd = new OleDbCommand(query, SQLUtils.con);
                 else
