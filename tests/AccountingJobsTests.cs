@@ -20,7 +20,13 @@ namespace tests
 		[OneTimeTearDown] public void End() { Application.ThreadException -= keep; main.Close(); }
 
 		static Form Job(int id) { stop = null; return Harness.Open(main, "OpenForm", id); }
-		static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args); }
+		static object Call(object o, string name, params object[] args)
+		{
+			Type t = o.GetType();
+			while (t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly) == null)
+				t = t.BaseType;
+			return t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(o, args);
+		}
 		static object Field(object o, string name) { return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o); }
 
 		// Each job's window comes from MainForm's dispatch; where its load stops on an exception
@@ -177,6 +183,85 @@ namespace tests
 				f.Close();
 			}
 			finally { System.Diagnostics.Process.Start("kill", smtp.Id.ToString()).WaitForExit(); smtp.WaitForExit(5000); Sql("delete from emailtemplates where emailtid = 9001"); }
+		}
+
+		// Attachments (D08, D09) from a screen's attachment button (the company screen, 4, on its
+		// record): a file is stored in the database, a scanned image (frmScanImg, from the dialog's
+		// Scan button) too, and the dialog opened again lists both for the record.
+		[Test]
+		public void AttachmentsOfAFileAndAScanFromAScreen()
+		{
+			var screen = (BaseForm)Job(4);
+			((VALRARIXListView)Field(screen, "lvBrowse")).List.SelectedIndices.Add(0);
+			var tabs = (Elegant.Ui.TabControl)Field(screen, "tabGen");
+			tabs.SelectedTabPage = tabs.TabPages[1];
+			string file = System.IO.Path.GetTempFileName(), step = "file";
+			System.IO.File.WriteAllText(file, "minutes");
+			int listed = -1, ticks = 0;
+			var harness = (Timer)typeof(Harness).GetField("closer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			var hand = new Timer { Interval = 20 };
+			hand.Tick += delegate
+			{
+				// Bounded: past 10 s the harness closes whatever is left, and the test fails.
+				if (++ticks > 500)
+					harness.Start();
+				var scan = Application.OpenForms.OfType<frmScanImg>().FirstOrDefault(d => d.Visible);
+				if (scan != null)
+				{
+					scan.picSel.Image = new System.Drawing.Bitmap(4, 4);
+					Call(scan, "btnOK_Click", null, EventArgs.Empty);
+					return;
+				}
+				foreach (Form d in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>()))
+				{
+					var a = d as frmAttachment;
+					if (d.Modal && a == null && !(d is frmScanImg))
+					{
+						Harness.Messages.Add(d.Text);
+						d.DialogResult = DialogResult.Cancel;
+						d.Close();
+						return;
+					}
+					if (a == null || !a.Visible)
+						continue;
+					if (step == "list")
+					{
+						listed = ((ListView)Field(a, "lstAttachments")).Items.Count;
+						a.DialogResult = DialogResult.Cancel;
+						return;
+					}
+					if (step == "scan" && a.imgScan == null)
+					{
+						if (a.fldattachname.Text == "")
+							a.BeginInvoke((Action)(() => Call(a, "btnScan_Click", null, EventArgs.Empty)));
+						a.fldattachname.Text = "Site photo";
+						return;
+					}
+					if (step == "file")
+					{
+						a.fldattachname.Text = "Minutes";
+						a.fldfilename.Text = file;
+					}
+					a.rbsavedata.Checked = true;
+					Call(a, "btnAttach_Click", null, EventArgs.Empty);
+					return;
+				}
+			};
+			harness.Stop();
+			hand.Start();
+			try
+			{
+				foreach (string s in new[] { "file", "scan", "list" })
+				{
+					step = s;
+					Call(screen, "btnActLoadAtt_Click", null, EventArgs.Empty);
+				}
+			}
+			finally { hand.Stop(); harness.Start(); }
+			DataTable t = SQLQuery.GetTable("select attachname, length(attachdata) > 0 from attachment where recid = 1 and compid = 1 order by attachid", null);
+			Assert.AreEqual(new object[] { "Minutes", true, "Site photo", true }, t.AsEnumerable().SelectMany(r => r.ItemArray).ToArray());
+			Assert.AreEqual(2, listed);
+			screen.Close();
 		}
 	}
 }

@@ -2287,9 +2287,7 @@ namespace garreLix
                     {
                         if (dr["fldattachdata"] != null)
                         {
-                            var filepath = dr["fldattachdata"].ToString();
-
-                            Bitmap bm = new Bitmap(filepath);
+                            Bitmap bm = new Bitmap((Image)dr["fldattachdata"]);
                             var stream = new MemoryStream();
                             bm.Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
                             var Bytes = stream.ToArray();
