@@ -198,7 +198,7 @@ namespace tests
 			string file = System.IO.Path.GetTempFileName(), step = "file";
 			System.IO.File.WriteAllText(file, "minutes");
 			int listed = -1, ticks = 0;
-			var harness = (Timer)typeof(Harness).GetField("closer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			var harness = Harness.Closer;
 			var hand = new Timer { Interval = 20 };
 			hand.Tick += delegate
 			{
