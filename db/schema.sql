@@ -331,3 +331,6 @@ create view vw_findates as select periodname as sno, fromdate as fd, todate as t
 -- Setup / system utilities: the company and period lists CompanyPeriodForm reads (comp, comp_document).
 create view comp as select compid, compname as name from company;
 create view comp_document as select compid, periodname as name, fromdate as datefrom, todate as dateto, yearid, status as closed from finyear;
+-- Setup / system utilities: the lookup lists ItemCategory.ShowList and ItemGroup.ShowList read.
+create view lkpitemcategory as select icid, iccode, icname, compid, issystem from itemcategory;
+create view lkpitemgroup as select igid, igcode, igname, compid from itemgroup;

@@ -84,10 +84,10 @@ namespace garreLix
             if (pForm.Show("tblitem a " +
                             " inner join lkpunitmeasure b on a.unitid = b.unitid" +
                             " inner join lkpitemcategory c on a.icid = c.icid",
-               " where a.compid = " + UserProfile.compid +
+               "a.compid = " + UserProfile.compid +
                strClause1 +
                strClause +
-               strClause2, " order by a.itemname", x, p, string.Empty, string.Empty))
+               strClause2, "a.itemname", x, p, string.Empty, string.Empty))
             {
                 drs = pForm.selrows;
             }

@@ -48,7 +48,7 @@ namespace garreLix
                 strClause = " and issystem in (0,1) ";
             }
 
-            if (pForm.Show("lkpitemcategory", " where compid = " + UserProfile.compid + strClause , " order by icname", x, p, string.Empty, string.Empty))
+            if (pForm.Show("lkpitemcategory", "compid = " + UserProfile.compid + strClause , "icname", x, p, string.Empty, string.Empty))
             {
                 drs = pForm.selrows;
             }

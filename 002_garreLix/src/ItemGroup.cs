@@ -34,7 +34,7 @@ namespace garreLix
             pForm.ColSeq = "150,300";
             pForm.ShowAddNew = true; 
             pForm.DataCtrls = "TEXTBOX,TEXTBOX";
-            if (pForm.Show("lkpitemgroup", " where compid = " + UserProfile.compid, " order by igname", x, null, string.Empty, string.Empty))
+            if (pForm.Show("lkpitemgroup", "compid = " + UserProfile.compid, "igname", x, null, string.Empty, string.Empty))
             {
                 drs = pForm.selrows;
             }
