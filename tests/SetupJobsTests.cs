@@ -135,5 +135,147 @@ namespace tests
 			Assert.AreEqual("s3cret", page["emailpass"].Text);
 			form.Close();
 		}
+
+		static void Run(string sql) { new SQLQuery(true).ExecuteNonQuery(sql); }
+
+		// Answers the modal dialog of type T that run() opens (the harness closer stands aside meanwhile).
+		static void Answer<T>(Action<T> act, Action run) where T : Form
+		{
+			var closer = (Timer)typeof(Harness).GetField("closer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			EventHandler idle = null;
+			idle = delegate
+			{
+				foreach (Form f in Application.OpenForms)
+					if (f is T && f.Visible) { Application.Idle -= idle; closer.Start(); act((T)f); return; }
+			};
+			closer.Stop();
+			Application.Idle += idle;
+			try { run(); } finally { Application.Idle -= idle; closer.Start(); }
+		}
+
+		// Login (Y07): the company list's SQL sits in hidden strings, so the load shows the database
+		// error in the error dialog (Y16) and leaves the list empty; OK without a user name only
+		// warns, and with one the password check (hidden SQL as well) refuses the login.
+		[Test]
+		public void LoginStopsAtItsHiddenCompanyList()
+		{
+			Harness.Messages.Clear();
+			var login = new LoginForm();
+			login.Show();
+			Application.DoEvents();
+			Assert.AreEqual(0, login.CompanyComboBox.Items.Count);
+			StringAssert.Contains("1331129438", string.Join("|", Harness.Messages));
+			foreach (string name in new[] { "", "admin" })
+			{
+				login.UserNameTextBox.Text = name;
+				Harness.Messages.Clear();
+				Call(login, typeof(LoginForm), "okButton_Click", null, EventArgs.Empty);
+				Assert.AreEqual(DialogResult.None, login.DialogResult);
+				StringAssert.Contains(name == "" ? "1331129669" : "1331129375", Harness.Messages[Harness.Messages.Count - 1]);
+			}
+			login.Close();
+			Harness.LogIn();
+		}
+
+		// Period selection (Y08) at start-up: without a saved year the dialog lists the company's
+		// years and OK takes the selected one; with a saved year of this company no dialog shows.
+		[Test]
+		public void StartupPeriodComesFromTheDialogOrTheSavedYear()
+		{
+			Run("update usersettings set yearid = 0 where userid = 1");
+			UserProfile.yearid = 0;
+			Answer<PeriodSelectForm>(f => Call(f, typeof(PeriodSelectForm), "btnOk_Click", null, EventArgs.Empty), AppStartup.SelectFinancialYear);
+			Assert.AreEqual(1, UserProfile.yearid);
+			Assert.AreEqual("2024", UserProfile.periodname);
+			Run("update usersettings set yearid = 1 where userid = 1");
+			UserProfile.yearid = 0;
+			AppStartup.SelectFinancialYear();
+			Assert.AreEqual(1, UserProfile.yearid);
+			Harness.LogIn();
+		}
+
+		// Favourites (Y11): Add saves the right-clicked leaf even though its duplicate check and the
+		// pane's reload stop at hidden SQL; Remove deletes the clicked favourite's S00008 row.
+		// Forced log-off (Y13): the poll kills the garlaTecBiz processes only once a 'Force Log Off'
+		// row names this user.
+		[Test]
+		public void FavouritesAndForcedLogOff()
+		{
+			Action<string, object> set = (n, v) => typeof(MainForm).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, v);
+			set("selectedNodeName", "Tabs"); set("selectedNodeText", "Company"); set("selectedNodeId", 4);
+			Call(main, typeof(MainForm), "addFavoriteMenuItem_Click", null, EventArgs.Empty);
+			Assert.AreEqual(1, Count("select * from userfavmenu where userid = 1 and objecttype = 'Tabs' and objectid = 4"));
+			Run("insert into s00008 values (4, 'Company', 'Tabs', 1)");
+			set("favoriteTag", "4,Tabs");
+			Call(main, typeof(MainForm), "removeFavoriteMenuItem_Click", null, EventArgs.Empty);
+			Assert.AreEqual(0, Count("select * from s00008 where ugname = 'Tabs'"));
+			System.IO.File.Copy("/bin/sleep", "/tmp/garlaTecBiz", true);
+			var biz = System.Diagnostics.Process.Start("/tmp/garlaTecBiz", "60");
+			Call(main, typeof(MainForm), "forceLogoffTimer_Tick", null, EventArgs.Empty);
+			Assert.IsFalse(biz.WaitForExit(300));
+			Run("insert into s00008 values (0, '', 'Force Log Off', 1)");
+			Call(main, typeof(MainForm), "forceLogoffTimer_Tick", null, EventArgs.Empty);
+			Run("delete from s00008");
+			Assert.IsTrue(biz.WaitForExit(3000));
+		}
+
+		// Exit (Y18): closing the main window stamps the session's logout time and its length, and
+		// saves the panel layout; dropping the session from the encrypted list fails on an empty
+		// Enctxt and is reported, without stopping the close.
+		[Test]
+		public void ExitStampsTheLogoutAndSavesTheLayout()
+		{
+			Run("insert into userlog (trackid, logintime, userid) values (900, '" + DateTime.Now.AddMinutes(-90).ToString("yyyy-MM-dd HH:mm:ss") + "', 1)");
+			Run("update usersettings set navistate = 9 where usersetid = 1");
+			UserProfile.trackid = 900;
+			UserProfile.usersettid = 1;
+			MainForm other = Harness.OpenMainForm();
+			Harness.Messages.Clear();
+			Call(other, typeof(MainForm), "exitMenuItem_Click", null, EventArgs.Empty);
+			Assert.IsTrue(other.IsDisposed);
+			Assert.AreEqual(1, Count("select * from userlog where trackid = 900 and totalminutes = 90 and logouttime is not null"));
+			Assert.AreEqual(0, Count("select * from usersettings where navistate = 9"));
+			StringAssert.Contains("Error Saving Tracked List", Harness.Messages[0]);
+			UserProfile.trackid = 0;
+		}
+
+		// Lookup list (Y17): the item-category picker lists this company's categories; the row
+		// picked comes back to the caller.
+		[Test]
+		public void CategoryLookupListsAndReturnsThePick()
+		{
+			Run("insert into itemcategory (icid, iccode, icname, compid, issystem) values (900, 'LK', 'Lookup cat', 1, 0)");
+			var host = new Form();
+			var box = new TextBox();
+			host.Controls.Add(box);
+			host.Show();
+			System.Data.DataRow[] picked = null;
+			Answer<PopupForm>(p =>
+			{
+				var list = p.List;
+				list.SelectedIndices.Add(0);
+				p.SelectItems();
+			}, () => picked = ItemCategory.ShowList(box, null, "MINUS"));
+			Assert.AreEqual("LK", picked[0]["iccode"]);
+			host.Close();
+		}
+
+		// A company code already saved is refused by CheckSaveDup; a mandatory field left empty
+		// is refused before saving.
+		[Test]
+		public void CompanySaveRefusesADuplicateCodeAndAnEmptyName()
+		{
+			var form = (BaseForm)Harness.Open(main, "OpenForm", 4);
+			foreach (string[] v in new[] { new[] { "C1", "Another" }, new[] { "C9", "" } })
+			{
+				form.Controls.Find("fldcompcode", true)[0].Text = v[0];
+				form.Controls.Find("fldcompname", true)[0].Text = v[1];
+				Harness.Messages.Clear();
+				Assert.IsFalse(form.Save());
+				StringAssert.Contains(v[1] == "" ? "mandatory" : "already exists", Harness.Messages[0]);
+			}
+			Assert.AreEqual(1, Count("select * from company where compcode in ('C1', 'C9')"));
+			form.Close();
+		}
 	}
 }

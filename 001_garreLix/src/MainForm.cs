@@ -2964,7 +2964,7 @@ public sealed class MainForm : Form
 		string text2 = array[1];
 		int n = Convert.ToInt32(array[0]);
 		SQLQuery sQLQuery = new SQLQuery(true);
-		sQLQuery.ExecuteNonQuery("DELETE FROM S00008 WHERE UGName='" + EscapeQuotes(text2) + "', " + n + " AND UGMemberID=" + UserProfile.userid);
+		sQLQuery.ExecuteNonQuery("DELETE FROM S00008 WHERE UGName='" + EscapeQuotes(text2) + "' AND AccessId=" + n + " AND UGMemberID=" + UserProfile.userid);
 		LoadFavoriteTree();
 	}
 
