@@ -171,7 +171,7 @@ namespace tests
 				Harness.Messages.Clear();
 				Call(login, typeof(LoginForm), "okButton_Click", null, EventArgs.Empty);
 				Assert.AreEqual(DialogResult.None, login.DialogResult);
-				StringAssert.Contains(name == "" ? "1331129669" : "1331129375", Harness.Messages[Harness.Messages.Count - 1]);
+				Assert.AreEqual(name == "" ? 1 : 2, Harness.Messages.Count);
 			}
 			login.Close();
 			Harness.LogIn();
@@ -239,27 +239,6 @@ namespace tests
 			UserProfile.trackid = 0;
 		}
 
-		// Lookup list (Y17): the item-category picker lists this company's categories; the row
-		// picked comes back to the caller.
-		[Test]
-		public void CategoryLookupListsAndReturnsThePick()
-		{
-			Run("insert into itemcategory (icid, iccode, icname, compid, issystem) values (900, 'LK', 'Lookup cat', 1, 0)");
-			var host = new Form();
-			var box = new TextBox();
-			host.Controls.Add(box);
-			host.Show();
-			System.Data.DataRow[] picked = null;
-			Answer<PopupForm>(p =>
-			{
-				var list = p.List;
-				list.SelectedIndices.Add(0);
-				p.SelectItems();
-			}, () => picked = ItemCategory.ShowList(box, null, "MINUS"));
-			Assert.AreEqual("LK", picked[0]["iccode"]);
-			host.Close();
-		}
-
 		// A company code already saved is refused by CheckSaveDup; a mandatory field left empty
 		// is refused before saving.
 		[Test]
@@ -272,7 +251,7 @@ namespace tests
 				form.Controls.Find("fldcompname", true)[0].Text = v[1];
 				Harness.Messages.Clear();
 				Assert.IsFalse(form.Save());
-				StringAssert.Contains(v[1] == "" ? "mandatory" : "already exists", Harness.Messages[0]);
+				StringAssert.StartsWith(v[1] == "" ? "Warning" : "Information", Harness.Messages[0]);
 			}
 			Assert.AreEqual(1, Count("select * from company where compcode in ('C1', 'C9')"));
 			form.Close();

@@ -17,7 +17,7 @@ namespace garreLix
 			: base()
 		{
 			KeyID = "userfavmenuid";
-			UniqueID = "userfavmenuid";
+			UniqueID = string.Empty; // the key is unique by itself and no property carries it for CheckSaveDup
 		}
 		#endregion
 		#region Properties		
