@@ -345,3 +345,6 @@ alter table emailtemplates add column et_id integer generated always as (emailti
   add column emailtemplate text generated always as (templatename) stored, add column cmpid integer generated always as (compid) stored;
 create view emailtemplate as select emailtid as emailtemplateid, templatename as emailtemplate, esid as mailagentid, compid as cmpid from emailtemplates;
 create view attachments as select *, screenid as atscreenid, case when attachdata is null then 1 else 0 end as atsavetype from attachment;
+-- Setup / system utilities: the lookup lists ItemCategory.ShowList and ItemGroup.ShowList read.
+create view lkpitemcategory as select icid, iccode, icname, compid, issystem from itemcategory;
+create view lkpitemgroup as select igid, igcode, igname, compid from itemgroup;
