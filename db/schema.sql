@@ -318,6 +318,18 @@ alter table projects add column projectno text, add column companyid integer;
 -- Purchasing and Inventory & Production: the stock-on-hand list's parts and closing quantities.
 create table partheader (partid text primary key, partname text, partrepname text, partrepmodel integer);
 create table stockclosingparts (partid text, quantity double precision);
+-- Auto-reorder (ReorderForm): an item whose stock is below its minimum (mslqty) is an OnGoing
+-- reorder of its reorder quantity from its supplier, the delivery location left to the user; an
+-- item's rates and discounts on the purchase orders of a supplier; the supplier's compliance items;
+-- the tax codes by the names the form reads.
+create view vwautoreorder as select itemid, itemcode, itemname, suppid, suppname, reoqty, null::text shiploc, null::text shipaddress,
+  null::integer shipaddrid, unitcode, case when coalesce(curstock, 0) < mslqty then 'OnGoing' end status, compid from item;
+create view vwqtyonbalgrretoutstockreqc as select d.itemid, h.suppid shiploc, h.compid, d.unitcost rate, d.unitcost unitrate, d.ratedisc
+  from podetail d join poheader h on h.poid = d.poid;
+create view vwsuppliercompliance as select suppid, complid, complcode, complname from suppcompliance;
+alter table item add unitcost double precision;
+alter table tmppos add poid integer;
+create view pytax as select id taxid, taxcode code, taxname, taxrate rate, compid from taxmaster;
 
 -- Accounting & Documents (acctjobs): the tables and views the literal SQL of these jobs names
 create view accounts as select * from account;

@@ -12,16 +12,18 @@ namespace tests
 	{
 		static void Sql(string sql) { new SQLQuery().ExecuteNonQuery(sql); }
 
-		// Opens the job as MainForm.OpenForm's case does: new X(), MdiParent = the main window, Show.
-		static Form OpenJob(Type type)
+		static MainForm main;
+		static Exception stop;
+		static readonly System.Threading.ThreadExceptionEventHandler keep = (o, e) => stop = e.Exception;
+
+		[OneTimeSetUp] public void Start() { Application.ThreadException += keep; main = Harness.OpenMainForm(); }
+		[OneTimeTearDown] public void End() { Application.ThreadException -= keep; main.Close(); }
+
+		// Opens the job through MainForm's own dispatch.
+		static Form OpenJob(int id)
 		{
-			var host = new Form { IsMdiContainer = true };
-			host.Show();
-			var f = (Form)Activator.CreateInstance(type);
-			f.MdiParent = host;
-			f.Show();
-			Application.DoEvents();
-			return f;
+			stop = null;
+			return Harness.Open(main, "OpenForm", id);
 		}
 
 		[TestCase(32, typeof(SupplierForm))]
@@ -46,16 +48,15 @@ namespace tests
 		[TestCase(102, typeof(ProductionOrderForm))]
 		[TestCase(54, typeof(ItemSummaryForm))]
 		[TestCase(106, typeof(RecordListForm))]
+		[TestCase(7, typeof(ItemForm))]
 		public void OpensFromDispatch(int id, Type type)
 		{
-			Form f = OpenJob(type);
+			Form f = OpenJob(id);
 			Assert.IsInstanceOf(type, f);
 			Assert.IsTrue(f.Visible);
-			f.MdiParent.Close();
+			Assert.IsNull(stop, stop?.ToString());
+			f.Close();
 		}
-
-		[Test, Ignore("ItemForm's InitializeComponent throws InvalidCastException: helper screens2's form")]
-		public void ItemFormOpensFromDispatch() { OpenJob(typeof(ItemForm)); }
 
 		// Stock after a receipt of 10 at location 901, a transfer of 4 to 902 and an issue
 		// (purchase return) of 1 at 901, rebuilt by the program's C# fallback (POSTGRES is no
@@ -92,21 +93,48 @@ namespace tests
 			return s;
 		}
 
+		static object Field(object o, string name) { return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
+		static void Click(object o, string handler) { o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty }); }
+
 		// The stock-on-hand list: with no parts Buy says "No Data"; it lists only the parts whose
-		// closing quantities sum above zero.
+		// closing quantities sum above zero, and then Buy opens the auto-reorder. That lists only
+		// the item below its minimum stock, at the rate and discount of its supplier's last PO
+		// line, and Create All POs makes a PO of the reorder quantity: a line of 10 at 4 less 25 %
+		// = 30, a header of 30 with the discount 10 taken off once more (net 20). The supplier is
+		// not opened (Supplier's key column is a hidden string), so the PO has no supplier.
 		[Test]
-		public void StockOnHandListsPartsAboveZero()
+		public void StockOnHandListAndReorderBelowMinimum()
 		{
-			Form f = OpenJob(typeof(RecordListForm));
+			Form f = OpenJob(106);
 			Harness.Messages.Clear();
-			f.GetType().GetMethod("oBuy_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+			Click(f, "oBuy_Click");
 			StringAssert.StartsWith("Warning", string.Join("|", Harness.Messages));
-			f.MdiParent.Close();
+			f.Close();
 			Sql("insert into partheader values ('P1', 'Bolt', 'Bolt', 1), ('P2', 'Nut', 'Nut', 1), ('P3', 'Pin', 'Pin', 1)");
 			Sql("insert into stockclosingparts values ('P1', 3), ('P1', 2), ('P2', 0)");
-			f = OpenJob(typeof(RecordListForm));
+			f = OpenJob(106);
 			Assert.AreEqual(1, ((ListView)f.Controls.Find("ListView", true)[0]).VirtualListSize);
-			f.MdiParent.Close();
+			Sql("insert into supplier (id, suppname, compid) values (901, 'Acme', 1)");
+			Sql("insert into item (itemid, itemcode, itemname, unitcode, curstock, mslqty, reoqty, suppid, suppname, compid) values (901, 'B1', 'Bolt', 'PC', 2, 5, 10, 901, 'Acme', 1), (902, 'N1', 'Nut', 'PC', 9, 5, 10, 901, 'Acme', 1)");
+			Sql("insert into poheader (poid, suppid, compid) values (900, 901, 1)");
+			Sql("insert into podetail (podetailid, poid, itemid, unitcost, ratedisc) values (900, 900, 901, 4, 25)");
+			Sql("insert into docformat (docuid, docuname, compid, yearid, prefix, suffix, padding, autogen, autogenno) values (901, 'Material Requisition', 1, 1, 'PO', '', 3, 'Y', 0)");
+			stop = null;
+			Click(f, "oBuy_Click");
+			Application.DoEvents();
+			Form reorder = Array.Find(main.MdiChildren, c => c is ReorderForm);
+			var grid = (RSFlexGrid)Field(reorder, "gridReorder");
+			Assert.IsNull(stop, stop?.ToString());
+			Assert.AreEqual(2, grid.Rows);
+			Assert.AreEqual("B1 4 25", grid.Cell(1, "itemcode").Text + " " + grid.Cell(1, "unitrate").Text + " " + grid.Cell(1, "ratedisc").Text);
+			grid.Cell(1, "shiploc").Text = "Main";
+			grid.Cell(1, "shipaddrid").Text = "1";
+			Harness.Messages.Clear();
+			Click(reorder, "btnPO_Click");
+			Assert.IsNull(stop, stop?.ToString());
+			Assert.AreEqual("10 30 30 10 20", Dump(SQLQuery.GetTable("select d.unitqty, d.totalcost, h.totalcost, h.totaldisc, h.netamt from podetail d join poheader h on h.poid = d.poid where h.poid <> 900", null)).TrimEnd('|'), string.Join("|", Harness.Messages));
+			reorder.Close();
+			f.Close();
 		}
 	}
 }

@@ -34,7 +34,7 @@ namespace garreLix
         public string ForeignKey { get; set; } = string.Empty;
         /// <summary>Column holding the record id; 0 means the column named by the entity's KeyID.</summary>
         public int KeyIndex { get; set; }
-        /// <summary>Appends a blank row once the last row gets filled (checking its mandatory cells when AutoAddCheckCols is set).</summary>
+        /// <summary>Appends a blank row once the user fills the last row (checking its mandatory cells when AutoAddCheckCols is set).</summary>
         public bool AutoAddRow { get; set; } = true;
         public string AutoAddCheckCols { get; set; } = string.Empty;
         /// <summary>The saved rows as they stood at load time; GetAuditData compares with them.</summary>
@@ -51,7 +51,7 @@ namespace garreLix
         {
             CellChange += (s, e) =>
             {
-                if (AutoAddRow && !loading && e.Row > 0 && e.Row == Rows - 1 && IsValidRow(e.Row, AutoAddCheckCols != string.Empty, false))
+                if (AutoAddRow && !loading && ContainsFocus && e.Row > 0 && e.Row == Rows - 1 && IsValidRow(e.Row, AutoAddCheckCols != string.Empty, false))
                     Rows++;
             };
         }
