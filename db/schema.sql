@@ -330,6 +330,11 @@ create view vwsuppliercompliance as select suppid, complid, complcode, complname
 alter table item add unitcost double precision;
 alter table tmppos add poid integer;
 create view pytax as select id taxid, taxcode code, taxname, taxrate rate, compid from taxmaster;
+-- The production orders' list (ProductionOrderForm): orders, their bills of materials and items.
+create table tcq_prodorderh (tid integer primary key, docno text, docdate timestamp, duedate timestamp, itemid integer, qty double precision, bomid integer,
+  cancelled integer, companyid integer, yearid integer);
+create table tcq_bomh (tid integer primary key, bomno text, bomdate timestamp);
+create table itemmast (tid integer primary key, itemcode text, itemname text);
 
 -- Accounting & Documents (acctjobs): the tables and views the literal SQL of these jobs names
 create view accounts as select * from account;

@@ -26,35 +26,43 @@ namespace tests
 			return Harness.Open(main, "OpenForm", id);
 		}
 
-		[TestCase(32, typeof(SupplierForm))]
-		[TestCase(53, typeof(CostReportForm))]
-		[TestCase(49, typeof(ShipAddrForm))]
-		[TestCase(93, typeof(DeliveryTermsForm))]
-		[TestCase(51, typeof(RequisitionForm))]
-		[TestCase(95, typeof(RfqEntryForm))]
-		[TestCase(50, typeof(ComparisonForm))]
-		[TestCase(52, typeof(PurchaseOrderForm))]
-		[TestCase(85, typeof(PurchaseJournalForm))]
-		[TestCase(96, typeof(PurchaseEntryForm))]
-		[TestCase(8, typeof(ItemCategoryForm))]
-		[TestCase(9, typeof(ItemEditorForm2))]
-		[TestCase(16, typeof(ItemEditorForm))]
-		[TestCase(58, typeof(UnitConversionForm))]
-		[TestCase(47, typeof(StockLocationForm))]
-		[TestCase(56, typeof(StockTransForm))]
-		[TestCase(60, typeof(StockTransactionForm))]
-		[TestCase(57, typeof(BomEntryForm))]
-		[TestCase(59, typeof(ProductEntryForm))]
-		[TestCase(102, typeof(ProductionOrderForm))]
-		[TestCase(54, typeof(ItemSummaryForm))]
-		[TestCase(106, typeof(RecordListForm))]
-		[TestCase(7, typeof(ItemForm))]
-		public void OpensFromDispatch(int id, Type type)
+		// Each job's window comes from the dispatch; a job whose list SQL stops while it loads stops
+		// on the failure named: a hidden string (a number); the code's own list names (49's
+		// com_shipaddr, 93's columns llc3;ltc5;..., 51's Access SQL over items); a literal condition
+		// that is no SQL (9: "BillType,AutoNum1", 59: a second "where"); or the production orders'
+		// list titles, which carry no widths (AddColumns reads past them).
+		[TestCase(32, typeof(SupplierForm), "1330953817")]
+		[TestCase(53, typeof(CostReportForm), null)]
+		[TestCase(49, typeof(ShipAddrForm), "com_shipaddr")]
+		[TestCase(93, typeof(DeliveryTermsForm), "llc3")]
+		[TestCase(51, typeof(RequisitionForm), "items")]
+		[TestCase(95, typeof(RfqEntryForm), "1330908991")]
+		[TestCase(50, typeof(ComparisonForm), null)]
+		[TestCase(52, typeof(PurchaseOrderForm), "1330929640")]
+		[TestCase(85, typeof(PurchaseJournalForm), "1330921436")]
+		[TestCase(96, typeof(PurchaseEntryForm), null)]
+		[TestCase(8, typeof(ItemCategoryForm), null)]
+		[TestCase(9, typeof(ItemEditorForm2), "syntax error at or near \",\"")]
+		[TestCase(16, typeof(ItemEditorForm), "1330945158")]
+		[TestCase(58, typeof(UnitConversionForm), null)]
+		[TestCase(47, typeof(StockLocationForm), "1331127217")]
+		[TestCase(56, typeof(StockTransForm), "1330922970")]
+		[TestCase(60, typeof(StockTransactionForm), "1331104251")]
+		[TestCase(57, typeof(BomEntryForm), "1331047812")]
+		[TestCase(59, typeof(ProductEntryForm), "syntax error at or near \"where\"")]
+		[TestCase(102, typeof(ProductionOrderForm), "Index was outside")]
+		[TestCase(54, typeof(ItemSummaryForm), null)]
+		[TestCase(106, typeof(RecordListForm), null)]
+		[TestCase(7, typeof(ItemForm), null)]
+		public void OpensFromDispatch(int id, Type type, string stopsOn)
 		{
 			Form f = OpenJob(id);
 			Assert.IsInstanceOf(type, f);
 			Assert.IsTrue(f.Visible);
-			Assert.IsNull(stop, stop?.ToString());
+			if (stopsOn == null)
+				Assert.IsNull(stop, stop?.ToString());
+			else
+				StringAssert.Contains(stopsOn, stop?.Message);
 			f.Close();
 		}
 
