@@ -47,6 +47,7 @@ namespace tests
 			}
 			Assert.AreEqual("RecordForm", NewWindow(((Button)Field(main, "accountButton")).PerformClick).GetType().Name);
 			Assert.AreEqual("ReportDesignerForm", NewWindow(((ToolStripMenuItem)Field(main, "reportDesignerMenuItem")).PerformClick).GetType().Name);
+			main.Close();
 		}
 
 		// With no licence stored (Creden row 1 is empty) Main falls back to LicenseManager, which
