@@ -365,3 +365,6 @@ create view attachments as select *, screenid as atscreenid, case when attachdat
 -- Setup / system utilities: the lookup lists ItemCategory.ShowList and ItemGroup.ShowList read.
 create view lkpitemcategory as select icid, iccode, icname, compid, issystem from itemcategory;
 create view lkpitemgroup as select igid, igcode, igname, compid from itemgroup;
+-- Accounting (w4acct): the company periods DateRangeDialog checks a new period against; recurring invoice templates the generation picks.
+create table valrarix_company (id integer primary key, comp_parent integer, comp_fpstart timestamp, comp_fpend timestamp, comp_del_mk integer);
+create table finrecurinvht (recurinvid integer primary key, invno text, prefix text, firstno integer, counterlen integer, frequency text, startdate timestamp, enddate timestamp, noenddate integer, sortid integer, hasddt integer, compid integer, yearid integer);

@@ -150,6 +150,72 @@ namespace tests
 			finally { Sql("delete from finyear where yearid in (8, 9)"); }
 		}
 
+		// A new period (F06, 55's New Period button): the dialog refuses dates other than the company
+		// period's (valrarix_company) end and start a year on, as its from and to, and an empty name;
+		// answered right, the period is saved through the grid and listed again, and the new
+		// period's document numbers (InsertDocSerial) stop at hidden SQL.
+		[Test]
+		public void NewPeriodFromTheDateRangeDialog()
+		{
+			Sql("insert into valrarix_company (id, comp_parent, comp_fpstart, comp_fpend, comp_del_mk) values (1, 0, '2024-01-01', '2024-12-31', 0)");
+			DateTime jan = new DateTime(2025, 1, 1), dec = new DateTime(2025, 12, 31);
+			var answers = new System.Collections.Generic.Queue<object[]>(new[] { new object[] { "2025", jan, dec }, new object[] { "", dec, jan }, new object[] { "2025", dec, jan } });
+			var seen = new System.Collections.Generic.List<string>();
+			var f = (FiscalYearForm)Job(55);
+			bool busy = false;
+			var hand = new Timer { Interval = 20 };
+			hand.Tick += delegate
+			{
+				foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
+					if (d.Modal && !(d is DateRangeDialog))
+					{
+						seen.Add(answers.Count + " " + d.Text);
+						d.Close();
+						return;
+					}
+				var dialog = Application.OpenForms.OfType<DateRangeDialog>().FirstOrDefault(d => d.Visible);
+				if (dialog == null || busy)
+					return;
+				if (answers.Count == 0)
+				{
+					dialog.Close();
+					return;
+				}
+				object[] a = answers.Dequeue();
+				dialog.txtCode.Text = (string)a[0];
+				dialog.dtpFromDate.Value = (DateTime)a[1];
+				dialog.dtpToDate.Value = (DateTime)a[2];
+				busy = true;
+				dialog.BeginInvoke((Action)(() => { Call(dialog, "btnok_Click", null, EventArgs.Empty); busy = false; }));
+			};
+			Harness.Closer.Stop();
+			hand.Start();
+			try { Call(f, "btnNewPeriod_Click", null, EventArgs.Empty); }
+			finally { hand.Stop(); Harness.Closer.Start(); }
+			DataTable t = SQLQuery.GetTable("select periodname, fromdate, todate, status, compid from finyear where yearid = 2", null);
+			Sql("delete from valrarix_company", "delete from finyear where yearid = 2");
+			Assert.AreEqual(new object[] { "2025", dec, jan, "No", 1 }, t.Rows[0].ItemArray);
+			Assert.AreEqual("2025", ((RSFlexGrid)Field(f, "grid")).Cell(2, "periodname").Text);
+			Assert.AreEqual(new[] { "2 Warning", "1 Warning", "0 Error Report" }, seen);
+			f.Close();
+		}
+
+		// Recurring invoices' generation (F14), as MainForm's timer runs it with the company's setting
+		// on: a due template without an end date is picked by the literal SQL, and each step stops at
+		// hidden SQL (the last invoice, SaveRecurInv's template, the catch-up's invoices): none is saved.
+		[Test]
+		public void RecurringGenerationStopsAtHiddenSql()
+		{
+			Sql("insert into finrecurinvht (recurinvid, invno, prefix, firstno, counterlen, frequency, startdate, noenddate, sortid, hasddt, compid, yearid) values (9001, 'RI', 'RI', 0, 5, '" + StringTable.elf(1331090710) + "', current_date - 31, 1, 1, 0, 1, 1)");
+			int setting = UserProfile.autogenrecurinv, messages = Harness.Messages.Count;
+			UserProfile.autogenrecurinv = 1;
+			try { Call(main, "recurringTimer_Tick", null, EventArgs.Empty); }
+			finally { UserProfile.autogenrecurinv = setting; Sql("delete from finrecurinvht"); }
+			Assert.AreEqual(0, SQLQuery.GetTable("select * from recurrinv", null).Rows.Count);
+			Assert.AreEqual(3, Harness.Messages.Count - messages);
+			StringAssert.Contains("1330981027", Harness.Messages[messages + 1]);
+		}
+
 		// Sending an e-mail (28): the account saved as the program's e-mail settings (103) points at
 		// an SMTP server on this machine; the template picked fills the message, which arrives there.
 		[Test]

@@ -185,9 +185,10 @@ public sealed class FiscalYearForm : System.Windows.Forms.Form
 
     private void SetupGrid()
     {
-        this.grid.AddColumn("SrNo", "sno", RSGColType.TextBox, 200, 50, true, false);
-        this.grid.AddColumn("From Date", "fd", RSGColType.TextBoxDate, 100, 12, true, true);
-        this.grid.AddColumn("To Date", "td", RSGColType.TextBoxDate, 100, 12, true, true);
+        // The keys of the period's name and dates are FinYear's properties, by which grid.Update saves.
+        this.grid.AddColumn("SrNo", "periodname", RSGColType.TextBox, 200, 50, true, false);
+        this.grid.AddColumn("From Date", "fromdate", RSGColType.TextBoxDate, 100, 12, true, true);
+        this.grid.AddColumn("To Date", "todate", RSGColType.TextBoxDate, 100, 12, true, true);
         this.grid.AddColumn("Status", "status", RSGColType.ComboBox, 80, 15, false, true);
         this.grid.AddColumn("Active", "inuse", RSGColType.CheckBox, 60, 2, false, true);
         this.grid.AddColumn("", "msg", 0, 15, false, CellTypeEnum.TextCell, MaskEnum.mNone, 2, AlignmentEnum.Default, "", false);
@@ -208,11 +209,11 @@ public sealed class FiscalYearForm : System.Windows.Forms.Form
         grid.Rows = query.Count + 1;
         for (int row = 1; row <= query.Count; row++)
         {
-            grid.Cell(row, "sno").Text = query.GetString("sno");
+            grid.Cell(row, "periodname").Text = query.GetString("sno");
             System.DateTime fromDate = query.GetDateTime("fd");
-            grid.Cell(row, "fd").Text = fromDate.Date.ToString(UserProfile.datefmt);
+            grid.Cell(row, "fromdate").Text = fromDate.Date.ToString(UserProfile.datefmt);
             System.DateTime toDate = query.GetDateTime("td");
-            grid.Cell(row, "td").Text = toDate.Date.ToString(UserProfile.datefmt);
+            grid.Cell(row, "todate").Text = toDate.Date.ToString(UserProfile.datefmt);
             grid.Cell(row, "status").Text = query.GetString("status");
             grid.Cell(row, "inuse").Text = query.GetString("inuse");
             grid.Cell(row, "compid").Text = query.GetString("compid");
@@ -229,15 +230,15 @@ public sealed class FiscalYearForm : System.Windows.Forms.Form
             return;
         int yearId = grid.Cell(e.Row, "yearid").IntegerValue;
         FinYear period = new FinYear();
-        if (e.Col == grid.IndexOf("sno"))
+        if (e.Col == grid.IndexOf("periodname"))
         {
             if (period.Open("select * from fin_year where yearid=" + yearId
-                + " and sno='" + grid.Cell(e.Row, "sno").Text.Replace("'", "''") + "'"))
+                + " and sno='" + grid.Cell(e.Row, "periodname").Text.Replace("'", "''") + "'"))
             {
-                if (!period.Exists("select * from fin_year where sno='" + grid.Cell(e.Row, "sno").Text.Replace("'", "''")
+                if (!period.Exists("select * from fin_year where sno='" + grid.Cell(e.Row, "periodname").Text.Replace("'", "''")
                     + "'"))
                 {
-                    period.periodname = grid.Cell(e.Row, "sno").Text;
+                    period.periodname = grid.Cell(e.Row, "periodname").Text;
                     period.Update(UserProfile.userid);
                 }
                 else
@@ -321,18 +322,18 @@ public sealed class FiscalYearForm : System.Windows.Forms.Form
         if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
             // The last row is reused if its name cell is empty; otherwise a new row is appended.
-            if (grid.Cell(grid.Rows - 1, "sno").Text != string.Empty)
+            if (grid.Cell(grid.Rows - 1, "periodname").Text != string.Empty)
             {
                 grid.Rows = grid.Rows + 1;
             }
             // Focus moves to the last row so that every ActiveCell.Row below refers to the new
             // period.
             grid.Cell(grid.Rows - 1, 1).SetFocus();
-            grid.Cell(grid.ActiveCell.Row, "sno").Text = dialog.txtCode.Text;
+            grid.Cell(grid.ActiveCell.Row, "periodname").Text = dialog.txtCode.Text;
             System.DateTime fromDate = dialog.dtpFromDate.Value;
-            grid.Cell(grid.ActiveCell.Row, "fd").Text = fromDate.Date.ToString(UserProfile.datefmt);
+            grid.Cell(grid.ActiveCell.Row, "fromdate").Text = fromDate.Date.ToString(UserProfile.datefmt);
             System.DateTime toDate = dialog.dtpToDate.Value;
-            grid.Cell(grid.ActiveCell.Row, "td").Text = toDate.Date.ToString(UserProfile.datefmt);
+            grid.Cell(grid.ActiveCell.Row, "todate").Text = toDate.Date.ToString(UserProfile.datefmt);
             grid.Cell(grid.ActiveCell.Row, "status").Text = "No";
             grid.Cell(grid.ActiveCell.Row, "inuse").Text = "True";
             grid.Cell(grid.ActiveCell.Row, "msg").Text = "False";
