@@ -19,8 +19,8 @@ for f in schema.sql seed.sql; do
 done
 mkdir -p /var/lib/garrelix/reports /var/lib/garrelix/documents
 # The report templates that ship under the code's literal names, where PreviewReportFile looks:
-# the report path, the report folder text (Global.reportFolder), the name.
-for f in "$dir"/../001_garreLix/Reports/*; do cp "$f" "/var/lib/garrelix/reports/reportFolder$(basename "$f")"; done
+# the report path, the report folder text (Global.reportFolder), the name (a folder in it, whole).
+for f in "$dir"/../001_garreLix/Reports/*; do cp -rT "$f" "/var/lib/garrelix/reports/reportFolder$(basename "$f")"; done
 cat > /connection.xml <<XML
 <connection>
   <dbtype>POSTGRES</dbtype>

@@ -115,9 +115,10 @@ public sealed class TmInvoiceForm : BaseForm
 	private void OnFormLoad(Object p, EventArgs x)
 	{
 		// Titles (a title and a width each), Columns and ColSeq are parallel comma lists for the
-		// same 6 columns. The list is limited to the user's company and year.
-		invoiceListView.Titles = "No.,80,Date of Invoice,90,Customer,150,Project Name,150,PO No.,80,Total,90";
-		invoiceListView.Columns = "invno,invdate,custname,projname,pono,invamt";
+		// same 6 columns; the invoice id follows, hidden, last, where GetSelItemId reads it. The list
+		// is limited to the user's company and year.
+		invoiceListView.Titles = "No.,80,Date of Invoice,90,Customer,150,Project Name,150,PO No.,80,Total,90,ID,0";
+		invoiceListView.Columns = "invno,invdate,custname,projname,pono,invamt,tminvid";
 		invoiceListView.ColSeq = "2,2,1,1,1,4";
 		invoiceListView.Init("vw_tminvoice", "compid=" + UserProfile.compid + " and yearid=" + UserProfile.yearid, "tminvid");
 		focusctrl = invoiceNoTextBox;

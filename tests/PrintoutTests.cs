@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using garreLix;
+using NUnit.Framework;
+
+namespace tests
+{
+	// The screens' document printouts: the screen opens from MainForm's dispatch, its list shows the
+	// saved record, the test selects it and presses the screen's Print button (BaseForm's handler
+	// runs the screen's own Print), and the printout reaches PreviewForm or stops.
+	public class PrintoutTests
+	{
+		static MainForm main;
+		const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+		static void Sql(string sql) { new SQLQuery().ExecuteNonQuery(sql); }
+
+		// The preview Print opened (null if none), the record `rec` selected in the screen's list.
+		static PreviewForm Print(int menuId, string list, int rec)
+		{
+			if (main == null || main.IsDisposed) main = Harness.OpenMainForm();
+			Form form = Harness.Open(main, "OpenForm", menuId);
+			try
+			{
+				var lv = (VALRARIXListView)form.GetType().GetField(list, Any).GetValue(form);
+				for (int i = 0; i < lv.List.VirtualListSize && lv.GetSelItemId() != rec; i++)
+				{
+					lv.List.SelectedIndices.Clear();
+					lv.List.SelectedIndices.Add(i);
+				}
+				var before = Application.OpenForms.OfType<PreviewForm>().ToList();
+				Harness.Messages.Clear();
+				typeof(BaseForm).GetMethod("btnPrint_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+				Application.DoEvents();
+				return Application.OpenForms.OfType<PreviewForm>().FirstOrDefault(f => !before.Contains(f));
+			}
+			finally { form.Close(); }
+		}
+
+		static int Rows(PreviewForm p) { return ((DataGridView)p.Preview.Controls[0]).RowCount; }
+		static string Parameters(PreviewForm p) { return p.Preview.Controls[1].Text; }
+
+		// DP05: the header row takes the invoice's first item and that item's first labour line; every
+		// further labour line and each equipment and material line gets a row of its own.
+		[Test]
+		public void TmInvoicePrintoutReachesThePreviewWithALinePerCostRow()
+		{
+			Sql("delete from tminvoice where tminvid = 9001; delete from tmconitem where tminvid = 9001; delete from tmlabcost where tminvid = 9001; delete from tmequipcost where tminvid = 9001");
+			Sql("insert into tminvoice (tminvid, tminvno, tminvdate, compid, yearid, custname) values (9001, 'TM-9001', '2024-01-05', 1, 1, 'Acme')");
+			Sql("insert into tmconitem (id, itemcode, totalcost, tminvid) values (9001, 'CI1', 100, 9001)");
+			Sql("insert into tmlabcost (tmlabcostid, category, regrate, tothours, totalcost, tminvid, tmconitemid) values (9001, 'Mason', 10, 4, 40, 9001, 9001), (9002, 'Helper', 5, 4, 20, 9001, 9001)");
+			Sql("insert into tmequipcost (id, itemcode, rate, quantity, totalcost, tminvid, tmconitemid) values (9001, 'EQ1', 10, 4, 40, 9001, 9001)");
+			PreviewForm p = Print(79, "invoiceListView", 9001);
+			Assert.IsNotNull(p, string.Join(" / ", Harness.Messages));
+			Assert.AreEqual("invdocno", p.Text);
+			Assert.AreEqual(3, Rows(p));
+			StringAssert.Contains("prtmerrpt.rpt: " + UserProfile.compname, Parameters(p));
+			p.Close();
+		}
+
+		// Where Print stops on the other screens that load, a saved record in their tables: their
+		// lists show no row to select, so Print asks for one. 90 (DP06): the list's column list is in
+		// another format ("retinvid|P#..."), its query fails; 102 (DP16): its Titles is no title list,
+		// the list gets no columns; 59 (DP15): the list's SQL is a placeholder text (BaseTable); 78
+		// (DP18): the list's table tmpFingerPrint is not named elsewhere.
+		[TestCase(90, "LV")]
+		[TestCase(102, "valrarixListView1")]
+		[TestCase(59, "lstList")]
+		[TestCase(78, "lstAPP")]
+		public void PrintoutStopsAtAnEmptyList(int menuId, string list)
+		{
+			Assert.IsNull(Print(menuId, list, 9001));
+			CollectionAssert.AreEqual(new[] { "Warning: OK " }, Harness.Messages);
+		}
+	}
+}
