@@ -366,10 +366,8 @@ create view attachments as select *, screenid as atscreenid, case when attachdat
 create view lkpitemcategory as select icid, iccode, icname, compid, issystem from itemcategory;
 create view lkpitemgroup as select igid, igcode, igname, compid from itemgroup;
 -- Printouts (w4reports): a T&M invoice's items and their labour, equipment and material lines by item
--- (TmInvoiceForm.Print); the production order's header and material lines (ProductionOrderForm.Print).
+-- (TmInvoiceForm.Print).
 create view vw_tminvitem as select t.*, t.id as invcol_grp_item_keyno from tmconitem t;
 create view vw_tminvlab as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmlabcost t;
 create view vw_tminvequip as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmequipcost t;
 create view vw_tminvmat as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmmatcost t;
-create table tx002912 (tid integer primary key);
-create table tcq_prodorderd (dtid integer, mtid integer, qty double precision, rate double precision);

@@ -43,7 +43,7 @@ namespace tests
 		static int Rows(PreviewForm p) { return ((DataGridView)p.Preview.Controls[0]).RowCount; }
 		static string Parameters(PreviewForm p) { return p.Preview.Controls[1].Text; }
 
-		// DP05: the header row takes the invoice's first item and that item's first labour line; every
+		// DP05 (79): the header row takes the invoice's first item and that item's first labour line; every
 		// further labour line and each equipment and material line gets a row of its own.
 		[Test]
 		public void TmInvoicePrintoutReachesThePreviewWithALinePerCostRow()
@@ -61,15 +61,17 @@ namespace tests
 			p.Close();
 		}
 
-		// Where Print stops on the other screens that load, a saved record in their tables: their
-		// lists show no row to select, so Print asks for one. 90 (DP06): the list's column list is in
+		// Where Print stops on the other screens whose printout SQL is literal: their lists can show no
+		// saved record, so Print asks for one. 90 (DP06): the list's column list is in
 		// another format ("retinvid|P#..."), its query fails; 102 (DP16): its Titles is no title list,
 		// the list gets no columns; 59 (DP15): the list's SQL is a placeholder text (BaseTable); 78
-		// (DP18): the list's table tmpFingerPrint is not named elsewhere.
+		// (DP18): the list's table tmpFingerPrint is not named elsewhere, its columns hold a MySQL if(..);
+		// 104 (DP07): the list's table idSALES likewise (its printout's template name is hidden too).
 		[TestCase(90, "LV")]
 		[TestCase(102, "valrarixListView1")]
 		[TestCase(59, "lstList")]
 		[TestCase(78, "lstAPP")]
+		[TestCase(104, "pgcapprovals")]
 		public void PrintoutStopsAtAnEmptyList(int menuId, string list)
 		{
 			Assert.IsNull(Print(menuId, list, 9001));
