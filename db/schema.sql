@@ -368,3 +368,9 @@ create view lkpitemgroup as select igid, igcode, igname, compid from itemgroup;
 -- Accounting (w4acct): the company periods DateRangeDialog checks a new period against; recurring invoice templates the generation picks.
 create table valrarix_company (id integer primary key, comp_parent integer, comp_fpstart timestamp, comp_fpend timestamp, comp_del_mk integer);
 create table finrecurinvht (recurinvid integer primary key, invno text, prefix text, firstno integer, counterlen integer, frequency text, startdate timestamp, enddate timestamp, noenddate integer, sortid integer, hasddt integer, compid integer, yearid integer);
+-- Printouts (w4reports): a T&M invoice's items and their labour, equipment and material lines by item
+-- (TmInvoiceForm.Print).
+create view vw_tminvitem as select t.*, t.id as invcol_grp_item_keyno from tmconitem t;
+create view vw_tminvlab as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmlabcost t;
+create view vw_tminvequip as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmequipcost t;
+create view vw_tminvmat as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmmatcost t;
