@@ -13,6 +13,58 @@ namespace garreLix
     internal static class EntityFields
     {
         /// <summary>
+        /// Puts the tab control tabGen on form below its button bar: the page tabList with the
+        /// browse list lvBrowse, the page tabDetail (titled text, like the form) for the form's
+        /// fields, and the page tabNotes with the box fldnotes; returns tabDetail. On Load the list
+        /// shows titles (caption,width pairs; the last column is the key BaseForm reads) and
+        /// columns of the form's DeleteTables, of the current company only when ofCompany, sorted
+        /// on the first column; the cursor starts in that column's box and a new record is begun.
+        /// </summary>
+        public static Elegant.Ui.TabPage Tabs(BaseForm form, string text, int width, int height, string titles, string columns, bool ofCompany)
+        {
+            Elegant.Ui.TabControl tabGen = new Elegant.Ui.TabControl();
+            Elegant.Ui.TabPage tabList = new Elegant.Ui.TabPage();
+            Elegant.Ui.TabPage tabDetail = new Elegant.Ui.TabPage();
+            Elegant.Ui.TabPage tabNotes = new Elegant.Ui.TabPage();
+            VALRARIXListView lvBrowse = new VALRARIXListView();
+            VALRARIXTextBox fldnotes = new VALRARIXTextBox();
+            tabGen.Location = new Point(6, 39);
+            tabGen.Name = "tabGen";
+            tabGen.Size = new Size(width - 12, height - 70);
+            tabGen.TabPages.AddRange(new Elegant.Ui.TabPage[] { tabList, tabDetail, tabNotes });
+            tabList.Controls.Add(lvBrowse);
+            tabList.Name = "tabList";
+            tabList.Text = "List";
+            lvBrowse.Dock = DockStyle.Fill;
+            lvBrowse.Name = "lvBrowse";
+            tabDetail.Name = "tabDetail";
+            tabDetail.Text = text;
+            tabNotes.Controls.Add(fldnotes);
+            tabNotes.Name = "tabNotes";
+            tabNotes.Text = "Notes";
+            fldnotes.Dock = DockStyle.Fill;
+            fldnotes.Multiline = true;
+            fldnotes.Name = "fldnotes";
+            form.ClientSize = new Size(width, height);
+            form.Controls.Add(tabGen);
+            form.ShowPrintBtn = false;
+            form.Text = text;
+            form.Controls.SetChildIndex(tabGen, 0);
+            form.Controls.SetChildIndex(form.Controls["pnlBar"], 0);
+            form.Load += delegate
+            {
+                string key = columns.Split(',')[0];
+                lvBrowse.Titles = titles;
+                lvBrowse.Columns = columns;
+                lvBrowse.Init(form.DeleteTables, ofCompany ? "compid = " + UserProfile.compid : string.Empty, key);
+                form.focusctrl = tabDetail.Controls["fld" + key];
+                form.New();
+                tabGen.SelectedTabPage = tabList;
+            };
+            return tabDetail;
+        }
+
+        /// <summary>
         /// spec lists "column|Caption|kind" entries separated by ';', one row each. kind is empty
         /// for a text box, "*" for a mandatory text box, "#" for a number box, ">" for a picker
         /// combo, "-" for a read-only box, "?" for a check box and "=" for a hidden id label.
@@ -57,14 +109,19 @@ namespace garreLix
             }
         }
 
-        /// <summary>Copies every number box of the page into its column of table.</summary>
-        public static void SaveNumbers(Control page, SQLTable table)
+        /// <summary>
+        /// Called from Save_UI: the record belongs to the current company, and every number box
+        /// of the page goes into its column of table.
+        /// </summary>
+        public static bool Save(Control page, SQLTable table)
         {
+            table.SetValue("compid", UserProfile.compid);
             foreach (Control c in page.Controls)
             {
                 if (c.Name.StartsWith("txt"))
                     table.SetValue(c.Name.Substring(3), ((VALRARIXTextBox)c).DoubleValue);
             }
+            return true;
         }
 
         /// <summary>Shows the opened record's numbers in the page's number boxes.</summary>
@@ -75,6 +132,24 @@ namespace garreLix
                 if (c.Name.StartsWith("txt"))
                     c.Text = table.GetType().GetProperty(c.Name.Substring(3)).GetValue(table, null).ToString();
             }
+        }
+
+        /// <summary>
+        /// F4 or a click on the picker box "fld" + the first of columns lists the records of
+        /// list; the pick fills the page's boxes of columns.
+        /// </summary>
+        public static void Picker(Control page, string columns, Func<Control, System.Data.DataRow[]> list)
+        {
+            string[] cols = columns.Split(',');
+            ((VALRARIXCustComboBox)page.Controls["fld" + cols[0]]).CustomDropDown += delegate(object sender)
+            {
+                System.Data.DataRow[] dr = list((Control)sender);
+                if (dr != null)
+                {
+                    foreach (string col in cols)
+                        page.Controls["fld" + col].Text = dr[0][col].ToString();
+                }
+            };
         }
     }
 }
