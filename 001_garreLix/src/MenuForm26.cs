@@ -1,9 +1,0 @@
-using System.Windows.Forms;
-
-/// <summary>
-/// Opened by MainForm.OpenForm(26). Nothing but its name is known of this window, so it is a
-/// plain, empty form.
-/// </summary>
-public sealed class MenuForm26 : Form
-{
-}
