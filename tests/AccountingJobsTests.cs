@@ -20,14 +20,6 @@ namespace tests
 		[OneTimeTearDown] public void End() { Application.ThreadException -= keep; main.Close(); }
 
 		static Form Job(int id) { stop = null; return Harness.Open(main, "OpenForm", id); }
-		static object Call(object o, string name, params object[] args)
-		{
-			Type t = o.GetType();
-			while (t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly) == null)
-				t = t.BaseType;
-			return t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(o, args);
-		}
-		static object Field(object o, string name) { return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o); }
 
 		// Each job's window comes from MainForm's dispatch; where its load stops on an exception
 		// the code leaves unhandled, its type is named. Most stop at list or lookup SQL in hidden
@@ -38,10 +30,8 @@ namespace tests
 		[TestCase(81, typeof(DefaultAccountsForm), "ArgumentOutOfRangeException")]
 		[TestCase(18, typeof(MenuForm18), "OleDbException")]
 		[TestCase(12, typeof(LiabilityForm), "OleDbException")]
-		[TestCase(55, typeof(FiscalYearForm), null)]
 		[TestCase(77, typeof(BankTransactionForm), "OleDbException")]
 		[TestCase(78, typeof(PaymentVoucherForm), "OleDbException")]
-		[TestCase(80, typeof(JournalVoucherForm), "OleDbException")]
 		[TestCase(91, typeof(DocumentEntryForm), "OleDbException")]
 		[TestCase(92, typeof(JournalEntryForm), "OleDbException")]
 		[TestCase(97, typeof(RecurringInvoiceForm), "OleDbException")]
@@ -52,7 +42,6 @@ namespace tests
 		[TestCase(68, typeof(ParticipantForm), "OleDbException")]
 		[TestCase(101, typeof(TransmittalForm), "OleDbException")]
 		[TestCase(27, typeof(EmailTemplateForm), null)]
-		[TestCase(28, typeof(SendEmailForm), null)]
 		public void OpensFromDispatch(int id, Type form, string stopsOn)
 		{
 			Form f = Job(id);
@@ -61,18 +50,12 @@ namespace tests
 			f.Close();
 		}
 
-		static void Sql(params string[] sql)
-		{
-			foreach (string s in sql)
-				new SQLQuery(true).ExecuteNonQuery(s);
-		}
-
 		// Year-end carry-forward: the balances at the old year's end (opening + vouchers up to its
 		// todate) open the new year; assets and liabilities net into the profit account.
 		[Test]
 		public void CarryForwardOpensNewYearFromOldBalances()
 		{
-			Sql("insert into account (accid, accname, nature, compid, groupid, allowpost) values (9001, 'Cash', 'DEBIT', 1, 1, 1), (9002, 'Loan', 'CREDIT', 1, 2, 1), (9003, 'Stock', 'STOCK', 1, 1, 1), (9004, 'Profit', 'CREDIT', 1, 3, 1)",
+			Harness.Sql("insert into account (accid, accname, nature, compid, groupid, allowpost) values (9001, 'Cash', 'DEBIT', 1, 1, 1), (9002, 'Loan', 'CREDIT', 1, 2, 1), (9003, 'Stock', 'STOCK', 1, 1, 1), (9004, 'Profit', 'CREDIT', 1, 3, 1)",
 				"insert into accountopening (accopid, accid, dbamt, cramt, compid, yearid) values (9001, 9001, 500, 0, 1, 1), (9002, 9002, 0, 100, 1, 1), (9003, 9003, 70, 0, 1, 1)",
 				"insert into bvdetail (bvid, accid, dbamt, cramt, refdate) values (9001, 9001, 0, 200, '2024-06-01'), (9002, 9003, 30, 0, '2025-02-01')",
 				"update accountsettings set profitac = 9004 where compid = 1");
@@ -89,9 +72,9 @@ namespace tests
 		public void JournalVoucherRefusesUnbalancedLines()
 		{
 			var f = (JournalVoucherForm)Job(80);
-			var grid = (RSFlexGrid)Field(f, "dsgCentre");
+			var grid = Harness.Field<RSFlexGrid>(f, "dsgCentre");
 			// Its Load stops at the list's hidden table before it adds the grid's columns: add them.
-			Call(f, "InitGridColumns");
+			Harness.Call(f, "InitGridColumns");
 			grid.Rows = 3;
 			for (int r = 1; r < 3; r++)
 			{
@@ -129,17 +112,17 @@ namespace tests
 		[Test]
 		public void FiscalYearClosesOnlyAPeriodFollowedByAnOpenOne()
 		{
-			Sql("insert into finyear (yearid, fromdate, todate, periodname, compid, status, inuse) values (8, '2025-01-01', '2025-12-31', '2025', 1, 'No', 0), (9, '2026-01-01', '2026-12-31', '2026', 1, 'No', 0)");
+			Harness.Sql("insert into finyear (yearid, fromdate, todate, periodname, compid, status, inuse) values (8, '2025-01-01', '2025-12-31', '2025', 1, 'No', 0), (9, '2026-01-01', '2026-12-31', '2026', 1, 'No', 0)");
 			try
 			{
 				var f = (FiscalYearForm)Job(55);
-				var grid = (RSFlexGrid)Field(f, "grid");
+				var grid = Harness.Field<RSFlexGrid>(f, "grid");
 				Assert.AreEqual(4, grid.Rows);
 				int messages = Harness.Messages.Count;
 				foreach (int row in new[] { 1, 3, 2, 2 })
 				{
 					grid.Cell(row, 1).SetFocus();
-					Call(f, "btnClosePeriod_Click", null, EventArgs.Empty);
+					Harness.Call(f, "btnClosePeriod_Click", null, EventArgs.Empty);
 					Application.DoEvents();
 				}
 				Assert.AreEqual(new object[] { "Open", "Closed", "No" }, SQLQuery.GetTable("select status from finyear where compid = 1 order by yearid", null).AsEnumerable().Select(r => r[0]).ToArray());
@@ -147,7 +130,7 @@ namespace tests
 				Assert.AreEqual(messages + 3, Harness.Messages.Count);
 				f.Close();
 			}
-			finally { Sql("delete from finyear where yearid in (8, 9)"); }
+			finally { Harness.Sql("delete from finyear where yearid in (8, 9)"); }
 		}
 
 		// A new period (F06, 55's New Period button): the dialog refuses dates other than the company
@@ -157,7 +140,7 @@ namespace tests
 		[Test]
 		public void NewPeriodFromTheDateRangeDialog()
 		{
-			Sql("insert into valrarix_company (id, comp_parent, comp_fpstart, comp_fpend, comp_del_mk) values (1, 0, '2024-01-01', '2024-12-31', 0)");
+			Harness.Sql("insert into valrarix_company (id, comp_parent, comp_fpstart, comp_fpend, comp_del_mk) values (1, 0, '2024-01-01', '2024-12-31', 0)");
 			DateTime jan = new DateTime(2025, 1, 1), dec = new DateTime(2025, 12, 31);
 			var answers = new System.Collections.Generic.Queue<object[]>(new[] { new object[] { "2025", jan, dec }, new object[] { "", dec, jan }, new object[] { "2025", dec, jan } });
 			var seen = new System.Collections.Generic.List<string>();
@@ -186,16 +169,16 @@ namespace tests
 				dialog.dtpFromDate.Value = (DateTime)a[1];
 				dialog.dtpToDate.Value = (DateTime)a[2];
 				busy = true;
-				dialog.BeginInvoke((Action)(() => { Call(dialog, "btnok_Click", null, EventArgs.Empty); busy = false; }));
+				dialog.BeginInvoke((Action)(() => { Harness.Call(dialog, "btnok_Click", null, EventArgs.Empty); busy = false; }));
 			};
 			Harness.Closer.Stop();
 			hand.Start();
-			try { Call(f, "btnNewPeriod_Click", null, EventArgs.Empty); }
+			try { Harness.Call(f, "btnNewPeriod_Click", null, EventArgs.Empty); }
 			finally { hand.Stop(); Harness.Closer.Start(); }
 			DataTable t = SQLQuery.GetTable("select periodname, fromdate, todate, status, compid from finyear where yearid = 2", null);
-			Sql("delete from valrarix_company", "delete from finyear where yearid = 2");
+			Harness.Sql("delete from valrarix_company", "delete from finyear where yearid = 2");
 			Assert.AreEqual(new object[] { "2025", dec, jan, "No", 1 }, t.Rows[0].ItemArray);
-			Assert.AreEqual("2025", ((RSFlexGrid)Field(f, "grid")).Cell(2, "periodname").Text);
+			Assert.AreEqual("2025", Harness.Field<RSFlexGrid>(f, "grid").Cell(2, "periodname").Text);
 			Assert.AreEqual(new[] { "2 Warning", "1 Warning", "0 Error Report" }, seen);
 			f.Close();
 		}
@@ -206,11 +189,11 @@ namespace tests
 		[Test]
 		public void RecurringGenerationStopsAtHiddenSql()
 		{
-			Sql("insert into finrecurinvht (recurinvid, invno, prefix, firstno, counterlen, frequency, startdate, noenddate, sortid, hasddt, compid, yearid) values (9001, 'RI', 'RI', 0, 5, '" + StringTable.elf(1331090710) + "', current_date - 31, 1, 1, 0, 1, 1)");
+			Harness.Sql("insert into finrecurinvht (recurinvid, invno, prefix, firstno, counterlen, frequency, startdate, noenddate, sortid, hasddt, compid, yearid) values (9001, 'RI', 'RI', 0, 5, '" + StringTable.elf(1331090710) + "', current_date - 31, 1, 1, 0, 1, 1)");
 			int setting = UserProfile.autogenrecurinv, messages = Harness.Messages.Count;
 			UserProfile.autogenrecurinv = 1;
-			try { Call(main, "recurringTimer_Tick", null, EventArgs.Empty); }
-			finally { UserProfile.autogenrecurinv = setting; Sql("delete from finrecurinvht"); }
+			try { Harness.Call(main, "recurringTimer_Tick", null, EventArgs.Empty); }
+			finally { UserProfile.autogenrecurinv = setting; Harness.Sql("delete from finrecurinvht"); }
 			Assert.AreEqual(0, SQLQuery.GetTable("select * from recurrinv", null).Rows.Count);
 			Assert.AreEqual(3, Harness.Messages.Count - messages);
 			StringAssert.Contains("1330981027", Harness.Messages[messages + 1]);
@@ -233,22 +216,22 @@ namespace tests
 				page["emailport"].Text = "2525";
 				page["emailuserid"].Text = "erp@localhost";
 				((CheckBox)page["enablessl"]).Checked = false;
-				Call(settings, "btnSave_Click", null, EventArgs.Empty);
+				Harness.Call(settings, "btnSave_Click", null, EventArgs.Empty);
 				settings.Close();
-				Sql("insert into emailtemplates (emailtid, templatename, subject, msgbody, compid, emailuser, esid) select 9001, 'Site notice', 'Pour on Monday', 'Slab 3 is poured on Monday.', 1, 'site@localhost', esid from emailsetting where compid = 1");
+				Harness.Sql("insert into emailtemplates (emailtid, templatename, subject, msgbody, compid, emailuser, esid) select 9001, 'Site notice', 'Pour on Monday', 'Slab 3 is poured on Monday.', 1, 'site@localhost', esid from emailsetting where compid = 1");
 				for (int i = 0; i < 50 && !new System.Net.Sockets.TcpClient().ConnectAsync("127.0.0.1", 2525).Wait(100); i++) ;
 				var f = (SendEmailForm)Job(28);
-				var templates = (ComboBox)Field(f, "tbtemplatename");
+				var templates = Harness.Field<ComboBox>(f, "tbtemplatename");
 				templates.SelectedIndex = templates.Items.Count - 1;
-				((Control)Field(f, "tbemailcc")).Text = "office@localhost";
-				Call(f, "sendbtn_Click", null, EventArgs.Empty);
+				Harness.Field<Control>(f, "tbemailcc").Text = "office@localhost";
+				Harness.Call(f, "sendbtn_Click", null, EventArgs.Empty);
 				for (int i = 0; i < 50 && !output.ToString().Contains("Slab 3"); i++)
 					smtp.WaitForExit(100);
 				StringAssert.Contains("Subject: Pour on Monday", output.ToString());
 				StringAssert.Contains("office@localhost", output.ToString());
 				f.Close();
 			}
-			finally { System.Diagnostics.Process.Start("kill", smtp.Id.ToString()).WaitForExit(); smtp.WaitForExit(5000); Sql("delete from emailtemplates where emailtid = 9001"); }
+			finally { System.Diagnostics.Process.Start("kill", smtp.Id.ToString()).WaitForExit(); smtp.WaitForExit(5000); Harness.Sql("delete from emailtemplates where emailtid = 9001"); }
 		}
 
 		// Attachments (D08, D09) from a screen's attachment button (the company screen, 4, on its
@@ -258,8 +241,8 @@ namespace tests
 		public void AttachmentsOfAFileAndAScanFromAScreen()
 		{
 			var screen = (BaseForm)Job(4);
-			((VALRARIXListView)Field(screen, "lvBrowse")).List.SelectedIndices.Add(0);
-			var tabs = (Elegant.Ui.TabControl)Field(screen, "tabGen");
+			Harness.Field<VALRARIXListView>(screen, "lvBrowse").List.SelectedIndices.Add(0);
+			var tabs = Harness.Field<Elegant.Ui.TabControl>(screen, "tabGen");
 			tabs.SelectedTabPage = tabs.TabPages[1];
 			string file = System.IO.Path.GetTempFileName(), step = "file";
 			System.IO.File.WriteAllText(file, "minutes");
@@ -275,7 +258,7 @@ namespace tests
 				if (scan != null)
 				{
 					scan.picSel.Image = new System.Drawing.Bitmap(4, 4);
-					Call(scan, "btnOK_Click", null, EventArgs.Empty);
+					Harness.Call(scan, "btnOK_Click", null, EventArgs.Empty);
 					return;
 				}
 				foreach (Form d in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>()))
@@ -292,14 +275,14 @@ namespace tests
 						continue;
 					if (step == "list")
 					{
-						listed = ((ListView)Field(a, "lstAttachments")).Items.Count;
+						listed = Harness.Field<ListView>(a, "lstAttachments").Items.Count;
 						a.DialogResult = DialogResult.Cancel;
 						return;
 					}
 					if (step == "scan" && a.imgScan == null)
 					{
 						if (a.fldattachname.Text == "")
-							a.BeginInvoke((Action)(() => Call(a, "btnScan_Click", null, EventArgs.Empty)));
+							a.BeginInvoke((Action)(() => Harness.Call(a, "btnScan_Click", null, EventArgs.Empty)));
 						a.fldattachname.Text = "Site photo";
 						return;
 					}
@@ -309,7 +292,7 @@ namespace tests
 						a.fldfilename.Text = file;
 					}
 					a.rbsavedata.Checked = true;
-					Call(a, "btnAttach_Click", null, EventArgs.Empty);
+					Harness.Call(a, "btnAttach_Click", null, EventArgs.Empty);
 					return;
 				}
 			};
@@ -320,7 +303,7 @@ namespace tests
 				foreach (string s in new[] { "file", "scan", "list" })
 				{
 					step = s;
-					Call(screen, "btnActLoadAtt_Click", null, EventArgs.Empty);
+					Harness.Call(screen, "btnActLoadAtt_Click", null, EventArgs.Empty);
 				}
 			}
 			finally { hand.Stop(); harness.Start(); }

@@ -53,13 +53,43 @@ namespace tests
 		// it opened (null when it opened none; modal dialogs are closed and kept in Messages).
 		public static Form Open(MainForm main, string dispatch, int menuId)
 		{
+			return NewWindow(() => Call(main, dispatch, menuId));
+		}
+
+		// The window that run() opened (null when none).
+		public static Form NewWindow(Action run)
+		{
 			var before = new List<Form>(OpenForms());
-			typeof(MainForm).GetMethod(dispatch, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { menuId });
+			run();
 			Application.DoEvents();
 			foreach (Form f in OpenForms())
 				if (!before.Contains(f))
 					return f;
 			return null;
+		}
+
+		// Calls o's non-public instance method, declared on its type or a base type.
+		public static object Call(object o, string name, params object[] args)
+		{
+			Type t = o.GetType();
+			while (t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly) == null)
+				t = t.BaseType;
+			return t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(o, args);
+		}
+
+		// The value of o's instance field, declared on its type or a base type.
+		public static T Field<T>(object o, string name)
+		{
+			Type t = o.GetType();
+			while (t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly) == null)
+				t = t.BaseType;
+			return (T)t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).GetValue(o);
+		}
+
+		public static void Sql(params string[] sql)
+		{
+			foreach (string s in sql)
+				new SQLQuery().ExecuteNonQuery(s);
 		}
 
 		static void Call(string name)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using NUnit.Framework;
 using garreLix;
@@ -29,7 +28,7 @@ namespace tests
 				new object[] { "reportsTree", "TabReports", 50, null } };
 			foreach (object[] p in panes)
 			{
-				var tree = (TreeView)Field(main, (string)p[0]);
+				var tree = Harness.Field<TreeView>(main, (string)p[0]);
 				var leaves = new List<TreeNode>();
 				foreach (TreeNode root in tree.Nodes)
 					foreach (TreeNode n in root.Nodes)
@@ -38,15 +37,14 @@ namespace tests
 				Assert.AreEqual(menuRows.Select("GroupID = '" + p[1] + (p[3] == null ? "' AND Type = 1" : "'")).Length, leaves.Count, (string)p[0]);
 				TreeNode leaf = leaves.Find(n => (int)n.Tag == (int)p[2]);
 				Harness.Messages.Clear();
-				Form job = NewWindow(() => typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
-					.Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(leaf, MouseButtons.Left, 1, 0, 0) }));
+				Form job = Harness.NewWindow(() => Harness.Call(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(leaf, MouseButtons.Left, 1, 0, 0)));
 				if (p[3] != null)
 					Assert.AreEqual(p[3], job.GetType().Name, (string)p[0]);
 				else // OpenReport(50) asks for its period and account in a dialog first.
 					Assert.That(Harness.Messages, Has.Some.StartsWith("Statement Of Account"));
 			}
-			Assert.AreEqual("RecordForm", NewWindow(((Button)Field(main, "accountButton")).PerformClick).GetType().Name);
-			Assert.AreEqual("ReportDesignerForm", NewWindow(((ToolStripMenuItem)Field(main, "reportDesignerMenuItem")).PerformClick).GetType().Name);
+			Assert.AreEqual("RecordForm", Harness.NewWindow(Harness.Field<Button>(main, "accountButton").PerformClick).GetType().Name);
+			Assert.AreEqual("ReportDesignerForm", Harness.NewWindow(Harness.Field<ToolStripMenuItem>(main, "reportDesignerMenuItem").PerformClick).GetType().Name);
 			main.Close();
 		}
 
@@ -59,24 +57,6 @@ namespace tests
 			Assert.IsFalse(AppStartup.HasValidLicense());
 			Assert.IsFalse(LicenseManager.CheckLicense());
 			Assert.That(Harness.Messages, Has.Some.StartsWith("Warning"));
-		}
-
-		static object Field(MainForm main, string name)
-		{
-			return typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
-		}
-
-		static Form NewWindow(Action click)
-		{
-			var before = new List<Form>();
-			foreach (Form f in Application.OpenForms)
-				before.Add(f);
-			click();
-			Application.DoEvents();
-			foreach (Form f in Application.OpenForms)
-				if (!before.Contains(f))
-					return f;
-			return null;
 		}
 	}
 }

@@ -16,8 +16,6 @@ namespace tests
 		static MainForm main;
 		const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
-		static void Sql(string sql) { new SQLQuery().ExecuteNonQuery(sql); }
-
 		// The preview Print opened (null if none), the record `rec` selected in the screen's list.
 		static PreviewForm Print(int menuId, string list, int rec)
 		{
@@ -25,7 +23,7 @@ namespace tests
 			Form form = Harness.Open(main, "OpenForm", menuId);
 			try
 			{
-				var lv = (VALRARIXListView)form.GetType().GetField(list, Any).GetValue(form);
+				var lv = Harness.Field<VALRARIXListView>(form, list);
 				for (int i = 0; i < lv.List.VirtualListSize && lv.GetSelItemId() != rec; i++)
 				{
 					lv.List.SelectedIndices.Clear();
@@ -48,11 +46,11 @@ namespace tests
 		[Test]
 		public void TmInvoicePrintoutReachesThePreviewWithALinePerCostRow()
 		{
-			Sql("delete from tminvoice where tminvid = 9001; delete from tmconitem where tminvid = 9001; delete from tmlabcost where tminvid = 9001; delete from tmequipcost where tminvid = 9001");
-			Sql("insert into tminvoice (tminvid, tminvno, tminvdate, compid, yearid, custname) values (9001, 'TM-9001', '2024-01-05', 1, 1, 'Acme')");
-			Sql("insert into tmconitem (id, itemcode, totalcost, tminvid) values (9001, 'CI1', 100, 9001)");
-			Sql("insert into tmlabcost (tmlabcostid, category, regrate, tothours, totalcost, tminvid, tmconitemid) values (9001, 'Mason', 10, 4, 40, 9001, 9001), (9002, 'Helper', 5, 4, 20, 9001, 9001)");
-			Sql("insert into tmequipcost (id, itemcode, rate, quantity, totalcost, tminvid, tmconitemid) values (9001, 'EQ1', 10, 4, 40, 9001, 9001)");
+			Harness.Sql("delete from tminvoice where tminvid = 9001; delete from tmconitem where tminvid = 9001; delete from tmlabcost where tminvid = 9001; delete from tmequipcost where tminvid = 9001");
+			Harness.Sql("insert into tminvoice (tminvid, tminvno, tminvdate, compid, yearid, custname) values (9001, 'TM-9001', '2024-01-05', 1, 1, 'Acme')");
+			Harness.Sql("insert into tmconitem (id, itemcode, totalcost, tminvid) values (9001, 'CI1', 100, 9001)");
+			Harness.Sql("insert into tmlabcost (tmlabcostid, category, regrate, tothours, totalcost, tminvid, tmconitemid) values (9001, 'Mason', 10, 4, 40, 9001, 9001), (9002, 'Helper', 5, 4, 20, 9001, 9001)");
+			Harness.Sql("insert into tmequipcost (id, itemcode, rate, quantity, totalcost, tminvid, tmconitemid) values (9001, 'EQ1', 10, 4, 40, 9001, 9001)");
 			PreviewForm p = Print(79, "invoiceListView", 9001);
 			Assert.IsNotNull(p, string.Join(" / ", Harness.Messages));
 			Assert.AreEqual("invdocno", p.Text);

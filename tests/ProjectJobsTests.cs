@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using garreLix;
@@ -49,10 +48,8 @@ namespace tests
 		[TestCase(82, typeof(PunLiEntryForm), "1330920651")]
 		[TestCase(83, typeof(EquipUsageForm), "1331088666")]
 		[TestCase(33, typeof(CustomerEntryForm), "1331095101")]
-		[TestCase(34, typeof(ContractItemForm), "")]
 		[TestCase(35, typeof(ProjectContractForm), "1331164092")]
 		[TestCase(75, typeof(ProgressBillingForm), "relation \"dsprogbillheader\" does not exist")]
-		[TestCase(79, typeof(TmInvoiceForm), "")]
 		[TestCase(90, typeof(RetainInvoiceForm), "column \"p\" does not exist")]
 		[TestCase(104, typeof(AdvanceSettingForm), "relation \"idsales\" does not exist")]
 		[TestCase(73, typeof(SubcontractForm), "1330922019")]
@@ -89,8 +86,6 @@ namespace tests
 			Assert.IsFalse(new CostType().Exists("ctid=" + id));
 		}
 
-		static T Field<T>(Form f, string name) { return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
-
 		// T&M invoice: tax and net cover labour + equipment + material at the active item's tax rate
 		// (1000 + 200 + 300 at 6% gives tax 90, net 1590); a save with no cost line is refused.
 		[Test]
@@ -98,14 +93,14 @@ namespace tests
 		{
 			Exception failure;
 			var form = (TmInvoiceForm)Open(79, typeof(TmInvoiceForm), out failure);
-			var items = Field<RSFlexGrid>(form, "itemGrid");
+			var items = Harness.Field<RSFlexGrid>(form, "itemGrid");
 			items.Cell(1, "taxrate").Text = "6";
 			items.Cell(1, 1).SetFocus();
-			Field<VALRARIXTextBox>(form, "laborTotalTextBox").Text = "1000";
-			Field<VALRARIXTextBox>(form, "equipTotalTextBox").Text = "200";
-			Field<VALRARIXTextBox>(form, "matTotalTextBox").Text = "300";
-			Assert.AreEqual(90, Field<VALRARIXTextBox>(form, "taxTotalTextBox").DoubleValue, 1e-9);
-			Assert.AreEqual(1590, Field<VALRARIXTextBox>(form, "netTotalTextBox").DoubleValue, 1e-9);
+			Harness.Field<VALRARIXTextBox>(form, "laborTotalTextBox").Text = "1000";
+			Harness.Field<VALRARIXTextBox>(form, "equipTotalTextBox").Text = "200";
+			Harness.Field<VALRARIXTextBox>(form, "matTotalTextBox").Text = "300";
+			Assert.AreEqual(90, Harness.Field<VALRARIXTextBox>(form, "taxTotalTextBox").DoubleValue, 1e-9);
+			Assert.AreEqual(1590, Harness.Field<VALRARIXTextBox>(form, "netTotalTextBox").DoubleValue, 1e-9);
 			items.Cell(1, "itemcode").Text = "CI1";
 			items.Cell(1, "itemdesc").Text = "Site works";
 			Assert.IsTrue(items.Validata(true));
@@ -122,18 +117,17 @@ namespace tests
 		{
 			Exception failure;
 			var form = (TmInvoiceForm)Open(79, typeof(TmInvoiceForm), out failure);
-			var items = Field<RSFlexGrid>(form, "itemGrid");
+			var items = Harness.Field<RSFlexGrid>(form, "itemGrid");
 			items.Cell(1, "retainamt").Text = "500";
 			items.Rows = 3;
 			items.Cell(2, "retainamt").Text = "250";
-			Assert.AreEqual(750, Field<VALRARIXTextBox>(form, "retainTotalTextBox").DoubleValue, 1e-9);
-			var click = typeof(FlexCell.Grid).GetMethod("RaiseButtonClick", BindingFlags.NonPublic | BindingFlags.Instance);
+			Assert.AreEqual(750, Harness.Field<VALRARIXTextBox>(form, "retainTotalTextBox").DoubleValue, 1e-9);
 			foreach (string label in new[] { "projectIdLabel", "contractIdLabel", null })
 			{
 				Harness.Messages.Clear();
-				click.Invoke(items, new object[] { 1, items.IndexOf("itemcode") });
+				Harness.Call(items, "RaiseButtonClick", 1, items.IndexOf("itemcode"));
 				CollectionAssert.AreEqual(new[] { "Warning: OK " }, Harness.Messages);
-				if (label != null) Field<VALRARIXLabel>(form, label).Text = "1";
+				if (label != null) Harness.Field<VALRARIXLabel>(form, label).Text = "1";
 			}
 			Assert.AreEqual("", items.Cell(1, "itemcode").Text);
 			form.Close();

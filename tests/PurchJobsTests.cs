@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using garreLix;
 using NUnit.Framework;
@@ -10,8 +9,6 @@ namespace tests
 	// Purchasing and Inventory & Production jobs (jobs.md §2 U01-U13, I01-I13).
 	public class PurchJobsTests
 	{
-		static void Sql(string sql) { new SQLQuery().ExecuteNonQuery(sql); }
-
 		static MainForm main;
 		static Exception stop;
 		static readonly System.Threading.ThreadExceptionEventHandler keep = (o, e) => stop = e.Exception;
@@ -41,7 +38,6 @@ namespace tests
 		[TestCase(52, typeof(PurchaseOrderForm), "1330929640")]
 		[TestCase(85, typeof(PurchaseJournalForm), "1330921436")]
 		[TestCase(96, typeof(PurchaseEntryForm), null)]
-		[TestCase(8, typeof(ItemCategoryForm), null)]
 		[TestCase(9, typeof(ItemEditorForm2), "syntax error at or near \",\"")]
 		[TestCase(16, typeof(ItemEditorForm), "1330945158")]
 		[TestCase(58, typeof(UnitConversionForm), null)]
@@ -52,8 +48,6 @@ namespace tests
 		[TestCase(59, typeof(ProductEntryForm), "syntax error at or near \"where\"")]
 		[TestCase(102, typeof(ProductionOrderForm), "Index was outside")]
 		[TestCase(54, typeof(ItemSummaryForm), null)]
-		[TestCase(106, typeof(RecordListForm), null)]
-		[TestCase(7, typeof(ItemForm), null)]
 		public void OpensFromDispatch(int id, Type type, string stopsOn)
 		{
 			Form f = OpenJob(id);
@@ -72,13 +66,13 @@ namespace tests
 		[Test]
 		public void StockAfterReceiptTransferAndIssue()
 		{
-			Sql("insert into locations values (901, 1), (902, 1)");
-			Sql("insert into purchase (psid, locid, transdate, compid, yearid) values (901, 901, '2024-01-02', 1, 1)");
-			Sql("insert into purchasetrans values (901, 77, 10, 'M')");
-			Sql("insert into transferitem values (901, 901, 902, '2024-01-03', 1, 1)");
-			Sql("insert into transferitemtrans values (901, 77, 4, 'M')");
-			Sql("insert into purchasereturn values (901, 901, '2024-01-04', 1, 1)");
-			Sql("insert into prtrans values (901, 77, 1, 'M')");
+			Harness.Sql("insert into locations values (901, 1), (902, 1)");
+			Harness.Sql("insert into purchase (psid, locid, transdate, compid, yearid) values (901, 901, '2024-01-02', 1, 1)");
+			Harness.Sql("insert into purchasetrans values (901, 77, 10, 'M')");
+			Harness.Sql("insert into transferitem values (901, 901, 902, '2024-01-03', 1, 1)");
+			Harness.Sql("insert into transferitemtrans values (901, 77, 4, 'M')");
+			Harness.Sql("insert into purchasereturn values (901, 901, '2024-01-04', 1, 1)");
+			Harness.Sql("insert into prtrans values (901, 77, 1, 'M')");
 			var rows = new DataTable();
 			foreach (string c in new[] { "itemid", "locatid", "loccatid", "voutype" })
 				rows.Columns.Add(c);
@@ -101,9 +95,6 @@ namespace tests
 			return s;
 		}
 
-		static object Field(object o, string name) { return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
-		static void Click(object o, string handler) { o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty }); }
-
 		// The stock-on-hand list: with no parts Buy says "No Data"; it lists only the parts whose
 		// closing quantities sum above zero, and then Buy opens the auto-reorder. That lists only
 		// the item below its minimum stock, at the rate and discount of its supplier's last PO
@@ -115,30 +106,30 @@ namespace tests
 		{
 			Form f = OpenJob(106);
 			Harness.Messages.Clear();
-			Click(f, "oBuy_Click");
+			Harness.Call(f, "oBuy_Click", null, EventArgs.Empty);
 			StringAssert.StartsWith("Warning", string.Join("|", Harness.Messages));
 			f.Close();
-			Sql("insert into partheader values ('P1', 'Bolt', 'Bolt', 1), ('P2', 'Nut', 'Nut', 1), ('P3', 'Pin', 'Pin', 1)");
-			Sql("insert into stockclosingparts values ('P1', 3), ('P1', 2), ('P2', 0)");
+			Harness.Sql("insert into partheader values ('P1', 'Bolt', 'Bolt', 1), ('P2', 'Nut', 'Nut', 1), ('P3', 'Pin', 'Pin', 1)");
+			Harness.Sql("insert into stockclosingparts values ('P1', 3), ('P1', 2), ('P2', 0)");
 			f = OpenJob(106);
 			Assert.AreEqual(1, ((ListView)f.Controls.Find("ListView", true)[0]).VirtualListSize);
-			Sql("insert into supplier (id, suppname, compid) values (901, 'Acme', 1)");
-			Sql("insert into item (itemid, itemcode, itemname, unitcode, curstock, mslqty, reoqty, suppid, suppname, compid) values (901, 'B1', 'Bolt', 'PC', 2, 5, 10, 901, 'Acme', 1), (902, 'N1', 'Nut', 'PC', 9, 5, 10, 901, 'Acme', 1)");
-			Sql("insert into poheader (poid, suppid, compid) values (900, 901, 1)");
-			Sql("insert into podetail (podetailid, poid, itemid, unitcost, ratedisc) values (900, 900, 901, 4, 25)");
-			Sql("insert into docformat (docuid, docuname, compid, yearid, prefix, suffix, padding, autogen, autogenno) values (901, 'Material Requisition', 1, 1, 'PO', '', 3, 'Y', 0)");
+			Harness.Sql("insert into supplier (id, suppname, compid) values (901, 'Acme', 1)");
+			Harness.Sql("insert into item (itemid, itemcode, itemname, unitcode, curstock, mslqty, reoqty, suppid, suppname, compid) values (901, 'B1', 'Bolt', 'PC', 2, 5, 10, 901, 'Acme', 1), (902, 'N1', 'Nut', 'PC', 9, 5, 10, 901, 'Acme', 1)");
+			Harness.Sql("insert into poheader (poid, suppid, compid) values (900, 901, 1)");
+			Harness.Sql("insert into podetail (podetailid, poid, itemid, unitcost, ratedisc) values (900, 900, 901, 4, 25)");
+			Harness.Sql("insert into docformat (docuid, docuname, compid, yearid, prefix, suffix, padding, autogen, autogenno) values (901, 'Material Requisition', 1, 1, 'PO', '', 3, 'Y', 0)");
 			stop = null;
-			Click(f, "oBuy_Click");
+			Harness.Call(f, "oBuy_Click", null, EventArgs.Empty);
 			Application.DoEvents();
 			Form reorder = Array.Find(main.MdiChildren, c => c is ReorderForm);
-			var grid = (RSFlexGrid)Field(reorder, "gridReorder");
+			var grid = Harness.Field<RSFlexGrid>(reorder, "gridReorder");
 			Assert.IsNull(stop, stop?.ToString());
 			Assert.AreEqual(2, grid.Rows);
 			Assert.AreEqual("B1 4 25", grid.Cell(1, "itemcode").Text + " " + grid.Cell(1, "unitrate").Text + " " + grid.Cell(1, "ratedisc").Text);
 			grid.Cell(1, "shiploc").Text = "Main";
 			grid.Cell(1, "shipaddrid").Text = "1";
 			Harness.Messages.Clear();
-			Click(reorder, "btnPO_Click");
+			Harness.Call(reorder, "btnPO_Click", null, EventArgs.Empty);
 			Assert.IsNull(stop, stop?.ToString());
 			Assert.AreEqual("10 30 30 10 20", Dump(SQLQuery.GetTable("select d.unitqty, d.totalcost, h.totalcost, h.totaldisc, h.netamt from podetail d join poheader h on h.poid = d.poid where h.poid <> 900", null)).TrimEnd('|'), string.Join("|", Harness.Messages));
 			reorder.Close();

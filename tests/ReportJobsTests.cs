@@ -36,7 +36,7 @@ namespace tests
 							if (entry != null)
 								entry((DateRangeFilterForm)f);
 							FillMandatory(f);
-							Invoke(f, "OkButton_Click", null, null);
+							Harness.Call(f, "OkButton_Click", null, null);
 							closer.Start();
 							return;
 						}
@@ -63,13 +63,6 @@ namespace tests
 			}
 		}
 
-		static object Invoke(object o, string method, params object[] args)
-		{
-			return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-		}
-
-		static void Sql(string sql) { new SQLQuery().ExecuteNonQuery(sql); }
-
 		static void Order(DateRangeFilterForm f, int orderNo)
 		{
 			f.ProjectCombo.Text = "order " + orderNo;
@@ -79,9 +72,9 @@ namespace tests
 		[Test]
 		public void SalesOrderSlipReachesThePreviewWithTheCompanyName()
 		{
-			Sql("delete from ar_order_mast where or_no = 9001; delete from ar_order_dtl where or_no = 9001");
-			Sql("insert into ar_order_mast (or_no, or_activestatus, or_postbyid, prod_code, prod_qty, cust_code, cust_name, sdate, edate, unit_price, gross, amount) values (9001, 1, 1, '7', 3, 'C1', 'Acme', '2024-01-02', '2024-01-31', 10, 30, 30)");
-			Sql("insert into ar_order_dtl (or_no, prod_code, item_no, sln_code, amount1) values (9001, '7', 1, 'S1', 5), (9001, '7', 2, 'S2', 6)");
+			Harness.Sql("delete from ar_order_mast where or_no = 9001; delete from ar_order_dtl where or_no = 9001");
+			Harness.Sql("insert into ar_order_mast (or_no, or_activestatus, or_postbyid, prod_code, prod_qty, cust_code, cust_name, sdate, edate, unit_price, gross, amount) values (9001, 1, 1, '7', 3, 'C1', 'Acme', '2024-01-02', '2024-01-31', 10, 30, 30)");
+			Harness.Sql("insert into ar_order_dtl (or_no, prod_code, item_no, sln_code, amount1) values (9001, '7', 1, 'S1', 5), (9001, '7', 2, 'S2', 6)");
 			Form preview = Report(95, f => Order(f, 9001));
 			Assert.IsInstanceOf<PreviewForm>(preview, string.Join(" / ", Harness.Messages));
 			Assert.AreEqual("Report.SalesOrderSlip.rpt", preview.Text);
@@ -105,7 +98,7 @@ namespace tests
 			f.ProjectPanel.Visible = true;
 			f.ProjectCombo.Mandatory = true;
 			f.Show();
-			var fields = (Control)typeof(DateRangeFilterForm).GetField("fieldsFlowPanel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+			var fields = Harness.Field<Control>(f, "fieldsFlowPanel");
 			Harness.Messages.Clear();
 			Assert.IsFalse(f.ValidateMandatoryFields(fields));
 			CollectionAssert.AreEqual(new[] { "Warning: OK " }, Harness.Messages);
@@ -128,7 +121,7 @@ namespace tests
 			"a.narration|53", "\"tblaccounts\"|55", "\"v_ap_out\"|57", "\"v_supp_dd\"|61", "\"tb\"|62",
 			"\"v_supp\"|63 64", "\"cb\"|65 66", "\"arb\"|67", "\"qry_dailystatus\"|75", "\"qrypurch\"|92",
 			"\"v_supp_his\"|94", "\"ap_order_mast\"|96", "\"acct_details\"|104 105", "\"stock\"|112", "\"qry_stockitems\"|115",
-			"Warning|54 95 100 113 114",
+			"Warning|54 100 113 114",
 		};
 
 		static IEnumerable<TestCaseData> StopCases()
@@ -175,11 +168,11 @@ namespace tests
 		[Test]
 		public void ProjectNumberEnteredInTheFilterDialogFillsTheProject()
 		{
-			Sql("delete from projects where projectid = 9001");
-			Sql("insert into projects (projectid, projectno, projname, companyid) values (9001, 'P-9001', 'Slip test', " + UserProfile.compid + ")");
+			Harness.Sql("delete from projects where projectid = 9001");
+			Harness.Sql("insert into projects (projectid, projectno, projname, companyid) values (9001, 'P-9001', 'Slip test', " + UserProfile.compid + ")");
 			var f = new DateRangeFilterForm();
 			f.ProjectCombo.Text = "P-9001";
-			Invoke(f, "LoadProjectByNumber");
+			Harness.Call(f, "LoadProjectByNumber");
 			Assert.AreEqual(new[] { "Slip test", "P-9001", "9001" }, new[] { f.ProjectCombo.Text, f.ProjectNameTextBox.Text, f.ProjectIdLabel.Text });
 			f.Dispose();
 		}

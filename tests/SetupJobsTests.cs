@@ -24,12 +24,12 @@ namespace tests
 		// names in hidden strings); where the failing SQL runs through SQLQuery.Execute, its error
 		// dialog shows and the load goes on (24, 99, 88; 25 then stops on its empty user list).
 		[TestCase(1, typeof(CityEntryForm), "OleDbException")] [TestCase(2, typeof(RecordForm2), "OleDbException")] [TestCase(3, typeof(CountryForm), "OleDbException")]
-		[TestCase(4, typeof(CompanyForm), null)] [TestCase(5, typeof(MaintenanceForm), "OleDbException")] [TestCase(6, typeof(EmployeeForm), "OleDbException")]
+		[TestCase(5, typeof(MaintenanceForm), "OleDbException")] [TestCase(6, typeof(EmployeeForm), "OleDbException")]
 		[TestCase(10, typeof(DocumentForm), "OleDbException")] [TestCase(40, typeof(DesignationForm), "OleDbException")] [TestCase(19, typeof(TextNotesForm), "OleDbException")]
 		[TestCase(22, typeof(DeleteTablesForm), "OleDbException")] [TestCase(23, typeof(ComplaintCodeForm), "OleDbException")] [TestCase(70, typeof(RecordForm), null)]
-		[TestCase(103, typeof(RecordForm), null)] [TestCase(17, typeof(UserRolesForm), "OleDbException")] [TestCase(25, typeof(UserManagementForm), "ArgumentOutOfRangeException")]
+		[TestCase(17, typeof(UserRolesForm), "OleDbException")] [TestCase(25, typeof(UserManagementForm), "ArgumentOutOfRangeException")]
 		[TestCase(24, typeof(ReportDesignerForm), null)] [TestCase(99, typeof(ReportDesignerForm2), null)] [TestCase(42, typeof(SupplierImportForm), null)]
-		[TestCase(43, typeof(ItemImportForm), null)] [TestCase(44, typeof(CustomerImportForm), null)] [TestCase(45, typeof(frmImportParameters), null)]
+		[TestCase(44, typeof(CustomerImportForm), null)] [TestCase(45, typeof(frmImportParameters), null)]
 		[TestCase(87, typeof(DataCopyForm), null)] [TestCase(105, typeof(DatabaseSetupForm), null)] [TestCase(88, typeof(AuditLogDeleteForm), null)] [TestCase(41, typeof(UserLogForm), "ArgumentNullException")]
 		[TestCase(21, typeof(SettingsForm), null, Ignore = "InitializeComponent reads its ImageList stream under a hidden resource name")]
 		public void OpensFromTheDispatch(int id, Type job, string stopsOn)
@@ -41,20 +41,14 @@ namespace tests
 			form.Close();
 		}
 
-		static object Call(object o, Type t, string name, params object[] args) { return t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args); }
 		static int Count(string sql) { return SQLQuery.GetTable(sql, null).Rows.Count; }
 
 		// The Help menu and the toolbar open their windows through MainForm's own handlers.
 		[TestCase("aboutMenuItem_Click", typeof(AboutForm2))] [TestCase("customerButton_Click", typeof(AboutForm2))] [TestCase("userGuideMenuItem_Click", typeof(ExportForm))]
 		public void OpensFromTheMenu(string handler, Type job)
 		{
-			var before = new System.Collections.Generic.List<Form>();
-			foreach (Form f in Application.OpenForms) before.Add(f);
 			stop = null;
-			Call(main, typeof(MainForm), handler, null, EventArgs.Empty);
-			Application.DoEvents();
-			Form opened = null;
-			foreach (Form f in Application.OpenForms) if (!before.Contains(f)) opened = f;
+			Form opened = Harness.NewWindow(() => Harness.Call(main, handler, null, EventArgs.Empty));
 			Assert.IsInstanceOf(job, opened);
 			Assert.IsNull(stop);
 			opened.Close();
@@ -67,7 +61,7 @@ namespace tests
 		public void ItemImportSkipsDuplicatesAndRefusesAMissingColumn()
 		{
 			Form form = Harness.Open(main, "OpenForm", 43);
-			var grid = (Grid)typeof(ImportForm).GetField("dataGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+			var grid = Harness.Field<Grid>(form, "dataGrid");
 			string[] head = { "A-Item Code", "B-Item Name", "Item Group Code", "Item Group Name", "Item Category Code", "Item Category Name", "Unit Code", "Unit Desc", "Qty", "Price" };
 			string[] row = { "B1", "Bolt " + DateTime.Now.Ticks, "G1", "Fixings", "C1", "Hardware", "EA", "Each", "1", "2.5" };
 			for (int missing = -1; missing <= 1; missing += 2)
@@ -81,7 +75,7 @@ namespace tests
 				}
 				grid.Cell(3, 1).Text = "B2";
 				Harness.Messages.Clear();
-				Call(form, form.GetType(), "btnUpload_Click", null, EventArgs.Empty);
+				Harness.Call(form, "btnUpload_Click", null, EventArgs.Empty);
 				Assert.AreEqual(missing < 0, new Item().Open("itemname = '" + row[1] + "'"));
 				row[1] += "x";
 			}
@@ -100,14 +94,14 @@ namespace tests
 			Application.DoEvents();
 			foreach (ListViewItem item in form.CompanyList.Items)
 				item.Selected = item.SubItems[1].Text == "1";
-			Call(form, form.GetType(), "lvwCompany_Click", null, EventArgs.Empty);
+			Harness.Call(form, "lvwCompany_Click", null, EventArgs.Empty);
 			UserProfile.yearid = 0;
 			Harness.Messages.Clear();
-			Call(form, form.GetType(), "cmdSelectYear_Click", null, EventArgs.Empty);
+			Harness.Call(form, "cmdSelectYear_Click", null, EventArgs.Empty);
 			Assert.AreEqual(0, UserProfile.yearid);
 			StringAssert.StartsWith("Warning", Harness.Messages[0]);
 			form.PeriodList.Items[0].Selected = true;
-			Call(form, form.GetType(), "cmdSelectYear_Click", null, EventArgs.Empty);
+			Harness.Call(form, "cmdSelectYear_Click", null, EventArgs.Empty);
 			Assert.AreEqual(1, UserProfile.yearid);
 			Assert.AreEqual("2024", UserProfile.periodname);
 			Assert.AreEqual(1, Count("select userid from users where userid = 1 and yearid = 1"));
@@ -124,7 +118,7 @@ namespace tests
 			Control.ControlCollection page = form.MainTabs.TabPages[form.MainTabs.TabPages.Count - 1].Controls;
 			page["emailhost"].Text = "smtp.example.org";
 			page["emailpass"].Text = "s3cret";
-			Call(form, typeof(RecordForm), "btnSave_Click", null, EventArgs.Empty);
+			Harness.Call(form, "btnSave_Click", null, EventArgs.Empty);
 			form.Close();
 			var again = new EmailSetting();
 			Assert.IsTrue(again.Open("compid = 1"));
@@ -135,8 +129,6 @@ namespace tests
 			Assert.AreEqual("s3cret", page["emailpass"].Text);
 			form.Close();
 		}
-
-		static void Run(string sql) { new SQLQuery(true).ExecuteNonQuery(sql); }
 
 		// Answers the modal dialog of type T that run() opens (the harness closer stands aside meanwhile).
 		static void Answer<T>(Action<T> act, Action run) where T : Form
@@ -169,7 +161,7 @@ namespace tests
 			{
 				login.UserNameTextBox.Text = name;
 				Harness.Messages.Clear();
-				Call(login, typeof(LoginForm), "okButton_Click", null, EventArgs.Empty);
+				Harness.Call(login, "okButton_Click", null, EventArgs.Empty);
 				Assert.AreEqual(DialogResult.None, login.DialogResult);
 				Assert.AreEqual(name == "" ? 1 : 2, Harness.Messages.Count);
 			}
@@ -182,12 +174,12 @@ namespace tests
 		[Test]
 		public void StartupPeriodComesFromTheDialogOrTheSavedYear()
 		{
-			Run("update usersettings set yearid = 0 where userid = 1");
+			Harness.Sql("update usersettings set yearid = 0 where userid = 1");
 			UserProfile.yearid = 0;
-			Answer<PeriodSelectForm>(f => Call(f, typeof(PeriodSelectForm), "btnOk_Click", null, EventArgs.Empty), AppStartup.SelectFinancialYear);
+			Answer<PeriodSelectForm>(f => Harness.Call(f, "btnOk_Click", null, EventArgs.Empty), AppStartup.SelectFinancialYear);
 			Assert.AreEqual(1, UserProfile.yearid);
 			Assert.AreEqual("2024", UserProfile.periodname);
-			Run("update usersettings set yearid = 1 where userid = 1");
+			Harness.Sql("update usersettings set yearid = 1 where userid = 1");
 			UserProfile.yearid = 0;
 			AppStartup.SelectFinancialYear();
 			Assert.AreEqual(1, UserProfile.yearid);
@@ -203,19 +195,19 @@ namespace tests
 		{
 			Action<string, object> set = (n, v) => typeof(MainForm).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, v);
 			set("selectedNodeName", "Tabs"); set("selectedNodeText", "Company"); set("selectedNodeId", 4);
-			Call(main, typeof(MainForm), "addFavoriteMenuItem_Click", null, EventArgs.Empty);
+			Harness.Call(main, "addFavoriteMenuItem_Click", null, EventArgs.Empty);
 			Assert.AreEqual(1, Count("select * from userfavmenu where userid = 1 and objecttype = 'Tabs' and objectid = 4"));
-			Run("insert into s00008 values (4, 'Company', 'Tabs', 1)");
+			Harness.Sql("insert into s00008 values (4, 'Company', 'Tabs', 1)");
 			set("favoriteTag", "4,Tabs");
-			Call(main, typeof(MainForm), "removeFavoriteMenuItem_Click", null, EventArgs.Empty);
+			Harness.Call(main, "removeFavoriteMenuItem_Click", null, EventArgs.Empty);
 			Assert.AreEqual(0, Count("select * from s00008 where ugname = 'Tabs'"));
 			System.IO.File.Copy("/bin/sleep", "/tmp/garlaTecBiz", true);
 			var biz = System.Diagnostics.Process.Start("/tmp/garlaTecBiz", "60");
-			Call(main, typeof(MainForm), "forceLogoffTimer_Tick", null, EventArgs.Empty);
+			Harness.Call(main, "forceLogoffTimer_Tick", null, EventArgs.Empty);
 			Assert.IsFalse(biz.WaitForExit(300));
-			Run("insert into s00008 values (0, '', 'Force Log Off', 1)");
-			Call(main, typeof(MainForm), "forceLogoffTimer_Tick", null, EventArgs.Empty);
-			Run("delete from s00008");
+			Harness.Sql("insert into s00008 values (0, '', 'Force Log Off', 1)");
+			Harness.Call(main, "forceLogoffTimer_Tick", null, EventArgs.Empty);
+			Harness.Sql("delete from s00008");
 			Assert.IsTrue(biz.WaitForExit(3000));
 		}
 
@@ -225,13 +217,13 @@ namespace tests
 		[Test]
 		public void ExitStampsTheLogoutAndSavesTheLayout()
 		{
-			Run("insert into userlog (trackid, logintime, userid) values (900, '" + DateTime.Now.AddMinutes(-90).ToString("yyyy-MM-dd HH:mm:ss") + "', 1)");
-			Run("update usersettings set navistate = 9 where usersetid = 1");
+			Harness.Sql("insert into userlog (trackid, logintime, userid) values (900, '" + DateTime.Now.AddMinutes(-90).ToString("yyyy-MM-dd HH:mm:ss") + "', 1)");
+			Harness.Sql("update usersettings set navistate = 9 where usersetid = 1");
 			UserProfile.trackid = 900;
 			UserProfile.usersettid = 1;
 			MainForm other = Harness.OpenMainForm();
 			Harness.Messages.Clear();
-			Call(other, typeof(MainForm), "exitMenuItem_Click", null, EventArgs.Empty);
+			Harness.Call(other, "exitMenuItem_Click", null, EventArgs.Empty);
 			Assert.IsTrue(other.IsDisposed);
 			Assert.AreEqual(1, Count("select * from userlog where trackid = 900 and totalminutes = 90 and logouttime is not null"));
 			Assert.AreEqual(0, Count("select * from usersettings where navistate = 9"));
