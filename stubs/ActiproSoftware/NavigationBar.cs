@@ -1,6 +1,6 @@
 // Stand-in for the commercial ActiproSoftware navigation bar (Outlook-style bar of panes). The
 // bar shows the selected pane's caption on top, the pane itself in the middle and one button per
-// pane at the bottom; a button selects its pane. Renderer and colour settings are kept, not drawn.
+// pane at the bottom; a button selects its pane. The renderer's fills are kept, not drawn.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -48,13 +48,11 @@ namespace ActiproSoftware.UIStudio.NavigationBar
 		/// <summary>How many panes get a button; the rest are not offered.</summary>
 		public int MaximumBarButtonCount
 		{
-			get { return maximumBarButtonCount; }
 			set { maximumBarButtonCount = value; UpdateButtons(); }
 		}
 
 		public NavigationPane SelectedPane
 		{
-			get { return selected; }
 			set
 			{
 				selected = value;
@@ -109,9 +107,8 @@ namespace ActiproSoftware.UIStudio.NavigationBar
 	/// <summary>The Office 2007 look; its fills are kept for the record.</summary>
 	public class Office2007NavigationBarRenderer
 	{
-		public Office2007NavigationBarRenderer(WindowsColorSchemeType colorScheme) { ColorScheme = colorScheme; }
+		public Office2007NavigationBarRenderer(WindowsColorSchemeType colorScheme) { }
 
-		public WindowsColorSchemeType ColorScheme { get; private set; }
 		public MultiColorLinearGradient NavigationBarSubHeaderBackgroundFill { get; set; }
 		public MultiColorLinearGradient NavigationPaneDefaultButtonBackgroundFill { get; set; }
 		public MultiColorLinearGradient NavigationPaneDefaultButtonHotBackgroundFill { get; set; }
@@ -134,10 +131,7 @@ namespace ActiproSoftware.Drawing
 
 	public class LinearGradientColorPosition
 	{
-		public LinearGradientColorPosition(Color color, float position) { Color = color; Position = position; }
-
-		public Color Color { get; private set; }
-		public float Position { get; private set; }
+		public LinearGradientColorPosition(Color color, float position) { }
 	}
 }
 

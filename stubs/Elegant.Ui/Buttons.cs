@@ -10,8 +10,6 @@ namespace Elegant.Ui
 {
 	public class ButtonBase : SWF.Button, Control
 	{
-		FlatStyle flatStyle;
-
 		public ButtonBase()
 		{
 			// The first small image is the button's icon.
@@ -31,14 +29,12 @@ namespace Elegant.Ui
 
 		public Image DefaultSmallImage
 		{
-			get { return Image; }
 			set { Image = value; }
 		}
 
 		public new FlatStyle FlatStyle
 		{
-			get { return flatStyle; }
-			set { flatStyle = value; base.FlatStyle = SWF.FlatStyle.Flat; }
+			set { base.FlatStyle = SWF.FlatStyle.Flat; }
 		}
 
 		internal void RaiseClick() { OnClick(EventArgs.Empty); }

@@ -27,8 +27,7 @@ namespace Elegant.Ui
 
 	public class ControlImage
 	{
-		public ControlImage(string key, Image image) { Key = key; Image = image; }
-		public string Key { get; }
+		public ControlImage(string key, Image image) { Image = image; }
 		public Image Image { get; }
 	}
 

@@ -20,7 +20,6 @@ namespace Elegant.Ui
 
 		public ContentAlignment TextAlignment
 		{
-			get { return TextAlign; }
 			set { TextAlign = value; }
 		}
 	}

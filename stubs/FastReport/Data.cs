@@ -45,7 +45,6 @@ namespace FastReport.Format
 
 		public string Name { get { return GetType().Name; } }
 
-		internal string A(string name) { return (string)X.Attribute("Format." + name) ?? string.Empty; }
 		internal void A(string name, string value) { X.SetAttributeValue("Format." + name, value); }
 	}
 
@@ -53,22 +52,19 @@ namespace FastReport.Format
 
 	public class DateFormat : FormatBase
 	{
-		public string Format { get { return A("Format"); } set { A("Format", value); } }
+		public string Format { set { A("Format", value); } }
 	}
 
 	public class CurrencyFormat : FormatBase
 	{
-		public string CurrencySymbol { get { return A("CurrencySymbol"); } set { A("CurrencySymbol", value); } }
+		public string CurrencySymbol { set { A("CurrencySymbol", value); } }
 	}
 }
 
 namespace FastReport.Utils
 {
 	/// <summary>Raised when a report script does not compile; this engine runs no scripts.</summary>
-	public class CompilerException : Exception
-	{
-		public CompilerException(string message) : base(message) { }
-	}
+	public class CompilerException : Exception { }
 
 	public enum UIStyle { VistaGlass, Office2007Black }
 }

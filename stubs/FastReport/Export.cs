@@ -1,7 +1,6 @@
 // Stand-in for the commercial report engine FastReport: the exports. Each writes the prepared
 // pages (title, parameter values, table) in the plainest working form of its format: a minimal
-// hand-written PDF with text lines, an HTML table; the e-mail export sends the report as an
-// attachment through SMTP.
+// hand-written PDF with text lines; the e-mail export sends the report as an attachment through SMTP.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -73,33 +72,8 @@ namespace FastReport.Export.Pdf
 
 namespace FastReport.Export.Html
 {
-	/// <summary>Writes the prepared pages as an HTML page with a table per page.</summary>
-	public class HTMLExport : ExportBase
-	{
-		internal override string Extension { get { return ".html"; } }
-
-		internal override void Write(Report report, Stream stream)
-		{
-			StringBuilder h = new StringBuilder("<html><body>\n");
-			foreach (PreparedPage p in report.Prepared)
-			{
-				h.Append("<h1>").Append(WebUtility.HtmlEncode(p.Title)).Append("</h1>\n");
-				foreach (string l in p.Lines) h.Append("<p>").Append(WebUtility.HtmlEncode(l)).Append("</p>\n");
-				h.Append("<table border=\"1\">\n<tr>");
-				foreach (DataColumn c in p.Table.Columns) h.Append("<th>").Append(WebUtility.HtmlEncode(c.ColumnName)).Append("</th>");
-				h.Append("</tr>\n");
-				foreach (DataRow r in p.Table.Rows)
-				{
-					h.Append("<tr>");
-					foreach (object v in r.ItemArray) h.Append("<td>").Append(WebUtility.HtmlEncode(Convert.ToString(v))).Append("</td>");
-					h.Append("</tr>\n");
-				}
-				h.Append("</table>\n");
-			}
-			byte[] b = Encoding.UTF8.GetBytes(h.Append("</body></html>\n").ToString());
-			stream.Write(b, 0, b.Length);
-		}
-	}
+	/// <summary>The code only imports this namespace.</summary>
+	public sealed class HTMLExport { }
 }
 
 namespace FastReport.Export.Email

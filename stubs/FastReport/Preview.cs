@@ -8,7 +8,7 @@ using FastReport.Utils;
 namespace FastReport.Preview
 {
 	[Flags]
-	public enum PreviewButtons { None = 0, Print = 1, Open = 2, Save = 4, Email = 8, Zoom = 16, PageSetup = 32, Watermark = 64, Navigator = 128 }
+	public enum PreviewButtons { Print = 1, Open = 2, Save = 4, Email = 8, Zoom = 16, PageSetup = 32, Watermark = 64, Navigator = 128 }
 
 	public class PreviewControl : UserControl
 	{

@@ -23,8 +23,8 @@ using FastReport.Preview;
 
 namespace FastReport
 {
-	public enum HorzAlign { Left, Center, Right, Justify }
-	public enum VertAlign { Top, Center, Bottom }
+	public enum HorzAlign { Left }
+	public enum VertAlign { Center }
 
 	/// <summary>A named object of the template, backed by its XML element.</summary>
 	public class Base
@@ -96,20 +96,19 @@ namespace FastReport
 	{
 		internal ReportComponentBase(XElement x) : base(x) { }
 
-		public float Left { get { return F("Left"); } set { F("Left", value); } }
-		public float Top { get { return F("Top"); } set { F("Top", value); } }
-		public float Width { get { return F("Width"); } set { F("Width", value); } }
+		public float Left { set { F("Left", value); } }
+		public float Top { set { F("Top", value); } }
+		public float Width { set { F("Width", value); } }
 		public float Height { get { return F("Height"); } set { F("Height", value); } }
-		public int ZOrder { get { return (int?)X.Attribute("ZOrder") ?? 0; } set { X.SetAttributeValue("ZOrder", value); } }
+		public int ZOrder { set { X.SetAttributeValue("ZOrder", value); } }
 
 		public DockStyle Dock
 		{
-			get { return (DockStyle)Enum.Parse(typeof(DockStyle), (string)X.Attribute("Dock") ?? "None"); }
 			set { X.SetAttributeValue("Dock", value.ToString()); }
 		}
 
-		public bool CanGrow { get { return (bool?)X.Attribute("CanGrow") ?? false; } set { X.SetAttributeValue("CanGrow", value); } }
-		public bool CanShrink { get { return (bool?)X.Attribute("CanShrink") ?? false; } set { X.SetAttributeValue("CanShrink", value); } }
+		public bool CanGrow { set { X.SetAttributeValue("CanGrow", value); } }
+		public bool CanShrink { set { X.SetAttributeValue("CanShrink", value); } }
 	}
 
 	public class TextObject : ReportComponentBase
@@ -142,25 +141,21 @@ namespace FastReport
 
 		public Font Font
 		{
-			get { string f = (string)X.Attribute("Font"); return f == null ? null : (Font)new FontConverter().ConvertFromInvariantString(f); }
 			set { X.SetAttributeValue("Font", new FontConverter().ConvertToInvariantString(value)); }
 		}
 
 		public Color TextColor
 		{
-			get { return ColorTranslator.FromHtml((string)X.Attribute("TextColor") ?? "Black"); }
 			set { X.SetAttributeValue("TextColor", ColorTranslator.ToHtml(value)); }
 		}
 
 		public HorzAlign HorzAlign
 		{
-			get { return (HorzAlign)Enum.Parse(typeof(HorzAlign), (string)X.Attribute("HorzAlign") ?? "Left"); }
 			set { X.SetAttributeValue("HorzAlign", value.ToString()); }
 		}
 
 		public VertAlign VertAlign
 		{
-			get { return (VertAlign)Enum.Parse(typeof(VertAlign), (string)X.Attribute("VertAlign") ?? "Top"); }
 			set { X.SetAttributeValue("VertAlign", value.ToString()); }
 		}
 	}
@@ -201,15 +196,10 @@ namespace FastReport
 
 		internal Watermark(XElement x) { this.x = x; }
 
-		public bool Enabled { get { return (bool?)x.Attribute("Watermark.Enabled") ?? false; } set { x.SetAttributeValue("Watermark.Enabled", value); } }
+		public bool Enabled { set { x.SetAttributeValue("Watermark.Enabled", value); } }
 
 		public Image Image
 		{
-			get
-			{
-				string s = (string)x.Attribute("Watermark.Image");
-				return s == null ? null : Image.FromStream(new MemoryStream(Convert.FromBase64String(s)));
-			}
 			set
 			{
 				if (value == null) { x.SetAttributeValue("Watermark.Image", null); return; }

@@ -32,8 +32,8 @@ namespace FlexCell
 		public int IntegerValue => (int)DoubleValue;
 		public double DoubleValue => double.TryParse(Text, NumberStyles.Any, CultureInfo.CurrentCulture, out double d) ? d : 0;
 		public bool Locked { get => Data.Locked; set => Data.Locked = value; }
-		public bool WrapText { get => Data.WrapText; set { Data.WrapText = value; grid.Redraw(); } }
-		public Color BackColor { get => Data.BackColor; set { Data.BackColor = value; grid.Redraw(); } }
+		public bool WrapText { set { Data.WrapText = value; grid.Redraw(); } }
+		public Color BackColor { set { Data.BackColor = value; grid.Redraw(); } }
 		public object Tag { get => Data.Tag; set => Data.Tag = value; }
 		/// <summary>The cell's rectangle in the grid's client coordinates.</summary>
 		public Rectangle Bounds => grid.CellRect(Row, Col);
@@ -77,7 +77,7 @@ namespace FlexCell
 		public class ComboClickEventArgs : EventArgs { public int Index { get; internal set; } }
 		public class LeaveCellEventArgs : EventArgs { }
 		public class GetCellTextEventArgs : EventArgs { public int Row { get; internal set; } public int Col { get; internal set; } public string Text { get; set; } public bool Changed { get; set; } }
-		public class SetCellTextEventArgs : EventArgs { public int Row { get; internal set; } public int Col { get; internal set; } public string Text { get; internal set; } public bool Cancel { get; set; } }
+		public class SetCellTextEventArgs : EventArgs { public int Row { get; internal set; } public int Col { get; internal set; } public bool Cancel { get; set; } }
 		public delegate void CellChangeEventHandler(object sender, CellChangeEventArgs e);
 		public delegate void ButtonClickEventHandler(object sender, ButtonClickEventArgs e);
 		public delegate void ComboClickEventHandler(object sender, ComboClickEventArgs e);
@@ -148,7 +148,7 @@ namespace FlexCell
 		public bool MultiSelect { get; set; }
 		public bool AllowUserSort { get; set; }
 		public int DefaultRowHeight { get; set; } = 18;
-		public new Font DefaultFont { get => Font; set => Font = value; }
+		public new Font DefaultFont { set => Font = value; }
 		public Color BackColorBkg { get; set; } = SystemColors.AppWorkspace;
 		public Color BackColorFixed { get; set; } = SystemColors.Control;
 		public Color BackColorFixedSel { get; set; } = SystemColors.ControlDark;
@@ -166,7 +166,7 @@ namespace FlexCell
 		public bool DisplayFocusRect { get; set; } = true;
 
 		/// <summary>While false, changes are not drawn; setting it back to true draws again.</summary>
-		public bool AutoRedraw { get => autoRedraw; set { autoRedraw = value; if (value) Relayout(); } }
+		public bool AutoRedraw { set { autoRedraw = value; if (value) Relayout(); } }
 
 		public Cell Cell(int row, int col) => new Cell(this, row, col);
 		public Cell ActiveCell => new Cell(this, activeRow, activeCol);
@@ -361,7 +361,7 @@ namespace FlexCell
 			editor.Visible = false;
 			if (keep && editor.Text != GetText(editRow, editCol))
 			{
-				SetCellTextEventArgs e = new SetCellTextEventArgs { Row = editRow, Col = editCol, Text = editor.Text };
+				SetCellTextEventArgs e = new SetCellTextEventArgs { Row = editRow, Col = editCol };
 				SetCellText?.Invoke(this, e);
 				if (!e.Cancel) SetText(editRow, editCol, editor.Text);
 			}

@@ -117,8 +117,6 @@ namespace System.Data.OleDb
         public ParameterDirection Direction { get; set; } = ParameterDirection.Input;
     }
 
-    public class OleDbParameterCollection : List<OleDbParameter> { }
-
     public class OleDbCommand
     {
         public OleDbCommand() { }
@@ -127,34 +125,33 @@ namespace System.Data.OleDb
         public CommandType CommandType { get; set; } = CommandType.Text;
         public OleDbConnection Connection { get; set; }
         public OleDbTransaction Transaction { get; set; }
-        public OleDbParameterCollection Parameters { get; } = new OleDbParameterCollection();
+        public List<OleDbParameter> Parameters { get; } = new List<OleDbParameter>();
 
         public int ExecuteNonQuery() => Run(() => { using (var c = ToNpgsql()) return c.ExecuteNonQuery(); });
 
         public OleDbDataReader ExecuteReader()
         {
             var t = new DataTable();
-            Fill(a => a.Fill(t), () => new[] { t });
+            Fill(t);
             return new OleDbDataReader(t.CreateDataReader());
         }
 
-        internal int Fill(Func<NpgsqlDataAdapter, int> fill, Func<IEnumerable<DataTable>> tables) => Run(() =>
+        internal int Fill(DataTable t) => Run(() =>
         {
-            Rename(tables(), "ctid", "ct_id");
+            Rename(t, "ctid", "ct_id");
             using (var c = ToNpgsql())
             {
                 var a = new NpgsqlDataAdapter(c);
                 a.FillError += (s, e) => e.Continue = e.DataTable.Columns.Cast<DataColumn>().Any(col => col.DataType == typeof(DBNull));
-                int n = fill(a);
-                Rename(tables(), "ct_id", "ctid");
+                int n = a.Fill(t);
+                Rename(t, "ct_id", "ctid");
                 return n;
             }
         });
 
-        static void Rename(IEnumerable<DataTable> tables, string from, string to)
+        static void Rename(DataTable t, string from, string to)
         {
-            foreach (var t in tables)
-                if (t.Columns.Contains(from) && !t.Columns.Contains(to)) t.Columns[from].ColumnName = to;
+            if (t.Columns.Contains(from) && !t.Columns.Contains(to)) t.Columns[from].ColumnName = to;
         }
 
         internal static T Run<T>(Func<T> f)
@@ -222,7 +219,6 @@ namespace System.Data.OleDb
         public OleDbDataAdapter() { }
         public OleDbDataAdapter(OleDbCommand selectCommand) { SelectCommand = selectCommand; }
         public OleDbCommand SelectCommand { get; set; }
-        public int Fill(DataTable table) => SelectCommand.Fill(a => a.Fill(table), () => new[] { table });
-        public int Fill(DataSet set) => SelectCommand.Fill(a => a.Fill(set), () => set.Tables.Cast<DataTable>());
+        public int Fill(DataTable table) => SelectCommand.Fill(table);
     }
 }
