@@ -7,7 +7,8 @@ using NUnit.Framework.Internal;
 
 namespace tests
 {
-	// Runs every test of this assembly and ends with the line "N passed, N failed".
+	// Runs every test of this assembly (or those whose full name matches the regex given) and ends
+	// with the line "N passed, N failed".
 	class Program : ITestListener
 	{
 		int passed, failed;
@@ -38,7 +39,7 @@ namespace tests
 			var settings = new Dictionary<string, object>();
 			runner.Load(Assembly.GetExecutingAssembly(), settings);
 			var listener = new Program();
-			runner.Run(listener, TestFilter.Empty);
+			runner.Run(listener, args.Length > 0 ? TestFilter.FromXml("<filter><test re='1'>" + System.Security.SecurityElement.Escape(args[0]) + "</test></filter>") : TestFilter.Empty);
 			Console.WriteLine(listener.passed + " passed, " + listener.failed + " failed");
 			return listener.failed == 0 && listener.passed > 0 ? 0 : 1;
 		}
