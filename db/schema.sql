@@ -374,3 +374,39 @@ create view vw_tminvitem as select t.*, t.id as invcol_grp_item_keyno from tmcon
 create view vw_tminvlab as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmlabcost t;
 create view vw_tminvequip as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmequipcost t;
 create view vw_tminvmat as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmmatcost t;
+-- Reports on relations the schema lacked (issue 25). Supplier balances (57, 63, 64, 94): a supplier's
+-- purchase journal entries and the cash (CV) and bank (BV) voucher lines that pay them, each line
+-- tied to its entry by refid and refno (the entry's id and invoice number, as PurchaseJournalForm
+-- writes them); subcontract invoices stay out, their key column being hidden. v_ap_out: the entries
+-- still owing, invamt what is owed; v_supp: every entry by its journal (GL) date with what was paid;
+-- v_supp_his: the payments by their voucher date. suppliers: a supplier's code by its id (Supplier's
+-- key is hidden). Nothing holds a supplier invoice's due date (v_supp_dd, 61), a purchase order slip
+-- (ap_order_mast, 96, its lines ar_order_dtl by order_no) nor the bills, receipts and vouchers of
+-- tb, cb and ARB (62, 65-67), so those are tables. acct_details (104, 105): the BV and CV voucher
+-- lines, dockey the line's key, posit its side.
+create table suppliers (suppid integer, code text);
+create view v_ap_out as select j.suppid, j.compid, j.invdate, j.payableamt - coalesce(sum(d.dbamt), 0) as invamt
+  from purchasejournal j left join (select refid, refno, dbamt from cvdetail union all select refid, refno, dbamt from bvdetail) d on d.refid = j.journalid and d.refno = j.invno
+  group by j.journalid having j.payableamt > coalesce(sum(d.dbamt), 0);
+create view v_supp as select j.suppid, j.compid, j.journaldate as gldate, j.payableamt as invamt, coalesce(sum(d.dbamt), 0) as payamt
+  from purchasejournal j left join (select refid, refno, dbamt from cvdetail union all select refid, refno, dbamt from bvdetail) d on d.refid = j.journalid and d.refno = j.invno
+  group by j.journalid;
+create view v_supp_his as select j.suppid, h.compid, h.jrdate as datepaid, d.dbamt as totpayamt
+  from cvdetail d join cvheader h on h.entryid = d.entryid join purchasejournal j on j.journalid = d.refid and j.invno = d.refno
+  union all select j.suppid, h.compid, h.jrdate, d.dbamt
+  from bvdetail d join bvheader h on h.jrid = d.entryid join purchasejournal j on j.journalid = d.refid and j.invno = d.refno;
+create table v_supp_dd (suppid integer, compid integer, glduedate timestamp, invamt double precision, payamt double precision);
+create table ap_order_mast (order_no integer, activestatus integer, order_postbyid integer, prod_code text, prod_qty2 integer, cust_code text, cust_name text,
+  g_no2 text, g_add1 text, a_code text, a_name text, order_date timestamp, unit_price double precision, gross double precision, amount double precision);
+alter table ar_order_dtl add column order_no integer;
+create table tb (companyid integer, companyname text, objid integer, objcode text, serno integer, billno text, billdate timestamp, billamt double precision,
+  payamt double precision, totamt double precision, udf01 text, "會計日期" timestamp, "廠商/客戶" text, "科目" text, "傳票金額" double precision, "備註" text,
+  "傳票型態" integer, "傳票摘要" text);
+create table cb (companyid integer, companyname text, objid integer, objcode text, cbno text, cbdate timestamp, billdate timestamp, planamt double precision,
+  totamt double precision, udf01 text, "會計日期" timestamp, "廠商/客戶" text, "科目" text, "備註" text, "傳票型態" integer, "傳票摘要" text);
+create table arb (companyid integer, companyname text, objid integer, objcode text, billdate timestamp, billamt double precision, totamt double precision,
+  udf01 text, "單號" text, "註冊號碼" timestamp, "會計日期" timestamp, "廠商/客戶" text, "科目" text, "單據金額" double precision, "沖帳金額" double precision,
+  "傳票金額" double precision, "備註" text, "傳票型態" integer, "傳票摘要" text);
+create view acct_details as
+  select entryid, bvid as dockey, accid as acctid, case when dbamt > 0 then dbamt else cramt end as tprice, acctype as accttype, case when dbamt > 0 then 'DEBIT' else 'CREDIT' end as posit from bvdetail
+  union all select entryid, slno, accid, case when dbamt > 0 then dbamt else cramt end, acctype, case when dbamt > 0 then 'DEBIT' else 'CREDIT' end from cvdetail;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using garreLix;
@@ -107,6 +108,85 @@ namespace tests
 			f.Close();
 		}
 
+		// What the payables reports read: supplier 2501's purchase journal entry of 1000 (March 2029,
+		// project 2501) paid 400 by a cash voucher and 100 by a bank voucher, each crediting account 2502
+		// and debiting the supplier's account 2501; a due-date row, the tb/cb/ARB bills and a purchase
+		// order of two lines.
+		static void EnterPayables()
+		{
+			Harness.Sql("delete from purchasejournal where journalid = 2501; delete from cvheader where entryid = 2501; delete from cvdetail where slno in (2501, 2502)",
+				"delete from bvheader where jrid = 2501; delete from bvdetail where bvid in (2501, 2502); delete from suppliers; delete from v_supp_dd; delete from tb; delete from cb; delete from arb",
+				"delete from ap_order_mast; delete from ar_order_dtl where order_no = 2501");
+			Harness.Sql("insert into purchasejournal (journalid, journalno, journaldate, suppid, invno, invdate, payableamt, compid, projectid) values (2501, 'PJ-2501', '2029-03-05', 2501, 'INV-2501', '2029-03-05', 1000, 1, 2501)",
+				"insert into cvheader (entryid, jrno, jrdate, jramount, compid) values (2501, 'CV-2501', '2029-03-10', 400, 1)",
+				"insert into cvdetail (slno, entryid, accid, dbamt, cramt, refid, refno) values (2501, 2501, 2502, 0, 400, null, null), (2502, 2501, 2501, 400, 0, 2501, 'INV-2501')",
+				"insert into bvheader (jrid, jrno, jrdate, jramount, compid) values (2501, 'BV-2501', '2029-03-20', 100, 1)",
+				"insert into bvdetail (bvid, entryid, accid, dbamt, cramt, refid, refno) values (2501, 2501, 2502, 0, 100, null, null), (2502, 2501, 2501, 100, 0, 2501, 'INV-2501')",
+				"insert into suppliers (suppid, code) values (2501, 'S-2501')",
+				"insert into v_supp_dd (suppid, compid, glduedate, invamt, payamt) values (2501, 1, '2029-04-04', 1000, 500)",
+				"insert into tb (companyid, objid, serno, billno, billdate, billamt, payamt, totamt) values (1, 2501, 1, 'B-1', '2029-03-05', 1000, 400, 400)",
+				"insert into cb (companyid, objid, cbno, cbdate, billdate, planamt, totamt) values (1, 2501, 'CB-1', '2029-03-06', '2029-03-06', 900, 300)",
+				"insert into arb (companyid, objid, billdate, billamt, totamt) values (1, 2501, '2029-03-07', 800, 200)",
+				"insert into ap_order_mast (order_no, activestatus, order_postbyid, prod_code, prod_qty2, order_date, unit_price, gross, amount) values (2501, 1, 1, '7', 3, '2029-03-01', 10, 30, 30)",
+				"insert into ar_order_dtl (order_no, prod_code, item_no, sln_code, amount1) values (2501, '7', 1, 'S1', 5), (2501, '7', 2, 'S2', 6)");
+		}
+
+		// The filter dialog answered for March 2029 (April for the due dates), supplier, account,
+		// project, customer and order 2501 (the account 2502 for credits), amounts from 0 to 1000. The
+		// ids go in the labels the pick lists fill (the lists' SQL and the labels' own text are hidden).
+		static Action<DateRangeFilterForm> Payables(int id)
+		{
+			return f =>
+			{
+				f.PeriodCombo.SelectedIndex = 6;
+				f.StartDatePicker.Value = new DateTime(2029, id == 61 ? 4 : 3, 1);
+				f.EndDatePicker.Value = new DateTime(2029, id == 61 ? 4 : 3, 28);
+				f.SupplierNameLabel.Text = id == 105 ? "2502" : "2501";
+				f.ProjectIdLabel.Text = f.CustomerNameLabel.Text = f.SubcontractCodeLabel.Text = "2501";
+				f.StatusCombo.Text = "0";
+				f.TypeCombo.Text = "1000";
+			};
+		}
+
+		// Each report's rows in its preview and the sum of the column it computes or shows: what is
+		// owed (57), owed by due date (61), bill less paid (62, 66), by journal date (63) and supplier
+		// (64), receipt less paid (65), the three kinds together (67), the payments (94), the supplier
+		// account's debits (104) and the cash account's credits (105), the order's lines (96).
+		[TestCase(57, "invamt", 1, 500)]
+		[TestCase(61, "totamount", 1, 500)]
+		[TestCase(62, "DIFF", 1, 600)]
+		[TestCase(63, "totamount", 1, 500)]
+		[TestCase(64, "totamount", 1, 500)]
+		[TestCase(65, "DIFF", 1, 600)]
+		[TestCase(66, "DIFF", 1, 600)]
+		[TestCase(67, "DIFF", 3, 1800)]
+		[TestCase(94, "totpayamt", 2, 500)]
+		[TestCase(104, "tprice", 2, 500)]
+		[TestCase(105, "tprice", 2, 500)]
+		[TestCase(96, "amount1", 2, 11)]
+		public void PayablesReportShowsTheEnteredEntries(int id, string column, int rows, double sum)
+		{
+			EnterPayables();
+			Form preview = Report(id, Payables(id));
+			Assert.IsInstanceOf<PreviewForm>(preview, string.Join(" / ", Harness.Messages));
+			DataTable table = (DataTable)((DataGridView)((PreviewForm)preview).Preview.Controls[0]).DataSource;
+			preview.Close();
+			Assert.AreEqual(rows, table.Rows.Count);
+			Assert.AreEqual(sum, Convert.ToDouble(table.Compute("sum(" + column + ")", "")));
+			// 104, 105: the journal date is looked up by columns BVDetail and CVDetail lack
+			if (id >= 104)
+				StringAssert.Contains("\"dockey\" does not exist", string.Join(" / ", Harness.Messages));
+		}
+
+		// With neither amount limit given, the high/low statement asks for negative amounts only.
+		[Test]
+		public void PayablesStatementWithoutLimitsHasNoRows()
+		{
+			EnterPayables();
+			Assert.IsNull(Report(57, f => { Payables(57)(f); f.StatusCombo.Text = f.TypeCombo.Text = ""; }));
+			CollectionAssert.AreEqual(new[] { "Warning: OK " }, Harness.Messages);
+		}
+
 		// Where each report of OpenReport stops, its filter dialog answered. "hidden": its SQL, column
 		// types or template sit in hidden strings; "near ..": Access-only SQL (#date#, alias DO) that
 		// the stand-in does not rewrite; a relation or column: one the code reads without naming what it
@@ -118,9 +198,8 @@ namespace tests
 			"near \"DO\"|41 46 49 72",
 			"near \"AND\"|73 98 102 109",
 			"near \"and\"|42 43 58 59 117",
-			"a.narration|53", "\"tblaccounts\"|55", "\"v_ap_out\"|57", "\"v_supp_dd\"|61", "\"tb\"|62",
-			"\"v_supp\"|63 64", "\"cb\"|65 66", "\"arb\"|67", "\"qry_dailystatus\"|75", "\"qrypurch\"|92",
-			"\"v_supp_his\"|94", "\"ap_order_mast\"|96", "\"acct_details\"|104 105", "\"stock\"|112", "\"qry_stockitems\"|115",
+			"a.narration|53", "\"tblaccounts\"|55", "\"qry_dailystatus\"|75", "\"qrypurch\"|92",
+			"\"stock\"|112", "\"qry_stockitems\"|115",
 			"Warning|54 100 113 114",
 		};
 

@@ -129,7 +129,7 @@ public sealed partial class ReportExporter
                     {
                         dtResult = garreLix.SQLQuery.GetTable(
                             "select * from v_supp_his where " +
-                            "suppid = " + garreLix.UserProfile.compid + " and " +
+                            "compid = " + garreLix.UserProfile.compid + " and " +
                             "totpayamt <= " + SqlAmount(frm.TypeCombo.Text) + " and " +
                             "datepaid >= '" + dteDateFrom.ToString("MM/dd/yyyy") + "' and " +
                             "datepaid <= '" + dterTo.ToString("MM/dd/yyyy") + "'"
@@ -139,7 +139,7 @@ public sealed partial class ReportExporter
                     {
                         dtResult = garreLix.SQLQuery.GetTable(
                             "select * from v_supp_his where " +
-                            "suppid = " + garreLix.UserProfile.compid + " and " +
+                            "compid = " + garreLix.UserProfile.compid + " and " +
                             "datepaid >= '" + dteDateFrom.ToString("MM/dd/yyyy") + "' and " +
                             "datepaid <= '" + dterTo.ToString("MM/dd/yyyy") + "'"
                             , null);
@@ -151,7 +151,7 @@ public sealed partial class ReportExporter
                     {
                         dtResult = garreLix.SQLQuery.GetTable(
                             "select * from v_supp_his where " +
-                            "suppid = " + garreLix.UserProfile.compid + " and " +
+                            "compid = " + garreLix.UserProfile.compid + " and " +
                             "suppid = " + frm.SupplierNameLabel.IntegerValue + " and " +
                             "totpayamt <= " + SqlAmount(frm.TypeCombo.Text) + " and " +
                             "datepaid >= '" + dteDateFrom.ToString("MM/dd/yyyy") + "' and " +
@@ -162,7 +162,7 @@ public sealed partial class ReportExporter
                     {
                         dtResult = garreLix.SQLQuery.GetTable(
                             "select * from v_supp_his where " +
-                            "suppid = " + garreLix.UserProfile.compid + " and " +
+                            "compid = " + garreLix.UserProfile.compid + " and " +
                             "suppid = " + frm.SupplierNameLabel.IntegerValue + " and " +
                             "datepaid >= '" + dteDateFrom.ToString("MM/dd/yyyy") + "' and " +
                             "datepaid <= '" + dterTo.ToString("MM/dd/yyyy") + "'"
