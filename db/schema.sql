@@ -374,7 +374,7 @@ create view vw_tminvitem as select t.*, t.id as invcol_grp_item_keyno from tmcon
 create view vw_tminvlab as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmlabcost t;
 create view vw_tminvequip as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmequipcost t;
 create view vw_tminvmat as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmmatcost t;
--- Reports on relations the schema lacked (issue 25). Supplier balances (57, 63, 64, 94): a supplier's
+-- The reports' relations. Supplier balances (57, 63, 64, 94): a supplier's
 -- purchase journal entries and the cash (CV) and bank (BV) voucher lines that pay them, each line
 -- tied to its entry by refid and refno (the entry's id and invoice number, as PurchaseJournalForm
 -- writes them); subcontract invoices stay out, their key column being hidden. v_ap_out: the entries
@@ -395,7 +395,7 @@ create view v_supp_his as select j.suppid, h.compid, h.jrdate as datepaid, d.dba
   from cvdetail d join cvheader h on h.entryid = d.entryid join purchasejournal j on j.journalid = d.refid and j.invno = d.refno
   union all select j.suppid, h.compid, h.jrdate, d.dbamt
   from bvdetail d join bvheader h on h.jrid = d.entryid join purchasejournal j on j.journalid = d.refid and j.invno = d.refno;
-create table v_supp_dd (suppid integer, compid integer, glduedate timestamp, invamt double precision, payamt double precision);
+create table v_supp_dd (compid integer, glduedate timestamp, invamt double precision, payamt double precision);
 create table ap_order_mast (order_no integer, activestatus integer, order_postbyid integer, prod_code text, prod_qty2 integer, cust_code text, cust_name text,
   g_no2 text, g_add1 text, a_code text, a_name text, order_date timestamp, unit_price double precision, gross double precision, amount double precision);
 alter table ar_order_dtl add column order_no integer;

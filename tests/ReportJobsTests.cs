@@ -123,7 +123,7 @@ namespace tests
 				"insert into bvheader (jrid, jrno, jrdate, jramount, compid) values (2501, 'BV-2501', '2029-03-20', 100, 1)",
 				"insert into bvdetail (bvid, entryid, accid, dbamt, cramt, refid, refno) values (2501, 2501, 2502, 0, 100, null, null), (2502, 2501, 2501, 100, 0, 2501, 'INV-2501')",
 				"insert into suppliers (suppid, code) values (2501, 'S-2501')",
-				"insert into v_supp_dd (suppid, compid, glduedate, invamt, payamt) values (2501, 1, '2029-04-04', 1000, 500)",
+				"insert into v_supp_dd (compid, glduedate, invamt, payamt) values (1, '2029-04-04', 1000, 500)",
 				"insert into tb (companyid, objid, serno, billno, billdate, billamt, payamt, totamt) values (1, 2501, 1, 'B-1', '2029-03-05', 1000, 400, 400)",
 				"insert into cb (companyid, objid, cbno, cbdate, billdate, planamt, totamt) values (1, 2501, 'CB-1', '2029-03-06', '2029-03-06', 900, 300)",
 				"insert into arb (companyid, objid, billdate, billamt, totamt) values (1, 2501, '2029-03-07', 800, 200)",
