@@ -374,3 +374,23 @@ create view vw_tminvitem as select t.*, t.id as invcol_grp_item_keyno from tmcon
 create view vw_tminvlab as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmlabcost t;
 create view vw_tminvequip as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmequipcost t;
 create view vw_tminvmat as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmmatcost t;
+-- Reports in the code's Access SQL (issue 24): what they read that the program's own tables don't hold, with the
+-- columns the code names (ReportExporter.2.cs: delivery orders and what goes with them; .3.cs: time keeping;
+-- .11.cs: sales enquiries). tktransactions and tsassignment take no Position or FullN: the reports add those.
+create table deliveryorder (doid integer primary key, dono text, dodate timestamp, dekati integer, keterangan text, inputby text, sjno text, custid integer, ckecked integer, suratjalantext text, kedana integer, compid integer, nopol text, shipname text, bargename text, qtylt double precision);
+create table deliveryorderd (doid integer, notaid integer, sjdpcuno text);
+create table nota (notaid integer primary key, notano text);
+create table deliveryreturorder (doid integer, dono text, dodate timestamp, shipname text, bargename text, qtylt double precision, compid integer);
+create table transferorder (transferid integer primary key, doid integer, dono text, dodate timestamp, bargename text, qtylt double precision, compid integer);
+create table transferorderd (transferid integer, shipname text);
+create table adjustmentorder (doid integer, dono text, dodate timestamp, shipname text, bargename text, qtylt double precision, compid integer);
+create table dataprintuldo (doid integer, dodate timestamp, sjno text, nopol text, printdate timestamp, compid integer, yearid integer);
+alter table customer add column custaddress text, add column custabbr text, add column catid integer;
+create table tktransactions (labornum integer, laborrateid integer, moddate timestamp, amount double precision, workgrp text, compid integer);
+create table tsassignment (ind integer, labornum integer, assigndate timestamp, laborrateid integer, compid integer);
+create table repository (code text, reposit text);
+alter table employee add column labornum integer, add column fulln text, add column position text;
+alter table labortemplate add column laborcatname text, add column labornumss integer;
+alter table laborrates add column laborrate_id integer, add column laborcatname text;
+create table sal_mast (sal_no integer, comp_id integer, cust_code integer, cust_name text, prod_code text, prod_qty double precision, sal_dt timestamp, post_by text, post_on timestamp, purchase_or_enquiry_flag integer, ref_code integer);
+create table sal_transdtl (sal_no integer, prod_desc text, unt_name text, comp_id integer, vo_no integer, item_code text, qty double precision, amount double precision, sdate timestamp, edate timestamp);

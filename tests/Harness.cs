@@ -30,6 +30,7 @@ namespace tests
 		public static void LogIn()
 		{
 			UserProfile.compid = 1;
+			UserProfile.compname = "Company 1";
 			UserProfile.userid = 1;
 			UserProfile.username = "admin";
 			UserProfile.IsAdmin = 1;

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using garreLix;
@@ -107,17 +109,130 @@ namespace tests
 			f.Close();
 		}
 
+		// The reports in the code's Access SQL (#date# literals, the alias DO), on March 2024: rows of
+		// that month in, others out; April 2023 has none.
+		static void Month(DateRangeFilterForm f, int year, int month)
+		{
+			f.PeriodCombo.SelectedIndex = 6;
+			f.StartDatePicker.Value = new DateTime(year, month, 1);
+			f.EndDatePicker.Value = new DateTime(year, month, DateTime.DaysInMonth(year, month));
+		}
+
+		static DataTable Previewed(int id, string title, Action<DateRangeFilterForm> enter)
+		{
+			Form w = Report(id, f => { Month(f, 2024, 3); enter(f); });
+			Assert.IsInstanceOf<PreviewForm>(w, string.Join(" / ", Harness.Messages));
+			Assert.AreEqual(title, w.Text);
+			var t = (DataTable)((DataGridView)((PreviewForm)w).Preview.Controls[0]).DataSource;
+			w.Close();
+			Assert.IsNull(Report(id, f => { Month(f, 2023, 4); enter(f); }));
+			StringAssert.StartsWith("Warning: ", string.Join(" / ", Harness.Messages));
+			return t;
+		}
+
+		static void DeliveryOrders()
+		{
+			Harness.Sql("delete from customer where custid in (9001, 9002); delete from deliveryorder where doid between 9001 and 9003; delete from deliveryorderd where doid = 9001; delete from nota where notaid = 9001",
+				"delete from deliveryreturorder where doid = 9001; delete from transferorder where doid = 9001; delete from transferorderd where transferid = 9001; delete from adjustmentorder where doid = 9001",
+				"insert into customer (custid, custname, custaddress, custabbr, catid, compid) values (9001, 'Acme', 'Street 1', 'AC', 7, 1), (9002, 'Near', 'Street 2', 'NR', 8, 1)",
+				"insert into deliveryorder (doid, dono, dodate, custid, dekati, kedana, compid, sjno, nopol, shipname, bargename, qtylt) values (9001, 'DO-1', '2024-03-05', 9001, 9002, 1, 1, 'SJ1', 'B 1', 'Ship A', 'Barge A', 100),"
+				+ " (9002, 'DO-2', '2024-04-01', 9001, 9002, 1, 1, 'SJ2', 'B 2', 'Ship B', 'Barge B', 50), (9003, 'DO-3', '2024-03-06', 9002, 9002, 1, 1, 'SJ3', 'B 3', 'Ship C', 'Barge C', 70)",
+				"insert into nota (notaid, notano) values (9001, 'N-1'); insert into deliveryorderd (doid, notaid, sjdpcuno) values (9001, 9001, 'P1'), (9001, 9001, 'P2')",
+				"insert into deliveryreturorder (doid, dono, dodate, shipname, bargename, qtylt, compid) values (9001, 'RT-1', '2024-03-07', 'Ship A', 'Barge A', 10, 1)",
+				"insert into transferorder (transferid, doid, dono, dodate, bargename, qtylt, compid) values (9001, 9001, 'TR-1', '2024-03-08', 'Barge A', 20, 1); insert into transferorderd values (9001, 'S1'), (9001, 'S2')",
+				"insert into adjustmentorder (doid, dono, dodate, shipname, bargename, qtylt, compid) values (9001, 'AD-1', '2024-03-09', 'Ship A', 'Barge A', 5, 1)");
+		}
+
+		// 41, 46, 72 filter the customer (the dialog's id label), 49 the customer's category.
+		[TestCase(41, "rptdo_02"), TestCase(46, "rptdo_03"), TestCase(49, "rptdo_04"), TestCase(72, "rptdo_05")]
+		public void DeliveryOrdersOfTheCustomerInThePeriod(int id, string title)
+		{
+			DeliveryOrders();
+			DataTable t = Previewed(id, title, f => { f.ProjectIdLabel.Text = "9001"; f.ItemFilterNameLabel.Text = "7"; });
+			Assert.AreEqual(new[] { "DO-1 Acme Street 1 NR" }, t.Rows.Cast<DataRow>().Select(r => r["dono"] + " " + r["custname"] + " " + r["custaddress"] + " " + r["custabbr"]).ToArray());
+		}
+
+		[Test]
+		public void DeliverReturnStatementJoinsTheOrdersDetailLines()
+		{
+			DeliveryOrders();
+			DataTable t = Previewed(73, "rptdpuch_06", f => f.ProjectIdLabel.Text = "9001");
+			Assert.AreEqual(new[] { "DO-1 N-1 SJ1 B 1" }, t.Rows.Cast<DataRow>().Select(r => r["dono"] + " " + r["nonota"] + " " + r["sjno"] + " " + r["nopol"]).ToArray());
+			CollectionAssert.AreEquivalent(new[] { "P1", "P2" }, t.Rows[0]["sjdpcuno"].ToString().Split('\n'));
+		}
+
+		[Test]
+		public void ReturnPerLoadingListsDeliveryReturnTransferAndAdjustment()
+		{
+			DeliveryOrders();
+			DataTable t = Previewed(102, "rptdo_07", f => f.ProjectIdLabel.Text = "9001");
+			Assert.AreEqual(new[] { "DO-1 Delivery Ship A 100 SJ1", "RT-1 Retur Ship A 10 SJ1", "TR-1 Transfer S1\nS2 20 SJ1", "AD-1 Adjustment Ship A 5 SJ1" },
+				t.Rows.Cast<DataRow>().Select(r => r["dono"] + " " + r["transtype"] + " " + r["ship_name"] + " " + r["qtylt"] + " " + r["sjno"]).ToArray());
+		}
+
+		[Test]
+		public void ReprintListOfLoadingByPrintDate()
+		{
+			Harness.Sql("delete from dataprintuldo where doid in (9001, 9002)",
+				"insert into dataprintuldo (doid, dodate, sjno, nopol, printdate, compid, yearid) values (9001, '2024-02-01', 'SJ1', 'B 1', '2024-03-05', 1, 1), (9002, '2024-03-01', 'SJ2', 'B 2', '2024-04-05', 1, 1)");
+			DataTable t = Previewed(109, "rptdo_08", f => { });
+			Assert.AreEqual(new[] { "SJ1 B 1" }, t.Rows.Cast<DataRow>().Select(r => r["sjno"] + " " + r["nopol"]).ToArray());
+		}
+
+		static void TimeKeeping()
+		{
+			Harness.Sql("delete from tktransactions where labornum = 9001; delete from tsassignment where labornum = 9001; delete from employee where empid = 9001; delete from repository where code in ('W1', 'W2')",
+				"insert into tktransactions (labornum, laborrateid, moddate, amount, workgrp, compid) values (9001, 5, '2024-03-05', 10, 'W1', 1), (9001, 5, '2024-03-06', 6, 'W2', 1), (9001, 5, '2024-04-02', 9, 'W1', 1)",
+				"insert into tsassignment (ind, labornum, assigndate, laborrateid, compid) values (1, 9001, '2024-03-05', 5, 1), (2, 9001, '2024-04-02', 5, 1)",
+				"insert into employee (empid, labornum, fulln, position, compid) values (9001, 9001, 'Ann Lee', 'Foreman', 1)",
+				"insert into repository (code, reposit) values ('W1', 'Project X'), ('W2', 'Overhead')");
+		}
+
+		// 43 and 58 list the month's transactions, 59 those whose work group is a project's.
+		[TestCase(43, "attsummary", "10 6"), TestCase(58, "attdaily", "10 6"), TestCase(59, "prosummary", "10")]
+		public void AttendanceReportsListTheTransactionsOfThePeriod(int id, string title, string amounts)
+		{
+			TimeKeeping();
+			DataTable t = Previewed(id, title, f => f.ProjectIdLabel.Text = "5");
+			Assert.AreEqual(amounts, string.Join(" ", t.Rows.Cast<DataRow>().Select(r => r["amount"])));
+		}
+
+		[Test]
+		public void ShiftAnalysisNamesTheEmployee()
+		{
+			TimeKeeping();
+			DataTable t = Previewed(42, "shiftanalysis", f => f.ProjectIdLabel.Text = "5");
+			Assert.AreEqual(new[] { "1 Ann Lee Foreman" }, t.Rows.Cast<DataRow>().Select(r => r["ind"] + " " + r["FullN"] + " " + r["Position"]).ToArray());
+		}
+
+		// Settings' 8 work hours a day: 10 hours give 2 over, 6 are under.
+		[Test]
+		public void WeeklyTimesheetSplitsTheHoursAtTheWorkDay()
+		{
+			TimeKeeping();
+			DataTable t = Previewed(117, "weeklyts", f => { f.ProjectCombo.Text = "5"; f.ProjectIdLabel.Text = "5"; });
+			Assert.AreEqual(new[] { "2 8 80 Ann Lee", "Under Hours 6 36 Ann Lee" },
+				t.Rows.Cast<DataRow>().Select(r => r["Total"] + " " + r["BenefitAmt"] + " " + r["BenefitAmtOver"] + " " + r["FullN"]).ToArray());
+		}
+
+		[Test]
+		public void CustomerEnquiryListsTheEnquiriesOfTheCustomerAndRefCode()
+		{
+			Harness.Sql("delete from sal_mast where sal_no between 9001 and 9003; delete from sal_transdtl where sal_no between 9001 and 9003",
+				"insert into sal_mast (sal_no, comp_id, cust_code, cust_name, prod_code, prod_qty, sal_dt, purchase_or_enquiry_flag, ref_code) values (9001, 1, 9001, 'Acme', 'P', 2, '2024-03-05', 1, 7),"
+				+ " (9002, 1, 9001, 'Acme', 'P', 3, '2024-03-06', 0, 7), (9003, 1, 9001, 'Acme', 'P', 4, '2024-03-07', 1, 8)",
+				"insert into sal_transdtl (sal_no, prod_desc, unt_name) values (9001, 'Pipe', 'pcs'), (9002, 'Pipe', 'pcs'), (9003, 'Pipe', 'pcs')");
+			DataTable t = Previewed(98, "Report.CustomerEnquiry.rpt", f => { f.ProjectIdLabel.Text = "9001"; f.SupplierNameLabel.Text = "7"; });
+			Assert.AreEqual(new[] { "9001 Pipe pcs" }, t.Rows.Cast<DataRow>().Select(r => r["sal_no"] + " " + r["prod_desc"] + " " + r["unt_name"]).ToArray());
+		}
+
 		// Where each report of OpenReport stops, its filter dialog answered. "hidden": its SQL, column
-		// types or template sit in hidden strings; "near ..": Access-only SQL (#date#, alias DO) that
-		// the stand-in does not rewrite; a relation or column: one the code reads without naming what it
+		// types or template sit in hidden strings; a relation or column: one the code reads without naming what it
 		// holds; "Warning": no rows on the test database (100: Supplier's key column is hidden, so no
 		// invoice of v_emp gets its supplier's name and every row drops out).
 		static readonly string[] Stops =
 		{
 			"hidden|3 4 5 6 7 8 9 10 11 12 13 14 15 16 17 18 19 20 21 22 23 24 25 26 27 28 29 31 32 33 34 35 36 37 38 39 40 50 51 52 56 60 68 69 70 71 74 90 91 93 99 101 103 106 107 108 110 111 116",
-			"near \"DO\"|41 46 49 72",
-			"near \"AND\"|73 98 102 109",
-			"near \"and\"|42 43 58 59 117",
 			"a.narration|53", "\"tblaccounts\"|55", "\"v_ap_out\"|57", "\"v_supp_dd\"|61", "\"tb\"|62",
 			"\"v_supp\"|63 64", "\"cb\"|65 66", "\"arb\"|67", "\"qry_dailystatus\"|75", "\"qrypurch\"|92",
 			"\"v_supp_his\"|94", "\"ap_order_mast\"|96", "\"acct_details\"|104 105", "\"stock\"|112", "\"qry_stockitems\"|115",

@@ -433,7 +433,7 @@ public sealed partial class ReportExporter
         DataTable dt = new DataTable();
         if (em.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
-            string Query = @"SELECT doid, doid,doid,doid+1 AS doid, doid,doid,doid,dodate,sjno,nopol,doid
+            string Query = @"SELECT doid, doid,doid,doid+1 AS doid1, doid,doid,doid,dodate,sjno,nopol,doid
                            FROM dataprintuldo " +
                            "WHERE printdate BETWEEN " + em.SelectedStartDate.ToString("#MM-dd-yyyy#") + " AND " +
                            em.SelectedEndDate.ToString("#MM-dd-yyyy#") + " AND compid=" + UserProfile.compid + "" +

@@ -427,7 +427,7 @@ public sealed partial class ReportExporter
             dt = SQLQuery.GetTable(sql, null);
             // These columns are added after the query, so every row starts with DBNull here and is
             // filled in the loop below.
-            dt.Columns.Add("Total", System.Type.GetType("System.Double"));
+            dt.Columns.Add("Total", System.Type.GetType("System.String"));
             dt.Columns.Add("BenefitAmt", System.Type.GetType("System.Double"));
             dt.Columns.Add("BenefitAmtOver", System.Type.GetType("System.Double"));
             dt.Columns.Add("FullN", System.Type.GetType("System.String"));
@@ -453,9 +453,9 @@ public sealed partial class ReportExporter
                     // reloads them for the current transaction.
                     emp.Open(Convert.ToInt32(row["Labornum"]));
                     laborcatname = emp.laborcatname;
-                    labortemplate.Open("where laborcatname='" + row["Position"].ToString().Replace("'", "''") + "'" +
+                    labortemplate.Open("laborcatname='" + row["Position"].ToString().Replace("'", "''") + "'" +
                         " and Labornumss=" + row["Labornum"] + " and CoMpID=" + UserProfile.compid);
-                    laborrate.Open("where laborrate_id=" + labortemplate.ID + " and laborcatname='" + (laborcatname ?? string.Empty).Replace("'", "''") + "'");
+                    laborrate.Open("laborrate_id=" + labortemplate.ID + " and laborcatname='" + (laborcatname ?? string.Empty).Replace("'", "''") + "'");
 
                     // doubletrate is declared outside the loop. A row whose rate has no overtime
                     // value keeps the previous row's rate, or 0 for the first row.

@@ -22,7 +22,7 @@ namespace garreLix
 
     public static class GlobalReport
     {
-        public static string PathReport { get { return UserProfile.reportpath; } }
+        public const string PathReport = "PathReport";
         public const string Pathtemp = "Pathtemp";
     }
 

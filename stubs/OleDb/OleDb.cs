@@ -18,8 +18,11 @@
 //   ?                                   -> @p1, @p2 ... bound to the parameters in order
 //   ctid                                -> ct_id (not after @): PostgreSQL refuses a column named ctid, its own
 //                                          system column, so the schema names it ct_id; results name it ctid again
+// and the Access syntax of the code's literal SQL (the MSACCESS connection's), also outside string literals:
+//   #MM-dd-yyyy#, #MM/dd/yyyy#, #yyyy-MM-dd# -> 'yyyy-MM-dd'
+//   the alias DO (AS DO, DO.)           -> "do" (DO is a reserved word in PostgreSQL)
 // ISNULL, GETDATE, LEN, YEAR and MONTH are functions in the database's schema (db/schema.sql). Not rewritten:
-// "+" string concatenation, Convert(nvarchar,x), CREATE DATABASE ... ON(...), Access SQL.
+// "+" string concatenation, Convert(nvarchar,x), CREATE DATABASE ... ON(...), other Access SQL.
 // A function that returns void gives an empty result (its one row of type void can't go in a DataTable).
 // Parameters named in the text (@Prop) bind by name. Database errors are thrown as OleDbException.
 // Readers are read whole at once, so one left open never blocks the shared connection.
@@ -176,9 +179,9 @@ namespace System.Data.OleDb
         }
 
         const RegexOptions I = RegexOptions.IgnoreCase | RegexOptions.Singleline;
-        static readonly Regex Tsql = new Regex(@"'(?:[^']|'')*'|\[([^\]]*)\]|\(\s*nolock\s*\)|\bdbo\.|\bSYS\.\.SYSCOLUMNS\b|(?<!@)\bctid\b|\?", I);
+        static readonly Regex Tsql = new Regex(@"'(?:[^']|'')*'|\[([^\]]*)\]|\(\s*nolock\s*\)|\bdbo\.|\bSYS\.\.SYSCOLUMNS\b|(?<!@)\bctid\b|\?|#(\d{1,4})[-/](\d\d?)[-/](\d{1,4})#|(?<=\bAS\s+)(?-i:DO)\b|(?-i:\bDO)(?=\.)", I);
 
-        // Rewrites the SQL Server syntax (see the top of the file); n counts the ? placeholders.
+        // Rewrites the SQL Server and Access syntax (see the top of the file); n counts the ? placeholders.
         internal static string ToPostgres(string sql, out int n)
         {
             sql = Regex.Replace(sql, @"\bconvert\s*\(\s*date\s*,\s*('[^']*'|[^,()]+?)\s*(?:,\s*\d+\s*)?\)", "CAST($1 AS date)", I);
@@ -196,6 +199,10 @@ namespace System.Data.OleDb
                 if (v[0] == '[') return "\"" + (v == "[ctid]" ? "ct_id" : m.Groups[1].Value.ToLowerInvariant()) + "\"";
                 if (v == "?") return "@p" + ++k;
                 if (v == "ctid") return "ct_id";
+                if (v == "do") return "\"do\"";
+                if (v[0] == '#')
+                    return m.Groups[2].Length == 4 ? "'" + m.Groups[2] + "-" + m.Groups[3] + "-" + m.Groups[4] + "'"
+                        : "'" + m.Groups[4] + "-" + m.Groups[2] + "-" + m.Groups[3] + "'";
                 return v.StartsWith("sys") ? "(SELECT column_name AS name FROM information_schema.columns) syscolumns" : "";
             });
             n = k;
