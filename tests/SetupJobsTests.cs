@@ -23,11 +23,11 @@ namespace tests
 		// the database error the code leaves unhandled (active sessions, 41, on the column types it
 		// names in hidden strings); where the failing SQL runs through SQLQuery.Execute, its error
 		// dialog shows and the load goes on (24, 99, 88; 25 then stops on its empty user list).
-		[TestCase(1, typeof(CityEntryForm), "OleDbException")] [TestCase(2, typeof(RecordForm2), "OleDbException")] [TestCase(3, typeof(CountryForm), "OleDbException")]
-		[TestCase(5, typeof(MaintenanceForm), "OleDbException")] [TestCase(6, typeof(EmployeeForm), "OleDbException")]
-		[TestCase(10, typeof(DocumentForm), "OleDbException")] [TestCase(40, typeof(DesignationForm), "OleDbException")] [TestCase(19, typeof(TextNotesForm), "OleDbException")]
+		// User roles (17) list their rows, then BaseForm.New finds no "lvBrowse": the list's
+		// name is a hidden string.
+		[TestCase(2, typeof(RecordForm2), "OleDbException")] [TestCase(6, typeof(EmployeeForm), "OleDbException")] [TestCase(19, typeof(TextNotesForm), "OleDbException")]
 		[TestCase(22, typeof(DeleteTablesForm), "OleDbException")] [TestCase(23, typeof(ComplaintCodeForm), "OleDbException")] [TestCase(70, typeof(RecordForm), null)]
-		[TestCase(17, typeof(UserRolesForm), "OleDbException")] [TestCase(25, typeof(UserManagementForm), "ArgumentOutOfRangeException")]
+		[TestCase(17, typeof(UserRolesForm), "IndexOutOfRangeException")] [TestCase(25, typeof(UserManagementForm), "ArgumentOutOfRangeException")]
 		[TestCase(24, typeof(ReportDesignerForm), null)] [TestCase(99, typeof(ReportDesignerForm2), null)] [TestCase(42, typeof(SupplierImportForm), null)]
 		[TestCase(44, typeof(CustomerImportForm), null)] [TestCase(45, typeof(frmImportParameters), null)]
 		[TestCase(87, typeof(DataCopyForm), null)] [TestCase(105, typeof(DatabaseSetupForm), null)] [TestCase(88, typeof(AuditLogDeleteForm), null)] [TestCase(41, typeof(UserLogForm), "ArgumentNullException")]
@@ -42,6 +42,34 @@ namespace tests
 		}
 
 		static int Count(string sql) { return SQLQuery.GetTable(sql, null).Rows.Count; }
+
+		// The setup lists (cities, countries, company groups, departments, designations): two
+		// records typed on the detail page are saved and listed, and one opens again from the list.
+		[TestCase(1, "fldcityname", "fldstatename")] [TestCase(3, "fldcountrycode", "fldcountryname")] [TestCase(5, "fldcgcode", "fldcgname")]
+		[TestCase(10, "flddeptcode", "flddeptname")] [TestCase(40, "flddesigname")]
+		public void SavesListsAndOpensAgain(int id, params string[] fields)
+		{
+			stop = null;
+			var form = (BaseForm)Harness.Open(main, "OpenForm", id);
+			var list = (VALRARIXListView)form.Controls.Find("lvBrowse", true)[0];
+			int listed = list.List.VirtualListSize;
+			foreach (string rec in new[] { "B", "A" })
+			{
+				for (int i = 0; i < fields.Length; i++)
+					form.Controls.Find(fields[i], true)[0].Text = rec + i;
+				Assert.IsTrue(form.Save());
+			}
+			Assert.AreEqual(listed + 2, list.List.VirtualListSize);
+			int a = 0;
+			while (list.GetTable().Rows[a][0].ToString() != "A0")
+				a++;
+			list.List.SelectedIndices.Add(a);
+			Assert.IsTrue(form.Edit());
+			for (int i = 0; i < fields.Length; i++)
+				Assert.AreEqual("A" + i, form.Controls.Find(fields[i], true)[0].Text);
+			Assert.IsNull(stop);
+			form.Close();
+		}
 
 		// The Help menu and the toolbar open their windows through MainForm's own handlers.
 		[TestCase("aboutMenuItem_Click", typeof(AboutForm2))] [TestCase("customerButton_Click", typeof(AboutForm2))] [TestCase("userGuideMenuItem_Click", typeof(ExportForm))]

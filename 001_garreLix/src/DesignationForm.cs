@@ -16,10 +16,10 @@ public sealed class DesignationForm : garreLix.BaseForm
     }
     private void OnFormLoad(object sender, System.EventArgs e)
     {
-        this.cardsList.Titles = "Code;Designation";
-        // The ltc5 column matches the Name of codeTextBox; rename both together.
-        this.cardsList.Columns = "ltc5;ltd60";
-        this.cardsList.Init("garlaTec.Designation.InitLV", string.Empty, "garlaTec.Designation.evDrillDown");
+        this.cardsList.Titles = "Code,150,Id,0";
+        // The designame column matches the Name of codeTextBox; rename both together.
+        this.cardsList.Columns = "designame,desigid";
+        this.cardsList.Init("Designation", string.Empty, "designame");
         this.focusctrl = this.codeTextBox;
         this.lvItemIndex = 1;
         this.New();
@@ -54,7 +54,7 @@ public sealed class DesignationForm : garreLix.BaseForm
         base.SuspendLayout();
         ((System.Windows.Forms.Control)this.pnlBar).Size = new System.Drawing.Size(581, 33);
         ((System.Windows.Forms.Control)tabControl).Location = new System.Drawing.Point(9, 40);
-        ((System.Windows.Forms.Control)tabControl).Name = "VALRARIXTabControl";
+        ((System.Windows.Forms.Control)tabControl).Name = "tabGen";
         tabControl.SelectedTabPage = detailsTab;
         ((System.Windows.Forms.Control)tabControl).Size = new System.Drawing.Size(563, 251);
         ((System.Windows.Forms.Control)tabControl).TabIndex = 16;
@@ -74,7 +74,7 @@ public sealed class DesignationForm : garreLix.BaseForm
         codeTextBox.Label = "Code";
         ((System.Windows.Forms.Control)codeTextBox).Location = new System.Drawing.Point(78, 18);
         codeTextBox.Mandatory = true;
-        ((System.Windows.Forms.Control)codeTextBox).Name = "ltc5";
+        ((System.Windows.Forms.Control)codeTextBox).Name = "flddesigname";
         codeTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
         ((System.Windows.Forms.Control)codeTextBox).Size = new System.Drawing.Size(188, 20);
         ((System.Windows.Forms.Control)codeTextBox).TabIndex = 0;
@@ -98,7 +98,7 @@ public sealed class DesignationForm : garreLix.BaseForm
         ((System.Windows.Forms.Control)cardsList).Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         ((System.Windows.Forms.Control)cardsList).Location = new System.Drawing.Point(0, 0);
         cardsList.LocTitles = null;
-        ((System.Windows.Forms.Control)cardsList).Name = "valrarixCardsList";
+        ((System.Windows.Forms.Control)cardsList).Name = "lvBrowse";
         cardsList.ShowContextMenu = false;
         ((System.Windows.Forms.Control)cardsList).Size = new System.Drawing.Size(561, 229);
         ((System.Windows.Forms.Control)cardsList).TabIndex = 1;

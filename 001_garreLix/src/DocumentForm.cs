@@ -32,7 +32,7 @@ public sealed class DocumentForm : garreLix.BaseForm
 		curtab = new garreLix.Department();
 
 		//  deleting parameters
-		DeleteTables = "biz_dept";
+		DeleteTables = "Department";
 		DeleteDepends = "deptid";
 		DeleteTitles = "Department";
 	}
@@ -82,7 +82,7 @@ public sealed class DocumentForm : garreLix.BaseForm
             // tcDept
             // 
             this.tcDept.Location = new System.Drawing.Point(9, 42);
-            this.tcDept.Name = "tcDept";
+            this.tcDept.Name = "tabGen";
             this.tcDept.SelectedTabPage = this.tabPage1;
             this.tcDept.Size = new System.Drawing.Size(569, 205);
             this.tcDept.TabIndex = 16;
@@ -134,7 +134,7 @@ public sealed class DocumentForm : garreLix.BaseForm
             this.tbDeptCode.Location = new System.Drawing.Point(104, 35);
             this.tbDeptCode.Mandatory = true;
             this.tbDeptCode.MaxLength = 50;
-            this.tbDeptCode.Name = "tbDeptCode";
+            this.tbDeptCode.Name = "flddeptname";
             this.tbDeptCode.SelectedBackColor = System.Drawing.Color.LightYellow;
             this.tbDeptCode.Size = new System.Drawing.Size(174, 20);
             this.tbDeptCode.TabIndex = 1;
@@ -148,7 +148,7 @@ public sealed class DocumentForm : garreLix.BaseForm
             this.tbDeptName.Location = new System.Drawing.Point(104, 8);
             this.tbDeptName.Mandatory = true;
             this.tbDeptName.MaxLength = 15;
-            this.tbDeptName.Name = "tbDeptName";
+            this.tbDeptName.Name = "flddeptcode";
             this.tbDeptName.SelectedBackColor = System.Drawing.Color.LightYellow;
             this.tbDeptName.Size = new System.Drawing.Size(122, 20);
             this.tbDeptName.TabIndex = 0;
@@ -173,7 +173,7 @@ public sealed class DocumentForm : garreLix.BaseForm
             this.lvFlowList.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lvFlowList.Location = new System.Drawing.Point(0, 0);
             this.lvFlowList.LocTitles = null;
-            this.lvFlowList.Name = "lvFlowList";
+            this.lvFlowList.Name = "lvBrowse";
             this.lvFlowList.ShowContextMenu = false;
             this.lvFlowList.Size = new System.Drawing.Size(567, 183);
             this.lvFlowList.TabIndex = 1;
@@ -260,12 +260,12 @@ public sealed class DocumentForm : garreLix.BaseForm
 	{
         // Titles, Columns and ColSeq match one another by position and are set before Init builds
         // the list.
-        lvFlowList.Titles = "Id,Dept Code,Dept Name";
-        lvFlowList.Columns = "deptid,deptcode,deptname";
-        lvFlowList.ColSeq = "0,1,2";
+        lvFlowList.Titles = "Dept Code,100,Dept Name,200,Id,0";
+        lvFlowList.Columns = "deptcode,deptname,deptid";
+        lvFlowList.ColSeq = "deptcode,deptname";
 
         // Only the current company's departments are listed, sorted by code.
-        lvFlowList.Init("biz_dept", "compid = " + garreLix.UserProfile.compid, "deptcode asc");
+        lvFlowList.Init("Department", "compid = " + garreLix.UserProfile.compid, "deptcode asc");
 				
 		focusctrl = tbDeptName; 
 		New();

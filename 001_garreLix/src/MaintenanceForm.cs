@@ -36,7 +36,7 @@ public sealed class MaintenanceForm : BaseForm
 
 		screenid = 5;
 		curtab = new CompanyGroups();
-		DeleteTables = "valrarix_company";
+		DeleteTables = "CompanyGroups";
 		DeleteDepends = "";
 		DeleteTitles = "m_del2";
 
@@ -45,12 +45,11 @@ public sealed class MaintenanceForm : BaseForm
 
 	private void MaintenanceForm_Load(object sender, System.EventArgs e)
 	{
-		// The titles, widths and order lists each hold three entries matching the three fields
-		// passed to Init. Change them together.
-		listView1.Titles = "magid_h,magname_h,newgrp_h";
-		listView1.Columns = "20000,37400,20000";
-		listView1.ColSeq = "1,2,3";
-		listView1.Init("chd_no,chd_name,chd_new",string.Empty,"visipg_compgroups");
+		// The titles and columns each hold three entries, the hidden id last. Change them together.
+		listView1.Titles = "Group Code,100,Group Name,200,Id,0";
+		listView1.Columns = "cgcode,cgname,objid";
+		listView1.ColSeq = "cgcode,cgname";
+		listView1.Init("CompanyGroups",string.Empty,"cgcode");
 
 		focusctrl = valrarixGroupCode;
 		lvItemIndex = 2;
@@ -148,7 +147,7 @@ public sealed class MaintenanceForm : BaseForm
 		// maintabs
 		// 
 		this.maintabs.Location = new System.Drawing.Point(6, 40);
-		this.maintabs.Name = "idptabctrl1";
+		this.maintabs.Name = "tabGen";
 		this.maintabs.SelectedTabPage = this.tabmain;
 		this.maintabs.Size = new System.Drawing.Size(574, 205);
 		this.maintabs.TabIndex = 16;
@@ -201,7 +200,7 @@ public sealed class MaintenanceForm : BaseForm
 		this.valrarixGroupName.Location = new System.Drawing.Point(77, 35);
 		this.valrarixGroupName.Mandatory = true;
 		this.valrarixGroupName.MaxLength = 50;
-		this.valrarixGroupName.Name = "valrarixGroupName";
+		this.valrarixGroupName.Name = "fldcgname";
 		this.valrarixGroupName.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.valrarixGroupName.Size = new System.Drawing.Size(242, 20);
 		this.valrarixGroupName.TabIndex = 1;
@@ -215,7 +214,7 @@ public sealed class MaintenanceForm : BaseForm
 		this.valrarixGroupCode.Location = new System.Drawing.Point(77, 8);
 		this.valrarixGroupCode.Mandatory = true;
 		this.valrarixGroupCode.MaxLength = 15;
-		this.valrarixGroupCode.Name = "valrarixGroupCode";
+		this.valrarixGroupCode.Name = "fldcgcode";
 		this.valrarixGroupCode.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.valrarixGroupCode.Size = new System.Drawing.Size(122, 20);
 		this.valrarixGroupCode.TabIndex = 0;
@@ -239,7 +238,7 @@ public sealed class MaintenanceForm : BaseForm
 		this.listView1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.listView1.Location = new System.Drawing.Point(0, 0);
 		this.listView1.LocTitles = null;
-		this.listView1.Name = "idplv1";
+		this.listView1.Name = "lvBrowse";
 		this.listView1.ShowContextMenu = false;
 		this.listView1.Size = new System.Drawing.Size(572, 183);
 		this.listView1.TabIndex = 0;

@@ -257,10 +257,10 @@ public sealed class UserRolesForm : BaseForm
 	/// </summary>
 	private void UserRolesForm_Load(object p, System.EventArgs x)
 	{
-		Lv1.Titles = "Title";
-		Lv1.Columns = "RoleName;AppName;EntityID;CompName";
-		Lv1.ColSeq = "RoleName;AppName";
-		Lv1.Init("UserRoles", "CompID=" + UserProfile.compid, "AppName");
+		Lv1.Titles = "Title,150,Description,200,Id,0";
+		Lv1.Columns = "RoleName,roledesc,roleid";
+		Lv1.ColSeq = "RoleName,roledesc";
+		Lv1.Init("UserRoles", "CompID=" + UserProfile.compid, "roledesc");
 		focusctrl = txtRoleName;
 		lvItemIndex = 2;
 		// The form opens on a blank record, ready for entry into txtRoleName, while the list tab

@@ -99,7 +99,7 @@ namespace garreLix
             // tabCtrl
             // 
             this.tabCtrl.Location = new System.Drawing.Point(7, 41);
-            this.tabCtrl.Name = "tabCtrl";
+            this.tabCtrl.Name = "tabGen";
             this.tabCtrl.SelectedTabPage = this.tab2;
             this.tabCtrl.Size = new System.Drawing.Size(571, 320);
             this.tabCtrl.TabIndex = 16;
@@ -219,7 +219,7 @@ namespace garreLix
             this.txtLandTax.Location = new System.Drawing.Point(102, 34);
             this.txtLandTax.Mandatory = true;
             this.txtLandTax.MaxLength = 0;
-            this.txtLandTax.Name = "txtLandTax";
+            this.txtLandTax.Name = "fldstatename";
             this.txtLandTax.SelectedBackColor = System.Drawing.Color.LightYellow;
             this.txtLandTax.Size = new System.Drawing.Size(138, 20);
             this.txtLandTax.TabIndex = 1;
@@ -248,7 +248,7 @@ namespace garreLix
             this.txtCode.Location = new System.Drawing.Point(102, 8);
             this.txtCode.Mandatory = true;
             this.txtCode.MaxLength = 10;
-            this.txtCode.Name = "txtCode";
+            this.txtCode.Name = "fldcityname";
             this.txtCode.SelectedBackColor = System.Drawing.Color.LightYellow;
             this.txtCode.Size = new System.Drawing.Size(72, 20);
             this.txtCode.TabIndex = 0;
@@ -272,7 +272,7 @@ namespace garreLix
             this.lstvw.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lstvw.Location = new System.Drawing.Point(0, 0);
             this.lstvw.LocTitles = null;
-            this.lstvw.Name = "lstvw";
+            this.lstvw.Name = "lvBrowse";
             this.lstvw.ShowContextMenu = false;
             this.lstvw.Size = new System.Drawing.Size(569, 298);
             this.lstvw.TabIndex = 0;
@@ -346,12 +346,12 @@ namespace garreLix
 
         private void CityEntryForm_Load(object sender, System.EventArgs e)
         {
-            lstvw.Titles = "Code,Territory,Description,Country";
-            // Titles and ColSeq list the same four visible columns in the same order. Remarks and
-            // Countryid appear only here.
-            lstvw.Columns = "SP|I,LandTax|I,City|I,CountryToShow|I,Remarks|H,Countryid|H";
+            lstvw.Titles = "Code,100,Territory,150,Id,0";
+            // Titles and ColSeq list the same visible columns in the same order; the hidden id
+            // comes last.
+            lstvw.Columns = "cityname,statename,cityid";
 
-            lstvw.ColSeq = "Code,LandTax,City,CountryToShow";
+            lstvw.ColSeq = "cityname,statename";
 
             lstvw.Init(DeleteTables, "", AccessRight);
 

@@ -12,12 +12,12 @@ namespace garreLix
    
         private void Country_Load(object sender, EventArgs e)
         {
-            spdxCountryList.Titles = "国家列表";
-            spdxCountryList.Columns = "国家序号,国家代码,国家名称,国家首选,备注";
-            spdxCountryList.ColSeq = "0123";
+            spdxCountryList.Titles = "国家序号,100,国家名称,200,Id,0";
+            spdxCountryList.Columns = "countrycode,countryname,countryid";
+            spdxCountryList.ColSeq = "countrycode,countryname";
 
             // Same table the constructor deletes from; highest country numbers are listed first.
-            spdxCountryList.Init("Spdx_Personal_Loca", string.Empty, "Order By Ploca_CountryNo Desc");
+            spdxCountryList.Init("Country", string.Empty, "countrycode Desc");
             focusctrl = txtCountryID;
 
             this.lvItemIndex = 2;

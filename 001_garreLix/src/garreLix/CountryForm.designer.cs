@@ -39,7 +39,7 @@ namespace garreLix
 			this.screenid = 3;
 			this.curtab = new Country();
 
-            this.DeleteTables = "Spdx_Personal_Loca";
+            this.DeleteTables = "Country";
 
             this.DeleteDepends = "Spdx_Personal_State";
 
@@ -92,7 +92,7 @@ namespace garreLix
             // 
             this.mvDetailArea.BackColor = System.Drawing.Color.Transparent;
             this.mvDetailArea.Location = new System.Drawing.Point(8, 45);
-            this.mvDetailArea.Name = "mvDetailArea";
+            this.mvDetailArea.Name = "tabGen";
             this.mvDetailArea.SelectedTabPage = this.tabPage1;
             this.mvDetailArea.Size = new System.Drawing.Size(560, 205);
             this.mvDetailArea.TabIndex = 16;
@@ -126,7 +126,7 @@ namespace garreLix
             this.txtCountryID.Location = new System.Drawing.Point(86, 8);
             this.txtCountryID.Mandatory = true;
             this.txtCountryID.MaxLength = 15;
-            this.txtCountryID.Name = "txt_CountryID";
+            this.txtCountryID.Name = "fldcountrycode";
             this.txtCountryID.SelectedBackColor = System.Drawing.Color.LightYellow;
             this.txtCountryID.Size = new System.Drawing.Size(89, 20);
             this.txtCountryID.TabIndex = 0;
@@ -140,7 +140,7 @@ namespace garreLix
             this.txtCountryName.Location = new System.Drawing.Point(86, 35);
             this.txtCountryName.Mandatory = true;
             this.txtCountryName.MaxLength = 40;
-            this.txtCountryName.Name = "txt_CountryName";
+            this.txtCountryName.Name = "fldcountryname";
             this.txtCountryName.SelectedBackColor = System.Drawing.Color.LightYellow;
             this.txtCountryName.Size = new System.Drawing.Size(181, 20);
             this.txtCountryName.TabIndex = 1;
@@ -195,7 +195,7 @@ namespace garreLix
             this.spdxCountryList.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.spdxCountryList.Location = new System.Drawing.Point(0, 0);
             this.spdxCountryList.LocTitles = null;
-            this.spdxCountryList.Name = "spdxCountryList";
+            this.spdxCountryList.Name = "lvBrowse";
             this.spdxCountryList.ShowContextMenu = false;
             this.spdxCountryList.Size = new System.Drawing.Size(558, 183);
             this.spdxCountryList.TabIndex = 17;
