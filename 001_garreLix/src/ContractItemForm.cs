@@ -30,13 +30,13 @@ namespace garreLix
 		}
 
 		/// <summary>Called by BaseForm.Save before the fields are copied.</summary>
-		public bool Save_UI()
+		public bool AfterValidata()
 		{
 			return EntityFields.Save(tabDetail, curtab);
 		}
 
 		/// <summary>Called by BaseForm.Edit after the record is read into the fld controls.</summary>
-		public void Edit_Sub()
+		public void AfterEdit()
 		{
 			EntityFields.ShowNumbers(tabDetail, curtab);
 		}

@@ -110,7 +110,7 @@ namespace garreLix
         }
 
         /// <summary>
-        /// Called from Save_UI: the record belongs to the current company, and every number box
+        /// Called from AfterValidata: the record belongs to the current company, and every number box
         /// of the page goes into its column of table.
         /// </summary>
         public static bool Save(Control page, SQLTable table)

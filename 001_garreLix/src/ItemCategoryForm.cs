@@ -27,7 +27,7 @@ namespace garreLix
 		}
 
 		/// <summary>Called by BaseForm.Save before the fields are copied.</summary>
-		public bool Save_UI()
+		public bool AfterValidata()
 		{
 			return EntityFields.Save(tabDetail, curtab);
 		}

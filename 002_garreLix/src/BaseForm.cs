@@ -1016,7 +1016,7 @@ namespace garreLix
                 tab.SelectedTabPage = tab.TabPages[1];
             }
 
-            System.Reflection.MethodInfo mi = this.GetType().GetMethod("New_Sub");
+            System.Reflection.MethodInfo mi = this.GetType().GetMethod("AfterNew");
 
             if (mi != null)
             {
@@ -1080,7 +1080,7 @@ namespace garreLix
             }
 
 
-            System.Reflection.MethodInfo mi = this.GetType().GetMethod("Edit_Sub");
+            System.Reflection.MethodInfo mi = this.GetType().GetMethod("AfterEdit");
 
             if (mi != null)
             {
@@ -1125,7 +1125,7 @@ namespace garreLix
                 return false;
             }
 
-            System.Reflection.MethodInfo saveUI = this.GetType().GetMethod("Save_UI");
+            System.Reflection.MethodInfo saveUI = this.GetType().GetMethod("AfterValidata");
             object res;
 
             if (saveUI != null)
@@ -1138,7 +1138,7 @@ namespace garreLix
                 }
             }
 
-            System.Reflection.MethodInfo postsave = this.GetType().GetMethod("Save_Post");
+            System.Reflection.MethodInfo postsave = this.GetType().GetMethod("AfterSave");
 
             AttachData();
 
@@ -1236,7 +1236,7 @@ namespace garreLix
             if (MessageBox.Show("Do you want to delete selected row(s) ?", "Confirm Delete", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
                 return;
 
-            System.Reflection.MethodInfo mi = this.GetType().GetMethod("Delete_UI");
+            System.Reflection.MethodInfo mi = this.GetType().GetMethod("BeforeDelete");
 
             if (mi != null)
             {
@@ -1270,7 +1270,7 @@ namespace garreLix
             lblCount.Text = "Total Records:" + lvBrowse.List.VirtualListSize.ToString();
 
             mi = null;
-            mi = this.GetType().GetMethod("Delete_UI_New");
+            mi = this.GetType().GetMethod("AfterDelete");
 
             if (mi != null)
             {
