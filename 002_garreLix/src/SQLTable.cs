@@ -24,12 +24,12 @@ namespace garreLix
         {
             UseReader = bUseReader;
             TableName = this.GetType().Name;
-            PropertyInfo fromobj = this.GetType().GetProperty("CompanyId");
+            PropertyInfo fromobj = this.GetType().GetProperty("compid");
             if (fromobj != null)
             {
                 fromobj.SetValue(this, compID, null);
             }
-            fromobj = this.GetType().GetProperty("YearID");
+            fromobj = this.GetType().GetProperty("yearid");
             if (fromobj != null)
             {
                 fromobj.SetValue(this, yearID, null);
@@ -52,7 +52,7 @@ namespace garreLix
 
             foreach (PropertyInfo prop in props)
             {
-                if (prop.Name == "CompanyId" || prop.Name == "YearID")
+                if (prop.Name == "compid" || prop.Name == "yearid")
                     continue;
                 string type = prop.PropertyType.ToString();
                 if (type == "System.String")
@@ -627,7 +627,7 @@ namespace garreLix
                 PropertyInfo[] props = this.GetType().GetProperties();
                 foreach (PropertyInfo prop in props)
                 {
-                    if (prop.Name == "CompanyId" && TableName != "LedgersNew" && TableName != "LedgerMonthly")
+                    if (prop.Name == "compid" && TableName != "LedgersNew" && TableName != "LedgerMonthly")
                         continue;
                     if (!prop.CanWrite)
                         continue;
@@ -1086,12 +1086,12 @@ namespace garreLix
                 }
                 if (!found)
                 {
-                    if (prop.Name == "CompanyId")
+                    if (prop.Name == "compid")
                     {
                         if (compid != 0)
                             prop.SetValue(this, compid, null);
                     }
-                    else if (prop.Name == "YearID")
+                    else if (prop.Name == "yearid")
                     {
                         if (yearid != 0)
                             prop.SetValue(this, yearid, null);

@@ -13,9 +13,6 @@ namespace garreLix
         {
             this.KeyID = "deptid";
             this.UniqueID = "deptcode";
-            // The screen has no box for it: a new department belongs to the current company,
-            // whose departments its list and ShowList show.
-            this.compid = UserProfile.compid;
         }
        public string deptcode { get; set; }
        public string deptname { get; set; }
