@@ -374,3 +374,15 @@ create view vw_tminvitem as select t.*, t.id as invcol_grp_item_keyno from tmcon
 create view vw_tminvlab as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmlabcost t;
 create view vw_tminvequip as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmequipcost t;
 create view vw_tminvmat as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmmatcost t;
+-- Project, purchasing and production screens (w21): the lists of the project status codes (ProjStatCodeForm's ProjStats) and item groups (ItemEditorForm2's ChgTypes).
+create view projstats as select * from projstatcode;
+create view chgtypes as select * from itemgroup;
+-- The subcontract progress list's order and id column (its key's own name is hidden); the unit and
+-- location columns the production entry and subcontract progress screens read from the cached
+-- settings rows (QueryCache.GlobalQuery, ConfigQuery).
+alter table subcontractprogentry add column subcontractprogid integer;
+alter table erpconfig_detail add unit_id integer, add stunit_code text, add location_id integer, add location_name text, add utypeid integer, add unitid integer, add unitname text;
+-- The production order printout (ProductionOrderForm.Print): the order's header and its material lines.
+create table tx002912 (tid integer primary key);
+create table tcq_prodorderd (tid integer primary key, dtid integer, mtid integer, material text, itemname text, mtype text, qty double precision,
+  basicqty double precision, freeqty double precision, rate double precision, amount double precision, location integer, freeitemid integer);

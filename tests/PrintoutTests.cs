@@ -59,14 +59,26 @@ namespace tests
 			p.Close();
 		}
 
+		// DP16 (102): the order selected in the list prints its material lines, each with its item's code.
+		[Test]
+		public void ProductionOrderPrintoutReachesThePreviewWithALinePerMaterial()
+		{
+			Harness.Sql("insert into tcq_prodorderh (tid, docno, docdate, itemid, qty, bomid, companyid, yearid) values (9001, 'PO-9001', '2024-01-05', 9001, 4, 9001, 1, 1)");
+			Harness.Sql("insert into tcq_bomh values (9001, 'BOM-1', '2024-01-01')", "insert into itemmast values (9001, 'T1', 'Table'), (9002, 'W1', 'Wood'), (9003, 'N1', 'Nail')");
+			Harness.Sql("insert into tx002912 values (9001)", "insert into tcq_prodorderd (tid, dtid, mtid, qty, rate) values (9001, 9001, 9002, 8, 2.5), (9002, 9001, 9003, 40, 0.1)");
+			PreviewForm p = Print(102, "valrarixListView1", 9001);
+			Assert.IsNotNull(p, string.Join(" / ", Harness.Messages));
+			Assert.AreEqual("Production Order", p.Text);
+			Assert.AreEqual(2, Rows(p));
+			p.Close();
+		}
+
 		// Where Print stops on the other screens whose printout SQL is literal: their lists can show no
 		// saved record, so Print asks for one. 90 (DP06): the list's column list is in
-		// another format ("retinvid|P#..."), its query fails; 102 (DP16): its Titles is no title list,
-		// the list gets no columns; 59 (DP15): the list's SQL is a placeholder text (BaseTable); 78
+		// another format ("retinvid|P#..."), its query fails; 59 (DP15): no entry is saved; 78
 		// (DP18): the list's table tmpFingerPrint is not named elsewhere, its columns hold a MySQL if(..);
 		// 104 (DP07): the list's table idSALES likewise (its printout's template name is hidden too).
 		[TestCase(90, "LV")]
-		[TestCase(102, "valrarixListView1")]
 		[TestCase(59, "lstList")]
 		[TestCase(78, "lstAPP")]
 		[TestCase(104, "pgcapprovals")]

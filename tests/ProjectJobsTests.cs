@@ -37,8 +37,6 @@ namespace tests
 		[TestCase(30, typeof(EstimateForm), "1331039483")]
 		[TestCase(31, typeof(ProjectEntryForm), "1331160737")]
 		[TestCase(72, typeof(ProjectEntryForm2), "1331152146")]
-		[TestCase(14, typeof(ProjStatCodeForm), "relation \"projstats\" does not exist")]
-		[TestCase(29, typeof(CostTypeEntryForm), "unterminated quoted string")]
 		[TestCase(11, typeof(BudgetCodeForm), "1331054571")]
 		[TestCase(39, typeof(LaborCategoryForm), "1331133558")]
 		[TestCase(61, typeof(WorkActMasterForm), "1330964056")]
@@ -53,7 +51,6 @@ namespace tests
 		[TestCase(90, typeof(RetainInvoiceForm), "column \"p\" does not exist")]
 		[TestCase(104, typeof(AdvanceSettingForm), "relation \"idsales\" does not exist")]
 		[TestCase(73, typeof(SubcontractForm), "1330922019")]
-		[TestCase(84, typeof(SubcontractProgressForm), "syntax error at or near \"in\"")]
 		[TestCase(98, typeof(SubcontractInvoiceForm), "syntax error at or near \"ORDER\"")]
 		public void OpensFromTheDispatch(int id, Type job, string stop)
 		{
@@ -65,7 +62,54 @@ namespace tests
 				StringAssert.Contains(stop, failure?.Message);
 			form.Close();
 		}
-	
+
+		// A record entered on the screen's detail page and saved (with the company the list is of)
+		// shows in its list; selected there, it opens again. Project status codes (14), cost types (29).
+		[TestCase(14, typeof(ProjStatCodeForm), "fldstatcode", "flddescription")]
+		[TestCase(29, typeof(CostTypeEntryForm), "fldctcode", "fldctdesc")]
+		public void SavesListsAndOpensARecord(int id, Type job, string code, string name)
+		{
+			Exception failure;
+			Form form = Open(id, job, out failure);
+			Assert.IsNull(failure, failure?.ToString());
+			SaveListOpen((BaseForm)form, code, name);
+			form.Close();
+		}
+
+		// Saves a record of code and name from the screen, selects it in the list and opens it.
+		internal static void SaveListOpen(BaseForm form, string code, string name)
+		{
+			string c = "R" + DateTime.Now.Ticks % 1000000;
+			form.Controls.Find(code, true)[0].Text = c;
+			form.Controls.Find(name, true)[0].Text = "Name " + c;
+			Assert.IsTrue(form.Save(), string.Join("|", Harness.Messages));
+			Assert.AreEqual("", form.Controls.Find(code, true)[0].Text);
+			var list = (VALRARIXListView)form.Controls.Find("lvBrowse", true)[0];
+			int row = list.GetTable().Rows.IndexOf(list.GetTable().Select(list.Columns.Split(',')[0] + " = '" + c + "'")[0]);
+			list.List.SelectedIndices.Add(row);
+			Assert.IsTrue(form.Edit());
+			Assert.AreEqual(c, form.Controls.Find(code, true)[0].Text);
+			Assert.AreEqual("Name " + c, form.Controls.Find(name, true)[0].Text);
+		}
+
+		// Subcontract progress (84): the list shows the company's entries; a save stops at the entry's
+		// unique column, a hidden string (SubcontractProgEntry's UniqueID, StringTable.elf(1331039656)),
+		// which names no property of the entry.
+		[Test]
+		public void SubcontractProgressListsAndItsSaveStopsAtTheHiddenUniqueColumn()
+		{
+			Harness.Sql("insert into subcontractprogentry (id, subcontractprogid, entryno, compid) values (9001, 9001, 'SP-9001', 1)");
+			Exception failure;
+			var form = (BaseForm)Open(84, typeof(SubcontractProgressForm), out failure);
+			Assert.IsNull(failure, failure?.ToString());
+			var list = (VALRARIXListView)form.Controls.Find("lvBrowse", true)[0];
+			list.List.SelectedIndices.Add(0);
+			Assert.AreEqual(9001, list.GetSelItemId());
+			var stop = Assert.Throws<NullReferenceException>(() => form.Save());
+			StringAssert.Contains("CheckUniqueID", stop.StackTrace);
+			form.Close();
+		}
+
 		// A cost type keyed on ctid, a system column name in PostgreSQL: the entity's own save, open
 		// and delete, and the literal SQL, reach the column the schema names ct_id.
 		[Test]

@@ -25,28 +25,22 @@ namespace tests
 
 		// Each job's window comes from the dispatch; a job whose list SQL stops while it loads stops
 		// on the failure named: a hidden string (a number); the code's own list names (49's
-		// com_shipaddr, 93's columns llc3;ltc5;..., 51's Access SQL over items); a literal condition
-		// that is no SQL (9: "BillType,AutoNum1", 59: a second "where"); or the production orders'
-		// list titles, which carry no widths (AddColumns reads past them).
+		// com_shipaddr, 51's Access SQL over items).
 		[TestCase(32, typeof(SupplierForm), "1330953817")]
 		[TestCase(53, typeof(CostReportForm), null)]
 		[TestCase(49, typeof(ShipAddrForm), "com_shipaddr")]
-		[TestCase(93, typeof(DeliveryTermsForm), "llc3")]
 		[TestCase(51, typeof(RequisitionForm), "items")]
 		[TestCase(95, typeof(RfqEntryForm), "1330908991")]
 		[TestCase(50, typeof(ComparisonForm), null)]
 		[TestCase(52, typeof(PurchaseOrderForm), "1330929640")]
 		[TestCase(85, typeof(PurchaseJournalForm), "1330921436")]
 		[TestCase(96, typeof(PurchaseEntryForm), null)]
-		[TestCase(9, typeof(ItemEditorForm2), "syntax error at or near \",\"")]
 		[TestCase(16, typeof(ItemEditorForm), "1330945158")]
 		[TestCase(58, typeof(UnitConversionForm), null)]
 		[TestCase(47, typeof(StockLocationForm), "1331127217")]
 		[TestCase(56, typeof(StockTransForm), "1330922970")]
 		[TestCase(60, typeof(StockTransactionForm), "1331104251")]
 		[TestCase(57, typeof(BomEntryForm), "1331047812")]
-		[TestCase(59, typeof(ProductEntryForm), "syntax error at or near \"where\"")]
-		[TestCase(102, typeof(ProductionOrderForm), "Index was outside")]
 		[TestCase(54, typeof(ItemSummaryForm), null)]
 		public void OpensFromDispatch(int id, Type type, string stopsOn)
 		{
@@ -57,6 +51,40 @@ namespace tests
 				Assert.IsNull(stop, stop?.ToString());
 			else
 				StringAssert.Contains(stopsOn, stop?.Message);
+			f.Close();
+		}
+
+		// A record entered on the screen's detail page and saved shows in its list and opens again:
+		// delivery terms (93), item groups (9).
+		[TestCase(93, "flddeltermcode", "flddelterms")]
+		[TestCase(9, "fldigcode", "fldigname")]
+		public void SavesListsAndOpensARecord(int id, string code, string name)
+		{
+			Form f = OpenJob(id);
+			Assert.IsNull(stop, stop?.ToString());
+			ProjectJobsTests.SaveListOpen((BaseForm)f, code, name);
+			f.Close();
+		}
+
+		// Production entry (59): an entry of product 951 at location 951 is saved, listed and opened
+		// again, and its save recomputes the product's stock there through SP_UPDATE_PROD and
+		// SP_UPDATE_TYPE (a STOCKS row each). Its lines don't come back: the grid reads them by
+		// PRODENT_HDRID, a column ProdEntDetail lacks (the grid's names are not the entity's).
+		[Test]
+		public void ProductEntrySavesListsOpensAndUpdatesStock()
+		{
+			Harness.Sql("insert into locations values (951, 1)");
+			Form f = OpenJob(59);
+			Assert.IsNull(stop, stop?.ToString());
+			var grid = Harness.Field<RSFlexGrid>(f, "flexGrid");
+			string[] cells = { "PROD_CATCODE", "F", "PROD_CODE", "B1", "PROD_NAME", "Bolt", "STUNIT_CODE", "PC", "ENT_QTY", "3", "LOCATION_NAME", "Main", "PROD_ID", "951", "LOCATION_ID", "951" };
+			for (int i = 0; i < cells.Length; i += 2)
+				grid.Cell(1, cells[i]).Text = cells[i + 1];
+			f.Controls.Find("fldorderdate", true)[0].Text = "2024-01-05";
+			Harness.Messages.Clear();
+			ProjectJobsTests.SaveListOpen((BaseForm)f, "fldorderno", "fldnotes");
+			StringAssert.Contains("prodent_hdrid", string.Join("|", Harness.Messages));
+			Assert.AreEqual("951  0|951 Main 0|", Dump(SQLQuery.GetTable("select locid, itemtype, curr_stk from stocks where itemid = 951 order by itemtype nulls first", null)));
 			f.Close();
 		}
 

@@ -58,7 +58,7 @@ public sealed class CostTypeEntryForm : BaseForm
         // tabControl1
         // 
         this.tabControl1.Location = new System.Drawing.Point(4, 40);
-        this.tabControl1.Name = "tabControl1";
+        this.tabControl1.Name = "tabGen";
         this.tabControl1.SelectedTabPage = this.tabCostType;
         this.tabControl1.Size = new System.Drawing.Size(568, 209);
         this.tabControl1.TabIndex = 16;
@@ -88,7 +88,7 @@ public sealed class CostTypeEntryForm : BaseForm
         this.txtRemark.Mandatory = false;
         this.txtRemark.MaxLength = 500;
         this.txtRemark.Multiline = true;
-        this.txtRemark.Name = "txtRemark";
+        this.txtRemark.Name = "fldnotes";
         this.txtRemark.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
         this.txtRemark.SelectedBackColor = System.Drawing.Color.LightYellow;
         this.txtRemark.Size = new System.Drawing.Size(566, 187);
@@ -113,7 +113,7 @@ public sealed class CostTypeEntryForm : BaseForm
         this.lvDocuments.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.lvDocuments.Location = new System.Drawing.Point(0, 0);
         this.lvDocuments.LocTitles = null;
-        this.lvDocuments.Name = "lvDocuments";
+        this.lvDocuments.Name = "lvBrowse";
         this.lvDocuments.ShowContextMenu = false;
         this.lvDocuments.Size = new System.Drawing.Size(566, 187);
         this.lvDocuments.TabIndex = 17;
@@ -195,7 +195,7 @@ public sealed class CostTypeEntryForm : BaseForm
         this.txtName.Location = new System.Drawing.Point(98, 34);
         this.txtName.Mandatory = true;
         this.txtName.MaxLength = 50;
-        this.txtName.Name = "txtName";
+        this.txtName.Name = "fldctdesc";
         this.txtName.SelectedBackColor = System.Drawing.Color.LightYellow;
         this.txtName.Size = new System.Drawing.Size(257, 20);
         this.txtName.TabIndex = 1;
@@ -209,7 +209,7 @@ public sealed class CostTypeEntryForm : BaseForm
         this.txtTypeid.Location = new System.Drawing.Point(98, 8);
         this.txtTypeid.Mandatory = true;
         this.txtTypeid.MaxLength = 15;
-        this.txtTypeid.Name = "txtTypeid";
+        this.txtTypeid.Name = "fldctcode";
         this.txtTypeid.SelectedBackColor = System.Drawing.Color.LightYellow;
         this.txtTypeid.Size = new System.Drawing.Size(97, 20);
         this.txtTypeid.TabIndex = 0;
@@ -257,12 +257,12 @@ public sealed class CostTypeEntryForm : BaseForm
 	private void CostType_Load(object sender, EventArgs e)
 	{
 		// Init VALRARIXListView
-		lvDocuments.Titles = "Stage|Type";
-		lvDocuments.Columns = "PartnerID|TxnCode";
-		lvDocuments.ColSeq = "0|1";
-		lvDocuments.Init("CostType", "(CompID='" + UserProfile.compid, "CostType");
+		lvDocuments.Titles = "Stage,100,Type,200,ID,0";
+		lvDocuments.Columns = "ctcode,ctdesc,ctid";
+		lvDocuments.ColSeq = "ctcode,ctdesc";
+		lvDocuments.Init("CostType", "(CompID='" + UserProfile.compid + "')", "ctcode");
 		this.focusctrl = this.txtTypeid;
-		this.lvItemIndex = 3;
+		this.lvItemIndex = 2;
 		this.New();
 		this.tabControl1.SelectFirstTab();
 
@@ -288,8 +288,9 @@ public sealed class CostTypeEntryForm : BaseForm
 	}//AfterNew 
 
 	// After validation
-	public bool AfterValidata()
+	public bool Save_UI()
 	{
+		this.curtab.SetValue("compid", UserProfile.compid);
 		if (this.iMode == BaseForm.Mode.Insert)
 		{
 			int seqno = 0;
@@ -305,7 +306,7 @@ public sealed class CostTypeEntryForm : BaseForm
 			}
 		}
 		return true;
-	}//AfterValidata  
+	}//Save_UI  
 
 	// print form
 	public void Print()

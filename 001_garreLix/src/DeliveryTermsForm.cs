@@ -16,11 +16,10 @@ public sealed class DeliveryTermsForm : garreLix.BaseForm
     }
     private void OnFormLoad(object sender, System.EventArgs e)
     {
-        this.cardsList.Titles = "Active;Delivery Terms;Description";
-        // Column codes match the Name of the text boxes; rename both together.
-        this.cardsList.Columns = "llc3;ltc5;lthl300";
-        this.cardsList.ColSeq = "1;0;0";
-        this.cardsList.Init("DelTerms\u0003DelTermsDtl", ";" + garreLix.UserProfile.compid, "garlaTec.DelTerms.evDrillDown");
+        this.cardsList.Titles = "Delivery Terms,100,Description,250,ID,0";
+        this.cardsList.Columns = "deltermcode,delterms,dtid";
+        this.cardsList.ColSeq = "deltermcode,delterms";
+        this.cardsList.Init("DelTerms", "compid=" + garreLix.UserProfile.compid, "deltermcode");
         this.focusctrl = this.termsTextBox;
         this.New();
         // Lookup is the first page in TabPages, so the screen opens on the list.
@@ -40,8 +39,9 @@ public sealed class DeliveryTermsForm : garreLix.BaseForm
         this.termsTextBox.ReadOnly = false;
         this.curtab.SetValue("iid", 0);
     }
-    public bool AfterValidata()
+    public bool Save_UI()
     {
+        this.curtab.SetValue("compid", garreLix.UserProfile.compid);
         // New records draw the number again at save, so the saved code and iid come from this
         // call, not from AfterNew.
         if (this.iMode == 0)
@@ -90,7 +90,7 @@ public sealed class DeliveryTermsForm : garreLix.BaseForm
         base.SuspendLayout();
         ((System.Windows.Forms.Control)this.pnlBar).Size = new System.Drawing.Size(470, 33);
         ((System.Windows.Forms.Control)tabControl).Location = new System.Drawing.Point(6, 43);
-        ((System.Windows.Forms.Control)tabControl).Name = "VALRARIXTabControl";
+        ((System.Windows.Forms.Control)tabControl).Name = "tabGen";
         tabControl.SelectedTabPage = detailsTab;
         ((System.Windows.Forms.Control)tabControl).Size = new System.Drawing.Size(457, 269);
         ((System.Windows.Forms.Control)tabControl).TabIndex = 16;
@@ -124,7 +124,7 @@ public sealed class DeliveryTermsForm : garreLix.BaseForm
         descriptionTextBox.Label = null;
         ((System.Windows.Forms.Control)descriptionTextBox).Location = new System.Drawing.Point(113, 35);
         descriptionTextBox.Mandatory = true;
-        ((System.Windows.Forms.Control)descriptionTextBox).Name = "lthl300";
+        ((System.Windows.Forms.Control)descriptionTextBox).Name = "flddelterms";
         descriptionTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
         ((System.Windows.Forms.Control)descriptionTextBox).Size = new System.Drawing.Size(264, 20);
         ((System.Windows.Forms.Control)descriptionTextBox).TabIndex = 1;
@@ -134,7 +134,7 @@ public sealed class DeliveryTermsForm : garreLix.BaseForm
         termsTextBox.Label = null;
         ((System.Windows.Forms.Control)termsTextBox).Location = new System.Drawing.Point(113, 7);
         termsTextBox.Mandatory = true;
-        ((System.Windows.Forms.Control)termsTextBox).Name = "ltc5";
+        ((System.Windows.Forms.Control)termsTextBox).Name = "flddeltermcode";
         termsTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
         ((System.Windows.Forms.Control)termsTextBox).Size = new System.Drawing.Size(100, 20);
         ((System.Windows.Forms.Control)termsTextBox).TabIndex = 0;
@@ -152,7 +152,7 @@ public sealed class DeliveryTermsForm : garreLix.BaseForm
         ((System.Windows.Forms.Control)cardsList).Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         ((System.Windows.Forms.Control)cardsList).Location = new System.Drawing.Point(0, 0);
         cardsList.LocTitles = null;
-        ((System.Windows.Forms.Control)cardsList).Name = "valrarixCardsList";
+        ((System.Windows.Forms.Control)cardsList).Name = "lvBrowse";
         cardsList.ShowContextMenu = false;
         ((System.Windows.Forms.Control)cardsList).Size = new System.Drawing.Size(455, 247);
         ((System.Windows.Forms.Control)cardsList).TabIndex = 17;
@@ -172,7 +172,7 @@ public sealed class DeliveryTermsForm : garreLix.BaseForm
         ((System.Windows.Forms.Control)notesTextBox).Location = new System.Drawing.Point(0, 0);
         notesTextBox.Mandatory = false;
         notesTextBox.Multiline = true;
-        ((System.Windows.Forms.Control)notesTextBox).Name = "ltd500";
+        ((System.Windows.Forms.Control)notesTextBox).Name = "fldnotes";
         notesTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
         ((System.Windows.Forms.Control)notesTextBox).Size = new System.Drawing.Size(455, 247);
         ((System.Windows.Forms.Control)notesTextBox).TabIndex = 17;

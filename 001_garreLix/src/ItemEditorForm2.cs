@@ -81,7 +81,7 @@ public sealed class ItemEditorForm2 : BaseForm
         // tabControl
         // 
         this.tabControl.Location = new System.Drawing.Point(9, 41);
-        this.tabControl.Name = "newP1";
+        this.tabControl.Name = "tabGen";
         this.tabControl.SelectedTabPage = this.tabPageDetail;
         this.tabControl.Size = new System.Drawing.Size(560, 205);
         this.tabControl.TabIndex = 16;
@@ -112,7 +112,7 @@ public sealed class ItemEditorForm2 : BaseForm
         this.txtName.Mandatory = false;
         this.txtName.MaxLength = 500;
         this.txtName.Multiline = true;
-        this.txtName.Name = "txtName";
+        this.txtName.Name = "fldnotes";
         this.txtName.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
         this.txtName.SelectedBackColor = System.Drawing.Color.LightYellow;
         this.txtName.Size = new System.Drawing.Size(558, 183);
@@ -138,7 +138,7 @@ public sealed class ItemEditorForm2 : BaseForm
         this.listView.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.listView.Location = new System.Drawing.Point(0, 0);
         this.listView.LocTitles = null;
-        this.listView.Name = "newP4";
+        this.listView.Name = "lvBrowse";
         this.listView.ShowContextMenu = false;
         this.listView.Size = new System.Drawing.Size(558, 183);
         this.listView.TabIndex = 1;
@@ -201,7 +201,7 @@ public sealed class ItemEditorForm2 : BaseForm
         this.txtMemo.Location = new System.Drawing.Point(101, 35);
         this.txtMemo.Mandatory = true;
         this.txtMemo.MaxLength = 50;
-        this.txtMemo.Name = "txtMemo";
+        this.txtMemo.Name = "fldigname";
         this.txtMemo.SelectedBackColor = System.Drawing.Color.LightYellow;
         this.txtMemo.Size = new System.Drawing.Size(223, 20);
         this.txtMemo.TabIndex = 1;
@@ -216,7 +216,7 @@ public sealed class ItemEditorForm2 : BaseForm
         this.txtCode.Location = new System.Drawing.Point(101, 8);
         this.txtCode.Mandatory = true;
         this.txtCode.MaxLength = 15;
-        this.txtCode.Name = "txtCode";
+        this.txtCode.Name = "fldigcode";
         this.txtCode.SelectedBackColor = System.Drawing.Color.LightYellow;
         this.txtCode.Size = new System.Drawing.Size(165, 20);
         this.txtCode.TabIndex = 0;
@@ -260,12 +260,11 @@ public sealed class ItemEditorForm2 : BaseForm
 
 	private void ItemEditorForm2_Load(object sender,EventArgs e)
 	{
-		// Titles, Columns and ColSeq match by position, four entries each; keep their count and
-		// order in step.
-		listView.Titles = "servicetype_type;type_desc;phase_no;servicetype_seq";
-		listView.Columns = "servicetype_type,type_desc,phase_no,servicetype_seq";
-		listView.ColSeq = "076;096;031;010";			
-		listView.Init("ChgTypes","BillType,AutoNum" + UserProfile.compid,"painvformitem");
+		// Titles gives a title and a width for each of Columns, the last of which is the id.
+		listView.Titles = "servicetype_type,100,type_desc,250,ID,0";
+		listView.Columns = "igcode,igname,igid";
+		listView.ColSeq = "igcode,igname";			
+		listView.Init("ChgTypes","compid=" + UserProfile.compid,"igcode");
 		
 		focusctrl = txtCode;
 		lvItemIndex = 2;
@@ -304,8 +303,9 @@ public sealed class ItemEditorForm2 : BaseForm
 	/// 資料驗證
 	/// 自動編碼屬性存取
 	/// </summary>
-	public bool AfterValidata()
+	public bool Save_UI()
 	{
+		curtab.SetValue("compid",UserProfile.compid);
 		if((iMode == actNew) || (iMode == actMod))
 		{
 			int i=0;string s="";

@@ -41,7 +41,7 @@ public sealed class ProductEntryForm : BaseForm
 		lstList.Columns = DocTypes.ProdEntryColumns;
 		lstList.ColSeq = DocTypes.ProdEntryColumnSeq;
 		// The list shows only entries of the current company and year.
-		lstList.Init(BaseTable.SQL_Select_Header,"where A.COMPID='" + UserProfile.compid + "' and A.YEARID='" + UserProfile.yearid + "'",BaseTable.SQL_OrderBy);
+		lstList.Init(BaseTable.SQL_Select_Header,"A.COMPID='" + UserProfile.compid + "' and A.YEARID='" + UserProfile.yearid + "'",BaseTable.SQL_OrderBy);
 		ConfigureGridColumns();
 		focusctrl = txDocCode;
 		New();
@@ -143,7 +143,7 @@ public sealed class ProductEntryForm : BaseForm
 	
 	private void cmdGrid_Click(object sender, EventArgs e) {
 		// A row with no location yet takes the user's default location when clicked. This fills
-		// the location that AfterValidata requires.
+		// the location that Save_UI requires.
 		if (flexGrid.Cell(flexGrid.ActiveCell.Row,"LOCATION_ID").IntegerValue <= 0) {
 			flexGrid.Cell(flexGrid.ActiveCell.Row,"LOCATION_NAME").Text = UserProfile.locname;
 			flexGrid.Cell(flexGrid.ActiveCell.Row,"LOCATION_ID").Text = UserProfile.locid.ToString();
@@ -178,7 +178,9 @@ public sealed class ProductEntryForm : BaseForm
 		flexGrid.DeleteRow(flexGrid.ActiveCell.Row ,UserProfile.userid);
 	}
 	
-	public bool AfterValidata() {
+	public bool Save_UI() {
+		curtab.SetValue("compid",UserProfile.compid);
+		curtab.SetValue("yearid",UserProfile.yearid);
 
 		if (!this.flexGrid.Validata(true)) {
 			return false;
@@ -198,7 +200,7 @@ public sealed class ProductEntryForm : BaseForm
 
 		}
 		// With iMode 0 and automatic numbering, the number is drawn again at save time. It
-		// replaces the one shown since AfterNew only if they differ.
+		// replaces the one shown since New_Sub only if they differ.
 		if (iMode == 0) {
 			string docno = string.Empty;
 			int docid = 0;
@@ -213,7 +215,7 @@ public sealed class ProductEntryForm : BaseForm
 	    return true;
 	}
 
-	public void AfterNew() {
+	public void New_Sub() {
 		int docid = 0;
 		// Automatic numbering fills and locks the number box. Otherwise the user types it and the
 		// header id starts at 0.
@@ -234,7 +236,7 @@ public sealed class ProductEntryForm : BaseForm
 	/// The order matters. Fill stamps each row with the header id, Update writes the detail rows,
 	/// and only then is stock recalculated row by row.
 	/// </summary>
-	public void AfterSave() {
+	public void Save_Post() {
 		flexGrid.Fill("PRODENT_HDRID",curtab.ID,0);
         flexGrid.Update(UserProfile.userid);
         for (int i = 1; i < flexGrid.Rows;i++ ) {
@@ -277,7 +279,7 @@ public sealed class ProductEntryForm : BaseForm
         }
 	}
 
-	public void AfterEdit() {
+	public void Edit_Sub() {
 		flexGrid.Edit(curtab.ID,string.Empty,string.Empty,true);
         flexGrid.Cell(1,1).SetFocus();
        
@@ -343,7 +345,7 @@ public sealed class ProductEntryForm : BaseForm
 		// tabDocument
 		// 
 		this.tabDocument.Location = new System.Drawing.Point(8, 39);
-		this.tabDocument.Name = "tabDocument";
+		this.tabDocument.Name = "tabGen";
 		this.tabDocument.SelectedTabPage = this.tpList;
 		this.tabDocument.Size = new System.Drawing.Size(586, 338);
 		this.tabDocument.TabIndex = 16;
@@ -373,7 +375,7 @@ public sealed class ProductEntryForm : BaseForm
 		this.txRemark.Location = new System.Drawing.Point(0, 0);
 		this.txRemark.Mandatory = false;
 		this.txRemark.Multiline = true;
-		this.txRemark.Name = "txRemark";
+		this.txRemark.Name = "fldnotes";
 		this.txRemark.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.txRemark.Size = new System.Drawing.Size(584, 316);
 		this.txRemark.TabIndex = 0;
@@ -397,7 +399,7 @@ public sealed class ProductEntryForm : BaseForm
 		this.lstList.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.lstList.Location = new System.Drawing.Point(0, 0);
 		this.lstList.LocTitles = null;
-		this.lstList.Name = "lstList";
+		this.lstList.Name = "lvBrowse";
 		this.lstList.ShowContextMenu = false;
 		this.lstList.Size = new System.Drawing.Size(584, 316);
 		this.lstList.TabIndex = 18;
@@ -460,7 +462,7 @@ public sealed class ProductEntryForm : BaseForm
 		this.dtTransDate.Label = "";
 		this.dtTransDate.Location = new System.Drawing.Point(83, 31);
 		this.dtTransDate.Mandatory = true;
-		this.dtTransDate.Name = "dtTransDate";
+		this.dtTransDate.Name = "fldorderdate";
 		this.dtTransDate.ReadOnly = false;
 		this.dtTransDate.Size = new System.Drawing.Size(100, 20);
 		this.dtTransDate.TabIndex = 1;
@@ -482,7 +484,7 @@ public sealed class ProductEntryForm : BaseForm
 		this.txDocCode.Label = "";
 		this.txDocCode.Location = new System.Drawing.Point(83, 7);
 		this.txDocCode.Mandatory = true;
-		this.txDocCode.Name = "txDocCode";
+		this.txDocCode.Name = "fldorderno";
 		this.txDocCode.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.txDocCode.Size = new System.Drawing.Size(100, 20);
 		this.txDocCode.TabIndex = 0;

@@ -122,7 +122,7 @@ public sealed class ProductionOrderForm : BaseForm
         // tabControl1
         // 
         this.tabControl1.Location = new System.Drawing.Point(6, 40);
-        this.tabControl1.Name = "tabControl1";
+        this.tabControl1.Name = "tabGen";
         this.tabControl1.SelectedTabPage = this.tabPgHeader;
         this.tabControl1.Size = new System.Drawing.Size(808, 433);
         this.tabControl1.TabIndex = 16;
@@ -484,7 +484,7 @@ public sealed class ProductionOrderForm : BaseForm
         this.valrarixListView1.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.valrarixListView1.Location = new System.Drawing.Point(0, 0);
         this.valrarixListView1.LocTitles = null;
-        this.valrarixListView1.Name = "valrarixListView1";
+        this.valrarixListView1.Name = "lvBrowse";
         this.valrarixListView1.ShowContextMenu = false;
         this.valrarixListView1.Size = new System.Drawing.Size(806, 411);
         this.valrarixListView1.TabIndex = 0;
@@ -559,13 +559,14 @@ public sealed class ProductionOrderForm : BaseForm
 
     private void ProdOrder_Load(object sender, EventArgs e)
     {
-        valrarixListView1.Titles = "FRSN-JL12-PQR8-12P2";
-        // ISNULL gives 0 for orders never flagged, so every row has a CANCELLED value for the
-        // action handler's "True" check.
-        valrarixListView1.Columns = "TCQ_PRODORDERH.TID,TCQ_PRODORDERH.DOCNO,TCQ_PRODORDERH.DOCDATE,TCQ_PRODORDERH.DUEDATE,IM.ITEMNAME,TCQ_PRODORDERH.QTY,TCQ_BOMH.BOMNO,TCQ_BOMH.BOMDATE,IM.ITEMCODE,ISNULL(TCQ_PRODORDERH.CANCELLED,0) AS CANCELLED";
-        valrarixListView1.ColSeq = "10,110,70,78,180,80,100,70,100,40";
+        valrarixListView1.Titles = "Doc No,110,Doc Date,70,Due Date,78,Item,180,Qty,80,BOM No,100,BOM Date,70,Item Code,100,Cancelled,40,ID,10";
+        // The list reads each row by these names, so they are the select's own column names,
+        // and the order's TID comes last, where GetSelItemId reads it (the BOM's and the item's
+        // TID are renamed in the join).
+        valrarixListView1.Columns = "DOCNO,DOCDATE,DUEDATE,ITEMNAME,QTY,BOMNO,BOMDATE,ITEMCODE,CANCELLED,TID";
+        valrarixListView1.ColSeq = "DOCNO,ITEMNAME";
         // The list shows only orders of the logged-in company and financial year.
-        valrarixListView1.Init("TCQ_PRODORDERH INNER JOIN TCQ_BOMH ON TCQ_PRODORDERH.BOMID=TCQ_BOMH.TID INNER JOIN ITEMMAST IM ON TCQ_PRODORDERH.ITEMID=IM.TID", "COMPANYID=" + UserProfile.compid.ToString() + " AND TCQ_PRODORDERH.YEARID=" + UserProfile.yearid.ToString(), "TCQ_PRODORDERH.TID DESC");
+        valrarixListView1.Init("TCQ_PRODORDERH INNER JOIN TCQ_BOMH TCQ_BOMH(BTID) ON TCQ_PRODORDERH.BOMID=TCQ_BOMH.BTID INNER JOIN ITEMMAST IM(ITID) ON TCQ_PRODORDERH.ITEMID=IM.ITID", "COMPANYID=" + UserProfile.compid.ToString() + " AND TCQ_PRODORDERH.YEARID=" + UserProfile.yearid.ToString(), "TCQ_PRODORDERH.TID DESC");
 
         focusctrl = idtDocNo;
         New();

@@ -31,13 +31,13 @@ public ProjStatCodeForm() {
 		}
 
 private void OnFormLoad(object sender,EventArgs e){
-				lvStats.Titles="状态编码@100;状态名称;状态说明;系统状态";
-				lvStats.Columns="statcode,statname,description,issystem";
-				lvStats.ColSeq ="3,1,2,4";			 
-				lvStats.Init("ProjStats","compid="+UserProfile.compid,"EzPM;ZDYZT");
+				lvStats.Titles="状态编码,100,状态说明,200,系统状态,60,ID,0";
+				lvStats.Columns="statcode,description,issystem,statcodeid";
+				lvStats.ColSeq ="description,statcode";			 
+				lvStats.Init("ProjStats","compid="+UserProfile.compid,"statcode");
 
 				focusctrl=txtStatCode;
-				lvItemIndex = 2;
+				lvItemIndex = 3;
 				New();
 				tabControl.SelectFirstTab();
 			}
@@ -61,10 +61,11 @@ private bool IsEditable(int id,string action){
 	return true;
 }
 
-public bool AfterValidata(){
+public bool Save_UI(){
 	// The system-code check runs only when iMode is 1; in every other mode validation passes
 	// without reading the record.
 	if(iMode==1&&!IsEditable(curtab.ID,"Update")) return false;
+	curtab.SetValue("compid",UserProfile.compid);
 	return true;}
 
 public bool BeforeDelete(){
@@ -108,7 +109,7 @@ this.pnlBar.Size = new System.Drawing.Size(491, 33);
 // tabControl
 //
 this.tabControl.Location = new System.Drawing.Point(9, 39);
-this.tabControl.Name = "tabControl";
+this.tabControl.Name = "tabGen";
 this.tabControl.SelectedTabPage = this.tabDetail;
 this.tabControl.Size = new System.Drawing.Size(475, 205);
 this.tabControl.TabIndex = 16;
@@ -174,7 +175,7 @@ this.txtStatCode.Label = "状态编码";
 this.txtStatCode.Location = new System.Drawing.Point(111, 8);
 this.txtStatCode.Mandatory = true;
 this.txtStatCode.MaxLength = 15;
-this.txtStatCode.Name = "txtStatCode";
+this.txtStatCode.Name = "fldstatcode";
 this.txtStatCode.SelectedBackColor = System.Drawing.Color.LightYellow;
 this.txtStatCode.Size = new System.Drawing.Size(138, 20);
 this.txtStatCode.TabIndex = 0;
@@ -200,7 +201,7 @@ this.lvStats.Dock = System.Windows.Forms.DockStyle.Fill;
 this.lvStats.Font = new System.Drawing.Font("宋体", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 this.lvStats.Location = new System.Drawing.Point(0, 0);
 this.lvStats.LocTitles = null;
-this.lvStats.Name = "lvStats";
+this.lvStats.Name = "lvBrowse";
 this.lvStats.ShowContextMenu = false;
 this.lvStats.Size = new System.Drawing.Size(473, 183);
 this.lvStats.TabIndex = 2;
@@ -257,7 +258,7 @@ this.txtDescription.Location = new System.Drawing.Point(0, 0);
 this.txtDescription.Mandatory = false;
 this.txtDescription.MaxLength = 500;
 this.txtDescription.Multiline = true;
-this.txtDescription.Name = "txtDescription";
+this.txtDescription.Name = "flddescription";
 this.txtDescription.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 this.txtDescription.SelectedBackColor = System.Drawing.Color.LightYellow;
 this.txtDescription.Size = new System.Drawing.Size(473, 183);

@@ -79,17 +79,16 @@ public sealed class SubcontractProgressForm : BaseForm
 		this.costTypeTable = new DataTable();
 		this.curtab = new SubcontractProgEntry();
 		this.screenid = 84;
-		this.EditDataSource = "grpid in (100003)";
+		this.EditDataSource = "SubcontractProgEntry";
 	}
 
 	private void OnFormLoad(object sender, EventArgs e)
 	{
-		// Titles and Columns are parallel lists of ten entries, and ColSeq gives the display
-		// order. Changing one list means changing all three.
-		this.listView.Titles = "State,Last completed qty,Last completed cost,Current completed qty,Current completed cost,%Complete,Cost Code,Description,Last completed cost,Comment";
-		this.listView.Columns = "state,lastcompqty,lastcompcost,currcompqty,currcompcost,percomplete,code,descr,lastcompstr,reasonrsn";
-		this.listView.ColSeq = "0,1,2,3,4,5,6,7,8,9";
-		this.listView.Init("grpid in (100003)", "grpid = " + UserProfile.compid, "subcontractprogid");
+		// Titles gives a title and a width for each of Columns, the last of which is the id.
+		this.listView.Titles = "Entry No,100,Entry Date,100,Total cost,100,Completed cost,100,Comment,200,ID,0";
+		this.listView.Columns = "entryno,entrydate,totalcost,completedcost,notes,subcontractprogid";
+		this.listView.ColSeq = "entryno,notes";
+		this.listView.Init("SubcontractProgEntry", "compid = " + UserProfile.compid, "subcontractprogid");
 		this.New();
 		this.ShowPrintBtn = false;
 		this.tabControl.SelectFirstTab();
@@ -149,7 +148,7 @@ public sealed class SubcontractProgressForm : BaseForm
 		this.costTypeGrid.Cell(0, "currcompletecost").WrapText = true;
 		this.costTypeGrid.Cell(0, "percomplete").WrapText = true;
 		this.costTypeGrid.Cell(0, "lastcompleteunits").WrapText = true;
-		this.costTypeGrid.Cell(0, "currcompostr").WrapText = true;
+		this.costTypeGrid.Cell(0, "completecost").WrapText = true;
 		this.costTypeGrid.Cell(0, "completedcost").WrapText = true;
 		this.costTypeGrid.Row(0).Height = 45;
 	}
@@ -1193,7 +1192,7 @@ public sealed class SubcontractProgressForm : BaseForm
         // tabControl
         // 
         this.tabControl.Location = new System.Drawing.Point(7, 41);
-        this.tabControl.Name = "control4";
+        this.tabControl.Name = "tabGen";
         this.tabControl.SelectedTabPage = this.dataTabPage;
         this.tabControl.Size = new System.Drawing.Size(1047, 480);
         this.tabControl.TabIndex = 17;
@@ -1604,7 +1603,7 @@ public sealed class SubcontractProgressForm : BaseForm
         this.listView.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
         this.listView.Location = new System.Drawing.Point(0, 0);
         this.listView.LocTitles = null;
-        this.listView.Name = "list";
+        this.listView.Name = "lvBrowse";
         this.listView.ShowContextMenu = false;
         this.listView.Size = new System.Drawing.Size(1045, 458);
         this.listView.TabIndex = 22;

@@ -21,8 +21,8 @@ namespace garreLix
         public bool UseReader;
         // 1-based position of the current row in datatable, 0 when none is loaded.
         public int currentrow;
-        // Texts the first commit lacks; like the hidden strings, each holds its own name.
-        public static readonly string SQL_Select_Header = "SQL_Select_Header", SQL_OrderBy = "SQL_OrderBy";
+        // Texts the first commit lacks, as their one caller (ProductEntryForm's list) needs them.
+        public static readonly string SQL_Select_Header = "ProdEntHeader A", SQL_OrderBy = "A.orderno";
 
         protected BaseTable()
         {

@@ -71,9 +71,10 @@ namespace garreLix
         public const string REP_PRODENT = "REP_PRODENT";
     }
 
+    // The production entry list's setup, as ProductEntryForm reads it.
     public static class DocTypes
     {
-        public const string ProdEntryColumnSeq = "ProdEntryColumnSeq", ProdEntryColumns = "ProdEntryColumns", ProdEntryTitles = "ProdEntryTitles";
+        public const string ProdEntryColumnSeq = "orderno,notes", ProdEntryColumns = "orderno,orderdate,notes,prodentid", ProdEntryTitles = "Number,100,Date,100,Notes,200,ID,0";
     }
 
     public static class StoredDef
