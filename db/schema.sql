@@ -430,3 +430,15 @@ alter table labortemplate add column laborcatname text, add column labornumss in
 alter table laborrates add column laborrate_id integer, add column laborcatname text;
 create table sal_mast (sal_no integer, comp_id integer, cust_code integer, cust_name text, prod_code text, prod_qty double precision, sal_dt timestamp, post_by text, post_on timestamp, purchase_or_enquiry_flag integer, ref_code integer);
 create table sal_transdtl (sal_no integer, prod_desc text, unt_name text, comp_id integer, vo_no integer, item_code text, qty double precision, amount double precision, sdate timestamp, edate timestamp);
+-- Project, purchasing and production screens (w21): the lists of the project status codes (ProjStatCodeForm's ProjStats) and item groups (ItemEditorForm2's ChgTypes).
+create view projstats as select * from projstatcode;
+create view chgtypes as select * from itemgroup;
+-- The subcontract progress list's order and id column (its key's own name is hidden); the unit and
+-- location columns the production entry and subcontract progress screens read from the cached
+-- settings rows (QueryCache.GlobalQuery, ConfigQuery).
+alter table subcontractprogentry add column subcontractprogid integer;
+alter table erpconfig_detail add unit_id integer, add stunit_code text, add location_id integer, add location_name text, add utypeid integer, add unitid integer, add unitname text;
+-- The production order printout (ProductionOrderForm.Print): the order's header and its material lines.
+create table tx002912 (tid integer primary key);
+create table tcq_prodorderd (tid integer primary key, dtid integer, mtid integer, material text, itemname text, mtype text, qty double precision,
+  basicqty double precision, freeqty double precision, rate double precision, amount double precision, location integer, freeitemid integer);

@@ -41,7 +41,7 @@ public sealed class ProductEntryForm : BaseForm
 		lstList.Columns = DocTypes.ProdEntryColumns;
 		lstList.ColSeq = DocTypes.ProdEntryColumnSeq;
 		// The list shows only entries of the current company and year.
-		lstList.Init(BaseTable.SQL_Select_Header,"where A.COMPID='" + UserProfile.compid + "' and A.YEARID='" + UserProfile.yearid + "'",BaseTable.SQL_OrderBy);
+		lstList.Init(BaseTable.SQL_Select_Header,"A.COMPID='" + UserProfile.compid + "' and A.YEARID='" + UserProfile.yearid + "'",BaseTable.SQL_OrderBy);
 		ConfigureGridColumns();
 		focusctrl = txDocCode;
 		New();
@@ -343,7 +343,7 @@ public sealed class ProductEntryForm : BaseForm
 		// tabDocument
 		// 
 		this.tabDocument.Location = new System.Drawing.Point(8, 39);
-		this.tabDocument.Name = "tabDocument";
+		this.tabDocument.Name = "tabGen";
 		this.tabDocument.SelectedTabPage = this.tpList;
 		this.tabDocument.Size = new System.Drawing.Size(586, 338);
 		this.tabDocument.TabIndex = 16;
@@ -373,7 +373,7 @@ public sealed class ProductEntryForm : BaseForm
 		this.txRemark.Location = new System.Drawing.Point(0, 0);
 		this.txRemark.Mandatory = false;
 		this.txRemark.Multiline = true;
-		this.txRemark.Name = "txRemark";
+		this.txRemark.Name = "fldnotes";
 		this.txRemark.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.txRemark.Size = new System.Drawing.Size(584, 316);
 		this.txRemark.TabIndex = 0;
@@ -397,7 +397,7 @@ public sealed class ProductEntryForm : BaseForm
 		this.lstList.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.lstList.Location = new System.Drawing.Point(0, 0);
 		this.lstList.LocTitles = null;
-		this.lstList.Name = "lstList";
+		this.lstList.Name = "lvBrowse";
 		this.lstList.ShowContextMenu = false;
 		this.lstList.Size = new System.Drawing.Size(584, 316);
 		this.lstList.TabIndex = 18;
@@ -460,7 +460,7 @@ public sealed class ProductEntryForm : BaseForm
 		this.dtTransDate.Label = "";
 		this.dtTransDate.Location = new System.Drawing.Point(83, 31);
 		this.dtTransDate.Mandatory = true;
-		this.dtTransDate.Name = "dtTransDate";
+		this.dtTransDate.Name = "fldorderdate";
 		this.dtTransDate.ReadOnly = false;
 		this.dtTransDate.Size = new System.Drawing.Size(100, 20);
 		this.dtTransDate.TabIndex = 1;
@@ -482,7 +482,7 @@ public sealed class ProductEntryForm : BaseForm
 		this.txDocCode.Label = "";
 		this.txDocCode.Location = new System.Drawing.Point(83, 7);
 		this.txDocCode.Mandatory = true;
-		this.txDocCode.Name = "txDocCode";
+		this.txDocCode.Name = "fldorderno";
 		this.txDocCode.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.txDocCode.Size = new System.Drawing.Size(100, 20);
 		this.txDocCode.TabIndex = 0;
