@@ -374,3 +374,26 @@ create view vw_tminvitem as select t.*, t.id as invcol_grp_item_keyno from tmcon
 create view vw_tminvlab as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmlabcost t;
 create view vw_tminvequip as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmequipcost t;
 create view vw_tminvmat as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmmatcost t;
+-- Accounting & document screens (w22): SQL Server's IIF; the lists of the advance settlement (idSALES),
+-- the payment voucher (tmpFingerPrint, its status APPROVED or REJECTED by rejreason) and the
+-- requisitions (reqheader's list columns; items, which the item codes are read from).
+create function iif(boolean, anycompatible, anycompatible) returns anycompatible language sql immutable as 'select case when $1 then $2 else $3 end';
+create table idsales (id integer primary key, idattach integer, filename text, iissalesorder integer, createdon timestamp, modifiedon timestamp, filepath text, compid integer);
+create table tmpfingerprint (docid integer primary key, docno text, docdate timestamp, doctype text, description text, empid integer, rejreason text, appby text, rejby text, compid integer, yearid integer,
+  status text generated always as (case when rejreason is null then 'APPROVED' else 'REJECTED' end) stored);
+alter table reqheader add column rhid integer generated always as (reqid) stored, add column rhdate timestamp generated always as (reqdate) stored, add column pono text, add column podate timestamp,
+  add column deldate timestamp, add column amended text, add column createdby text, add column createdon timestamp, add column modifiedby text, add column modifiedon timestamp,
+  add column approvedby text, add column approvedon timestamp, add column checkby text, add column checkon timestamp;
+create view items as select * from item;
+-- The default accounts' screen: the settings and bank accounts by co_id, the bank list's columns, the
+-- bank transactions' accounts (cb_bankac).
+alter table accountsettings add column co_id integer generated always as (compid) stored;
+alter table bankaccounts add column co_id integer generated always as (compid) stored, add column acc_id integer generated always as (accid) stored,
+  add column accno text generated always as (bankaccno) stored, add column "order" integer, add column status text, add column memo text, add column bankcode boolean;
+create table cb_bankac (absid integer primary key, acc_id integer, co_id integer);
+-- The payment voucher's printout (PaymentVoucherForm.Print): the document, its requisition lines and
+-- their type, the supplier's address book entry.
+create table rfq (docid integer primary key, reqno integer, suppid integer, notes text, compid integer);
+create table purchreq_det (reqno integer, itemcode text, qty double precision);
+create table purchacereq (docid integer primary key, code text, description text);
+create table account_book (accountid integer primary key, fname text, addline1 text, addline2 text, addline3 text, addline4 text, addline5 text, addline6 text, addcountry text, fcuyc text, fcutc text, fcutm text);

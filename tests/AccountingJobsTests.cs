@@ -23,22 +23,17 @@ namespace tests
 
 		// Each job's window comes from MainForm's dispatch; where its load stops on an exception
 		// the code leaves unhandled, its type is named. Most stop at list or lookup SQL in hidden
-		// strings (or Msg's named pieces); the code's own list SQL stops 78 (its join put after the
-		// where) and 97 (columns split by '|'), 67's list titles carry no widths, and 81 sets the
-		// header of a column "allowneg" that its grid never adds.
+		// strings (or Msg's named pieces).
 		[TestCase(71, typeof(AccountOpeningForm), null)]
-		[TestCase(81, typeof(DefaultAccountsForm), "ArgumentOutOfRangeException")]
 		[TestCase(18, typeof(MenuForm18), "OleDbException")]
 		[TestCase(12, typeof(LiabilityForm), "OleDbException")]
 		[TestCase(77, typeof(BankTransactionForm), "OleDbException")]
-		[TestCase(78, typeof(PaymentVoucherForm), "OleDbException")]
 		[TestCase(91, typeof(DocumentEntryForm), "OleDbException")]
 		[TestCase(92, typeof(JournalEntryForm), "OleDbException")]
-		[TestCase(97, typeof(RecurringInvoiceForm), "OleDbException")]
 		[TestCase(100, typeof(ReportDialog), null)]
 		[TestCase(65, typeof(MenuForm65), "OleDbException")]
 		[TestCase(66, typeof(WorkActivityForm3), "OleDbException")]
-		[TestCase(67, typeof(SubmittalForm), "IndexOutOfRangeException")]
+		[TestCase(67, typeof(SubmittalForm), null)]
 		[TestCase(68, typeof(ParticipantForm), "OleDbException")]
 		[TestCase(101, typeof(TransmittalForm), "OleDbException")]
 		[TestCase(27, typeof(EmailTemplateForm), null)]
@@ -48,6 +43,52 @@ namespace tests
 			Assert.IsInstanceOf(form, f);
 			Assert.AreEqual(stopsOn, stop == null ? null : stop.GetType().Name);
 			f.Close();
+		}
+
+		// Default accounts (81): the cash account picked is saved as the company's setting (the bank
+		// grid, with no default bank row, is then refused with its warning) and shown when it opens again.
+		[Test]
+		public void DefaultAccountsSavedAndReadBack()
+		{
+			Harness.Sql("insert into account (accid, accname, nature, compid, groupid, allowpost) values (9101, 'Petty cash', 'DEBIT', 1, 1, 1)");
+			Form f = Job(81);
+			Assert.IsNull(stop, stop?.ToString());
+			Harness.Field<Control>(f, "cashAccountCombo").Text = "Petty cash";
+			typeof(DefaultAccountsForm).GetField("cashAccId", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, 9101);
+			Harness.Messages.Clear();
+			Harness.Call(f, "saveButton_Click", null, EventArgs.Empty);
+			f.Close();
+			CollectionAssert.AreEqual(new[] { "Warning: OK " }, Harness.Messages);
+			Assert.AreEqual(9101, SQLQuery.GetRow("select cashac from accountsettings where compid = 1")["cashac"]);
+			f = Job(81);
+			Harness.Sql("update accountsettings set cashac = 0 where compid = 1");
+			Assert.AreEqual("Petty cash", Harness.Field<Control>(f, "cashAccountCombo").Text);
+			f.Close();
+		}
+
+		// A recurring invoice (97) is saved from its screen, for the user's company and year.
+		[Test]
+		public void RecurringInvoiceSaved()
+		{
+			Form f = Job(97);
+			Assert.IsNull(stop, stop?.ToString());
+			Harness.Call(f, "btnSave_Click", null, EventArgs.Empty);
+			f.Close();
+			try { Assert.AreEqual(1, SQLQuery.GetTable("select * from recurrinv", null).Rows.Count); }
+			finally { Harness.Sql("delete from recurrinv"); }
+		}
+
+		// A payment voucher (78) is saved from its screen under the number typed.
+		[Test]
+		public void PaymentVoucherSaved()
+		{
+			Form f = Job(78);
+			Assert.IsNull(stop, stop?.ToString());
+			Harness.Field<Control>(f, "txtDocNo").Text = "PV-9001";
+			Harness.Call(f, "btnSave_Click", null, EventArgs.Empty);
+			f.Close();
+			try { Assert.AreEqual("PV-9001", SQLQuery.GetRow("select jrno from cvheader")["jrno"]); }
+			finally { Harness.Sql("delete from cvheader"); }
 		}
 
 		// Year-end carry-forward: the balances at the old year's end (opening + vouchers up to its

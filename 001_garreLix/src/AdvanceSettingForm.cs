@@ -14,11 +14,11 @@ public sealed partial class AdvanceSettingForm : BaseForm
 
 	void AdvanceSettingForm_Load(object sender, EventArgs e)
 	{
-		pgcapprovals.Titles =  "Id, Attachment ID, File, Type, Created, Modified,Filepath";
+		pgcapprovals.Titles =  "Id,40, Attachment ID,80, File,150, Type,40, Created,80, Modified,80,Filepath,150";
 		pgcapprovals.Columns = "a.id, idattach, filename, iif(iissalesorder = 1, 'SI', 'PO') as iissalesorder, a.createdon, a.modifiedon,a.filepath";
 		pgcapprovals.ColSeq = "id,idattach,filename,iissalesorder,modifiedon";
 
-		pgcapprovals.Init("idSALES", StringTable.Get(1331049501) + UserProfile.compid, "id");
+		pgcapprovals.Init("idSALES a", StringTable.Get(1331049501) + UserProfile.compid, "id");
 
 		focusctrl = txtlocalcurr;
 		this.New();

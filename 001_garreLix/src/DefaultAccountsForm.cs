@@ -1377,7 +1377,7 @@ public sealed class DefaultAccountsForm : Form {
 			}
 		}
 
-		string json = "{   co_id =" + UserProfile.compid + "   and bankcode = true    eorder by order,accno }";
+		string json = "select * from bankaccounts where co_id =" + UserProfile.compid + "   and bankcode = true    order by [order],accno";
 		DataTable table = SQLQuery.GetTable( json, null );
 		if( table.Rows.Count > 0 ) {
 			bankGrid.New();
@@ -1414,6 +1414,7 @@ public sealed class DefaultAccountsForm : Form {
 		  bankGrid.AddColumn( "display", "dispindex", RSGColType.Numeric, 60, 15, false, false );
 		  bankGrid.AddColumn( "memo", "memo", RSGColType.Text, 155, 150, false, false );
 		  bankGrid.AddColumn( "bank code", "bankcode", RSGColType.Text, 125, 15, false, false );
+		  bankGrid.AddColumn( "allow negative", "allowneg", RSGColType.Numeric, 60, 15, false, false );
 		  bankGrid.AddColumn( "co_id", "co_id", 0, 15, false, (FlexCell.CellTypeEnum)6, FlexCell.MaskEnum.None, 2, (FlexCell.AlignmentEnum)12, "", false );
 			bankGrid.AddColumn( "acc_id", "acc_id", 0, 15, false, (FlexCell.CellTypeEnum)6, FlexCell.MaskEnum.None, 2, (FlexCell.AlignmentEnum)12, "", false );
 			bankGrid.AddColumn( "status", "status", 0, 15, false, (FlexCell.CellTypeEnum)6, FlexCell.MaskEnum.None, 2, (FlexCell.AlignmentEnum)12, "", false );
@@ -1438,7 +1439,7 @@ public sealed class DefaultAccountsForm : Form {
 			Msg.Warning( "No blank account is selected." );
 			return;
 		}
-		string json = "{ SELECT TOP 1 absid FROM cb_bankac  WHERE acc_id =" + bankGrid.Cell( bankGrid.ActiveCell.Row, "acc_id" ).IntegerValue + " and  co_id = " + UserProfile.compid;
+		string json = "SELECT TOP 1 absid FROM cb_bankac  WHERE acc_id =" + bankGrid.Cell( bankGrid.ActiveCell.Row, "acc_id" ).IntegerValue + " and  co_id = " + UserProfile.compid;
 		var query = new SQLQuery( json, false );
 		if( query.Count > 0 ) {
 			Msg.Warning( "You cannot delete record because it is already use for bank transaction." );
@@ -1574,7 +1575,7 @@ public sealed class DefaultAccountsForm : Form {
 		}
 		// Stamps every grid row with the current company before the grid is written.
 		bankGrid.Fill( "co_id", UserProfile.compid, 0 );
-		bankGrid.edittable = SQLQuery.GetTable( "{   co_id =" + UserProfile.compid, null );
+		bankGrid.edittable = SQLQuery.GetTable( "select * from bankaccounts where co_id =" + UserProfile.compid, null );
 		bankGrid.Update( UserProfile.userid );
 		// The overdraft flag is stored on each account record, so it is written per account after
 		// the grid update.
@@ -1595,7 +1596,7 @@ public sealed class DefaultAccountsForm : Form {
 	private void cashAccountCombo_CustomDropDown( System.Object sender ) { 
 		// The check runs only when an account is already chosen. A first pick is never blocked.
 		if( cashAccountCombo.Text != string.Empty && cashAccId > 0 ) {
-			string json = "{ absid from cb_bankac  where acc_id = " + cashAccId + " and  co_id = " + UserProfile.compid;
+			string json = "select absid from cb_bankac  where acc_id = " + cashAccId + " and  co_id = " + UserProfile.compid;
 			var query = new SQLQuery( json, false );
 			if( query.Count > 0 ) {
 				Msg.Warning( "You cannot assign account because it is already use for bank transaction." );

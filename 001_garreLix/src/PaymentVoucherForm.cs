@@ -64,10 +64,12 @@ public sealed class PaymentVoucherForm : BaseForm
     //
     private void OnFormLoad(object sender, EventArgs ex)
     {
-        this.lstAPP.Titles = "Doc ID,Doc No,Date,Doc Type,Description,Emp Name,Status,Reject Reason,Employee,App By,Reject By";
-        this.lstAPP.Columns = "a.docid,docno,docdate,doctype,a.description,empname,if(rejreason is null,'APPROVED','REJECTED'),rejreason,a.empid,a.appby,rejby";
+        this.lstAPP.Titles = "Doc ID,60,Doc No,80,Date,80,Doc Type,90,Description,150,Emp Name,120,Status,80,Reject Reason,120,Employee,60,App By,80,Reject By,80,ID,0";
+        // status is tmpFingerPrint's APPROVED or REJECTED by rejreason; the doc id follows, hidden, last,
+        // where GetSelItemId reads it.
+        this.lstAPP.Columns = "docid,docno,docdate,doctype,description,empname,status,rejreason,empid,appby,rejby,docid";
         // The list shows only records of the current company and year.
-        this.lstAPP.Init("tmpFingerPrint", "a left join employee b using(empid) where a.compid = " + UserProfile.compid.ToString() + " and a.yearid = " + UserProfile.yearid.ToString(), "EmpID");
+        this.lstAPP.Init("tmpFingerPrint a left join employee b using(empid)", "a.compid = " + UserProfile.compid.ToString() + " and a.yearid = " + UserProfile.yearid.ToString(), "EmpID");
         
         this.focusctrl = txtDocNo;
         InitGrid();
@@ -654,7 +656,7 @@ public sealed class PaymentVoucherForm : BaseForm
         // tabControl1
         // 
         this.tabControl1.Location = new System.Drawing.Point(8, 42);
-        this.tabControl1.Name = "tabControl1";
+        this.tabControl1.Name = "tabGen";
         this.tabControl1.SelectedTabPage = this.tpDetail;
         this.tabControl1.Size = new System.Drawing.Size(951, 493);
         this.tabControl1.TabIndex = 16;
@@ -837,7 +839,7 @@ public sealed class PaymentVoucherForm : BaseForm
         this.txtDocNo.Location = new System.Drawing.Point(84, 7);
         this.txtDocNo.Mandatory = true;
         this.txtDocNo.MaxLength = 10;
-        this.txtDocNo.Name = "txtDocNo";
+        this.txtDocNo.Name = "fldjrno";
         this.txtDocNo.SelectedBackColor = System.Drawing.Color.LightYellow;
         this.txtDocNo.Size = new System.Drawing.Size(121, 20);
         this.txtDocNo.TabIndex = 0;
@@ -888,7 +890,7 @@ public sealed class PaymentVoucherForm : BaseForm
         this.lstAPP.Font = new System.Drawing.Font("Consolas", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.lstAPP.Location = new System.Drawing.Point(0, 0);
         this.lstAPP.LocTitles = null;
-        this.lstAPP.Name = "lstAPP";
+        this.lstAPP.Name = "lvBrowse";
         this.lstAPP.ShowContextMenu = false;
         this.lstAPP.Size = new System.Drawing.Size(949, 471);
         this.lstAPP.TabIndex = 1;

@@ -85,9 +85,9 @@ public sealed class RecurringInvoiceForm : BaseForm
     }
     void RecurringInvoiceForm_Load(object sender, EventArgs e)
     {
-        // Titles and Columns are pipe-separated and matched by position.
-        listView.Titles = "Doc No  |Doc Date     |Customer Name  |Amount      |Status  |Last RunDate";
-        listView.Columns = "recurrednum     |recurrstart |custname       |recurramt|status  |lastruncal";
+        // Titles (a title and a width each) and Columns are comma lists matched by position.
+        listView.Titles = "Doc No,80,Doc Date,90,Customer Name,150,Amount,90,Status,70,Last RunDate,90";
+        listView.Columns = "recurrednum,recurrstart,custname,recurramt,status,lastruncal";
         listView.Init("dt_RecurrInvHeader", "compid=" + UserProfile.compid + " and yearid=" + UserProfile.yearid.ToString(), "recurrednum");
         New();
         SetRightPermission();
@@ -791,7 +791,7 @@ public sealed class RecurringInvoiceForm : BaseForm
         // tab1
         // 
         this.tabMain.Location = new System.Drawing.Point(8, 42);
-        this.tabMain.Name = "tab1";
+        this.tabMain.Name = "tabGen";
         this.tabMain.SelectedTabPage = this.tabInfo;
         this.tabMain.Size = new System.Drawing.Size(894, 442);
         this.tabMain.TabIndex = 16;
@@ -1464,7 +1464,7 @@ public sealed class RecurringInvoiceForm : BaseForm
         this.listView.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.listView.Location = new System.Drawing.Point(0, 0);
         this.listView.LocTitles = null;
-        this.listView.Name = "iDGListRecurrInv";
+        this.listView.Name = "lvBrowse";
         this.listView.ShowContextMenu = false;
         this.listView.Size = new System.Drawing.Size(892, 420);
         this.listView.TabIndex = 1;

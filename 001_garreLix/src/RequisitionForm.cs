@@ -85,11 +85,12 @@ public sealed class RequisitionForm : BaseForm
 
 	void ReqHeaderLoad(object sender, EventArgs e)
 	{
-		listview.Titles = "Doc No,Doc Date,PO No,PO Date,Status,Del Date,Amended,Created By,Created On,Modified By,Modified On,User,Approved By,Approved On,Check By,Check On";
-		listview.Columns = "t.rhid,Format(rhdate,'dd-mm-yyyy') as Rhdate,t.pono,Format(podate,'dd-mm-yyyy') as Podate,status,Format(deldate,'dd-mm-yyyy') as Deldate,amended,t.createdby,Format(t.createdon,'dd-mm-yyyy') as Created,t.modifiedby,Format(t.modifiedon,'dd-mm-yyyy') as Modified,u.userid,t.approvedby,Format(t.approvedon,'dd-mm-yyyy') as \"Approved\",t.checkby,Format(t.checkon,'dd-mm-yyyy') as \"Checked\"";
+		listview.Titles = "Doc No,60,Doc Date,80,PO No,80,PO Date,80,Status,80,Del Date,80,Amended,60,Created By,80,Created On,80,Modified By,80,Modified On,80,User,60,Approved By,80,Approved On,80,Check By,80,Check On,80";
+		// The list shows the dates in the user's date format itself.
+		listview.Columns = "rhid,rhdate,pono,podate,status,deldate,amended,createdby,createdon,modifiedby,modifiedon,userid,approvedby,approvedon,checkby,checkon";
 		listview.ColSeq = "3,4,2,15,30,12,10,9,9,9,9,11,12,12,12,13";
 		// The list shows only the current company's and year's requisitions, keyed by rhid.
-		listview.Init("ReqHeader t,items i,users u","t.compid="+UserProfile.compid+" and t.yearid="+UserProfile.yearid,"rhid");
+		listview.Init("ReqHeader t,users u","t.compid="+UserProfile.compid+" and t.yearid="+UserProfile.yearid,"rhid");
 		// InitGrid must run before anything addresses grid columns by name, including the focus on
 		// cell (1,1) below.
 		InitGrid();

@@ -130,7 +130,7 @@ public sealed class RetainInvoiceForm : BaseForm
         SuspendLayout();
         ((System.Windows.Forms.Control)pnlBar).Size = new System.Drawing.Size(973, 33);
         ((System.Windows.Forms.Control)mainTabControl).Location = new System.Drawing.Point(8, 42);
-        ((System.Windows.Forms.Control)mainTabControl).Name = "TabControl1";
+        ((System.Windows.Forms.Control)mainTabControl).Name = "tabGen";
         mainTabControl.SelectedTabPage = mainTab;
         ((System.Windows.Forms.Control)mainTabControl).Size = new System.Drawing.Size(956, 495);
         ((System.Windows.Forms.Control)mainTabControl).TabIndex = 16;
@@ -567,7 +567,7 @@ public sealed class RetainInvoiceForm : BaseForm
         ((System.Windows.Forms.Control)LV).Font = new System.Drawing.Font("Arial", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
         ((System.Windows.Forms.Control)LV).Location = new System.Drawing.Point(0, 0);
         LV.LocTitles = (string)null;
-        ((System.Windows.Forms.Control)LV).Name = "LV";
+        ((System.Windows.Forms.Control)LV).Name = "lvBrowse";
         LV.ShowContextMenu = false;
         ((System.Windows.Forms.Control)LV).Size = new System.Drawing.Size(954, 473);
         ((System.Windows.Forms.Control)LV).TabIndex = 0;
@@ -616,9 +616,9 @@ public sealed class RetainInvoiceForm : BaseForm
 
     private void RetainInv_Load(object sender, System.EventArgs e)
     {
-        LV.Titles = "Return No#Owner#Contractor#Contract No#Project#Return Date#Amount";
-        LV.Columns = "retinvid|P#retinvcode|C#retinvdate|R#DocTotal|M";
-        LV.ColSeq = "200#100#90#110#181#90#90";
+        LV.Titles = "Return No,200,Owner,100,Contract No,110,Project,181,Return Date,90,Amount,90,ID,0";
+        LV.Columns = "retinvno,custname,contractno,projname,retinvdate,totreleaseamt,retinvid";
+        LV.ColSeq = "retinvno,custname,contractno,projname";
         // The list shows only invoices of the current company.
         LV.Init("retaininvhead", 
             "retaininvhead.compid=" + UserProfile.compid, 

@@ -73,7 +73,7 @@ partial class SubmittalForm
         // tabctl
         // 
         this.tabctl.Location = new System.Drawing.Point(5, 40);
-        this.tabctl.Name = "tabctl";
+        this.tabctl.Name = "tabGen";
         this.tabctl.SelectedTabPage = this.tabPage1;
         this.tabctl.Size = new System.Drawing.Size(849, 380);
         this.tabctl.TabIndex = 16;
@@ -427,7 +427,7 @@ partial class SubmittalForm
         this.lvTest.Font = new System.Drawing.Font(StringTable.elf(1331052196), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.lvTest.Location = new System.Drawing.Point(0, 0);
         this.lvTest.LocTitles = null;
-        this.lvTest.Name = "lvTest";
+        this.lvTest.Name = "lvBrowse";
         this.lvTest.ShowContextMenu = false;
         this.lvTest.Size = new System.Drawing.Size(847, 358);
         this.lvTest.TabIndex = 19;

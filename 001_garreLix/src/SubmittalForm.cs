@@ -39,7 +39,7 @@ public sealed partial class SubmittalForm : BaseForm
     //---------------------------------------------------------------
     private void IDPBEXL_Load(object sender, EventArgs e)
     {
-        this.lvTest.Titles = "Fieldtitles";
+        this.lvTest.Titles = "Fieldtitles,100";
         this.lvTest.Columns = "FieldExp";
         this.lvTest.ColSeq = "Fieldsqe";
         this.lvTest.Init("Pur_Submittal", "pur_submittalId="+UserProfile.compid.ToString()+ " and sy_yearId="+UserProfile.yearid.ToString(), "otherExpensesid");
