@@ -59,16 +59,47 @@ namespace tests
 			p.Close();
 		}
 
+		// DP06 (90): the retention invoice picked in the list is read with its detail lines and handed to
+		// the template, whose parameter is named by a hidden string (StringTable.elf(1331040629)): no
+		// template has it, so PreviewReportFile stops with its own error box and no preview.
+		[Test]
+		public void RetentionInvoicePrintoutStopsAtItsHiddenParameterName()
+		{
+			Harness.Sql("insert into retaininvheader (retinvid, retinvno, retinvdate, compid, yearid, custname) values (9001, 'RI-9001', '2024-01-05', 1, 1, 'Acme')",
+				"insert into retaininvdetail (retinvdetid, retinvid, itemcode, retainamt) values (9001, 9001, 'CI1', 50), (9002, 9001, 'CI2', 30)");
+			try
+			{
+				Assert.IsNull(Print(90, "LV", 9001));
+				Assert.AreEqual(1, Harness.Messages.Count);
+				StringAssert.StartsWith("Void PreviewReportFile(", Harness.Messages[0]);
+			}
+			finally { Harness.Sql("delete from retaininvdetail where retinvid = 9001", "delete from retaininvheader where retinvid = 9001"); }
+		}
+
+		// DP18 (78): the document picked in the payment voucher's list (tmpFingerPrint) is printed from
+		// its rfq record.
+		[Test]
+		public void PaymentVoucherPrintoutReachesThePreview()
+		{
+			Harness.Sql("insert into tmpfingerprint (docid, docno, docdate, compid, yearid) values (9001, 'AP-9001', '2024-01-05', 1, 1)",
+				"insert into rfq (docid, reqno, notes, compid) values (9001, 9001, 'Cement', 1)");
+			try
+			{
+				PreviewForm p = Print(78, "lstAPP", 9001);
+				Assert.IsNotNull(p, string.Join(" / ", Harness.Messages));
+				Assert.AreEqual("Approval", p.Text);
+				Assert.AreEqual(1, Rows(p));
+				p.Close();
+			}
+			finally { Harness.Sql("delete from tmpfingerprint", "delete from rfq"); }
+		}
+
 		// Where Print stops on the other screens whose printout SQL is literal: their lists can show no
-		// saved record, so Print asks for one. 90 (DP06): the list's column list is in
-		// another format ("retinvid|P#..."), its query fails; 102 (DP16): its Titles is no title list,
-		// the list gets no columns; 59 (DP15): the list's SQL is a placeholder text (BaseTable); 78
-		// (DP18): the list's table tmpFingerPrint is not named elsewhere, its columns hold a MySQL if(..);
-		// 104 (DP07): the list's table idSALES likewise (its printout's template name is hidden too).
-		[TestCase(90, "LV")]
+		// saved record, so Print asks for one. 102 (DP16): its Titles is no title list, the list gets
+		// no columns; 59 (DP15): the list's SQL is a placeholder text (BaseTable); 104 (DP07): the
+		// list's condition is a hidden string (its printout's template name is hidden too).
 		[TestCase(102, "valrarixListView1")]
 		[TestCase(59, "lstList")]
-		[TestCase(78, "lstAPP")]
 		[TestCase(104, "pgcapprovals")]
 		public void PrintoutStopsAtAnEmptyList(int menuId, string list)
 		{

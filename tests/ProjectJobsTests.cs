@@ -50,8 +50,8 @@ namespace tests
 		[TestCase(33, typeof(CustomerEntryForm), "1331095101")]
 		[TestCase(35, typeof(ProjectContractForm), "1331164092")]
 		[TestCase(75, typeof(ProgressBillingForm), "relation \"dsprogbillheader\" does not exist")]
-		[TestCase(90, typeof(RetainInvoiceForm), "column \"p\" does not exist")]
-		[TestCase(104, typeof(AdvanceSettingForm), "relation \"idsales\" does not exist")]
+		// 104: the list's condition is a hidden string (StringTable.Get(1331049501)).
+		[TestCase(104, typeof(AdvanceSettingForm), "argument of WHERE must be type boolean")]
 		[TestCase(73, typeof(SubcontractForm), "1330922019")]
 		[TestCase(84, typeof(SubcontractProgressForm), "syntax error at or near \"in\"")]
 		[TestCase(98, typeof(SubcontractInvoiceForm), "syntax error at or near \"ORDER\"")]
@@ -84,6 +84,20 @@ namespace tests
 			Assert.AreEqual(id, SQLQuery.GetRow("select ctid from costtype where ctcode = 'CT" + id + "'")["ctid"]);
 			Assert.IsTrue(back.Delete(id));
 			Assert.IsFalse(new CostType().Exists("ctid=" + id));
+		}
+
+		// A retention invoice (90) is saved from its screen under the number typed.
+		[Test]
+		public void RetentionInvoiceSaved()
+		{
+			Exception failure;
+			Form form = Open(90, typeof(RetainInvoiceForm), out failure);
+			Assert.IsNull(failure, failure?.ToString());
+			Harness.Field<Control>(form, "numberBox").Text = "RI-9001";
+			Harness.Call(form, "btnSave_Click", null, EventArgs.Empty);
+			form.Close();
+			try { Assert.AreEqual(1, SQLQuery.GetTable("select * from retaininvheader where retinvno = 'RI-9001'", null).Rows.Count); }
+			finally { Harness.Sql("delete from retaininvheader where retinvno = 'RI-9001'"); }
 		}
 
 		// T&M invoice: tax and net cover labour + equipment + material at the active item's tax rate

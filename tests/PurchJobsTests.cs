@@ -24,15 +24,16 @@ namespace tests
 		}
 
 		// Each job's window comes from the dispatch; a job whose list SQL stops while it loads stops
-		// on the failure named: a hidden string (a number); the code's own list names (49's
-		// com_shipaddr, 93's columns llc3;ltc5;..., 51's Access SQL over items); a literal condition
+		// on the failure named: a hidden string (a number; 51's list is named by one,
+		// StringTable.elf(1331060816), so BaseForm.New finds no lvBrowse); the code's own list names (49's
+		// com_shipaddr, 93's columns llc3;ltc5;...); a literal condition
 		// that is no SQL (9: "BillType,AutoNum1", 59: a second "where"); or the production orders'
 		// list titles, which carry no widths (AddColumns reads past them).
 		[TestCase(32, typeof(SupplierForm), "1330953817")]
 		[TestCase(53, typeof(CostReportForm), null)]
 		[TestCase(49, typeof(ShipAddrForm), "com_shipaddr")]
 		[TestCase(93, typeof(DeliveryTermsForm), "llc3")]
-		[TestCase(51, typeof(RequisitionForm), "items")]
+		[TestCase(51, typeof(RequisitionForm), "Index was outside")]
 		[TestCase(95, typeof(RfqEntryForm), "1330908991")]
 		[TestCase(50, typeof(ComparisonForm), null)]
 		[TestCase(52, typeof(PurchaseOrderForm), "1330929640")]

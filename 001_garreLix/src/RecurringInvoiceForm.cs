@@ -85,9 +85,10 @@ public sealed class RecurringInvoiceForm : BaseForm
     }
     void RecurringInvoiceForm_Load(object sender, EventArgs e)
     {
-        // Titles (a title and a width each) and Columns are comma lists matched by position.
-        listView.Titles = "Doc No,80,Doc Date,90,Customer Name,150,Amount,90,Status,70,Last RunDate,90";
-        listView.Columns = "recurrednum,recurrstart,custname,recurramt,status,lastruncal";
+        // Titles (a title and a width each) and Columns are comma lists matched by position; the id
+        // follows, hidden, last, where GetSelItemId reads it.
+        listView.Titles = "Doc No,80,Doc Date,90,Customer Name,150,Amount,90,Status,70,Last RunDate,90,ID,0";
+        listView.Columns = "recurrednum,recurrstart,custname,recurramt,status,lastruncal,recurinvid";
         listView.Init("dt_RecurrInvHeader", "compid=" + UserProfile.compid + " and yearid=" + UserProfile.yearid.ToString(), "recurrednum");
         New();
         SetRightPermission();

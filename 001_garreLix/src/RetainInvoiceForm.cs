@@ -549,7 +549,7 @@ public sealed class RetainInvoiceForm : BaseForm
         numberBox.Label = (string)null;
         ((System.Windows.Forms.Control)numberBox).Location = new System.Drawing.Point(114, 7);
         numberBox.Mandatory = true;
-        ((System.Windows.Forms.Control)numberBox).Name = "ECustAddress";
+        ((System.Windows.Forms.Control)numberBox).Name = "fldretinvno";
         numberBox.SelectedBackColor = System.Drawing.Color.LightYellow;
         ((System.Windows.Forms.Control)numberBox).Size = new System.Drawing.Size(100, 20);
         ((System.Windows.Forms.Control)numberBox).TabIndex = 0;

@@ -35,7 +35,7 @@ namespace garreLix
         public RetainInvHeader()
         {
             KeyID = "RETINVID";
-            UniqueID = "RETINVNO";
+            UniqueID = "retinvno";
         }
 
         #endregion Constructor
