@@ -24,12 +24,13 @@ namespace tests
 		}
 
 		// Each job's window comes from the dispatch; a job whose list SQL stops while it loads stops
-		// on the failure named: a hidden string (a number); the code's own list names (49's
-		// com_shipaddr, 51's Access SQL over items).
+		// on the failure named: a hidden string (a number; 51's list is named by one,
+		// StringTable.elf(1331060816), so BaseForm.New finds no lvBrowse); the code's own list names (49's
+		// com_shipaddr).
 		[TestCase(32, typeof(SupplierForm), "1330953817")]
 		[TestCase(53, typeof(CostReportForm), null)]
 		[TestCase(49, typeof(ShipAddrForm), "com_shipaddr")]
-		[TestCase(51, typeof(RequisitionForm), "items")]
+		[TestCase(51, typeof(RequisitionForm), "Index was outside")]
 		[TestCase(95, typeof(RfqEntryForm), "1330908991")]
 		[TestCase(50, typeof(ComparisonForm), null)]
 		[TestCase(52, typeof(PurchaseOrderForm), "1330929640")]
