@@ -374,3 +374,10 @@ create view vw_tminvitem as select t.*, t.id as invcol_grp_item_keyno from tmcon
 create view vw_tminvlab as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmlabcost t;
 create view vw_tminvequip as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmequipcost t;
 create view vw_tminvmat as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmmatcost t;
+-- Progress billing and ship addresses (w23): the bills' list and record with their project, payment
+-- term and contract (ProgressBillingForm, ProgBillHeader's read-only columns); the ship-address
+-- list ShipAddrForm reads.
+create view vw_progbillheader as select h.*, p.projcode, p.projname, t.paytermcode, t.paytermdesc, c.contractno, c.contractdesc, c.contractdate
+  from progbillheader h left join projects p on p.projectid = h.projectid left join payterm t on t.paytermid = h.paytermid
+  left join projcontract c on c.projcontractid = h.projcontractid;
+create view com_shipaddr as select * from shipaddr;

@@ -59,6 +59,21 @@ namespace tests
 			p.Close();
 		}
 
+		// The progress bill printout (75): a row per line of the bill, its company as the parameter.
+		[Test]
+		public void ProgressBillPrintoutReachesThePreviewWithARowPerLine()
+		{
+			Harness.Sql("delete from progbillheader where progbillid = 9001; delete from progbilldetail where progbillid = 9001");
+			Harness.Sql("insert into progbillheader (progbillid, billno, compid, yearid, custname, billamt) values (9001, 'PB-9001', 1, 1, 'Acme', 4280)");
+			Harness.Sql("insert into progbilldetail (progbilldetailid, progbillid, itemcode, curamt) values (9001, 9001, 'C1', 4000), (9002, 9001, 'C2', 0)");
+			PreviewForm p = Print(75, "iList", 9001);
+			Assert.IsNotNull(p, string.Join(" / ", Harness.Messages));
+			Assert.AreEqual("Progress Billing", p.Text);
+			Assert.AreEqual(2, Rows(p));
+			StringAssert.Contains("compname: " + UserProfile.compname, Parameters(p));
+			p.Close();
+		}
+
 		// Where Print stops on the other screens whose printout SQL is literal: their lists can show no
 		// saved record, so Print asks for one. 90 (DP06): the list's column list is in
 		// another format ("retinvid|P#..."), its query fails; 102 (DP16): its Titles is no title list,

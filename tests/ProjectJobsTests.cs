@@ -49,7 +49,6 @@ namespace tests
 		[TestCase(83, typeof(EquipUsageForm), "1331088666")]
 		[TestCase(33, typeof(CustomerEntryForm), "1331095101")]
 		[TestCase(35, typeof(ProjectContractForm), "1331164092")]
-		[TestCase(75, typeof(ProgressBillingForm), "relation \"dsprogbillheader\" does not exist")]
 		[TestCase(90, typeof(RetainInvoiceForm), "column \"p\" does not exist")]
 		[TestCase(104, typeof(AdvanceSettingForm), "relation \"idsales\" does not exist")]
 		[TestCase(73, typeof(SubcontractForm), "1330922019")]
@@ -66,6 +65,55 @@ namespace tests
 			form.Close();
 		}
 	
+		// Progress billing (75): a bill of project 1's contract 1. Each line's percentage complete
+		// gives its amount, retention and VAT, and the footer totals (amount, retention, VAT, balance)
+		// follow the lines. The bill stops at its save: the form's fields carry no "fld" names that
+		// BaseForm's save reads, so the entity's unique billno stays null and its duplicate check
+		// throws (nor would BaseForm call the form's AfterSave, which saves the lines). The list shows
+		// a saved bill and opens it.
+		[Test]
+		public void ProgressBillTotalsFollowItsLinesAndItStopsAtItsSave()
+		{
+			Harness.Sql("delete from progbillheader where progbillid = 9001",
+				"insert into progbillheader (progbillid, billno, compid, yearid, projectid, projcontractid) values (9001, 'PB-9001', 1, 1, 1, 1)");
+			Exception failure;
+			var form = (ProgressBillingForm)Open(75, typeof(ProgressBillingForm), out failure);
+			Assert.IsNull(failure, failure?.ToString());
+			Harness.Field<VALRARIXLabel>(form, "lbProjectID").Text = "1";
+			Harness.Field<VALRARIXLabel>(form, "lbcharges").Text = "1";
+			var gd = Harness.Field<RSFlexGrid>(form, "gd");
+			gd.Rows = 3;
+			string[][] lines = { new[] { "C1", "10000", "5", "7", "40" }, new[] { "C2", "5000", "10", "0", "100" } };
+			for (int r = 1; r <= 2; r++)
+			{
+				gd.Cell(r, "itemcode").Text = lines[r - 1][0];
+				gd.Cell(r, "itemdesc").Text = "Works " + r;
+				gd.Cell(r, "totalcost").Text = lines[r - 1][1];
+				gd.Cell(r, "retainage").Text = lines[r - 1][2];
+				gd.Cell(r, "taxrate").Text = lines[r - 1][3];
+				gd.Cell(r, "percomplete").Text = lines[r - 1][4];
+				// The cells the handler fills raise CellChange in turn (the stand-in grid raises none from
+				// inside a handler).
+				foreach (string col in new[] { "curamt", "retainamt" })
+				{
+					var change = new FlexCell.Grid.CellChangeEventArgs();
+					change.GetType().GetProperty("Row").SetValue(change, r);
+					change.GetType().GetProperty("Col").SetValue(change, gd.IndexOf(col));
+					Harness.Call(form, "gd_CellChange", gd, change);
+				}
+			}
+			Assert.AreEqual(4000, gd.Cell(1, "curamt").DoubleValue, 1e-9);
+			foreach (var total in new[] { Tuple.Create("tbreccramt", 9000.0), Tuple.Create("tbrecamt", 700.0), Tuple.Create("tbreccharact", 280.0), Tuple.Create("tbrecbalance", 9280.0) })
+				Assert.AreEqual(total.Item2, Harness.Field<VALRARIXTextBox>(form, total.Item1).DoubleValue, 1e-9, total.Item1);
+			Assert.Throws<NullReferenceException>(() => form.Save());
+			var list = Harness.Field<VALRARIXListView>(form, "iList");
+			Assert.AreEqual(1, list.List.VirtualListSize);
+			list.List.SelectedIndices.Add(0);
+			Assert.IsTrue(form.Edit());
+			Assert.AreEqual("PB-9001", ((ProgBillHeader)form.curtab).billno);
+			form.Close();
+		}
+
 		// A cost type keyed on ctid, a system column name in PostgreSQL: the entity's own save, open
 		// and delete, and the literal SQL, reach the column the schema names ct_id.
 		[Test]

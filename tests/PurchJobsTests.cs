@@ -24,13 +24,12 @@ namespace tests
 		}
 
 		// Each job's window comes from the dispatch; a job whose list SQL stops while it loads stops
-		// on the failure named: a hidden string (a number); the code's own list names (49's
-		// com_shipaddr, 93's columns llc3;ltc5;..., 51's Access SQL over items); a literal condition
+		// on the failure named: a hidden string (a number); the code's own list names (93's
+		// columns llc3;ltc5;..., 51's Access SQL over items); a literal condition
 		// that is no SQL (9: "BillType,AutoNum1", 59: a second "where"); or the production orders'
 		// list titles, which carry no widths (AddColumns reads past them).
 		[TestCase(32, typeof(SupplierForm), "1330953817")]
 		[TestCase(53, typeof(CostReportForm), null)]
-		[TestCase(49, typeof(ShipAddrForm), "com_shipaddr")]
 		[TestCase(93, typeof(DeliveryTermsForm), "llc3")]
 		[TestCase(51, typeof(RequisitionForm), "items")]
 		[TestCase(95, typeof(RfqEntryForm), "1330908991")]
@@ -57,6 +56,26 @@ namespace tests
 				Assert.IsNull(stop, stop?.ToString());
 			else
 				StringAssert.Contains(stopsOn, stop?.Message);
+			f.Close();
+		}
+
+		// Ship addresses (49): the company's addresses are listed and one opens. A new one stops at
+		// its save: the form's fields carry no "fld" names that BaseForm's save reads (nor checks as
+		// mandatory), so the entity's unique shiploc stays null and its duplicate check throws.
+		[Test]
+		public void ShipAddressListedAndOpensANewOneStopsAtItsSave()
+		{
+			Harness.Sql("delete from shipaddr", "insert into shipaddr values (901, 'Depot', '1 Quay Road', 1), (902, 'Other', 'x', 2)");
+			var f = (ShipAddrForm)OpenJob(49);
+			Assert.IsNull(stop, stop?.ToString());
+			f.Controls.Find("txtContact", true)[0].Text = "Yard";
+			f.Controls.Find("txtAddr2", true)[0].Text = "2 Dock Lane";
+			Assert.Throws<NullReferenceException>(() => f.Save());
+			var list = (VALRARIXListView)f.Controls.Find("lvBrowse", true)[0];
+			Assert.AreEqual(1, list.List.VirtualListSize);
+			list.List.SelectedIndices.Add(0);
+			Assert.IsTrue(f.Edit());
+			Assert.AreEqual("1 Quay Road", ((ShipAddr)f.curtab).shipaddress);
 			f.Close();
 		}
 

@@ -40,7 +40,7 @@ partial class ShipAddrForm
         // tpgTab
         //
         this.tpgTab.Location = new System.Drawing.Point(9, 43);
-        this.tpgTab.Name = "tpgTab";
+        this.tpgTab.Name = "tabGen";
         this.tpgTab.SelectedTabPage = tbpAddr;
         this.tpgTab.Size = new System.Drawing.Size(560, 263);
         this.tpgTab.TabIndex = 16;
@@ -247,7 +247,7 @@ partial class ShipAddrForm
         this.listview.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.listview.Location = new System.Drawing.Point(0, 0);
         this.listview.LocTitles = null;
-        this.listview.Name = "listview";
+        this.listview.Name = "lvBrowse";
         this.listview.ShowContextMenu = false;
         this.listview.Size = new System.Drawing.Size(558, 241);
         this.listview.TabIndex = 1;

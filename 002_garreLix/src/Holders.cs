@@ -26,42 +26,65 @@ namespace garreLix
         public const string Pathtemp = "Pathtemp";
     }
 
+    // ProgressBillingForm's texts, worked out from their uses there: its grid's columns are
+    // ProgBillDetail's (and the contract item list's) columns; its SQL pieces are the text between
+    // the values the form joins to them.
     public static class Constants
     {
-        public const string AndAccID = "AndAccID", ColAccessPrice = "ColAccessPrice", ColAdvPercent = "ColAdvPercent";
-        public const string ColAmount = "ColAmount", ColBalance = "ColBalance", ColCaddr1 = "ColCaddr1", ColContDate = "ColContDate";
-        public const string ColContID = "ColContID", ColContQty = "ColContQty", ColCustAccCode = "ColCustAccCode";
-        public const string ColCustCode = "ColCustCode", ColCustDescr = "ColCustDescr", ColCustID = "ColCustID";
-        public const string ColDescr = "ColDescr", ColDescrID = "ColDescrID", ColDocID = "ColDocID", ColDocNo = "ColDocNo";
-        public const string ColDocSeq = "ColDocSeq", ColDueAmount = "ColDueAmount", ColDuePeriod = "ColDuePeriod";
-        public const string ColFax1 = "ColFax1", ColFax2 = "ColFax2", ColInvSeq = "ColInvSeq", ColInvoiceNo = "ColInvoiceNo";
-        public const string ColItemID = "ColItemID", ColPROGBILL1 = "ColPROGBILL1", ColPaidAmt = "ColPaidAmt";
-        public const string ColPaytermCode = "ColPaytermCode", ColPaytermDescr = "ColPaytermDescr", ColPrevAmt = "ColPrevAmt";
-        public const string ColProjCode = "ColProjCode", ColProjID = "ColProjID", ColProjName = "ColProjName";
-        public const string ColQty = "ColQty", ColQuoteInvID = "ColQuoteInvID", ColRetPerc = "ColRetPerc", ColRetention = "ColRetention";
-        public const string ColTelno1 = "ColTelno1", ColTelno2 = "ColTelno2", ColTypeAmt = "ColTypeAmt", ColUnit = "ColUnit";
-        public const string ColUnitPrice = "ColUnitPrice", ColVATAmt = "ColVATAmt", ColVATPerc = "ColVATPerc";
-        public const string ColVoAmt = "ColVoAmt", DSProgBillDetail = "DSProgBillDetail", DSProgBillDetailItem = "DSProgBillDetailItem";
-        public const string DSProgBillHeader = "DSProgBillHeader", DocPROGBILL = "DocPROGBILL", ErrorInvoiceID = "ErrorInvoiceID";
-        public const string InvBilling = "InvBilling", InvoicePrint1 = "InvoicePrint1", ListCol137 = "ListCol137";
-        public const string ListHeading137 = "ListHeading137", ListSeq137 = "ListSeq137", MsgARReceipt = "MsgARReceipt";
-        public const string MsgAccountJournal = "MsgAccountJournal", MsgAddGridIt = "MsgAddGridIt", MsgCannotDelete = "MsgCannotDelete";
-        public const string MsgCurBalGT = "MsgCurBalGT", MsgCurBalMore = "MsgCurBalMore", MsgExistItemAlready = "MsgExistItemAlready";
-        public const string MsgInvalidPayterm = "MsgInvalidPayterm", MsgLookupCust = "MsgLookupCust", MsgPlzSelectRecord = "MsgPlzSelectRecord";
-        public const string MsgRetenHigher100 = "MsgRetenHigher100", MsgRetenLess100 = "MsgRetenLess100", MsgSelectCont = "MsgSelectCont";
-        public const string MsgendgtDate = "MsgendgtDate", RptHeader = "RptHeader", RptProgBill = "RptProgBill";
-        public const string SQLCompID = "SQLCompID", SQLCust = "SQLCust", SQLCustCompany1 = "SQLCustCompany1";
-        public const string SQLCustCompany2 = "SQLCustCompany2", SQLCustCompany3 = "SQLCustCompany3", SQLCustCompany4 = "SQLCustCompany4";
-        public const string SQLCustCompany5 = "SQLCustCompany5", SQLGROUP1 = "SQLGROUP1", SQLInvItem1 = "SQLInvItem1";
-        public const string SQLInvoiceHeader1 = "SQLInvoiceHeader1", SQLInvoiceHeader2 = "SQLInvoiceHeader2", SQLInvoiceHeader3 = "SQLInvoiceHeader3";
-        public const string SQLJOURNAL1 = "SQLJOURNAL1", SQLPAYMENT1 = "SQLPAYMENT1", SQLPAYMENT2 = "SQLPAYMENT2";
-        public const string SQLPAYMENT3 = "SQLPAYMENT3", SQLPayterm1 = "SQLPayterm1", SQLPayterm2 = "SQLPayterm2";
-        public const string SQLProjContract1 = "SQLProjContract1", SQLProjContract2 = "SQLProjContract2", SQLYearID = "SQLYearID";
-        public const string StatusNew = "StatusNew", WhereInvID = "WhereInvID", lbAdvPercent = "lbAdvPercent";
-        public const string lbAmount = "lbAmount", lbBalance = "lbBalance", lbDescrID = "lbDescrID", lbItemID = "lbItemID";
-        public const string lbPaidAmt = "lbPaidAmt", lbQty = "lbQty", lbRetention = "lbRetention", lbUnit = "lbUnit";
-        public const string lbUnitDescr = "lbUnitDescr", lbUnitPrice = "lbUnitPrice", lbVATPerc = "lbVATPerc";
-        public const string lbretenamt = "lbretenamt", tbCompId = "tbCompId";
+        // The list, the form's record, its lines and its printout.
+        public const string DSProgBillHeader = "vw_progbillheader", DSProgBillDetail = "progbilldetail", DSProgBillDetailItem = "progbilldetail";
+        public const string ListHeading137 = "Bill No,100,Date,80,Project,150,Customer,150,Bill Amount,100,ID,0";
+        public const string ListCol137 = "billno,billdate,projcode,custname,billamt,progbillid", ListSeq137 = "billno,projcode,custname";
+        public const string SQLCompID = "compid=", SQLYearID = " and yearid=", ColDocID = "progbillid", ColDocNo = "billno";
+        public const string ColPROGBILL1 = "Progress Billing", ColInvoiceNo = "Progress Billing", DocPROGBILL = "billdate", ColDocSeq = "ddocuid";
+        public const string StatusNew = "New";
+        public const string InvoicePrint1 = "select * from vw_progbillheader join progbilldetail using (progbillid) where progbillid=";
+        public const string RptHeader = "progbill", RptProgBill = "PROGBILL", ColTypeAmt = "compname";
+
+        // The grid: column keys and captions.
+        public const string ColDescrID = "itemcode", ColDescr = "itemdesc", ColQty = "unitqty", ColContQty = "unitqty", ColUnit = "unitcode";
+        public const string ColUnitPrice = "unitcost", ColAmount = "totalcost", ColQuoteInvID = "prevamt", ColPrevAmt = "prevamt";
+        public const string ColAdvPercent = "percomplete", ColBalance = "curamt", ColDueAmount = "totcomplete", ColRetention = "taxcode";
+        public const string ColAccessPrice = "taxname", ColVATPerc = "taxrate", ColVATAmt = "taxamt", ColRetPerc = "retainage";
+        public const string ColPaidAmt = "retainamt", ColItemID = "cimid", ColInvSeq = "contractitemid", ColVoAmt = "voamt", tbCompId = "compid";
+        public const string lbDescrID = "Item Code", lbUnitDescr = "Description", lbQty = "Qty", lbUnit = "Unit", lbUnitPrice = "Unit Price";
+        public const string lbAmount = "Amount", lbItemID = "Prev. Billed", lbAdvPercent = "% Complete", lbBalance = "This Bill";
+        public const string lbRetention = "Tax Code", lbretenamt = "Tax Name", lbVATPerc = "VAT %", lbPaidAmt = "Retention";
+
+        // Project, contract, customer and payment term lookups.
+        public const string ColProjID = "projectid", ColProjCode = "projcode", ColProjName = "projname";
+        public const string SQLProjContract1 = "select c.*, t.dueperiod from projcontract c left join payterm t on t.paytermid = c.paytermid where c.projectid=";
+        public const string SQLProjContract2 = " and c.compid=";
+        public const string ColCustCode = "contractno", ColCustAccCode = "contractdesc", ColContDate = "contractdate", ColContID = "projcontractid";
+        public const string ColCustID = "custid", ColPaytermCode = "paytermcode", ColPaytermDescr = "paytermdesc", ColDuePeriod = "dueperiod";
+        public const string SQLCust = "select * from customer where custid=";
+        public const string ColCustDescr = "custname", ColCaddr1 = "billaddr", ColTelno1 = "offphone", ColTelno2 = "billphone";
+        public const string ColFax1 = "offfax", ColFax2 = "billfax";
+        public const string SQLPayterm1 = "select * from payterm where paytermcode='", SQLPayterm2 = "'";
+        public const string SQLInvItem1 = "select * from projcontractitem where contractitemid=";
+        public const string SQLCustCompany1 = "select sum(d.curamt) curamt from progbilldetail d join progbillheader h on h.progbillid = d.progbillid where d.contractitemid=";
+        public const string SQLCustCompany2 = " and h.projectid=", SQLCustCompany3 = " and h.projcontractid=", SQLCustCompany4 = " and d.cimid=";
+        public const string SQLCustCompany5 = " and h.progbillid<>";
+
+        // What refers to a bill (a journal, a bank receipt, a receipt, an advance settlement), and
+        // its ledger lines.
+        public const string SQLInvoiceHeader1 = "select * from ojdetail where refid=", SQLInvoiceHeader2 = " and refno='", SQLInvoiceHeader3 = "'";
+        public const string SQLJOURNAL1 = "select * from bvdetail where refid=";
+        public const string SQLPAYMENT1 = "select * from payrecdetail where invid=", SQLPAYMENT2 = " and invno='", SQLPAYMENT3 = "'";
+        public const string SQLGROUP1 = "select * from advsetdetail where invid=";
+        public const string WhereInvID = "invid=", AndAccID = " and accid=";
+
+        // Messages.
+        public const string MsgSelectCont = "Please select a project first.", InvBilling = "Please select a project first.";
+        public const string MsgLookupCust = "Please select a contract first.", MsgExistItemAlready = "This item is already in the bill.";
+        public const string MsgInvalidPayterm = "Invalid payment term.", MsgAddGridIt = "Please select a row to remove.";
+        public const string ErrorInvoiceID = "This bill is posted in a journal and cannot be changed.";
+        public const string MsgendgtDate = "The due date cannot be before the contract date.";
+        public const string MsgRetenHigher100 = "The percentage complete cannot be more than 100.";
+        public const string MsgRetenLess100 = "The percentage complete must be more than 0.";
+        public const string MsgCurBalMore = "The amount billed is more than the item amount.", MsgCurBalGT = "The amount billed is more than the item amount.";
+        public const string MsgCannotDelete = "This bill cannot be deleted, it is used in: ", MsgAccountJournal = "Account Journal; ";
+        public const string MsgARReceipt = "AR Receipt; ", MsgPlzSelectRecord = "Please select a record.";
     }
 
     public static class Language
@@ -76,13 +99,14 @@ namespace garreLix
         public const string ProdEntryColumnSeq = "ProdEntryColumnSeq", ProdEntryColumns = "ProdEntryColumns", ProdEntryTitles = "ProdEntryTitles";
     }
 
+    // ShipAddrForm's list (of the ShipAddr records, as VALRARIXListView reads it), its delete
+    // check and the city lookup's columns.
     public static class StoredDef
     {
-        public const string COMN_CITY_AREACD = "COMN_CITY_AREACD", COMN_CITY_CITYCD = "COMN_CITY_CITYCD", COMN_CITY_CITYNM = "COMN_CITY_CITYNM";
-        public const string COMN_CITY_POST = "COMN_CITY_POST", DEL_SHIPADR_DEPENDS = "DEL_SHIPADR_DEPENDS", DEL_SHIPADR_TABLES = "DEL_SHIPADR_TABLES";
-        public const string DEL_SHIPADR_TITLES = "DEL_SHIPADR_TITLES", LIST_SHIPADR_COLUMNS = "LIST_SHIPADR_COLUMNS";
-        public const string LIST_SHIPADR_COND = "LIST_SHIPADR_COND", LIST_SHIPADR_CONS = "LIST_SHIPADR_CONS", LIST_SHIPADR_SEQ = "LIST_SHIPADR_SEQ";
-        public const string LIST_SHIPADR_TITLES = "LIST_SHIPADR_TITLES";
+        public const string LIST_SHIPADR_TITLES = "Location,120,Address,250,ID,0", LIST_SHIPADR_COLUMNS = "shiploc,shipaddress,shipaddrid";
+        public const string LIST_SHIPADR_SEQ = "shiploc,shipaddress", LIST_SHIPADR_COND = "compid=", LIST_SHIPADR_CONS = "shiploc";
+        public const string DEL_SHIPADR_TABLES = "shipaddr", DEL_SHIPADR_DEPENDS = "poheader,reqdetail", DEL_SHIPADR_TITLES = "Purchase Order,Requisition";
+        public const string COMN_CITY_CITYNM = "city_nm", COMN_CITY_AREACD = "area_cd", COMN_CITY_POST = "post_cd", COMN_CITY_CITYCD = "city_cd";
     }
 
     public static class DB

@@ -171,7 +171,7 @@ namespace garreLix
 			// tc
 			// 
 			tc.Location = new Point(10, 43);
-			tc.Name = "tc";
+			tc.Name = "tabGen";
 			tc.SelectedTabPage = tbPage;
 			tc.Size = new Size(887, 522);
 			tc.TabIndex = 16;
@@ -875,7 +875,7 @@ namespace garreLix
 			iList.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
 			iList.Location = new Point(0, 0);
 			iList.LocTitles = null;
-			iList.Name = "iList";
+			iList.Name = "lvBrowse";
 			iList.ShowContextMenu = false;
 			iList.Size = new Size(885, 500);
 			iList.TabIndex = 17;
