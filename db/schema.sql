@@ -465,3 +465,10 @@ create table rfq (docid integer primary key, reqno integer, suppid integer, note
 create table purchreq_det (reqno integer, itemcode text, qty double precision);
 create table purchacereq (docid integer primary key, code text, description text);
 create table account_book (accountid integer primary key, fname text, addline1 text, addline2 text, addline3 text, addline4 text, addline5 text, addline6 text, addcountry text, fcuyc text, fcutc text, fcutm text);
+-- Progress billing and ship addresses (w23): the bills' list and record with their project, payment
+-- term and contract (ProgressBillingForm, ProgBillHeader's read-only columns); the ship-address
+-- list ShipAddrForm reads.
+create view vw_progbillheader as select h.*, p.projcode, p.projname, t.paytermcode, t.paytermdesc, c.contractno, c.contractdesc, c.contractdate
+  from progbillheader h left join projects p on p.projectid = h.projectid left join payterm t on t.paytermid = h.paytermid
+  left join projcontract c on c.projcontractid = h.projcontractid;
+create view com_shipaddr as select * from shipaddr;

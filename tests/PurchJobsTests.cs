@@ -25,11 +25,9 @@ namespace tests
 
 		// Each job's window comes from the dispatch; a job whose list SQL stops while it loads stops
 		// on the failure named: a hidden string (a number; 51's list is named by one,
-		// StringTable.elf(1331060816), so BaseForm.New finds no lvBrowse); the code's own list names (49's
-		// com_shipaddr).
+		// StringTable.elf(1331060816), so BaseForm.New finds no lvBrowse).
 		[TestCase(32, typeof(SupplierForm), "1330953817")]
 		[TestCase(53, typeof(CostReportForm), null)]
-		[TestCase(49, typeof(ShipAddrForm), "com_shipaddr")]
 		[TestCase(51, typeof(RequisitionForm), "Index was outside")]
 		[TestCase(95, typeof(RfqEntryForm), "1330908991")]
 		[TestCase(50, typeof(ComparisonForm), null)]
@@ -86,6 +84,26 @@ namespace tests
 			ProjectJobsTests.SaveListOpen((BaseForm)f, "fldorderno", "fldnotes");
 			StringAssert.Contains("prodent_hdrid", string.Join("|", Harness.Messages));
 			Assert.AreEqual("951  0|951 Main 0|", Dump(SQLQuery.GetTable("select locid, itemtype, curr_stk from stocks where itemid = 951 order by itemtype nulls first", null)));
+			f.Close();
+		}
+
+		// Ship addresses (49): the company's addresses are listed and one opens. A new one stops at
+		// its save: the form's fields carry no "fld" names that BaseForm's save reads (nor checks as
+		// mandatory), so the entity's unique shiploc stays null and its duplicate check throws.
+		[Test]
+		public void ShipAddressListedAndOpensANewOneStopsAtItsSave()
+		{
+			Harness.Sql("delete from shipaddr", "insert into shipaddr values (901, 'Depot', '1 Quay Road', 1), (902, 'Other', 'x', 2)");
+			var f = (ShipAddrForm)OpenJob(49);
+			Assert.IsNull(stop, stop?.ToString());
+			f.Controls.Find("txtContact", true)[0].Text = "Yard";
+			f.Controls.Find("txtAddr2", true)[0].Text = "2 Dock Lane";
+			Assert.Throws<NullReferenceException>(() => f.Save());
+			var list = (VALRARIXListView)f.Controls.Find("lvBrowse", true)[0];
+			Assert.AreEqual(1, list.List.VirtualListSize);
+			list.List.SelectedIndices.Add(0);
+			Assert.IsTrue(f.Edit());
+			Assert.AreEqual("1 Quay Road", ((ShipAddr)f.curtab).shipaddress);
 			f.Close();
 		}
 
