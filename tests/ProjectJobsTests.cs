@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -109,22 +110,29 @@ namespace tests
 			form.Close();
 		}
 
-		// Progress billing (75): a bill of project 1's contract 1. Each line's percentage complete
-		// gives its amount, retention and VAT, and the footer totals (amount, retention, VAT, balance)
-		// follow the lines. The bill stops at its save: the form's fields carry no "fld" names that
-		// BaseForm's save reads, so the entity's unique billno stays null and its duplicate check
-		// throws (nor would BaseForm call the form's AfterSave, which saves the lines). The list shows
-		// a saved bill and opens it.
+		// Progress billing (75): a bill of a project's contract is entered on the screen. Each line's
+		// percentage complete gives its amount, retention and VAT, and the footer totals (amount,
+		// retention, VAT, balance) follow the lines. Saved, the bill keeps its totals and its lines,
+		// and posts its ledger lines (sales and VAT credited, the customer's account debited; the
+		// form's AfterSave), and opened again from the list it shows them.
 		[Test]
-		public void ProgressBillTotalsFollowItsLinesAndItStopsAtItsSave()
+		public void ProgressBillTotalsFollowItsLinesItSavesAndOpens()
 		{
-			Harness.Sql("delete from progbillheader where progbillid = 9001",
-				"insert into progbillheader (progbillid, billno, compid, yearid, projectid, projcontractid) values (9001, 'PB-9001', 1, 1, 1, 1)");
+			Harness.Sql("delete from progbilldetail where progbillid in (select progbillid from progbillheader where billno = 'PB-9002')",
+				"delete from progbillheader where billno = 'PB-9002'", "delete from projects where projectid = 9002",
+				"delete from projcontract where projcontractid = 9002",
+				"insert into projects (projectid, projcode, projname, compid) values (9002, 'P-9002', 'Tower', 1)",
+				"insert into projcontract (projcontractid, contractno, projectid, compid) values (9002, 'C-9002', 9002, 1)",
+				"delete from customer where custid = 9002", "insert into customer (custid, custname, accid, compid) values (9002, 'Acme', 9103, 1)",
+				"delete from account where accid > 9100", "insert into account (accid, accname, compid) values (9101, 'Sales', 1), (9102, 'VAT', 1), (9103, 'Acme', 1)");
+			var settings = QueryCache.CurrentAccountSettings;
+			settings.salesac = 9101;
+			settings.taxpay1ac = 9102;
 			Exception failure;
 			var form = (ProgressBillingForm)Open(75, typeof(ProgressBillingForm), out failure);
 			Assert.IsNull(failure, failure?.ToString());
-			Harness.Field<VALRARIXLabel>(form, "lbProjectID").Text = "1";
-			Harness.Field<VALRARIXLabel>(form, "lbcharges").Text = "1";
+			foreach (var f in new[] { "billno:PB-9002", "projectid:9002", "projcode:P-9002", "projname:Tower", "projcontractid:9002", "contractno:C-9002", "custid:9002" })
+				form.Controls.Find("fld" + f.Split(':')[0], true)[0].Text = f.Split(':')[1];
 			var gd = Harness.Field<RSFlexGrid>(form, "gd");
 			gd.Rows = 3;
 			string[][] lines = { new[] { "C1", "10000", "5", "7", "40" }, new[] { "C2", "5000", "10", "0", "100" } };
@@ -136,25 +144,24 @@ namespace tests
 				gd.Cell(r, "retainage").Text = lines[r - 1][2];
 				gd.Cell(r, "taxrate").Text = lines[r - 1][3];
 				gd.Cell(r, "percomplete").Text = lines[r - 1][4];
-				// The cells the handler fills raise CellChange in turn (the stand-in grid raises none from
-				// inside a handler).
-				foreach (string col in new[] { "curamt", "retainamt" })
-				{
-					var change = new FlexCell.Grid.CellChangeEventArgs();
-					change.GetType().GetProperty("Row").SetValue(change, r);
-					change.GetType().GetProperty("Col").SetValue(change, gd.IndexOf(col));
-					Harness.Call(form, "gd_CellChange", gd, change);
-				}
 			}
-			Assert.AreEqual(4000, gd.Cell(1, "curamt").DoubleValue, 1e-9);
-			foreach (var total in new[] { Tuple.Create("tbreccramt", 9000.0), Tuple.Create("tbrecamt", 700.0), Tuple.Create("tbreccharact", 280.0), Tuple.Create("tbrecbalance", 9280.0) })
-				Assert.AreEqual(total.Item2, Harness.Field<VALRARIXTextBox>(form, total.Item1).DoubleValue, 1e-9, total.Item1);
-			Assert.Throws<NullReferenceException>(() => form.Save());
+			string[] totals = { "totalamt:9000", "retainamt:700", "totaltax:280", "billamt:9280" };
+			foreach (string t in totals)
+				Assert.AreEqual(t.Split(':')[1], form.Controls.Find("fld" + t.Split(':')[0], true)[0].Text, t);
+			try { Assert.IsTrue(form.Save(), string.Join(" / ", Harness.Messages)); }
+			finally { settings.salesac = settings.taxpay1ac = 0; }
+			DataRow bill = SQLQuery.GetRow("select * from progbillheader where billno = 'PB-9002'", null);
+			foreach (string t in totals)
+				Assert.AreEqual(double.Parse(t.Split(':')[1]), (double)bill[t.Split(':')[0]], t);
+			Assert.AreEqual("9101 0 9000|9102 0 280|9103 9280 0|", string.Concat(SQLQuery.GetTable("select accid, dbamt, cramt from proginvaccount where invid = "
+				+ bill["progbillid"] + " order by accid", null).Select().Select(a => a[0] + " " + a[1] + " " + a[2] + "|")));
 			var list = Harness.Field<VALRARIXListView>(form, "iList");
-			Assert.AreEqual(1, list.List.VirtualListSize);
-			list.List.SelectedIndices.Add(0);
+			list.List.SelectedIndices.Add(list.GetTable().Rows.IndexOf(list.GetTable().Select("billno = 'PB-9002'")[0]));
 			Assert.IsTrue(form.Edit());
-			Assert.AreEqual("PB-9001", ((ProgBillHeader)form.curtab).billno);
+			Assert.AreEqual("P-9002", form.Controls.Find("fldprojcode", true)[0].Text);
+			Assert.AreEqual("4000", gd.Cell(1, "curamt").Text);
+			Assert.AreEqual("5000", gd.Cell(2, "curamt").Text);
+			Assert.AreEqual("9280", form.Controls.Find("fldbillamt", true)[0].Text);
 			form.Close();
 		}
 

@@ -87,23 +87,27 @@ namespace tests
 			f.Close();
 		}
 
-		// Ship addresses (49): the company's addresses are listed and one opens. A new one stops at
-		// its save: the form's fields carry no "fld" names that BaseForm's save reads (nor checks as
-		// mandatory), so the entity's unique shiploc stays null and its duplicate check throws.
+		// Ship addresses (49): a new address is refused while its mandatory address is empty; filled,
+		// it saves, shows in the company's list (not another company's) and opens again.
 		[Test]
-		public void ShipAddressListedAndOpensANewOneStopsAtItsSave()
+		public void ShipAddressRefusedEmptyThenSavedListedAndOpened()
 		{
-			Harness.Sql("delete from shipaddr", "insert into shipaddr values (901, 'Depot', '1 Quay Road', 1), (902, 'Other', 'x', 2)");
+			Harness.Sql("delete from shipaddr", "insert into shipaddr values (902, 'Other', 'x', 2)");
 			var f = (ShipAddrForm)OpenJob(49);
 			Assert.IsNull(stop, stop?.ToString());
-			f.Controls.Find("txtContact", true)[0].Text = "Yard";
-			f.Controls.Find("txtAddr2", true)[0].Text = "2 Dock Lane";
-			Assert.Throws<NullReferenceException>(() => f.Save());
+			f.Controls.Find("fldshiploc", true)[0].Text = "Yard";
+			Harness.Messages.Clear();
+			Assert.IsFalse(f.Save());
+			CollectionAssert.AreEqual(new[] { "Warning: OK " }, Harness.Messages);
+			f.Controls.Find("fldshipaddress", true)[0].Text = "2 Dock Lane";
+			Assert.IsTrue(f.Save(), string.Join("|", Harness.Messages));
+			Assert.AreEqual("", f.Controls.Find("fldshiploc", true)[0].Text);
 			var list = (VALRARIXListView)f.Controls.Find("lvBrowse", true)[0];
 			Assert.AreEqual(1, list.List.VirtualListSize);
 			list.List.SelectedIndices.Add(0);
 			Assert.IsTrue(f.Edit());
-			Assert.AreEqual("1 Quay Road", ((ShipAddr)f.curtab).shipaddress);
+			Assert.AreEqual("Yard", f.Controls.Find("fldshiploc", true)[0].Text);
+			Assert.AreEqual("2 Dock Lane", f.Controls.Find("fldshipaddress", true)[0].Text);
 			f.Close();
 		}
 

@@ -158,7 +158,7 @@ partial class ShipAddrForm
         this.txtAddr2.Location = new System.Drawing.Point(75, 34);
         this.txtAddr2.Mandatory = true;
         this.txtAddr2.Multiline = true;
-        this.txtAddr2.Name = "txtAddr2";
+        this.txtAddr2.Name = "fldshipaddress";
         this.txtAddr2.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
         this.txtAddr2.SelectedBackColor = System.Drawing.Color.LightYellow;
         this.txtAddr2.Size = new System.Drawing.Size(236, 65);
@@ -223,7 +223,7 @@ partial class ShipAddrForm
         this.txtContact.Label = "货主名称";
         this.txtContact.Location = new System.Drawing.Point(75, 8);
         this.txtContact.Mandatory = true;
-        this.txtContact.Name = "txtContact";
+        this.txtContact.Name = "fldshiploc";
         this.txtContact.SelectedBackColor = System.Drawing.Color.LightYellow;
         this.txtContact.Size = new System.Drawing.Size(170, 20);
         this.txtContact.TabIndex = 0;

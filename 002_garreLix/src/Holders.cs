@@ -58,8 +58,8 @@ namespace garreLix
         public const string ColCustCode = "contractno", ColCustAccCode = "contractdesc", ColContDate = "contractdate", ColContID = "projcontractid";
         public const string ColCustID = "custid", ColPaytermCode = "paytermcode", ColPaytermDescr = "paytermdesc", ColDuePeriod = "dueperiod";
         public const string SQLCust = "select * from customer where custid=";
-        public const string ColCustDescr = "custname", ColCaddr1 = "billaddr", ColTelno1 = "offphone", ColTelno2 = "billphone";
-        public const string ColFax1 = "offfax", ColFax2 = "billfax";
+        public const string ColCustDescr = "custname", ColCaddr1 = "billaddr", ColTelno1 = "billcity", ColTelno2 = "billzipcode";
+        public const string ColFax1 = "billstate", ColFax2 = "billcountry";
         public const string SQLPayterm1 = "select * from payterm where paytermcode='", SQLPayterm2 = "'";
         public const string SQLInvItem1 = "select * from projcontractitem where contractitemid=";
         public const string SQLCustCompany1 = "select sum(d.curamt) curamt from progbilldetail d join progbillheader h on h.progbillid = d.progbillid where d.contractitemid=";

@@ -52,7 +52,7 @@ namespace garreLix
 
             foreach (PropertyInfo prop in props)
             {
-                if (prop.Name == "compid" || prop.Name == "yearid")
+                if (prop.Name == "compid" || prop.Name == "yearid" || !prop.CanWrite)
                     continue;
                 string type = prop.PropertyType.ToString();
                 if (type == "System.String")
@@ -1028,7 +1028,10 @@ namespace garreLix
                     if (prop.PropertyType.ToString() == "System.Double")
                     {
                         double val = 0;
-                        val = (double)c.GetType().GetProperty("Value").GetValue(c, null);
+                        if (c.GetType().GetProperty("Value") == null)
+                            double.TryParse(c.Text, out val);
+                        else
+                            val = (double)c.GetType().GetProperty("Value").GetValue(c, null);
                         if (!prop.CanWrite)
                             SetPropValue(prop.Name,val);
                         else

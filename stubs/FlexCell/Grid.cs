@@ -100,7 +100,8 @@ namespace FlexCell
 		internal readonly List<Row> rows = new List<Row>();
 		private readonly List<Column> cols = new List<Column>();
 		private int activeRow, activeCol;
-		private bool inCellChange, autoRedraw = true;
+		private bool autoRedraw = true;
+		private readonly HashSet<long> inCellChange = new HashSet<long>();
 		private const int ButtonWidth = 16;
 		private readonly TextBox editor = new TextBox { Visible = false, BorderStyle = System.Windows.Forms.BorderStyle.None };
 		private readonly System.Windows.Forms.ComboBox list = new System.Windows.Forms.ComboBox { Visible = false, DropDownStyle = ComboBoxStyle.DropDownList };
@@ -190,7 +191,7 @@ namespace FlexCell
 			return e.Changed ? e.Text ?? "" : text;
 		}
 
-		/// <summary>Stores the text and raises CellChange when it differs, but not from inside a CellChange handler.</summary>
+		/// <summary>Stores the text and raises CellChange when it differs, but not for a cell whose own CellChange is being handled.</summary>
 		internal void SetText(int row, int col, string value)
 		{
 			CellData d = rows[row].cells[col];
@@ -198,10 +199,10 @@ namespace FlexCell
 			if (d.Text == value) return;
 			d.Text = value;
 			Redraw();
-			if (inCellChange || CellChange == null) return;
-			inCellChange = true;
+			long cell = (long)row << 32 | (uint)col;
+			if (CellChange == null || !inCellChange.Add(cell)) return;
 			try { CellChange(this, new CellChangeEventArgs { Row = row, Col = col }); }
-			finally { inCellChange = false; }
+			finally { inCellChange.Remove(cell); }
 		}
 
 		internal void SelectCell(int row, int col)

@@ -245,7 +245,7 @@ namespace garreLix
             // 
             tbchargaralertlbl.AutoSize = true;
             tbchargaralertlbl.Location = new Point(776, 477);
-            tbchargaralertlbl.Name = "tbchargaralertlbl";
+            tbchargaralertlbl.Name = "flddueamt";
             tbchargaralertlbl.Size = new System.Drawing.Size(25, 14);
             tbchargaralertlbl.TabIndex = 17;
             tbchargaralertlbl.Text = "Text";
@@ -259,7 +259,7 @@ namespace garreLix
 			tblabel.Label = "";
 			tblabel.Location = new Point(216, 85);
 			tblabel.Mandatory = false;
-			tblabel.Name = "tblabel";
+			tblabel.Name = "fldcontractdesc";
 			tblabel.ReadOnly = true;
 			tblabel.SelectedBackColor = Color.LightYellow;
 			tblabel.Size = new Size(166, 20);
@@ -280,7 +280,7 @@ namespace garreLix
             // 
             lbcharges.AutoSize = true;
             lbcharges.Location = new Point(388, 88);
-            lbcharges.Name = "lbcharges";
+            lbcharges.Name = "fldprojcontractid";
             lbcharges.Size = new Size(22, 14);
             lbcharges.TabIndex = 21;
             lbcharges.Text = "0.00";
@@ -300,7 +300,7 @@ namespace garreLix
             // 
             lbInvNo.AutoSize = true;
             lbInvNo.Location = new Point(785, 10);
-            lbInvNo.Name = "lbInvNo";
+            lbInvNo.Name = "fldcustid";
             lbInvNo.Size = new Size(16, 14);
             lbInvNo.TabIndex = 21;
             lbInvNo.Text = "00";
@@ -310,7 +310,7 @@ namespace garreLix
             // 
             lbProjectID.AutoSize = true;
             lbProjectID.Location = new Point(440, 64);
-            lbProjectID.Name = "lbProjectID";
+            lbProjectID.Name = "fldprojectid";
             lbProjectID.Size = new Size(16, 14);
             lbProjectID.TabIndex = 21;
             lbProjectID.Text = "00";
@@ -538,7 +538,7 @@ namespace garreLix
 			cbDescr.Label = null;
 			cbDescr.Location = new Point(119, 111);
 			cbDescr.Mandatory = false;
-			cbDescr.Name = "cbDescr";
+			cbDescr.Name = "fldpaytermcode";
 			cbDescr.ReadOnly = false;
 			cbDescr.SelectedBackColor = Color.LightYellow;
 			cbDescr.Size = new Size(90, 22);
@@ -556,7 +556,7 @@ namespace garreLix
 			cbPayterm.Label = null;
 			cbPayterm.Location = new Point(119, 57);
 			cbPayterm.Mandatory = true;
-			cbPayterm.Name = "cbPayterm";
+			cbPayterm.Name = "fldprojcode";
 			cbPayterm.ReadOnly = false;
 			cbPayterm.SelectedBackColor = Color.LightYellow;
 			cbPayterm.Size = new Size(90, 22);
@@ -574,7 +574,7 @@ namespace garreLix
 			cbCustomer.Label = null;
 			cbCustomer.Location = new Point(119, 84);
 			cbCustomer.Mandatory = true;
-			cbCustomer.Name = "cbCustomer";
+			cbCustomer.Name = "fldcontractno";
 			cbCustomer.ReadOnly = true;
 			cbCustomer.SelectedBackColor = Color.LightYellow;
 			cbCustomer.Size = new Size(90, 22);
@@ -588,7 +588,7 @@ namespace garreLix
 			dtDate.Label = null;
 			dtDate.Location = new Point(269, 139);
 			dtDate.Mandatory = false;
-			dtDate.Name = "dtDate";
+			dtDate.Name = "fldduedate";
 			dtDate.ReadOnly = false;
 			dtDate.Size = new Size(80, 20);
 			dtDate.TabIndex = 9;
@@ -601,7 +601,7 @@ namespace garreLix
 			dtDueDate.Label = null;
 			dtDueDate.Location = new Point(119, 139);
 			dtDueDate.Mandatory = false;
-			dtDueDate.Name = "dtDueDate";
+			dtDueDate.Name = "fldcontractdate";
 			dtDueDate.ReadOnly = false;
 			dtDueDate.Size = new Size(80, 20);
 			dtDueDate.TabIndex = 8;
@@ -613,7 +613,7 @@ namespace garreLix
 			dtContDate.Label = null;
 			dtContDate.Location = new Point(119, 32);
 			dtContDate.Mandatory = false;
-			dtContDate.Name = "dtContDate";
+			dtContDate.Name = "fldbilldate";
 			dtContDate.ReadOnly = false;
 			dtContDate.Size = new Size(80, 20);
 			dtContDate.TabIndex = 1;
@@ -627,7 +627,7 @@ namespace garreLix
 			tbrecamt.Label = null;
 			tbrecamt.Location = new Point(546, 474);
 			tbrecamt.Mandatory = false;
-			tbrecamt.Name = "tbrecamt";
+			tbrecamt.Name = "fldretainamt";
 			tbrecamt.ReadOnly = true;
 			tbrecamt.SelectedBackColor = Color.LightYellow;
 			tbrecamt.Size = new Size(100, 21);
@@ -643,7 +643,7 @@ namespace garreLix
 			tbrecduedate.Label = null;
 			tbrecduedate.Location = new Point(546, 448);
 			tbrecduedate.Mandatory = false;
-			tbrecduedate.Name = "tbrecduedate";
+			tbrecduedate.Name = "fldretainper";
 			tbrecduedate.SelectedBackColor = Color.LightYellow;
 			tbrecduedate.Size = new Size(100, 21);
 			tbrecduedate.TabIndex = 23;
@@ -659,7 +659,7 @@ namespace garreLix
 			tbrecbalance.Label = null;
 			tbrecbalance.Location = new Point(779, 450);
 			tbrecbalance.Mandatory = false;
-			tbrecbalance.Name = "tbrecbalance";
+			tbrecbalance.Name = "fldbillamt";
 			tbrecbalance.ReadOnly = true;
 			tbrecbalance.SelectedBackColor = Color.LightYellow;
 			tbrecbalance.Size = new Size(100, 21);
@@ -675,7 +675,7 @@ namespace garreLix
 			tbreccharact.Label = null;
 			tbreccharact.Location = new Point(779, 424);
 			tbreccharact.Mandatory = false;
-			tbreccharact.Name = "tbreccharact";
+			tbreccharact.Name = "fldtotaltax";
 			tbreccharact.ReadOnly = true;
 			tbreccharact.SelectedBackColor = Color.LightYellow;
 			tbreccharact.Size = new Size(100, 21);
@@ -691,7 +691,7 @@ namespace garreLix
 			tbreccramt.Label = null;
 			tbreccramt.Location = new Point(779, 398);
 			tbreccramt.Mandatory = false;
-			tbreccramt.Name = "tbreccramt";
+			tbreccramt.Name = "fldtotalamt";
 			tbreccramt.ReadOnly = true;
 			tbreccramt.SelectedBackColor = Color.LightYellow;
 			tbreccramt.Size = new Size(100, 21);
@@ -707,7 +707,7 @@ namespace garreLix
 			tbrecaccid.Location = new Point(53, 432);
 			tbrecaccid.Mandatory = false;
 			tbrecaccid.Multiline = true;
-			tbrecaccid.Name = "tbrecaccid";
+			tbrecaccid.Name = "fldnotes";
 			tbrecaccid.ScrollBars = ScrollBars.Vertical;
 			tbrecaccid.SelectedBackColor = Color.LightYellow;
 			tbrecaccid.Size = new Size(329, 60);
@@ -721,7 +721,7 @@ namespace garreLix
 			tbFax2.Label = null;
 			tbFax2.Location = new Point(718, 114);
 			tbFax2.Mandatory = false;
-			tbFax2.Name = "tbFax2";
+			tbFax2.Name = "fldbillcountry";
 			tbFax2.ReadOnly = true;
 			tbFax2.SelectedBackColor = Color.LightYellow;
 			tbFax2.Size = new Size(100, 20);
@@ -735,7 +735,7 @@ namespace garreLix
 			tbContName.Label = null;
 			tbContName.Location = new Point(544, 139);
 			tbContName.Mandatory = false;
-			tbContName.Name = "tbContName";
+			tbContName.Name = "fldstatus";
 			tbContName.ReadOnly = true;
 			tbContName.SelectedBackColor = Color.LightYellow;
 			tbContName.Size = new Size(91, 20);
@@ -749,7 +749,7 @@ namespace garreLix
 			tbiDelPiID.Label = null;
 			tbiDelPiID.Location = new Point(544, 114);
 			tbiDelPiID.Mandatory = false;
-			tbiDelPiID.Name = "tbiDelPiID";
+			tbiDelPiID.Name = "fldbillstate";
 			tbiDelPiID.ReadOnly = true;
 			tbiDelPiID.SelectedBackColor = Color.LightYellow;
 			tbiDelPiID.Size = new Size(100, 20);
@@ -763,7 +763,7 @@ namespace garreLix
 			tbCustName.Label = null;
 			tbCustName.Location = new Point(718, 89);
 			tbCustName.Mandatory = false;
-			tbCustName.Name = "tbCustName";
+			tbCustName.Name = "fldbillzipcode";
 			tbCustName.ReadOnly = true;
 			tbCustName.SelectedBackColor = Color.LightYellow;
 			tbCustName.Size = new Size(100, 20);
@@ -777,7 +777,7 @@ namespace garreLix
 			tbAddress.Label = null;
 			tbAddress.Location = new Point(544, 89);
 			tbAddress.Mandatory = false;
-			tbAddress.Name = "tbAddress";
+			tbAddress.Name = "fldbillcity";
 			tbAddress.ReadOnly = true;
 			tbAddress.SelectedBackColor = Color.LightYellow;
 			tbAddress.Size = new Size(100, 20);
@@ -792,7 +792,7 @@ namespace garreLix
 			tbCustTelno.Location = new Point(544, 32);
 			tbCustTelno.Mandatory = false;
 			tbCustTelno.Multiline = true;
-			tbCustTelno.Name = "tbCustTelno";
+			tbCustTelno.Name = "fldbilladdr";
 			tbCustTelno.ReadOnly = true;
 			tbCustTelno.ScrollBars = ScrollBars.Vertical;
 			tbCustTelno.SelectedBackColor = Color.LightYellow;
@@ -807,7 +807,7 @@ namespace garreLix
 			tbCustFax.Label = null;
 			tbCustFax.Location = new Point(216, 112);
 			tbCustFax.Mandatory = false;
-			tbCustFax.Name = "tbCustFax";
+			tbCustFax.Name = "fldpaytermdesc";
 			tbCustFax.ReadOnly = true;
 			tbCustFax.SelectedBackColor = Color.LightYellow;
 			tbCustFax.Size = new Size(147, 20);
@@ -822,7 +822,7 @@ namespace garreLix
 			tbCustContact.Label = null;
 			tbCustContact.Location = new Point(216, 58);
 			tbCustContact.Mandatory = true;
-			tbCustContact.Name = "tbCustContact";
+			tbCustContact.Name = "fldprojname";
 			tbCustContact.ReadOnly = true;
 			tbCustContact.SelectedBackColor = Color.LightYellow;
 			tbCustContact.Size = new Size(218, 20);
@@ -837,7 +837,7 @@ namespace garreLix
 			tbSubTotal.Label = null;
 			tbSubTotal.Location = new Point(544, 7);
 			tbSubTotal.Mandatory = false;
-			tbSubTotal.Name = "tbSubTotal";
+			tbSubTotal.Name = "fldcustname";
 			tbSubTotal.ReadOnly = true;
 			tbSubTotal.SelectedBackColor = Color.LightYellow;
 			tbSubTotal.Size = new Size(235, 20);
@@ -851,7 +851,7 @@ namespace garreLix
 			tbTotalVat.Label = null;
 			tbTotalVat.Location = new Point(119, 7);
 			tbTotalVat.Mandatory = true;
-			tbTotalVat.Name = "tbTotalVat";
+			tbTotalVat.Name = "fldbillno";
 			tbTotalVat.SelectedBackColor = Color.LightYellow;
 			tbTotalVat.Size = new Size(100, 20);
 			tbTotalVat.TabIndex = 0;
@@ -901,7 +901,7 @@ namespace garreLix
 			tbRem.Location = new Point(0, 0);
 			tbRem.Mandatory = false;
 			tbRem.Multiline = true;
-			tbRem.Name = "tbRem";
+			tbRem.Name = "fldprognotes";
 			tbRem.SelectedBackColor = Color.LightYellow;
 			tbRem.Size = new Size(885, 500);
 			tbRem.TabIndex = 0;
