@@ -66,29 +66,70 @@ namespace tests
 			f.Close();
 		}
 
-		// A recurring invoice (97) is saved from its screen, for the user's company and year.
+		// A recurring invoice (97) is saved from its screen for the user's company and year, with its
+		// account lines: the amount and the tax on the recurring accounts. Their sum's line, on the
+		// supplier's account, stops at the supplier's hidden key column (_app.sa(12)): none is opened.
 		[Test]
 		public void RecurringInvoiceSaved()
 		{
-			Form f = Job(97);
-			Assert.IsNull(stop, stop?.ToString());
-			Harness.Call(f, "btnSave_Click", null, EventArgs.Empty);
-			f.Close();
-			try { Assert.AreEqual(1, SQLQuery.GetTable("select * from recurrinv", null).Rows.Count); }
-			finally { Harness.Sql("delete from recurrinv"); }
+			Harness.Sql("insert into supplier (id, suppcode, suppname, accid, compid) values (9001, 'S1', 'Acme', 9003, 1)");
+			AccountSettings settings = QueryCache.CurrentAccountSettings;
+			int sales = settings.recurrac, tax = settings.recurrtaxac;
+			settings.recurrac = 9001;
+			settings.recurrtaxac = 9002;
+			try
+			{
+				Form f = Job(97);
+				Assert.IsNull(stop, stop?.ToString());
+				Harness.Field<Control>(f, "recurrDaysBox").Text = "1";
+				Harness.Field<Control>(f, "supplierIdLabel").Text = "9001";
+				Harness.Field<Control>(f, "AmountBox").Text = "100";
+				Harness.Field<Control>(f, "TaxAmountBox").Text = "6";
+				Harness.Call(f, "btnSave_Click", null, EventArgs.Empty);
+				f.Close();
+				DataTable t = SQLQuery.GetTable("select r.compid, r.yearid, a.accid, a.dbamt, a.cramt from recurrinv r join recurraccount a on a.entryid = r.recurinvid order by a.accid", null);
+				Assert.AreEqual(new object[] { 1, 1, 9001, 100.0, 0.0, 1, 1, 9002, 6.0, 0.0 }, t.AsEnumerable().SelectMany(r => r.ItemArray).ToArray());
+			}
+			finally
+			{
+				settings.recurrac = sales;
+				settings.recurrtaxac = tax;
+				Harness.Sql("delete from recurraccount", "delete from recurrinv", "delete from supplier where id = 9001");
+			}
 		}
 
-		// A payment voucher (78) is saved from its screen under the number typed.
+		// A payment voucher (78) is saved from its screen under the number typed, with its lines: the
+		// line typed against an account and the cash line, which balances it. The cash account's load
+		// stops at its hidden condition (StringTable.elf(1331049127)): the cash line gets no account
+		// name, which the grid requires, and no balance, which only a "Type Selected" voucher (cash on
+		// the debit side) does without. Until the line is named by hand the save is refused.
 		[Test]
 		public void PaymentVoucherSaved()
 		{
-			Form f = Job(78);
-			Assert.IsNull(stop, stop?.ToString());
-			Harness.Field<Control>(f, "txtDocNo").Text = "PV-9001";
-			Harness.Call(f, "btnSave_Click", null, EventArgs.Empty);
-			f.Close();
-			try { Assert.AreEqual("PV-9001", SQLQuery.GetRow("select jrno from cvheader")["jrno"]); }
-			finally { Harness.Sql("delete from cvheader"); }
+			int cash = QueryCache.CurrentAccountSettings.cashac;
+			QueryCache.CurrentAccountSettings.cashac = 9201;
+			try
+			{
+				Form f = Job(78);
+				Assert.IsNull(stop, stop?.ToString());
+				Harness.Field<Control>(f, "txtDocNo").Text = "PV-9001";
+				Harness.Field<ComboBox>(f, "cmbType").SelectedIndex = 1;
+				var grid = Harness.Field<RSFlexGrid>(f, "gridDetail");
+				grid.Cell(2, "id").Text = "9202";
+				grid.Cell(2, "Doc No").Text = "Rent";
+				grid.Cell(2, "Description").Text = "100";
+				Harness.Call(f, "UpdateTotals");
+				Harness.Messages.Clear();
+				Harness.Call(f, "btnSave_Click", null, EventArgs.Empty);
+				CollectionAssert.AreEqual(new[] { "Warning: OK " }, Harness.Messages);
+				Assert.AreEqual(0, SQLQuery.GetTable("select * from cvheader", null).Rows.Count);
+				grid.Cell(1, "Doc No").Text = "Cash";
+				Harness.Call(f, "btnSave_Click", null, EventArgs.Empty);
+				f.Close();
+				DataTable t = SQLQuery.GetTable("select h.jrno, d.accid, d.accname, d.dbamt, d.cramt from cvheader h join cvdetail d on d.entryid = h.entryid order by d.accid", null);
+				Assert.AreEqual(new object[] { "PV-9001", 0, "Cash", 100.0, 0.0, "PV-9001", 9202, "Rent", 0.0, 100.0 }, t.AsEnumerable().SelectMany(r => r.ItemArray).ToArray());
+			}
+			finally { QueryCache.CurrentAccountSettings.cashac = cash; Harness.Sql("delete from cvdetail", "delete from cvheader"); }
 		}
 
 		// Year-end carry-forward: the balances at the old year's end (opening + vouchers up to its

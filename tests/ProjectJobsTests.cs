@@ -178,7 +178,9 @@ namespace tests
 			Assert.IsFalse(new CostType().Exists("ctid=" + id));
 		}
 
-		// A retention invoice (90) is saved from its screen under the number typed.
+		// A retention invoice (90) is saved from its screen under the number typed, with its line. The
+		// line's recovery (percentage or amount) stops where it reads the column as "retrecbalamt",
+		// which the grid names by a hidden string (StringTable.elf(1331154790)): no total follows.
 		[Test]
 		public void RetentionInvoiceSaved()
 		{
@@ -186,10 +188,17 @@ namespace tests
 			Form form = Open(90, typeof(RetainInvoiceForm), out failure);
 			Assert.IsNull(failure, failure?.ToString());
 			Harness.Field<Control>(form, "numberBox").Text = "RI-9001";
+			var grid = Harness.Field<RSFlexGrid>(form, "detailGrid");
+			grid.Cell(1, "activity").Text = "A1";
+			grid.Cell(1, "activitydesc").Text = "Slab";
+			grid.Cell(1, StringTable.elf(1331154790)).Text = "5000";
+			foreach (string col in new[] { "retrecamtdia", "retrecamtamt" })
+				Assert.Throws<ArgumentOutOfRangeException>(() => grid.Cell(1, col).Text = "10");
+			grid.Cell(1, "rab").Text = "10";
 			Harness.Call(form, "btnSave_Click", null, EventArgs.Empty);
 			form.Close();
-			try { Assert.AreEqual(1, SQLQuery.GetTable("select * from retaininvheader where retinvno = 'RI-9001'", null).Rows.Count); }
-			finally { Harness.Sql("delete from retaininvheader where retinvno = 'RI-9001'"); }
+			try { Assert.AreEqual(1, SQLQuery.GetTable("select * from retaininvheader h join retaininvdetail d on d.retinvid = h.retinvid where retinvno = 'RI-9001'", null).Rows.Count); }
+			finally { Harness.Sql("delete from retaininvdetail", "delete from retaininvheader where retinvno = 'RI-9001'"); }
 		}
 
 		// T&M invoice: tax and net cover labour + equipment + material at the active item's tax rate

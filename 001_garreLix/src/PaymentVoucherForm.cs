@@ -83,20 +83,20 @@ public sealed class PaymentVoucherForm : BaseForm
     //
     private void InitGrid()
     {
-        this.gridDetail.AddColumn("Doc Type", "Doc Type", RSGColType.STRING, 95, 15, false);
-        this.gridDetail.AddColumn("Doc No", "Doc No", RSGColType.TEXT, 180, 50, true, true);
-        this.gridDetail.AddColumn("Date", "Date", RSGColType.DECIMAL, 85, 15, false);
-        this.gridDetail.AddColumn("Description", "Description", RSGColType.DECIMAL, 85, 15, false);
-        this.gridDetail.AddColumn("Amount", "Amount", RSGColType.COMBOBOX, 110, 15, false);
-        this.gridDetail.AddColumn("Employee", "Employee", RSGColType.STRING, 90, 15, false);
+        this.gridDetail.AddColumn("Doc Type", "acccode", RSGColType.STRING, 95, 15, false);
+        this.gridDetail.AddColumn("Doc No", "accname", RSGColType.TEXT, 180, 50, true, true);
+        this.gridDetail.AddColumn("Date", "dbamt", RSGColType.DECIMAL, 85, 15, false);
+        this.gridDetail.AddColumn("Description", "cramt", RSGColType.DECIMAL, 85, 15, false);
+        this.gridDetail.AddColumn("Amount", "reftype", RSGColType.COMBOBOX, 110, 15, false);
+        this.gridDetail.AddColumn("Employee", "refno", RSGColType.STRING, 90, 15, false);
         this.gridDetail.AddColumn("Name", "EmpName", RSGColType.DATE, 85, 15, false);
         this.gridDetail.AddColumn("Status", "Status", RSGColType.STRING, 175, 200, false);
-        this.gridDetail.AddColumn("id", "id", 0, 15, false, CellTypeEnum.RowNumCell, MaskEnum.Numeric, 2, AlignmentEnum.LeftCenter, string.Empty, false);
-        this.gridDetail.AddColumn("DocID", "DocID", 0, 15, false, CellTypeEnum.RowNumCell, MaskEnum.Numeric, 2, AlignmentEnum.LeftCenter, string.Empty, false);
-        this.gridDetail.AddColumn("ApType", "ApType", 0, 15, false, CellTypeEnum.RowNumCell, MaskEnum.Numeric, 2, AlignmentEnum.LeftCenter, string.Empty, false);
-        this.gridDetail.AddColumn("EmpID", "EmpID", 0, 15, false, CellTypeEnum.RowNumCell, MaskEnum.Numeric, 2, AlignmentEnum.LeftCenter, string.Empty, false);
+        this.gridDetail.AddColumn("id", "accid", 0, 15, false, CellTypeEnum.RowNumCell, MaskEnum.Numeric, 2, AlignmentEnum.LeftCenter, string.Empty, false);
+        this.gridDetail.AddColumn("DocID", "acctype", 0, 15, false, CellTypeEnum.RowNumCell, MaskEnum.Numeric, 2, AlignmentEnum.LeftCenter, string.Empty, false);
+        this.gridDetail.AddColumn("ApType", "refid", 0, 15, false, CellTypeEnum.RowNumCell, MaskEnum.Numeric, 2, AlignmentEnum.LeftCenter, string.Empty, false);
+        this.gridDetail.AddColumn("EmpID", "entryid", 0, 15, false, CellTypeEnum.RowNumCell, MaskEnum.Numeric, 2, AlignmentEnum.LeftCenter, string.Empty, false);
         this.gridDetail.AddColumn("ReportTo", "ReportTo", 0, 15, false, CellTypeEnum.RowNumCell, MaskEnum.Numeric, 2, AlignmentEnum.LeftCenter, string.Empty, false);
-        this.gridDetail.InitGrid(new CVDetail(), "EmpID");
+        this.gridDetail.InitGrid(new CVDetail(), "entryid");
         this.gridDetail.ComboBox("Amount").Items.Add("Calendar");
         this.gridDetail.ComboBox("Amount").Items.Add("Expense Claim");
         this.gridDetail.ComboBox("Amount").Items.Add("Leave");
@@ -466,8 +466,8 @@ public sealed class PaymentVoucherForm : BaseForm
     //
     public void AfterSave()
     {
-        // EmpID is the key column passed to InitGrid, so every line is stamped with the header ID
-        // before the lines are written. This relies on the header already having its ID.
+        // EmpID (entryid) is the key column passed to InitGrid, so every line is stamped with the
+        // header ID before the lines are written. This relies on the header already having its ID.
         this.gridDetail.Fill("EmpID", ((BaseTable)curtab).ID, 0);
         this.gridDetail.Update(UserProfile.userid);
     }

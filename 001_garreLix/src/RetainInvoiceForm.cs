@@ -1015,16 +1015,16 @@ public sealed class RetainInvoiceForm : BaseForm
         int newnumber = 0;
         if (Document.IsAuto("Retention Invoice"))
         {
-            // With automatic numbering the number box is locked. Without it, retinvno is stored as
+            // With automatic numbering the number box is locked. Without it, ddocuid is stored as
             // 0 and the user types the number.
             numberBox.Text = Document.NewID("Retention Invoice", ref newnumber, String.Empty, true);
-            curtab.SetValue("retinvno", newnumber);
+            curtab.SetValue("ddocuid", newnumber);
             numberBox.ReadOnly = true;
         }
         else
         {
             numberBox.ReadOnly = false;
-            curtab.SetValue("retinvno", 0);
+            curtab.SetValue("ddocuid", 0);
 
         }
 
@@ -1073,7 +1073,7 @@ public sealed class RetainInvoiceForm : BaseForm
                 // With automatic numbering, a number is drawn again at validation time. If it
                 // differs, it replaces the one shown since AfterNew.
                 newID = Document.NewID("Retention Invoice", ref newnumber, String.Empty, true);
-                curtab.SetValue("retinvno", newnumber);
+                curtab.SetValue("ddocuid", newnumber);
                 if (numberBox.Text != newID)
                 {
                     numberBox.Text = newID;

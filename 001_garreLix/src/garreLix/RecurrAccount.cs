@@ -12,7 +12,7 @@ namespace garreLix
         public RecurrAccount()
             : base()
         {
-            KeyID = "accid";
+            KeyID = "recurraccid";
         }
 
         public int accid
