@@ -472,6 +472,5 @@ create view vw_progbillheader as select h.*, p.projcode, p.projname, t.paytermco
   from progbillheader h left join projects p on p.projectid = h.projectid left join payterm t on t.paytermid = h.paytermid
   left join projcontract c on c.projcontractid = h.projcontractid;
 create view com_shipaddr as select * from shipaddr;
--- Accounting & document screens' saves (w22b): the recurring invoice's account lines keyed by their own
--- id, not by the account they post to.
+-- The recurring invoice's account lines, keyed by their own id, not by the account they post to.
 alter table recurraccount drop constraint recurraccount_pkey, add column recurraccid integer primary key;
