@@ -410,7 +410,7 @@ create table arb (companyid integer, companyname text, objid integer, objcode te
 create view acct_details as
   select entryid, bvid as dockey, accid as acctid, case when dbamt > 0 then dbamt else cramt end as tprice, acctype as accttype, case when dbamt > 0 then 'DEBIT' else 'CREDIT' end as posit from bvdetail
   union all select entryid, slno, accid, case when dbamt > 0 then dbamt else cramt end, acctype, case when dbamt > 0 then 'DEBIT' else 'CREDIT' end from cvdetail;
--- Reports in the code's Access SQL (issue 24): what they read that the program's own tables don't hold, with the
+-- Reports in the code's Access SQL: what they read that the program's own tables don't hold, with the
 -- columns the code names (ReportExporter.2.cs: delivery orders and what goes with them; .3.cs: time keeping;
 -- .11.cs: sales enquiries). tktransactions and tsassignment take no Position or FullN: the reports add those.
 create table deliveryorder (doid integer primary key, dono text, dodate timestamp, dekati integer, keterangan text, inputby text, sjno text, custid integer, ckecked integer, suratjalantext text, kedana integer, compid integer, nopol text, shipname text, bargename text, qtylt double precision);
@@ -430,7 +430,7 @@ alter table labortemplate add column laborcatname text, add column labornumss in
 alter table laborrates add column laborrate_id integer, add column laborcatname text;
 create table sal_mast (sal_no integer, comp_id integer, cust_code integer, cust_name text, prod_code text, prod_qty double precision, sal_dt timestamp, post_by text, post_on timestamp, purchase_or_enquiry_flag integer, ref_code integer);
 create table sal_transdtl (sal_no integer, prod_desc text, unt_name text, comp_id integer, vo_no integer, item_code text, qty double precision, amount double precision, sdate timestamp, edate timestamp);
--- Project, purchasing and production screens (w21): the lists of the project status codes (ProjStatCodeForm's ProjStats) and item groups (ItemEditorForm2's ChgTypes).
+-- Project, purchasing and production screens: the lists of the project status codes (ProjStatCodeForm's ProjStats) and item groups (ItemEditorForm2's ChgTypes).
 create view projstats as select * from projstatcode;
 create view chgtypes as select * from itemgroup;
 -- The subcontract progress list's order and id column (its key's own name is hidden); the unit and
@@ -442,7 +442,7 @@ alter table erpconfig_detail add unit_id integer, add stunit_code text, add loca
 create table tx002912 (tid integer primary key);
 create table tcq_prodorderd (tid integer primary key, dtid integer, mtid integer, material text, itemname text, mtype text, qty double precision,
   basicqty double precision, freeqty double precision, rate double precision, amount double precision, location integer, freeitemid integer);
--- Accounting & document screens (w22): SQL Server's IIF; the lists of the advance settlement (idSALES),
+-- Accounting and document screens: SQL Server's IIF; the lists of the advance settlement (idSALES),
 -- the payment voucher (tmpFingerPrint, its status APPROVED or REJECTED by rejreason) and the
 -- requisitions (reqheader's list columns; items, which the item codes are read from).
 create function iif(boolean, anycompatible, anycompatible) returns anycompatible language sql immutable as 'select case when $1 then $2 else $3 end';
@@ -465,7 +465,7 @@ create table rfq (docid integer primary key, reqno integer, suppid integer, note
 create table purchreq_det (reqno integer, itemcode text, qty double precision);
 create table purchacereq (docid integer primary key, code text, description text);
 create table account_book (accountid integer primary key, fname text, addline1 text, addline2 text, addline3 text, addline4 text, addline5 text, addline6 text, addcountry text, fcuyc text, fcutc text, fcutm text);
--- Progress billing and ship addresses (w23): the bills' list and record with their project, payment
+-- Progress billing and ship addresses: the bills' list and record with their project, payment
 -- term and contract (ProgressBillingForm, ProgBillHeader's read-only columns); the ship-address
 -- list ShipAddrForm reads.
 create view vw_progbillheader as select h.*, p.projcode, p.projname, t.paytermcode, t.paytermdesc, c.contractno, c.contractdesc, c.contractdate
