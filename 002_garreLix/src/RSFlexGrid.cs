@@ -87,13 +87,13 @@ namespace garreLix
             ForeignKey = foreignkey;
         }
 
-        /// <summary>The grid column of a name (or, failing that, of a caption); -1 when there is none.</summary>
+        /// <summary>The grid column of a name (or, failing that, of a caption); 0, the fixed column, when there is none.</summary>
         public int IndexOf(string name)
         {
             int i = Columns.FindIndex(c => c.Name == name);
             if (i < 0)
                 i = Columns.FindIndex(c => c.Caption == name);
-            return i < 0 ? -1 : i + 1;
+            return i + 1;
         }
 
         public Cell Cell(int row, string col) => Cell(row, IndexOf(col));
