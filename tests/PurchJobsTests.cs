@@ -66,9 +66,8 @@ namespace tests
 		}
 
 		// Production entry (59): an entry of product 951 at location 951 is saved, listed and opened
-		// again, and its save recomputes the product's stock there through SP_UPDATE_PROD and
-		// SP_UPDATE_TYPE (a STOCKS row each). Its lines don't come back: the grid reads them by
-		// PRODENT_HDRID, a column ProdEntDetail lacks (the grid's names are not the entity's).
+		// again with its line, and its save recomputes the product's stock there through
+		// SP_UPDATE_PROD and SP_UPDATE_TYPE (a STOCKS row each).
 		[Test]
 		public void ProductEntrySavesListsOpensAndUpdatesStock()
 		{
@@ -80,9 +79,8 @@ namespace tests
 			for (int i = 0; i < cells.Length; i += 2)
 				grid.Cell(1, cells[i]).Text = cells[i + 1];
 			f.Controls.Find("fldorderdate", true)[0].Text = "2024-01-05";
-			Harness.Messages.Clear();
 			ProjectJobsTests.SaveListOpen((BaseForm)f, "fldorderno", "fldnotes");
-			StringAssert.Contains("prodent_hdrid", string.Join("|", Harness.Messages));
+			Assert.AreEqual("Bolt 3 951", grid.Cell(1, "PROD_NAME").Text + " " + grid.Cell(1, "ENT_QTY").Text + " " + grid.Cell(1, "LOCATION_ID").Text);
 			Assert.AreEqual("951  0|951 Main 0|", Dump(SQLQuery.GetTable("select locid, itemtype, curr_stk from stocks where itemid = 951 order by itemtype nulls first", null)));
 			f.Close();
 		}

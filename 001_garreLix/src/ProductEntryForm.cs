@@ -52,20 +52,20 @@ public sealed class ProductEntryForm : BaseForm
 	}
 	
 	public void ConfigureGridColumns() {
-		flexGrid.AddColumn("PROD_CATCODE","TIPE",RSGColType.STRING,80,15,true,false);
-		flexGrid.AddColumn("PROD_CODE","KODE BARANG",RSGColType.NUMBER,90,15,true,false);
-		flexGrid.AddColumn("PROD_NAME","NAMA BARANG",RSGColType.BUTTON,150,15,true,true);
-		flexGrid.AddColumn("STUNIT_CODE","SATUAN",RSGColType.STRING,60,15,true,false);
-		flexGrid.AddColumn("ENT_QTY","QTY.",RSGColType.INTEGER,60,15,true,false);
-		flexGrid.AddColumn("LOCATION_NAME","LOKASI",RSGColType.NUMBER,150,15,true,false);
+		flexGrid.AddColumn("PROD_CATCODE","itemtype",RSGColType.STRING,80,15,true,false);
+		flexGrid.AddColumn("PROD_CODE","itemcode",RSGColType.NUMBER,90,15,true,false);
+		flexGrid.AddColumn("PROD_NAME","itemname",RSGColType.BUTTON,150,15,true,true);
+		flexGrid.AddColumn("STUNIT_CODE","unitcode",RSGColType.STRING,60,15,true,false);
+		flexGrid.AddColumn("ENT_QTY","quantity",RSGColType.INTEGER,60,15,true,false);
+		flexGrid.AddColumn("LOCATION_NAME","locname",RSGColType.NUMBER,150,15,true,false);
 		// Hidden zero-width columns hold the keys. They are read by column name, so column order
 		// can change.
-		flexGrid.AddColumn("PRODENT_DTLID","ID",RSGColType.NONE,0,15,false,false);
-		flexGrid.AddColumn("PRODENT_HDRID","ID",RSGColType.NONE,0,15,false,false);
-		flexGrid.AddColumn("PROD_ID","ID",RSGColType.NONE,0,15,false,false);
-		flexGrid.AddColumn("LOCATION_ID","ID",RSGColType.NONE,0,15,false,false);
+		flexGrid.AddColumn("PRODENT_DTLID","prodentdetailid",RSGColType.NONE,0,15,false,false);
+		flexGrid.AddColumn("PRODENT_HDRID","prodentid",RSGColType.NONE,0,15,false,false);
+		flexGrid.AddColumn("PROD_ID","itemid",RSGColType.NONE,0,15,false,false);
+		flexGrid.AddColumn("LOCATION_ID","locid",RSGColType.NONE,0,15,false,false);
 		
-		flexGrid.InitGrid(new ProdEntDetail(),"PRODENT_HDRID");
+		flexGrid.InitGrid(new ProdEntDetail(),"prodentid");
         LoadLocations();
     }
 
