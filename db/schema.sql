@@ -472,3 +472,14 @@ create view vw_progbillheader as select h.*, p.projcode, p.projname, t.paytermco
   from progbillheader h left join projects p on p.projectid = h.projectid left join payterm t on t.paytermid = h.paytermid
   left join projcontract c on c.projcontractid = h.projcontractid;
 create view com_shipaddr as select * from shipaddr;
+-- Production orders (ProductionOrderForm, w21b): the form saves and opens its order through
+-- ProdOrdHeader and its lines through ProdOrdDetail, while its list, printout and actions read
+-- TCQ_PRODORDERH, TX002912 and TCQ_PRODORDERD: these are the same rows under the names the
+-- literal SQL gives them.
+alter table prodordheader add cancelled integer;
+drop table tcq_prodorderh, tx002912, tcq_prodorderd;
+create view tcq_prodorderh as select prodid tid, prodno docno, proddate docdate, schdate duedate, itemid, qty, bomid, cancelled, compid companyid, yearid from prodordheader;
+create view tx002912 as select prodid tid from prodordheader;
+create view tcq_prodorderd as select d.*, prodorddetailid tid, prodid dtid, prodid freeitemid, ditemid mtid, ditemcode material, ditemname itemname, itemtype mtype,
+  dqty qty, null::double precision basicqty, issqty freeqty, dlocid location from prodorddetail d;
+create table tcq_stock (itemid integer, locationid integer, mtype text, costprice double precision);

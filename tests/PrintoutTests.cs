@@ -65,7 +65,7 @@ namespace tests
 		{
 			Harness.Sql("insert into tcq_prodorderh (tid, docno, docdate, itemid, qty, bomid, companyid, yearid) values (9001, 'PO-9001', '2024-01-05', 9001, 4, 9001, 1, 1)");
 			Harness.Sql("insert into tcq_bomh values (9001, 'BOM-1', '2024-01-01')", "insert into itemmast values (9001, 'T1', 'Table'), (9002, 'W1', 'Wood'), (9003, 'N1', 'Nail')");
-			Harness.Sql("insert into tx002912 values (9001)", "insert into tcq_prodorderd (tid, dtid, mtid, qty, rate) values (9001, 9001, 9002, 8, 2.5), (9002, 9001, 9003, 40, 0.1)");
+			Harness.Sql("insert into tcq_prodorderd (tid, dtid, mtid, qty, rate) values (9001, 9001, 9002, 8, 2.5), (9002, 9001, 9003, 40, 0.1)");
 			PreviewForm p = Print(102, "valrarixListView1", 9001);
 			Assert.IsNotNull(p, string.Join(" / ", Harness.Messages));
 			Assert.AreEqual("Production Order", p.Text);

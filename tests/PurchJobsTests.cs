@@ -85,6 +85,26 @@ namespace tests
 			f.Close();
 		}
 
+		// Production orders (102): an order of item 9101 by BOM 9101 with a material line in stock is
+		// saved, listed (with its BOM and item) and opened again with its line.
+		[Test]
+		public void ProductionOrderSavesListsAndOpens()
+		{
+			Harness.Sql("insert into tcq_bomh values (9101, 'BOM-2', '2024-01-01')", "insert into itemmast values (9101, 'C1', 'Chair')", "insert into tcq_stock values (9102, 1, 'BOM', 100)");
+			Form f = OpenJob(102);
+			Assert.IsNull(stop, stop?.ToString());
+			string[] fields = { "fldproddate", "2024-01-05", "flditemcode", "C1", "flditemname", "Chair", "flditemid", "9101", "fldbomno", "BOM-2", "fldbomid", "9101" };
+			for (int i = 0; i < fields.Length; i += 2)
+				f.Controls.Find(fields[i], true)[0].Text = fields[i + 1];
+			var grid = Harness.Field<RSFlexGrid>(f, "grdDetail");
+			string[] cells = { "MTID", "9102", "MATERIAL", "W2", "ITEMNAME", "Wood", "MTYPE", "BOM", "QTY", "2", "FREEQTY", "1", "RATE", "2.5", "LOCATION", "1" };
+			for (int i = 0; i < cells.Length; i += 2)
+				grid.Cell(1, cells[i]).Text = cells[i + 1];
+			ProjectJobsTests.SaveListOpen((BaseForm)f, "fldprodno", "fldnotes");
+			Assert.AreEqual("W2 2 1", grid.Cell(1, "MATERIAL").Text + " " + grid.Cell(1, "QTY").Text + " " + grid.Cell(1, "FREEQTY").Text);
+			f.Close();
+		}
+
 		// Ship addresses (49): the company's addresses are listed and one opens. A new one stops at
 		// its save: the form's fields carry no "fld" names that BaseForm's save reads (nor checks as
 		// mandatory), so the entity's unique shiploc stays null and its duplicate check throws.

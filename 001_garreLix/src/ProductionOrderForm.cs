@@ -216,7 +216,7 @@ public sealed class ProductionOrderForm : BaseForm
         this.valrarixLblMtno.AutoSize = true;
         this.valrarixLblMtno.BackColor = System.Drawing.SystemColors.ActiveCaption;
         this.valrarixLblMtno.Location = new System.Drawing.Point(695, 85);
-        this.valrarixLblMtno.Name = "valrarixLblMtno";
+        this.valrarixLblMtno.Name = "fldbomid";
         this.valrarixLblMtno.Size = new System.Drawing.Size(19, 14);
         this.valrarixLblMtno.TabIndex = 6;
         this.valrarixLblMtno.Text = "tid";
@@ -227,7 +227,7 @@ public sealed class ProductionOrderForm : BaseForm
         this.valrarixLblWono.AutoSize = true;
         this.valrarixLblWono.BackColor = System.Drawing.SystemColors.ActiveCaption;
         this.valrarixLblWono.Location = new System.Drawing.Point(720, 84);
-        this.valrarixLblWono.Name = "valrarixLblWono";
+        this.valrarixLblWono.Name = "flditemid";
         this.valrarixLblWono.Size = new System.Drawing.Size(19, 14);
         this.valrarixLblWono.TabIndex = 6;
         this.valrarixLblWono.Text = "tid";
@@ -240,7 +240,7 @@ public sealed class ProductionOrderForm : BaseForm
         this.idtDueDate.Label = null;
         this.idtDueDate.Location = new System.Drawing.Point(686, 34);
         this.idtDueDate.Mandatory = false;
-        this.idtDueDate.Name = "idtDueDate";
+        this.idtDueDate.Name = "fldschdate";
         this.idtDueDate.ReadOnly = false;
         this.idtDueDate.Size = new System.Drawing.Size(80, 20);
         this.idtDueDate.TabIndex = 10;
@@ -252,7 +252,7 @@ public sealed class ProductionOrderForm : BaseForm
         this.idtDocDate.Label = null;
         this.idtDocDate.Location = new System.Drawing.Point(87, 32);
         this.idtDocDate.Mandatory = false;
-        this.idtDocDate.Name = "idtDocDate";
+        this.idtDocDate.Name = "fldproddate";
         this.idtDocDate.ReadOnly = false;
         this.idtDocDate.Size = new System.Drawing.Size(80, 20);
         this.idtDocDate.TabIndex = 1;
@@ -308,7 +308,7 @@ public sealed class ProductionOrderForm : BaseForm
         this.idtItemName.Label = null;
         this.idtItemName.Location = new System.Drawing.Point(87, 84);
         this.idtItemName.Mandatory = false;
-        this.idtItemName.Name = "idtItemName";
+        this.idtItemName.Name = "flditemname";
         this.idtItemName.ReadOnly = true;
         this.idtItemName.SelectedBackColor = System.Drawing.Color.LightYellow;
         this.idtItemName.Size = new System.Drawing.Size(190, 20);
@@ -322,7 +322,7 @@ public sealed class ProductionOrderForm : BaseForm
         this.idtDocNo.Label = null;
         this.idtDocNo.Location = new System.Drawing.Point(87, 7);
         this.idtDocNo.Mandatory = false;
-        this.idtDocNo.Name = "idtDocNo";
+        this.idtDocNo.Name = "fldprodno";
         this.idtDocNo.SelectedBackColor = System.Drawing.Color.LightYellow;
         this.idtDocNo.Size = new System.Drawing.Size(100, 20);
         this.idtDocNo.TabIndex = 0;
@@ -337,7 +337,7 @@ public sealed class ProductionOrderForm : BaseForm
         this.idtItemCode.Label = null;
         this.idtItemCode.Location = new System.Drawing.Point(87, 57);
         this.idtItemCode.Mandatory = true;
-        this.idtItemCode.Name = "idtItemCode";
+        this.idtItemCode.Name = "flditemcode";
         this.idtItemCode.ReadOnly = true;
         this.idtItemCode.SelectedBackColor = System.Drawing.Color.LightYellow;
         this.idtItemCode.Size = new System.Drawing.Size(100, 22);
@@ -354,7 +354,7 @@ public sealed class ProductionOrderForm : BaseForm
         this.idtBomno.Label = null;
         this.idtBomno.Location = new System.Drawing.Point(364, 7);
         this.idtBomno.Mandatory = true;
-        this.idtBomno.Name = "idtBomno";
+        this.idtBomno.Name = "fldbomno";
         this.idtBomno.ReadOnly = true;
         this.idtBomno.SelectedBackColor = System.Drawing.Color.LightYellow;
         this.idtBomno.Size = new System.Drawing.Size(121, 22);
@@ -511,7 +511,7 @@ public sealed class ProductionOrderForm : BaseForm
         this.idtRmk.Mandatory = false;
         this.idtRmk.MaxLength = 500;
         this.idtRmk.Multiline = true;
-        this.idtRmk.Name = "idtRmk";
+        this.idtRmk.Name = "fldnotes";
         this.idtRmk.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
         this.idtRmk.SelectedBackColor = System.Drawing.Color.LightYellow;
         this.idtRmk.Size = new System.Drawing.Size(806, 411);
@@ -578,20 +578,22 @@ public sealed class ProductionOrderForm : BaseForm
     private void InitGrid()
     {
         // Visible columns come first. Width-0 columns are hidden: MTID holds the material item ID,
-        // LOCATION the stock location ID, and FREEITEMID links rows to the header.
-        grdDetail.AddColumn("Mat ID", "MATERIAL", RSGColType.Integer, 100, 30, false, true);
-        grdDetail.AddColumn("Material", "ITEMNAME", RSGColType.Varchar, 250, 50, false, true);
-        grdDetail.AddColumn("Mat Type", "MTYPE", RSGColType.Varchar, 80, 15, false, true);
-        grdDetail.AddColumn("Amount", "AMOUNT", RSGColType.Numeric, 90, 15, false, true);
-        grdDetail.AddColumn("Qty", "QTY", RSGColType.Numeric, 60, 15, false, true);
+        // LOCATION the stock location ID, and FREEITEMID links rows to the header. Each column is
+        // named by the ProdOrdDetail property it saves (the hidden QTY by no property) and found by
+        // its caption, the name the code reads it by.
+        grdDetail.AddColumn("MATERIAL", "ditemcode", RSGColType.Integer, 100, 30, false, true);
+        grdDetail.AddColumn("ITEMNAME", "ditemname", RSGColType.Varchar, 250, 50, false, true);
+        grdDetail.AddColumn("MTYPE", "itemtype", RSGColType.Varchar, 80, 15, false, true);
+        grdDetail.AddColumn("AMOUNT", "amount", RSGColType.Numeric, 90, 15, false, true);
+        grdDetail.AddColumn("QTY", "dqty", RSGColType.Numeric, 60, 15, false, true);
         grdDetail.AddColumn("QTY", "BASICQTY", RSGColType.Numeric, 0, 15, false, false);
-        grdDetail.AddColumn("Free", "FREEQTY", RSGColType.Numeric, 100, 10, true, false);
-        grdDetail.AddColumn("Rate", "RATE", RSGColType.Decimal, 60, 15, false, true);
-        grdDetail.AddColumn("ID", "MTID", 0, 15, false, FlexCell.CellTypeEnum.EditBox, FlexCell.MaskEnum.Numeric, 2, FlexCell.AlignmentEnum.GeneralAlign, "", false);
-        grdDetail.AddColumn("BASICAMT", "BASICAMT", 0, 15, false, FlexCell.CellTypeEnum.EditBox, FlexCell.MaskEnum.Numeric, 2, FlexCell.AlignmentEnum.GeneralAlign, "", false);
-        grdDetail.AddColumn("ITEMID", "LOCATION", 0, 15, false, FlexCell.CellTypeEnum.EditBox, FlexCell.MaskEnum.Numeric, 2, FlexCell.AlignmentEnum.GeneralAlign, "", false);
-        grdDetail.AddColumn("FREEITEMID", "FREEITEMID", 0, 15, false, FlexCell.CellTypeEnum.EditBox, FlexCell.MaskEnum.Numeric, 2, FlexCell.AlignmentEnum.GeneralAlign, "", false);
-        grdDetail.AddColumn("QTY", "QTY", 0, 15, false, FlexCell.CellTypeEnum.EditBox, FlexCell.MaskEnum.Numeric, 2, FlexCell.AlignmentEnum.GeneralAlign, "", false);
+        grdDetail.AddColumn("FREEQTY", "issqty", RSGColType.Numeric, 100, 10, true, false);
+        grdDetail.AddColumn("RATE", "rate", RSGColType.Decimal, 60, 15, false, true);
+        grdDetail.AddColumn("MTID", "ditemid", 0, 15, false, FlexCell.CellTypeEnum.EditBox, FlexCell.MaskEnum.Numeric, 2, FlexCell.AlignmentEnum.GeneralAlign, "", false);
+        grdDetail.AddColumn("BASICAMT", "srno", 0, 15, false, FlexCell.CellTypeEnum.EditBox, FlexCell.MaskEnum.Numeric, 2, FlexCell.AlignmentEnum.GeneralAlign, "", false);
+        grdDetail.AddColumn("LOCATION", "dlocid", 0, 15, false, FlexCell.CellTypeEnum.EditBox, FlexCell.MaskEnum.Numeric, 2, FlexCell.AlignmentEnum.GeneralAlign, "", false);
+        grdDetail.AddColumn("FREEITEMID", "prodid", 0, 15, false, FlexCell.CellTypeEnum.EditBox, FlexCell.MaskEnum.Numeric, 2, FlexCell.AlignmentEnum.GeneralAlign, "", false);
+        grdDetail.AddColumn("QTY", "qty", 0, 15, false, FlexCell.CellTypeEnum.EditBox, FlexCell.MaskEnum.Numeric, 2, FlexCell.AlignmentEnum.GeneralAlign, "", false);
         // FREEITEMID is the column that ties detail rows to their header; AfterSave fills it with
         // the header ID.
         grdDetail.InitGrid(new ProdOrdDetail(), "FREEITEMID");

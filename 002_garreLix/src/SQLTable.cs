@@ -52,7 +52,7 @@ namespace garreLix
 
             foreach (PropertyInfo prop in props)
             {
-                if (prop.Name == "compid" || prop.Name == "yearid")
+                if (!prop.CanWrite || prop.Name == "compid" || prop.Name == "yearid")
                     continue;
                 string type = prop.PropertyType.ToString();
                 if (type == "System.String")
