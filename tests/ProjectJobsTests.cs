@@ -93,9 +93,11 @@ namespace tests
 
 		// Subcontract progress (84): the list shows the company's entries; a save stops at the entry's
 		// unique column, a hidden string (SubcontractProgEntry's UniqueID, StringTable.elf(1331039656)),
-		// which names no property of the entry.
+		// which names no property of the entry. Opening the entry reads it by its hidden key
+		// (StringTable.elf(1330951831)), so nothing, and the phase grid's rows by theirs
+		// (SubcontractProgPhases' KeyID, StringTable.elf(1330951871)), where its query stops.
 		[Test]
-		public void SubcontractProgressListsAndItsSaveStopsAtTheHiddenUniqueColumn()
+		public void SubcontractProgressListsAndStopsAtItsHiddenUniqueAndKeyColumns()
 		{
 			Harness.Sql("insert into subcontractprogentry (id, subcontractprogid, entryno, compid) values (9001, 9001, 'SP-9001', 1)");
 			Exception failure;
@@ -106,6 +108,10 @@ namespace tests
 			Assert.AreEqual(9001, list.GetSelItemId());
 			var stop = Assert.Throws<NullReferenceException>(() => form.Save());
 			StringAssert.Contains("CheckUniqueID", stop.StackTrace);
+			Harness.Messages.Clear();
+			Assert.IsTrue(form.Edit());
+			Application.DoEvents();
+			Assert.That(Harness.Messages, Is.Not.Empty.And.All.Contains("ORDER BY position 1330951871"));
 			form.Close();
 		}
 
