@@ -472,10 +472,10 @@ create view vw_progbillheader as select h.*, p.projcode, p.projname, t.paytermco
   from progbillheader h left join projects p on p.projectid = h.projectid left join payterm t on t.paytermid = h.paytermid
   left join projcontract c on c.projcontractid = h.projcontractid;
 create view com_shipaddr as select * from shipaddr;
--- Production orders (ProductionOrderForm, w21b): the form saves and opens its order through
--- ProdOrdHeader and its lines through ProdOrdDetail, while its list, printout and actions read
--- TCQ_PRODORDERH, TX002912 and TCQ_PRODORDERD: these are the same rows under the names the
--- literal SQL gives them.
+-- Production orders and subcontract progress (w21b). ProductionOrderForm saves and opens its order
+-- through ProdOrdHeader and its lines through ProdOrdDetail, while its list, printout and actions
+-- read TCQ_PRODORDERH, TX002912 and TCQ_PRODORDERD: these are the same rows under the names the
+-- literal SQL gives them; tcq_stock is the stock its save checks each line against.
 alter table prodordheader add cancelled integer;
 drop table tcq_prodorderh, tx002912, tcq_prodorderd;
 create view tcq_prodorderh as select prodid tid, prodno docno, proddate docdate, schdate duedate, itemid, qty, bomid, cancelled, compid companyid, yearid from prodordheader;
@@ -483,8 +483,8 @@ create view tx002912 as select prodid tid from prodordheader;
 create view tcq_prodorderd as select d.*, prodorddetailid tid, prodid dtid, prodid freeitemid, ditemid mtid, ditemcode material, ditemname itemname, itemtype mtype,
   dqty qty, null::double precision basicqty, issqty freeqty, dlocid location from prodorddetail d;
 create table tcq_stock (itemid integer, locationid integer, mtype text, costprice double precision);
--- Subcontract progress (SubcontractProgressForm, w21b): the subcontract, its cost rows and the
--- progress rows the form's literal SQL reads (ctid as ct_id, see README).
+-- SubcontractProgressForm's literal SQL reads the subcontract, its cost rows and the progress rows
+-- (ctid as ct_id, see README).
 create table subcontract (subcontractid integer primary key, name text, address text, descr text, taxgid integer, subcontractstatid text, deleted integer);
 create table subcontractprogcost (contractprogcostid integer primary key, contractprogphaseid integer, subphaseid integer, ct_id integer, code text, descr text,
   unitdescr text, unitname text, totalunits double precision, unitrates double precision, totalcost double precision, completedcost double precision,

@@ -52,6 +52,8 @@ public sealed class ProductEntryForm : BaseForm
 	}
 	
 	public void ConfigureGridColumns() {
+		// Each column is named by the ProdEntDetail property it saves and found by its caption, the
+		// name the code reads it by.
 		flexGrid.AddColumn("PROD_CATCODE","itemtype",RSGColType.STRING,80,15,true,false);
 		flexGrid.AddColumn("PROD_CODE","itemcode",RSGColType.NUMBER,90,15,true,false);
 		flexGrid.AddColumn("PROD_NAME","itemname",RSGColType.BUTTON,150,15,true,true);
