@@ -66,9 +66,8 @@ namespace tests
 		}
 
 		// Production entry (59): an entry of product 951 at location 951 is saved, listed and opened
-		// again, and its save recomputes the product's stock there through SP_UPDATE_PROD and
-		// SP_UPDATE_TYPE (a STOCKS row each). Its lines don't come back: the grid reads them by
-		// PRODENT_HDRID, a column ProdEntDetail lacks (the grid's names are not the entity's).
+		// again with its line, and its save recomputes the product's stock there through
+		// SP_UPDATE_PROD and SP_UPDATE_TYPE (a STOCKS row each).
 		[Test]
 		public void ProductEntrySavesListsOpensAndUpdatesStock()
 		{
@@ -80,10 +79,29 @@ namespace tests
 			for (int i = 0; i < cells.Length; i += 2)
 				grid.Cell(1, cells[i]).Text = cells[i + 1];
 			f.Controls.Find("fldorderdate", true)[0].Text = "2024-01-05";
-			Harness.Messages.Clear();
 			ProjectJobsTests.SaveListOpen((BaseForm)f, "fldorderno", "fldnotes");
-			StringAssert.Contains("prodent_hdrid", string.Join("|", Harness.Messages));
+			Assert.AreEqual("Bolt 3 951", grid.Cell(1, "PROD_NAME").Text + " " + grid.Cell(1, "ENT_QTY").Text + " " + grid.Cell(1, "LOCATION_ID").Text);
 			Assert.AreEqual("951  0|951 Main 0|", Dump(SQLQuery.GetTable("select locid, itemtype, curr_stk from stocks where itemid = 951 order by itemtype nulls first", null)));
+			f.Close();
+		}
+
+		// Production orders (102): an order of item 9101 by BOM 9101 with a material line in stock is
+		// saved, listed (with its BOM and item) and opened again with its line.
+		[Test]
+		public void ProductionOrderSavesListsAndOpens()
+		{
+			Harness.Sql("insert into tcq_bomh values (9101, 'BOM-2', '2024-01-01')", "insert into itemmast values (9101, 'C1', 'Chair')", "insert into tcq_stock values (9102, 1, 'BOM', 100)");
+			Form f = OpenJob(102);
+			Assert.IsNull(stop, stop?.ToString());
+			string[] fields = { "fldproddate", "2024-01-05", "flditemcode", "C1", "flditemname", "Chair", "flditemid", "9101", "fldbomno", "BOM-2", "fldbomid", "9101" };
+			for (int i = 0; i < fields.Length; i += 2)
+				f.Controls.Find(fields[i], true)[0].Text = fields[i + 1];
+			var grid = Harness.Field<RSFlexGrid>(f, "grdDetail");
+			string[] cells = { "MTID", "9102", "MATERIAL", "W2", "ITEMNAME", "Wood", "MTYPE", "BOM", "QTY", "2", "FREEQTY", "1", "RATE", "2.5", "LOCATION", "1" };
+			for (int i = 0; i < cells.Length; i += 2)
+				grid.Cell(1, cells[i]).Text = cells[i + 1];
+			ProjectJobsTests.SaveListOpen((BaseForm)f, "fldprodno", "fldnotes");
+			Assert.AreEqual("W2 2 1", grid.Cell(1, "MATERIAL").Text + " " + grid.Cell(1, "QTY").Text + " " + grid.Cell(1, "FREEQTY").Text);
 			f.Close();
 		}
 
