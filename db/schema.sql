@@ -474,7 +474,7 @@ create view vw_progbillheader as select h.*, p.projcode, p.projname, t.paytermco
 create view com_shipaddr as select * from shipaddr;
 -- The recurring invoice's account lines, keyed by their own id, not by the account they post to.
 alter table recurraccount drop constraint recurraccount_pkey, add column recurraccid integer primary key;
--- Production orders and subcontract progress (w21b). ProductionOrderForm saves and opens its order
+-- Production orders and subcontract progress. ProductionOrderForm saves and opens its order
 -- through ProdOrdHeader and its lines through ProdOrdDetail, while its list, printout and actions
 -- read TCQ_PRODORDERH, TX002912 and TCQ_PRODORDERD: these are the same rows under the names the
 -- literal SQL gives them; tcq_stock is the stock its save checks each line against.

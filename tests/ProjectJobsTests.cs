@@ -191,9 +191,8 @@ namespace tests
 			Assert.IsFalse(new CostType().Exists("ctid=" + id));
 		}
 
-		// A retention invoice (90) is saved from its screen under the number typed, with its line. The
-		// line's recovery (percentage or amount) stops where it reads the column as "retrecbalamt",
-		// which the grid names by a hidden string (StringTable.elf(1331154790)): no total follows.
+		// A retention invoice (90) is saved from its screen under the number typed, with its line; the
+		// line's recovery percentage gives its amount (10% of 5000).
 		[Test]
 		public void RetentionInvoiceSaved()
 		{
@@ -204,13 +203,12 @@ namespace tests
 			var grid = Harness.Field<RSFlexGrid>(form, "detailGrid");
 			grid.Cell(1, "activity").Text = "A1";
 			grid.Cell(1, "activitydesc").Text = "Slab";
-			grid.Cell(1, StringTable.elf(1331154790)).Text = "5000";
-			foreach (string col in new[] { "retrecamtdia", "retrecamtamt" })
-				Assert.Throws<ArgumentOutOfRangeException>(() => grid.Cell(1, col).Text = "10");
-			grid.Cell(1, "rab").Text = "10";
+			grid.Cell(1, StringTable.elf(1331154790)).Text = grid.Cell(1, "woavgmaterialamt").Text = grid.Cell(1, "woavgmaterialdia").Text = "5000";
+			grid.Cell(1, "retrecamtdia").Text = "10";
+			Assert.AreEqual("500", grid.Cell(1, "retrecamtamt").Text);
 			Harness.Call(form, "btnSave_Click", null, EventArgs.Empty);
 			form.Close();
-			try { Assert.AreEqual(1, SQLQuery.GetTable("select * from retaininvheader h join retaininvdetail d on d.retinvid = h.retinvid where retinvno = 'RI-9001'", null).Rows.Count); }
+			try { Assert.AreEqual(1, SQLQuery.GetTable("select * from retaininvheader h join retaininvdetail d on d.retinvid = h.retinvid where retinvno = 'RI-9001'", null).Rows.Count, string.Join(" / ", Harness.Messages)); }
 			finally { Harness.Sql("delete from retaininvdetail", "delete from retaininvheader where retinvno = 'RI-9001'"); }
 		}
 
