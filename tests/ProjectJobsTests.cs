@@ -64,9 +64,12 @@ namespace tests
 		}
 
 		// A record entered on the screen's detail page and saved (with the company the list is of)
-		// shows in its list; selected there, it opens again. Project status codes (14), cost types (29).
+		// shows in its list; selected there, it opens again. Project status codes (14), cost types (29),
+		// delivery terms (93), item groups (9).
 		[TestCase(14, typeof(ProjStatCodeForm), "fldstatcode", "flddescription")]
 		[TestCase(29, typeof(CostTypeEntryForm), "fldctcode", "fldctdesc")]
+		[TestCase(93, typeof(DeliveryTermsForm), "flddeltermcode", "flddelterms")]
+		[TestCase(9, typeof(ItemEditorForm2), "fldigcode", "fldigname")]
 		public void SavesListsAndOpensARecord(int id, Type job, string code, string name)
 		{
 			Exception failure;

@@ -53,18 +53,6 @@ namespace tests
 			f.Close();
 		}
 
-		// A record entered on the screen's detail page and saved shows in its list and opens again:
-		// delivery terms (93), item groups (9).
-		[TestCase(93, "flddeltermcode", "flddelterms")]
-		[TestCase(9, "fldigcode", "fldigname")]
-		public void SavesListsAndOpensARecord(int id, string code, string name)
-		{
-			Form f = OpenJob(id);
-			Assert.IsNull(stop, stop?.ToString());
-			ProjectJobsTests.SaveListOpen((BaseForm)f, code, name);
-			f.Close();
-		}
-
 		// Production entry (59): an entry of product 951 at location 951 is saved, listed and opened
 		// again with its line, and its save recomputes the product's stock there through
 		// SP_UPDATE_PROD and SP_UPDATE_TYPE (a STOCKS row each).
