@@ -13,6 +13,8 @@ namespace tests
 	public class Harness
 	{
 		public static readonly List<string> Messages = new List<string>();
+		// What the next lookups (PopupForm) pick, in turn: the text of a cell of the row to pick.
+		public static readonly Queue<string> Picks = new Queue<string>();
 		public static Timer Closer;
 
 		[OneTimeSetUp]
@@ -111,6 +113,11 @@ namespace tests
 				{
 					if (!f.Modal)
 						continue;
+					if (f is PopupForm && Picks.Count > 0)
+					{
+						Pick((PopupForm)f, Picks.Dequeue());
+						continue;
+					}
 					Messages.Add(f.Text + ": " + Texts(f));
 					Console.WriteLine("(closed dialog) " + Messages[Messages.Count - 1]);
 					f.DialogResult = DialogResult.Cancel;
@@ -118,6 +125,26 @@ namespace tests
 				}
 			};
 			Closer.Start();
+		}
+
+		// Picks the first row of the lookup that shows the text in a cell, and clicks OK, as a user
+		// would; a lookup without such a row is cancelled and its rows kept in Messages.
+		static void Pick(PopupForm f, string text)
+		{
+			string rows = "";
+			for (int i = 0; i < f.List.VirtualListSize; i++)
+				foreach (ListViewItem.ListViewSubItem cell in f.List.Items[i].SubItems)
+				{
+					rows += cell.Text + "|";
+					if (cell.Text != text)
+						continue;
+					f.List.SelectedIndices.Add(i);
+					Field<Button>(f, "cmdok").PerformClick();
+					return;
+				}
+			Messages.Add("lookup without " + text + ": " + rows);
+			Console.WriteLine("(lookup cancelled) " + Messages[Messages.Count - 1]);
+			f.DialogResult = DialogResult.Cancel;
 		}
 
 		static IEnumerable<Form> OpenForms()

@@ -683,7 +683,6 @@ namespace garreLix
             {
                 dr = mDataTab.Rows[e.ItemIndex];
             }
-            List.Items.Clear();
             string val = string.Empty;
             foreach (string c in col)
             {
