@@ -6,8 +6,8 @@ using NUnit.Framework;
 
 namespace tests
 {
-	// The lookups (PopupForm) the screens open: each lists the row put in its relation, and the
-	// row picked from it, as a user picks it, is what the lookup returns.
+	// The lookups (PopupForm) the screens open: each lists the rows put in its relation, and the
+	// row a user picks from it is the row the lookup returns to the screen.
 	public class LookupTests
 	{
 		static Form host;
@@ -24,18 +24,36 @@ namespace tests
 
 		[OneTimeTearDown] public void End() { host.Close(); }
 
-		static DataRow[] Pick(string text, Func<Control, DataRow[]> lookup)
+		// A lookup's case: the lookup as a screen's control runs it, the text of the row picked, a
+		// column of the picked row and the value it holds, and the SQL that puts the row in place.
+		static TestCaseData Case(string name, Func<Control, DataRow[]> lookup, string pick, string column, object value, params string[] sql)
 		{
-			Harness.Picks.Enqueue(text);
-			return lookup(box);
+			return new TestCaseData(lookup, pick, column, value, sql).SetName(name);
 		}
 
-		[Test]
-		public void CityListsAndReturnsThePickedRow()
+		static readonly TestCaseData[] Cases =
 		{
-			Harness.Sql("insert into city (cityid, cityname, zipcode, statename, compid) values (901, 'Lookupville', '9010', 'North', 1)");
-			DataRow[] rows = Pick("Lookupville", City.ShowList);
-			Assert.AreEqual(901, Convert.ToInt32(rows[0]["cityid"]));
+			Case("City", City.ShowList, "Lookupville", "cityid", 901, "insert into city (cityid, cityname, zipcode, statename, compid) values (901, 'Lookupville', '9010', 'North', 1)"),
+
+			// Master data
+
+			// Stock, items and purchasing
+
+			// Projects, contracts and bills
+
+			// Cost types, phases, subcontracts and documents
+
+		};
+
+		[TestCaseSource(nameof(Cases))]
+		public void ListsAndReturnsThePickedRow(Func<Control, DataRow[]> lookup, string pick, string column, object value, string[] sql)
+		{
+			Harness.Messages.Clear();
+			Harness.Sql(sql);
+			Harness.Picks.Enqueue(pick);
+			DataRow[] rows = lookup(box);
+			Assert.IsNotNull(rows, string.Join(" / ", Harness.Messages));
+			Assert.AreEqual(value.ToString(), rows[0][column].ToString());
 		}
 	}
 }
