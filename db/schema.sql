@@ -494,3 +494,14 @@ create table subcontractprogcost (contractprogcostid integer primary key, contra
 create table subcontractprogphase (subcontractprogid integer, subphaseid integer, contractprogphaseid integer, contractprogcostid integer, ct_id integer, code text,
   descr text, unitdescr text, unitname text, unitqty double precision, unitrates double precision, totalcost double precision, currcompletecost double precision,
   currcomp double precision, completedcost double precision, taxgid integer, deleted integer);
+-- Lookups of project phases, cost types and estimates, the sale invoices the advance settlement
+-- lists and the ship address screen's city by its name: wprojphases and wprojcosttype give the
+-- phase's project as projid (and projectid, the cost types' order), estimate numbers its rows as
+-- slno (the estimate's id), com_city names the city city_nm. Nothing holds a sale invoice's net,
+-- received and settled amounts, so tblsaleinvoiceheader is a table.
+create view wprojphases as select *, projectid as projid from projphases;
+create view wprojcosttype as select c.*, p.projectid, p.projectid as projid from projcosttypes c join projphases p on p.projphaseid = c.projphaseid;
+create view estimate as select estid as slno, * from estimates;
+create view com_city as select *, cityname as city_nm from city;
+create table tblsaleinvoiceheader (invid integer primary key, invno text, invdate timestamp, netamt double precision, recamt double precision, discamt double precision,
+  settledamt double precision, custid integer, compid integer);

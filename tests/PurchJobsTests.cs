@@ -93,14 +93,23 @@ namespace tests
 			f.Close();
 		}
 
-		// Ship addresses (49): a new address is refused while its mandatory address is empty; filled,
-		// it saves, shows in the company's list (not another company's) and opens again.
+		// Ship addresses (49): the city picked from the city lookup (or typed and entered) fills the
+		// city fields; a new address is refused while its mandatory address is empty; filled, it
+		// saves, shows in the company's list (not another company's) and opens again.
 		[Test]
 		public void ShipAddressRefusedEmptyThenSavedListedAndOpened()
 		{
 			Harness.Sql("delete from shipaddr", "insert into shipaddr values (902, 'Other', 'x', 2)");
+			Harness.Sql("insert into city (cityid, cityname, zipcode, statename, compid) values (7406, 'Portville', '5150', 'Coast', 1)");
 			var f = (ShipAddrForm)OpenJob(49);
 			Assert.IsNull(stop, stop?.ToString());
+			Func<string> city = () => string.Join(" ", Array.ConvertAll(new[] { "txtCity", "txtAddr3", "txtCptyNm", "txtOddress", "txtPostCd" }, n => f.Controls.Find(n, true)[0].Text));
+			Harness.Picks.Enqueue("Portville");
+			Harness.Call(f, "txtCity_CustomDropDown", f);
+			Assert.AreEqual("Portville Coast 5150 7406 Coast", city(), string.Join("|", Harness.Messages));
+			f.Controls.Find("txtOddress", true)[0].Text = "";
+			Harness.Call(f, "txtCity_SelectByEnter");
+			Assert.AreEqual("Portville Coast 5150 7406 Coast", city());
 			f.Controls.Find("fldshiploc", true)[0].Text = "Yard";
 			Harness.Messages.Clear();
 			Assert.IsFalse(f.Save());

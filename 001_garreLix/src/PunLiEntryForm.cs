@@ -483,10 +483,9 @@ public sealed class PunLiEntryForm : BaseForm
         Row = ProjLocation.ShowList(txtFromWareId);
         if (Row != null)
         {
-            this.txtFromWareId.Text = Row[0]["location_name"].ToString();
-            // The hidden label keeps the chosen location's work_center_id alongside the displayed
-            // name.
-            lbldocument_number.Text = Row[0]["work_center_id"].ToString();
+            this.txtFromWareId.Text = Row[0]["plocname"].ToString();
+            // The hidden label keeps the chosen location's plocid alongside the displayed name.
+            lbldocument_number.Text = Row[0]["plocid"].ToString();
         }
         #endregion
     }

@@ -50,7 +50,7 @@ public sealed partial class ShipAddrForm : BaseForm
             this.txtAddr3.Text = rows[0][StoredDef.COMN_CITY_AREACD].ToString();
             this.txtCptyNm.Text = rows[0][StoredDef.COMN_CITY_POST].ToString();
             this.txtOddress.Text = rows[0][StoredDef.COMN_CITY_CITYCD].ToString();
-            this.txtPostCd.Text = rows[0]["area_cd"].ToString();
+            this.txtPostCd.Text = rows[0][StoredDef.COMN_CITY_AREACD].ToString();
             this.txtAddr3.ResetColor();
             this.txtCptyNm.ResetColor();
             this.txtOddress.ResetColor();
@@ -64,14 +64,14 @@ public sealed partial class ShipAddrForm : BaseForm
         {
             // Single quotes in the typed name are doubled so the name stays one SQL string
             // literal, e.g. O'Brien becomes O''Brien.
-            DataRow row = SQLQuery.GetRow("com_city where city_nm = '" + this.txtCity.Text.Replace("'", "''") + "'", null);
+            DataRow row = SQLQuery.GetRow("select * from com_city where city_nm = '" + this.txtCity.Text.Replace("'", "''") + "'", null);
             if (row != null)
             {
                 this.txtCity.Text = row[StoredDef.COMN_CITY_CITYNM].ToString();
                 this.txtAddr3.Text = row[StoredDef.COMN_CITY_AREACD].ToString();
                 this.txtCptyNm.Text = row[StoredDef.COMN_CITY_POST].ToString();
                 this.txtOddress.Text = row[StoredDef.COMN_CITY_CITYCD].ToString();
-                this.txtPostCd.Text = row["area_cd"].ToString();
+                this.txtPostCd.Text = row[StoredDef.COMN_CITY_AREACD].ToString();
                 this.txtAddr3.ResetColor();
                 this.txtCptyNm.ResetColor();
                 this.txtOddress.ResetColor();

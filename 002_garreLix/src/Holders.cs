@@ -107,7 +107,7 @@ namespace garreLix
         public const string LIST_SHIPADR_TITLES = "Location,120,Address,250,ID,0", LIST_SHIPADR_COLUMNS = "shiploc,shipaddress,shipaddrid";
         public const string LIST_SHIPADR_SEQ = "shiploc,shipaddress", LIST_SHIPADR_COND = "compid=", LIST_SHIPADR_CONS = "shiploc";
         public const string DEL_SHIPADR_TABLES = "shipaddr", DEL_SHIPADR_DEPENDS = "poheader,reqdetail", DEL_SHIPADR_TITLES = "Purchase Order,Requisition";
-        public const string COMN_CITY_CITYNM = "city_nm", COMN_CITY_AREACD = "area_cd", COMN_CITY_POST = "post_cd", COMN_CITY_CITYCD = "city_cd";
+        public const string COMN_CITY_CITYNM = "cityname", COMN_CITY_AREACD = "statename", COMN_CITY_POST = "zipcode", COMN_CITY_CITYCD = "cityid";
     }
 
     public static class DB

@@ -53,14 +53,12 @@ namespace garreLix
             PopupForm plist = new PopupForm();
             DataRow[] ds = null;
 
-            plist.Titles = "Entry No,200,Entry Date,100";
-            // Converts entrydate to a mm/dd/yyyy string in SQL and keeps the name entrydate, so
-            // the column shows the date without a time part.
-            plist.Columns = "entryno,convert(varchar(10),entrydate,101) as entrydate";
+            plist.Titles = "Entry No,200,Entry Date,100,Id,0";
+            plist.Columns = "entryno,entrydate,entryid";
 
-            if (plist.Show("dp_global_docs_popuplist",
-                           "@urn_comp_id#int#" + UserProfile.compid +
-                           ",@urn_year_id#int#" + UserProfile.yearid,
+            if (plist.Show("insplogentry",
+                           "compid=" + UserProfile.compid +
+                           " and yearid=" + UserProfile.yearid,
                            "entryid",
                            x) == true)
                 ds = plist.selrows;

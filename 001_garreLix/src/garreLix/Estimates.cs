@@ -56,7 +56,7 @@ namespace garreLix
         {
             PopupForm dg = new PopupForm();
             DataRow[] popdr = null;
-            dg.Titles = "#;EstNo;EstDate;BidAmt;Cust;BidOpenDate;BidClose;Status;Estimator;Notes";
+            dg.Titles = "#,50,EstNo,100,EstDate,100,BidAmt,100,Cust,150,BidOpenDate,100,BidClose,100,Status,80,Estimator,100,Notes,150";
             dg.Columns = "slno,estimateno,estimatedate,bidamt,custname,bidopendate,bidclosedate,eststatus,estimator,notes";
             string addqry = string.Empty;
             if (eststatus != string.Empty)
@@ -66,7 +66,7 @@ namespace garreLix
                 addqry = " and eststatus='" + (eststatus ?? string.Empty).Replace("'", "''") + "'";
             }
             // The filter reads, for example, compid=3 and eststatus='Open'.
-            if (dg.Show("estimate", "compid=" + UserProfile.compid.ToString() + addqry, "Estimates", x))
+            if (dg.Show("estimate", "compid=" + UserProfile.compid.ToString() + addqry, "slno", x))
             {
                 popdr = dg.selrows;
             }

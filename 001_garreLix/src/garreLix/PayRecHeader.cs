@@ -58,8 +58,8 @@ namespace garreLix
 
             PopupForm f = new PopupForm();
             DataRow[] cRows = null;
-            f.Titles = "INVOICE NO|DATE|AMOUNT|RECEIVED";
-            f.Columns = "invno|invdate|netamt|recamt";
+            f.Titles = "INVOICE NO,100,DATE,100,AMOUNT,100,RECEIVED,100";
+            f.Columns = "invno,invdate,netamt,recamt";
 
             string strsql = "SELECT  tblsaleinvoiceheader.invid, tblsaleinvoiceheader.invno, " +
                                         "tblsaleinvoiceheader.invdate, tblsaleinvoiceheader.netamt, tblsaleinvoiceheader.recamt, " +
@@ -68,7 +68,6 @@ namespace garreLix
                             " FROM tblsaleinvoiceheader " +
                             " WHERE (tblsaleinvoiceheader.custid = " + custid.ToString() + " AND tblsaleinvoiceheader.compid = " + UserProfile.compid.ToString() + ")";
             DataTable dt = SQLQuery.GetTable(strsql);
-            dt.Columns.Add("balance", Type.GetType("System.Double"));
             DataTable newtbl = new DataTable();
             foreach (DataRow r in dt.Rows)
             {

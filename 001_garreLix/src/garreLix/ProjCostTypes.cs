@@ -103,8 +103,8 @@ namespace garreLix
 
             PopupForm popform = new PopupForm();
 
-            popform.Titles = "Cost Code;Cost Desc";
-            popform.Columns = "ctcode;ctdesc";
+            popform.Titles = "Cost Code,100,Cost Desc,200,Project,0";
+            popform.Columns = "ctcode,ctdesc,projectid";
 
             string where = string.Empty;
 
@@ -119,7 +119,7 @@ namespace garreLix
                 where += " and projid = " + projectid;
             }
 
-            if (popform.Show("wProjCostType", "t1.compid=" + UserProfile.compid + where, "projectid", x, p, string.Empty, string.Empty))
+            if (popform.Show("wProjCostType t1", "t1.compid=" + UserProfile.compid + where, "projectid", x, p, string.Empty, string.Empty))
             {
                 rows = popform.selrows;
             }

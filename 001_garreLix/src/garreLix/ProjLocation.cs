@@ -56,7 +56,7 @@ namespace garreLix
 
         /// <summary>
         /// Passes an empty filter, unlike the other lists here that add t1.compid. It lists every
-        /// row of LogisticsProjLoc and returns null when nothing is chosen.
+        /// row of projlocation and returns null when nothing is chosen.
         /// </summary>
         public static DataRow[] ShowList(Control x)
         {
@@ -64,10 +64,10 @@ namespace garreLix
 
             PopupForm popform = new PopupForm();
 
-            popform.Titles = "Code Name;Name";
-            popform.Columns = "plocname;supname";
+            popform.Titles = "Code Name,100,Name,150,Id,0";
+            popform.Columns = "plocname,supname,plocid";
 
-            if (popform.Show("LogisticsProjLoc", string.Empty, "projlocation", x, default(Point?), string.Empty, string.Empty))
+            if (popform.Show("projlocation", string.Empty, "plocname", x, default(Point?), string.Empty, string.Empty))
             {
                 rows = popform.selrows;
             }

@@ -71,8 +71,8 @@ namespace garreLix
 
             PopupForm popform = new PopupForm();
 
-            popform.Titles = "Phase Code;Phase Desc";
-            popform.Columns = "phasecode;phasedesc";
+            popform.Titles = "Phase Code,100,Phase Desc,200,Id,0";
+            popform.Columns = "phasecode,phasedesc,projphaseid";
 
             string where = string.Empty;
 
@@ -82,7 +82,7 @@ namespace garreLix
                 where = " and projid=" + projectid.ToString();
             }
 
-            if (popform.Show("wProjPhases", "t1.compid=" + UserProfile.compid + where, "projphaseid", x, p, string.Empty, string.Empty))
+            if (popform.Show("wProjPhases t1", "t1.compid=" + UserProfile.compid + where, "projphaseid", x, p, string.Empty, string.Empty))
             {
                 rows = popform.selrows;
             }
