@@ -494,3 +494,5 @@ create table subcontractprogcost (contractprogcostid integer primary key, contra
 create table subcontractprogphase (subcontractprogid integer, subphaseid integer, contractprogphaseid integer, contractprogcostid integer, ct_id integer, code text,
   descr text, unitdescr text, unitname text, unitqty double precision, unitrates double precision, totalcost double precision, currcompletecost double precision,
   currcomp double precision, completedcost double precision, taxgid integer, deleted integer);
+-- The screens lookup (Screens.ShowList) lists the screens of company 1: screens takes compid.
+alter table screens add column compid integer;

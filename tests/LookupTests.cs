@@ -36,6 +36,23 @@ namespace tests
 			Case("City", City.ShowList, "Lookupville", "cityid", 901, "insert into city (cityid, cityname, zipcode, statename, compid) values (901, 'Lookupville', '9010', 'North', 1)"),
 
 			// Master data
+			Case("BankAccounts", BankAccounts.ShowList, "7100", "AccName", "Lookup Bank", "insert into bankaccounts (bankid, accid, accname, compid) values (7100, 7100, 'Lookup Bank', 1)"),
+			Case("ComplCodes", x => ComplCodes.ShowList(x), "CC71", "complid", 7101, "insert into complcodes (complid, complcode, complname, compid) values (7101, 'CC71', 'Lookup Compliance', 1)"),
+			Case("ContactGroup", ContactGroup.ShowList, "Lookup Group", "cgid", 7102, "insert into contactgroup (cgid, cgname, compid) values (7102, 'Lookup Group', 1)"),
+			Case("Contacts", x => Contacts.ShowList(x, null, "Client"), "Lookup Contact", "contactid", 7103, "insert into contacts (contactid, cgid, contactname, contacttype, compid) values (7103, 7102, 'Lookup Contact', 'Client', 1)"),
+			Case("ContractItemMaster", x => ContractItemMaster.ShowList(x), "CIM71", "cimid", 7104, "insert into contractitemmaster (cimid, cimcode, cimdesc, unitcost, compid) values (7104, 'CIM71', 'Lookup Works', 12.5, 1)"),
+			Case("CostType", x => CostType.ShowList(x), "CT71", "ctid", 7105, "insert into costtype (ct_id, ctcode, ctdesc, compid) values (7105, 'CT71', 'Lookup Cost', 1)"),
+			Case("Currencies", Currencies.ShowList, "Lookupland", "curcode", "LKC", "insert into currencies (curid, curcode, country, cursymbol, compid) values (7106, 'LKC', 'Lookupland', 'L$', 1)"),
+			Case("DelTerms", DelTerms.ShowList, "DT71", "dtid", 7107, "insert into delterms (dtid, deltermcode, delterms, compid) values (7107, 'DT71', 'Lookup Delivery', 1)"),
+			Case("Employee, by designation", x => Employee.ShowList(x, null, "Foreman"), "E71", "empid", 7108, "insert into employee (empid, empcode, empname, designation, compid) values (7108, 'E71', 'Lookup Foreman', 'Foreman', 1)"),
+			Case("Employee", Employee.ShowList, "E72", "empid", 7109, "insert into employee (empid, empcode, empname, compid) values (7109, 'E72', 'Lookup Worker', 1)"),
+			Case("Payterm", Payterm.ShowList, "PT71", "dueperiod", 30, "insert into payterm (paytermid, paytermcode, paytermdesc, dueperiod, compid) values (7110, 'PT71', 'Net 30', 30, 1)"),
+			Case("Phases", x => Phases.ShowList(x), "PH71", "phaseid", 7111, "insert into phases (phaseid, phasecode, phasedesc, compid) values (7111, 'PH71', 'Lookup Phase', 1)"),
+			Case("Reports", x => Reports.ShowList(x), "Lookup Report", "reportkey", 7112, "insert into reports (reportkey, reportname, compid) values (7112, 'Lookup Report', 1)"),
+			Case("Users", x => Users.ShowList(x), "lookupuser", "userid", 7113, "insert into users (userid, username, fullname, compid) values (7113, 'lookupuser', 'Lookup User', 1)"),
+			Case("WorkActMaster", WorkActMaster.ShowList, "Lookup Work", "workactid", 7114, "insert into workactmaster (workactid, workactname, workactdetails, compid) values (7114, 'Lookup Work', 'Digging', 1)"),
+			Case("Document", x => Document.ShowList(x), "LOOKUPDOC", "docuname", "LOOKUPDOC", "insert into document (docuid, docuname) values (7115, 'LOOKUPDOC')"),
+			Case("EquipCategory", EquipCategory.ShowList, "EC71", "equipcatid", 7116, "insert into equipcategory (equipcatid, equipcatcode, equipcatdesc, compid) values (7116, 'EC71', 'Lookup Category', 1)"),
 
 			// Stock, items and purchasing
 

@@ -35,7 +35,7 @@ namespace garreLix
                 DataRow[] dtrows = null;
                 PopupForm f = new PopupForm();
 
-                f.Titles = "Name";
+                f.Titles = "Name,150";
                 f.Columns = "docuname";
 
                 if (f.Show("document",         //query  

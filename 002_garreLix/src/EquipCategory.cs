@@ -25,20 +25,18 @@ namespace garreLix
         public int compid { get; set; }
 
         /// <summary>
-        /// Lists only the current company's categories. ShowAddNew lets a new category be entered,
-        /// with the two text controls bound to code and name. Returns the picked rows, or null when
-        /// the popup returns false.
+        /// Lists only the current company's categories. ShowAddNew lets a new category be entered
+        /// with its code and name. Returns the picked rows, or null when the popup returns false.
         /// </summary>
         public static DataRow[] ShowList(Control x)
         {
             PopupForm f = new PopupForm();
             DataRow[] dtrows = null;
-            f.Titles = "Code;Name";
-            f.Columns = "equipcatcode;equipcatdesc";
+            f.Titles = "Code,100,Name,150,Id,0";
+            f.Columns = "equipcatcode,equipcatdesc,equipcatid";
             f.ShowAddNew = true;
-            f.DataCtrls = "txt_catcode;txt_catdesc";
 
-            if (f.Show("equipcat",         //query  
+            if (f.Show("equipcategory",         //query  
                                 string.Concat ("compid=", UserProfile.compid),        // sql where 
                                 "equipcatid", //fill up field
                                  x, null, string.Empty, string.Empty))

@@ -38,11 +38,11 @@ namespace garreLix
         {
             DataRow[] retrow = null;
             PopupForm frm = new PopupForm();
-            frm.Titles = "Bank AccId,Bank Name";
+            frm.Titles = "Bank AccId,80,Bank Name,150";
             frm.Columns = "bankid,accname";
           
 
-            if (frm.Show("Banks", "select bankid,accname from bankaccounts where compid=" + UserProfile.compid.ToString()
+            if (frm.Show("bankaccounts", "compid=" + UserProfile.compid.ToString()
                 , "accname", x) == true)
                 retrow = frm.selrows;
             frm.Close();

@@ -35,8 +35,8 @@ namespace garreLix
             DataRow[] popdr = null;
 
             PopupForm dg = new PopupForm();
-            dg.Titles = "...;DeptCode;Dept Name;Notes";
-            dg.Columns = "slno,complcode,complname,notes";
+            dg.Titles = "...,40,DeptCode,100,Dept Name,150,Notes,150";
+            dg.Columns = "complid,complcode,complname,notes";
 
             if (dg.Show("complcodes", "compid=" + UserProfile.compid, "complid", x, p))
             {

@@ -26,9 +26,9 @@ namespace garreLix
             DataRow[] popdr = null;
 
             PopupForm dg = new PopupForm();
-            dg.Titles = "#;Group Name";
-            dg.Columns = "slno,cgname";
-            if (dg.Show("Contacts groups", "compid=" + UserProfile.compid, "cgid", x))
+            dg.Titles = "#,40,Group Name,150";
+            dg.Columns = "cgid,cgname";
+            if (dg.Show("contactgroup", "compid=" + UserProfile.compid, "cgid", x))
             {
                 popdr = dg.selrows;
             }

@@ -26,12 +26,12 @@ namespace garreLix
         {
             PopupForm dg = new PopupForm();
             DataRow[] popdr = null;
-            dg.Titles = "...;Name;Phone;Group;Email;Notes";
-            dg.Columns = "slno,contactname,phoneno,cgname,emailid,contacttype";
-            dg.ColSeq = "r:asgein,slno,sDataRow:Group;sDataRow:Type,r:naNeNn,contactname,phoneno,dr:emailid,8,12,r:un,r:fr,r:cr,bn,contacttype,r:";
+            dg.Titles = "...,40,Name,150,Phone,100,Group,60,Email,150,Notes,100";
+            dg.Columns = "contactid,contactname,phoneno,cgid,emailid,contacttype";
+            dg.ColSeq = "contactname,phoneno,emailid,contacttype";
             // Single quotes are doubled so the value stays inside the SQL literal; for example,
             // Sub's becomes 'Sub''s'.
-            if (dg.Show("Select * from contacts", "compid=" + UserProfile.compid + " and contacttype='" + (contacttype ?? string.Empty).Replace("'", "''") + "'", "r:asgein,slno,sDataRow:Group;sDataRow:Type,r:naNeNn,contactname,phoneno,dr:emailid,8,12,r:un,r:fr,r:cr,bn,contacttype,r:", x, p))
+            if (dg.Show("contacts", "compid=" + UserProfile.compid + " and contacttype='" + (contacttype ?? string.Empty).Replace("'", "''") + "'", "contactname", x, p))
             {
                 popdr = dg.selrows;
             }

@@ -37,9 +37,9 @@ namespace garreLix
             PopupForm dg = new PopupForm();
 
             DataRow[] popdr = null;
-            dg.Titles = "...;Item Code;Item Description;Group;Selling Rate";
-            dg.Columns = "slno,cimcode,cimdesc,rgname,unitcost";
-            if (dg.Show("ContractItemsList", "compid=" + UserProfile.compid, "cimid", x, p))
+            dg.Titles = "...,40,Item Code,100,Item Description,200,Group,100,Selling Rate,80";
+            dg.Columns = "cimid,cimcode,cimdesc,rgname,unitcost";
+            if (dg.Show("contractitemmaster", "compid=" + UserProfile.compid, "cimid", x, p))
             {
                 popdr = dg.selrows;
             }

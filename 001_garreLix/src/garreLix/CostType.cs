@@ -29,9 +29,9 @@ namespace garreLix
             DataRow[] popdr = null;
 
             PopupForm dg = new PopupForm();
-            dg.Titles = "SlNo;Code;Name;Description;Notes";
-            dg.Columns = "slno,ctcode,ctcatname,ctdesc,notes";
-            if (dg.Show("cost_types", "compid=" + UserProfile.compid, "ctid", x, p))
+            dg.Titles = "SlNo,40,Code,100,Name,150,Description,150,Notes,100";
+            dg.Columns = "ctid,ctcode,ctcatname,ctdesc,notes";
+            if (dg.Show("costtype", "compid=" + UserProfile.compid, "ctid", x, p))
             {
                 popdr = dg.selrows;
             }

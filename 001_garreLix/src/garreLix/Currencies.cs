@@ -25,11 +25,11 @@ namespace garreLix
         {
             PopupForm dg = new PopupForm();
             DataRow[] popdr = null;
-            dg.Titles = "#;Currency;Code;ExRate/US$;Symbol;Unit;Unit";
-            dg.Columns = "slno,Country,curCode,exrate,cursymbol,munitSing,munitMul";
-            // Both the filter and the key are passed as null, so the list is not limited to the
+            dg.Titles = "#,40,Currency,100,Code,60,ExRate/US$,80,Symbol,60,Unit,80,Unit,80";
+            dg.Columns = "curid,Country,curCode,exrate,cursymbol,munitSing,munitMul";
+            // Both the filter and the order are passed empty, so the list is not limited to the
             // current company. Returns the selected rows, or null.
-            if (dg.Show("Sales/Project/Currencies", null, null, x))
+            if (dg.Show("currencies", string.Empty, string.Empty, x))
             {
                 popdr = dg.selrows;
             }

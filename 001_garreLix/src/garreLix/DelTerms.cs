@@ -28,9 +28,9 @@ namespace garreLix
             DataRow[] popdr = null;
 
             PopupForm dg = new PopupForm();
-            dg.Titles = "#;Code;Name;Notes";
-            dg.Columns = "slno,deltermcode,delterms,notes";
-            if (dg.Show("del_terms", "compid=" + UserProfile.compid, "dtid",x))
+            dg.Titles = "#,40,Code,100,Name,150,Notes,150";
+            dg.Columns = "dtid,deltermcode,delterms,notes";
+            if (dg.Show("delterms", "compid=" + UserProfile.compid, "dtid",x))
             {
                 popdr = dg.selrows;
             }

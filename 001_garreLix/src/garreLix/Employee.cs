@@ -50,8 +50,8 @@ namespace garreLix
         {
             PopupForm dg = new PopupForm();
             DataRow[] popdr = null;
-            dg.Titles = "...;EmpNo;Name;Desg;Mobile;Email;Dept";
-            dg.Columns = "slno,empcode,empname,designation,mobile,email,deptcode";
+            dg.Titles = "...,40,EmpNo,80,Name,150,Desg,100,Mobile,100,Email,150,Dept,80";
+            dg.Columns = "empid,empcode,empname,designation,mobile,email,deptcode";
 
             string qry1 = string.Empty, qry2 = string.Empty;
             if (designation != string.Empty)
@@ -66,7 +66,7 @@ namespace garreLix
             }
             // The filters join with " and ", giving for example compid=3 and designation='Foreman'
             // and laborcatname='Skilled'.
-            if (dg.Show("Employees", "compid=" + UserProfile.compid + qry1 + qry2, "empid", x, p))
+            if (dg.Show("employee", "compid=" + UserProfile.compid + qry1 + qry2, "empid", x, p))
             {
                 popdr = dg.selrows;
             }
@@ -84,9 +84,9 @@ namespace garreLix
         {
             PopupForm dg = new PopupForm();
             DataRow[] popdr = null;
-            dg.Titles = "#;Code;Name;Mobile;Email;Department";
-            dg.Columns = "slno,empcode,empname,phone,email,deptcode";
-            if (dg.Show("Project/Opr/EquipEmp", "compid=" + UserProfile.compid, "empid", x))
+            dg.Titles = "#,40,Code,80,Name,150,Mobile,100,Email,150,Department,100";
+            dg.Columns = "empid,empcode,empname,phone,email,deptcode";
+            if (dg.Show("employee", "compid=" + UserProfile.compid, "empid", x))
             {
                 popdr = dg.selrows;
             }

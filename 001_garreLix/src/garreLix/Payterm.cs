@@ -33,9 +33,9 @@ namespace garreLix
         {
             DataRow[] cRows = null;
             PopupForm f = new PopupForm();
-            f.Titles = "ID|CODE|DESCRIPTION|DISC PERIOD|DUE PERIOD|DISC%";
-            f.Columns = "paytermid|paytermcode|paytermdesc|discperiod|dueperiod|discpercent";
-            if (f.Show("tblpayterm", "compid=" + UserProfile.compid, "PAYMENT TERMS LIST", x, null))
+            f.Titles = "ID,40,CODE,80,DESCRIPTION,150,DISC PERIOD,80,DUE PERIOD,80,DISC%,60";
+            f.Columns = "paytermid,paytermcode,paytermdesc,discperiod,dueperiod,discpercent";
+            if (f.Show("payterm", "compid=" + UserProfile.compid, "paytermcode", x, null))
             {
                 cRows = f.selrows;
             }

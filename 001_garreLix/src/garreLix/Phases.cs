@@ -24,9 +24,9 @@ namespace garreLix {
         {
             PopupForm f = new PopupForm();
             DataRow[] cRows = null;
-            f.Titles = "ID|CODE|DESCRIPTION";
-            f.Columns = "phaseid|phasecode|phasedesc";
-            if (f.Show("tblphase", "compid=" + UserProfile.compid, "PHASE LIST", x, p))
+            f.Titles = "ID,40,CODE,80,DESCRIPTION,200";
+            f.Columns = "phaseid,phasecode,phasedesc";
+            if (f.Show("phases", "compid=" + UserProfile.compid, "phasecode", x, p))
             {
                 cRows = f.selrows;
             }

@@ -116,25 +116,25 @@ namespace garreLix
         # region Methods
 
         /// <summary>
-        /// Picker over FINREPORTS that returns the chosen rows, or null when nothing is chosen.
+        /// Picker over the reports that returns the chosen rows, or null when nothing is chosen.
         /// </summary>
         public static DataRow[] ShowList(Control x, Point? p = null, string donotshowhidden = "")
         {
             DataRow[] selrow = null;
             PopupForm popup = new PopupForm();
-            popup.Titles = "Report Key,Report Name";
+            popup.Titles = "Report Key,100,Report Name,200";
             popup.Columns = "Reportkey,ReportName";
 
             // Any non-empty donotshowhidden value is replaced by a fixed filter that hides
             // ARREPORT; its own text is never used. An empty value lists all reports.
             if (donotshowhidden != string.Empty)
             {
-                donotshowhidden = " and reportkey <> 'ARREPORT' ";
+                donotshowhidden = "reportkey <> 'ARREPORT'";
             }
 
-            if (popup.Show("SELECT REPORTID,REPORTNAME,REPORTKEY FROM FINREPORTS",
+            if (popup.Show("reports",
                 donotshowhidden,
-                "REPORTID",x,p))
+                "reportkey",x,p))
             {
                 selrow = popup.selrows;
             };

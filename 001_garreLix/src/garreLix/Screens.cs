@@ -34,10 +34,10 @@ namespace garreLix
         {
             DataRow[] s = null;
             PopupForm pf = new PopupForm();
-            pf.Titles = "MODULE/GROUP NAME/SCREEN NAME";
+            pf.Titles = "MODULE,100,GROUP NAME,100,SCREEN NAME,150";
             pf.Columns = "modulename,groupname,screenname";
             if (donotshowhidden != string.Empty) { donotshowhidden = " and odd <> 1"; }
-            if (pf.Show("Select * from screens where compid=1  ", donotshowhidden, StringTable.elf(1331062867), x, p))
+            if (pf.Show("screens", "compid=1" + donotshowhidden, StringTable.elf(1331062867), x, p))
                 s = pf.selrows;
             return s;
         }
@@ -50,13 +50,13 @@ namespace garreLix
             DataRow[] s = null;
             string cond = string.Empty;
             PopupForm pf = new PopupForm();
-            pf.Titles = "MODULE/GROUP NAME/SCREEN NAME";
+            pf.Titles = "MODULE,100,GROUP NAME,100,SCREEN NAME,150";
             pf.Columns = "modulename,groupname,screenname";
             if (showspecificscreens) { cond = " and screenname in('Add Task','Modify Task','Update Progress','Create Milestone','Edit Milestone','Delete Milestone')"; }
             // When both flags are true, this replaces the screen-name filter rather than adding to
-            // it. Its order by must stay at the end of the condition text.
-            if (getwebaccess) { cond = " and odd=1 and objecttype='Form' order by modulename"; }
-            if (pf.Show("Select * from screens where compid=1  ", cond, StringTable.elf(1331062867), x, p))
+            // it.
+            if (getwebaccess) { cond = " and odd=1 and objecttype='Form'"; }
+            if (pf.Show("screens", "compid=1" + cond, StringTable.elf(1331062867), x, p))
                 s = pf.selrows;
             return s;
         }

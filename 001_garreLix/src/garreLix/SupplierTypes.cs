@@ -22,9 +22,9 @@ namespace garreLix
         {
             DataRow[] s = null;
             PopupForm p = new PopupForm();
-            p.Titles = "SUPPLIER TYPE";
+            p.Titles = "SUPPLIER TYPE,150";
             p.Columns = "supptype";
-            if (p.Show("Select subcontractsuptypes.* from subcontractsuptypes order by supptype"
+            if (p.Show("suppliertypes"
                 , string.Empty, StringTable.elf(1331071941), x))
                 s = p.selrows;
             p.Close();

@@ -36,9 +36,9 @@ namespace garreLix
         {
             PopupForm f = new PopupForm();
             DataRow[] s = null;
-            f.Titles = "TAXCODE/TAXNAME";
+            f.Titles = "TAXCODE,100,TAXNAME,150";
             f.Columns = "taxcode,taxname";
-            if (f.Show("Select taxmaster.* from taxmaster", " where compid=" + UserProfile.compid, StringTable.elf(1331101122), x, p))
+            if (f.Show("taxmaster", "compid=" + UserProfile.compid, StringTable.elf(1331101122), x, p))
                 s = f.selrows;
             f.Close();
             f.Dispose();

@@ -43,9 +43,9 @@ namespace garreLix
 		{
 			PopupForm fm = new PopupForm();
 			DataRow[] selrows = null;
-			fm.Titles = "User Name .. Full Name";
-			fm.Columns = "username,fullname";
-			if (fm.Show(string.Empty,
+			fm.Titles = "User Name,100,Full Name,150,Id,0";
+			fm.Columns = "username,fullname,userid";
+			if (fm.Show("users",
 				string.Empty,
 				"userid", x, p, string.Empty, string.Empty) == true)
 				selrows = fm.selrows;

@@ -36,9 +36,9 @@ namespace garreLix
 		{
 			DataRow[] selrows = null;
 			PopupForm fm = new PopupForm();
-			fm.Titles = "Work Activity Name .. Description";
-			fm.Columns = "workactname,workactdetails";
-			if (fm.Show("workactname", "compid=" + UserProfile.compid,
+			fm.Titles = "Work Activity Name,150,Description,200,Id,0";
+			fm.Columns = "workactname,workactdetails,workactid";
+			if (fm.Show("workactmaster", "compid=" + UserProfile.compid,
 				"workactid", x, null, string.Empty, string.Empty) == true)
 				selrows = fm.selrows;
 			return selrows;
