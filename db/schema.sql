@@ -148,7 +148,7 @@ create table rfqentry (id integer primary key, rfqno text, rfqdate timestamp, pr
 create table rfqirate (id integer primary key, itemcode text, itemname text, rate double precision, discount double precision, suppid integer, rfqsuppid integer, itemid integer);
 create table rfqitems (id integer primary key, icname text, itemcode text, itemname text, unitcode text, quantity double precision, expdeldate timestamp, itemid integer, icid integer, rfqid integer);
 create table rfqsupplier (id integer primary key, suppcode text, suppname text, status text, rfqid integer, suppid integer);
-create table screens (id integer primary key, screenname text, modulename text, odd integer, reskey text, groupname text, ordersrno integer, objecttype text);
+create table screens (id integer primary key, screenname text, modulename text, odd integer, reskey text, groupname text, ordersrno integer, objecttype text, compid integer);
 create table settings (settingid integer primary key, cursymbol text, curcode text, curid integer, dateformat text, timeformat text, deciplace integer, cgid integer, cgname text, reportpath text, docupath text, dodirtycheck integer, logobackcolor integer, logoonreport integer, logopos integer, showquickhelp integer, autogenrecurinv integer, isauditable integer, showrepmenu integer, taxid integer, taxname text, taxper double precision, workhrs double precision, compid integer);
 create table shipaddr (shipaddrid integer primary key, shiploc text, shipaddress text, compid integer);
 create table sitelog (sitelogid integer primary key, logid integer);
