@@ -494,3 +494,9 @@ create table subcontractprogcost (contractprogcostid integer primary key, contra
 create table subcontractprogphase (subcontractprogid integer, subphaseid integer, contractprogphaseid integer, contractprogcostid integer, ct_id integer, code text,
   descr text, unitdescr text, unitname text, unitqty double precision, unitrates double precision, totalcost double precision, currcompletecost double precision,
   currcomp double precision, completedcost double precision, taxgid integer, deleted integer);
+-- The delete checks of the setup screens (BaseForm.CheckDepend): the rows that refer to a cost type
+-- (its ledger links), to a project status code (projects by their status) and to a country (states
+-- by their country's code), under the names the screens give them.
+create view costtypeglref as select * from revcosttypes;
+create view prostatus as select p.*, s.statcodeid from projects p join projstatcode s on s.statcode = p.projstatus and s.compid = p.compid;
+create view spdx_personal_state as select s.*, c.countryid from states s join country c on c.countrycode = s.countrycode;

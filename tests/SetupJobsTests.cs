@@ -71,6 +71,27 @@ namespace tests
 			form.Close();
 		}
 
+		// Delete from the departments' list (10), as the Delete button does: a department that
+		// equipment names is refused with the screen's warning (BaseForm.CheckDepend looks in
+		// Employee and Equipment), a free one is deleted.
+		[Test]
+		public void DepartmentDeleteRefusesAUsedOne()
+		{
+			Harness.Sql("insert into department values (7500, 'D7500', 'Used', 1), (7501, 'D7501', 'Free', 1)", "insert into equipment (equipid, deptid, compid) values (7500, 7500, 1)");
+			var form = Harness.Open(main, "OpenForm", 10);
+			var list = (VALRARIXListView)form.Controls.Find("lvBrowse", true)[0];
+			foreach (int id in new[] { 7500, 7501 })
+			{
+				list.List.SelectedIndices.Clear();
+				list.List.SelectedIndices.Add(list.GetTable().Rows.IndexOf(list.GetTable().Select("deptid = " + id)[0]));
+				Harness.Messages.Clear();
+				Harness.Call(form, "btnDelete_Click", null, EventArgs.Empty);
+				Assert.AreEqual(id == 7500 ? "Warning: OK " : null, Harness.Messages.Count > 1 ? Harness.Messages[1] : null);
+				Assert.AreEqual(id == 7500 ? 1 : 0, Count("select * from department where deptid = " + id));
+			}
+			form.Close();
+		}
+
 		// The Help menu and the toolbar open their windows through MainForm's own handlers.
 		[TestCase("aboutMenuItem_Click", typeof(AboutForm2))] [TestCase("customerButton_Click", typeof(AboutForm2))] [TestCase("userGuideMenuItem_Click", typeof(ExportForm))]
 		public void OpensFromTheMenu(string handler, Type job)

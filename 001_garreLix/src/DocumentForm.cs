@@ -33,8 +33,8 @@ public sealed class DocumentForm : garreLix.BaseForm
 
 		//  deleting parameters
 		DeleteTables = "Department";
-		DeleteDepends = "deptid";
-		DeleteTitles = "Department";
+		DeleteDepends = "Employee,Equipment";
+		DeleteTitles = "Employee,Equipment";
 	}
 	
 	protected override void Dispose( bool disposing )

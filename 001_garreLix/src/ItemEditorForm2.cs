@@ -35,7 +35,7 @@ public sealed class ItemEditorForm2 : BaseForm
 		screenid = 9;	
 		curtab = new ItemGroup();
 		DeleteTables = "ChgTypes,Orders";
-		DeleteDepends =	"20";
+		DeleteDepends =	"Item";
 		DeleteTitles =	"應收計劃類型";
 	}
 	/// <summary>

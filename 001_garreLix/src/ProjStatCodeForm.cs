@@ -26,7 +26,7 @@ public ProjStatCodeForm() {
 			screenid = 14;
 			curtab=new ProjStatCode();			
 			DeleteTables ="ProjStats";
-			DeleteDepends ="ProStatus;";
+			DeleteDepends ="ProStatus";
 			DeleteTitles="状态类目；";
 		}
 

@@ -77,9 +77,10 @@ public sealed class RequisitionForm : BaseForm
 		screenid = 51;
 
 		// Detail lines live in ReqDetail and hang off the header by rhid. This is the same column
-		// the grid is keyed on in InitGrid and filled with in AfterSave.
+		// the grid is keyed on in InitGrid and filled with in AfterSave. A purchase order made from
+		// the requisition (PoHeader's reqid) keeps it from being deleted.
 		DeleteTables = "ReqDetail";
-		DeleteDepends = "rhid";
+		DeleteDepends = "PoHeader";
 		DeleteTitles = "Doc No";
 	}
 
