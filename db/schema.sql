@@ -505,3 +505,9 @@ create view estimate as select estid as slno, * from estimates;
 create view com_city as select *, cityname as city_nm from city;
 create table tblsaleinvoiceheader (invid integer primary key, invno text, invdate timestamp, netamt double precision, recamt double precision, discamt double precision,
   settledamt double precision, custid integer, compid integer);
+-- The delete checks of the setup screens (BaseForm.CheckDepend): the rows that refer to a cost type
+-- (its ledger links), to a project status code (projects by their status) and to a country (states
+-- by their country's code), under the names the screens give them.
+create view costtypeglref as select * from revcosttypes;
+create view prostatus as select p.*, s.statcodeid from projects p join projstatcode s on s.statcode = p.projstatus and s.compid = p.compid;
+create view spdx_personal_state as select s.*, c.countryid from states s join country c on c.countrycode = s.countrycode;
