@@ -494,3 +494,9 @@ create table subcontractprogcost (contractprogcostid integer primary key, contra
 create table subcontractprogphase (subcontractprogid integer, subphaseid integer, contractprogphaseid integer, contractprogcostid integer, ct_id integer, code text,
   descr text, unitdescr text, unitname text, unitqty double precision, unitrates double precision, totalcost double precision, currcompletecost double precision,
   currcomp double precision, completedcost double precision, taxgid integer, deleted integer);
+-- The project, contract and contract item lookups (Projects, ProjContract and ProjContractItem's
+-- ShowList): the projects; each contract with its term's due period, listed to every user; a
+-- contract item's variation amount, none since no variation is held.
+create view logisticsproject as select * from projects;
+create view vw_projcontract as select c.*, t.dueperiod, u.userid from projcontract c left join payterm t on t.paytermid = c.paytermid cross join users u;
+create or replace view vw_projcontractitem as select *, 0::double precision as voamt from projcontractitem;

@@ -119,19 +119,23 @@ namespace tests
 			form.Close();
 		}
 
-		// Progress billing (75): a bill of a project's contract is entered on the screen. Each line's
-		// percentage complete gives its amount, retention and VAT, and the footer totals (amount,
-		// retention, VAT, balance) follow the lines. Saved, the bill keeps its totals and its lines,
-		// and posts its ledger lines (sales and VAT credited, the customer's account debited; the
-		// form's AfterSave), and opened again from the list it shows them.
+		// Progress billing (75): a bill of a project's contract is entered on the screen, its project,
+		// contract (with its customer) and lines (an item's amount, retention and VAT rates) picked from
+		// their lookups. Each line's percentage complete gives its amount, retention and VAT, and the
+		// footer totals (amount, retention, VAT, balance) follow the lines. Saved, the bill keeps its
+		// project, contract, customer, totals and lines, and posts its ledger lines (sales and VAT
+		// credited, the customer's account debited; the form's AfterSave), and opened again from the
+		// list it shows them.
 		[Test]
 		public void ProgressBillTotalsFollowItsLinesItSavesAndOpens()
 		{
 			Harness.Sql("delete from progbilldetail where progbillid in (select progbillid from progbillheader where billno = 'PB-9002')",
 				"delete from progbillheader where billno = 'PB-9002'", "delete from projects where projectid = 9002",
-				"delete from projcontract where projcontractid = 9002",
+				"delete from projcontract where projcontractid = 9002", "delete from projcontractitem where projcontractid = 9002",
 				"insert into projects (projectid, projcode, projname, compid) values (9002, 'P-9002', 'Tower', 1)",
-				"insert into projcontract (projcontractid, contractno, projectid, compid) values (9002, 'C-9002', 9002, 1)",
+				"insert into projcontract (projcontractid, contractno, contractdate, projectid, custid, compid) values (9002, 'C-9002', '2024-01-01', 9002, 9002, 1)",
+				"insert into projcontractitem (contractitemid, itemcode, itemdesc, totalcost, retainage, retainamt, taxrate, billingtype, projcontractid) values "
+				+ "(7310, 'C1', 'Works 1', 10000, 5, 0, 7, 'Amount', 9002), (7311, 'C2', 'Works 2', 5000, 10, 0, 0, 'Amount', 9002)",
 				"delete from customer where custid = 9002", "insert into customer (custid, custname, accid, compid) values (9002, 'Acme', 9103, 1)",
 				"delete from account where accid > 9100", "insert into account (accid, accname, compid) values (9101, 'Sales', 1), (9102, 'VAT', 1), (9103, 'Acme', 1)");
 			var settings = QueryCache.CurrentAccountSettings;
@@ -140,19 +144,20 @@ namespace tests
 			Exception failure;
 			var form = (ProgressBillingForm)Open(75, typeof(ProgressBillingForm), out failure);
 			Assert.IsNull(failure, failure?.ToString());
-			foreach (var f in new[] { "billno:PB-9002", "projectid:9002", "projcode:P-9002", "projname:Tower", "projcontractid:9002", "contractno:C-9002", "custid:9002" })
-				form.Controls.Find("fld" + f.Split(':')[0], true)[0].Text = f.Split(':')[1];
+			form.Controls.Find("fldbillno", true)[0].Text = "PB-9002";
+			Harness.Picks.Enqueue("P-9002");
+			Harness.Call(form, "cbPayterm_CustomDropDown", (object)null);
+			Harness.Picks.Enqueue("C-9002");
+			Harness.Call(form, "CustomerDropDown", (object)null);
 			var gd = Harness.Field<RSFlexGrid>(form, "gd");
 			gd.Rows = 3;
-			string[][] lines = { new[] { "C1", "10000", "5", "7", "40" }, new[] { "C2", "5000", "10", "0", "100" } };
+			string[] percent = { "40", "100" };
 			for (int r = 1; r <= 2; r++)
 			{
-				gd.Cell(r, "itemcode").Text = lines[r - 1][0];
-				gd.Cell(r, "itemdesc").Text = "Works " + r;
-				gd.Cell(r, "totalcost").Text = lines[r - 1][1];
-				gd.Cell(r, "retainage").Text = lines[r - 1][2];
-				gd.Cell(r, "taxrate").Text = lines[r - 1][3];
-				gd.Cell(r, "percomplete").Text = lines[r - 1][4];
+				Harness.Picks.Enqueue("C" + r);
+				gd.Cell(r, "itemcode").SetFocus();
+				Harness.Call(gd, "RaiseButtonClick", r, gd.IndexOf("itemcode"));
+				gd.Cell(r, "percomplete").Text = percent[r - 1];
 			}
 			string[] totals = { "totalamt:9000", "retainamt:700", "totaltax:280", "billamt:9280" };
 			foreach (string t in totals)
@@ -162,12 +167,14 @@ namespace tests
 			DataRow bill = SQLQuery.GetRow("select * from progbillheader where billno = 'PB-9002'", null);
 			foreach (string t in totals)
 				Assert.AreEqual(double.Parse(t.Split(':')[1]), (double)bill[t.Split(':')[0]], t);
+			Assert.AreEqual("9002 9002 9002", bill["projectid"] + " " + bill["projcontractid"] + " " + bill["custid"]);
 			Assert.AreEqual("9101 0 9000|9102 0 280|9103 9280 0|", string.Concat(SQLQuery.GetTable("select accid, dbamt, cramt from proginvaccount where invid = "
 				+ bill["progbillid"] + " order by accid", null).Select().Select(a => a[0] + " " + a[1] + " " + a[2] + "|")));
 			var list = Harness.Field<VALRARIXListView>(form, "iList");
 			list.List.SelectedIndices.Add(list.GetTable().Rows.IndexOf(list.GetTable().Select("billno = 'PB-9002'")[0]));
 			Assert.IsTrue(form.Edit());
 			Assert.AreEqual("P-9002", form.Controls.Find("fldprojcode", true)[0].Text);
+			Assert.AreEqual("Works 1", gd.Cell(1, "itemdesc").Text);
 			Assert.AreEqual("4000", gd.Cell(1, "curamt").Text);
 			Assert.AreEqual("5000", gd.Cell(2, "curamt").Text);
 			Assert.AreEqual("9280", form.Controls.Find("fldbillamt", true)[0].Text);
@@ -194,19 +201,29 @@ namespace tests
 			Assert.IsFalse(new CostType().Exists("ctid=" + id));
 		}
 
-		// A retention invoice (90) is saved from its screen under the number typed, with its line; the
-		// line's recovery percentage gives its amount (10% of 5000).
+		// A retention invoice (90): its project, then contract, then the contract's item are picked
+		// from their lookups (the item fills the line), the line's recovery percentage gives its
+		// amount (10% of the 5000 the item retains), and it is saved under the number typed, with its
+		// line.
 		[Test]
 		public void RetentionInvoiceSaved()
 		{
+			Harness.Sql("insert into projects (projectid, projcode, compid) values (7320, 'P-7320', 1)",
+				"insert into projcontract (projcontractid, contractno, contractdate, projectid, compid) values (7320, 'C-7320', '2024-01-01', 7320, 1)",
+				"insert into projcontractitem (contractitemid, itemcode, itemdesc, retainamt, billingtype, projcontractid) values (7320, 'A1', 'Slab', 5000, 'Retention Invoice', 7320)");
 			Exception failure;
 			Form form = Open(90, typeof(RetainInvoiceForm), out failure);
 			Assert.IsNull(failure, failure?.ToString());
 			Harness.Field<Control>(form, "numberBox").Text = "RI-9001";
 			var grid = Harness.Field<RSFlexGrid>(form, "detailGrid");
-			grid.Cell(1, "activity").Text = "A1";
-			grid.Cell(1, "activitydesc").Text = "Slab";
-			grid.Cell(1, StringTable.elf(1331154790)).Text = grid.Cell(1, "woavgmaterialamt").Text = grid.Cell(1, "woavgmaterialdia").Text = "5000";
+			foreach (string pick in new[] { "BtnProj_Click:P-7320", "TxtCCCode_CustomDropDown:C-7320" })
+			{
+				Harness.Picks.Enqueue(pick.Split(':')[1]);
+				Harness.Call(form, pick.Split(':')[0], (object)null);
+			}
+			Harness.Picks.Enqueue("A1");
+			Harness.Call(grid, "RaiseButtonClick", 1, grid.IndexOf("activity"));
+			Assert.AreEqual("Slab 7320", grid.Cell(1, "activitydesc").Text + " " + grid.Cell(1, "projconitemid").Text);
 			grid.Cell(1, "retrecamtdia").Text = "10";
 			Assert.AreEqual("500", grid.Cell(1, "retrecamtamt").Text);
 			Harness.Call(form, "btnSave_Click", null, EventArgs.Empty);
@@ -238,12 +255,15 @@ namespace tests
 		}
 
 		// T&M invoice items: the retention total follows the rows' retained amounts. An item is
-		// picked only once a project, then a contract, is chosen (a warning each); with both, the
-		// contract's item list stops at ProjContractItem.ShowList's '|'-separated columns, which
-		// PopupForm's query refuses with its own warning, so no row is filled.
+		// picked only once a project, then a contract, is picked from its lookup (a warning each);
+		// with both, the contract's item picked fills its row: code, description, id and amount
+		// (its total plus retainage less the retained amount).
 		[Test]
 		public void TmInvoiceRetentionTotalAndItemPickNeedsProjectAndContract()
 		{
+			Harness.Sql("insert into projects (projectid, projcode, compid) values (7330, 'P-7330', 1)",
+				"insert into projcontract (projcontractid, contractno, contractdate, projectid, compid) values (7330, 'C-7330', '2024-01-01', 7330, 1)",
+				"insert into projcontractitem (contractitemid, itemcode, itemdesc, totalcost, retainage, retainamt, projcontractid) values (7330, 'TI1', 'Site works', 1000, 5, 100, 7330)");
 			Exception failure;
 			var form = (TmInvoiceForm)Open(79, typeof(TmInvoiceForm), out failure);
 			var items = Harness.Field<RSFlexGrid>(form, "itemGrid");
@@ -251,14 +271,17 @@ namespace tests
 			items.Rows = 3;
 			items.Cell(2, "retainamt").Text = "250";
 			Assert.AreEqual(750, Harness.Field<VALRARIXTextBox>(form, "retainTotalTextBox").DoubleValue, 1e-9);
-			foreach (string label in new[] { "projectIdLabel", "contractIdLabel", null })
+			foreach (string pick in new[] { "Project_CustomDropDown:P-7330", "Contract_CustomDropDown:C-7330" })
 			{
 				Harness.Messages.Clear();
 				Harness.Call(items, "RaiseButtonClick", 1, items.IndexOf("itemcode"));
 				CollectionAssert.AreEqual(new[] { "Warning: OK " }, Harness.Messages);
-				if (label != null) Harness.Field<VALRARIXLabel>(form, label).Text = "1";
+				Harness.Picks.Enqueue(pick.Split(':')[1]);
+				Harness.Call(form, pick.Split(':')[0], (object)null);
 			}
-			Assert.AreEqual("", items.Cell(1, "itemcode").Text);
+			Harness.Picks.Enqueue("TI1");
+			Harness.Call(items, "RaiseButtonClick", 1, items.IndexOf("itemcode"));
+			Assert.AreEqual("TI1 Site works 7330 905", string.Join(" ", new[] { "itemcode", "itemdesc", "contractitemid", "totalcost" }.Select(c => items.Cell(1, c).Text)));
 			form.Close();
 		}
 	}

@@ -666,9 +666,9 @@ public sealed class RetainInvoiceForm : BaseForm
         DataRow[] r = Projects.ShowList(projectCombo, new Point?());
         if (r != null)
         {
-            projectIdLabel.Text = r[0]["projid"].ToString();
-            projectCombo.Text = r[0]["projdesc"].ToString();
-            projectNameBox.Text = r[0]["projaddress"].ToString();
+            projectIdLabel.Text = r[0]["projectid"].ToString();
+            projectCombo.Text = r[0]["projcode"].ToString();
+            projectNameBox.Text = r[0]["projname"].ToString();
             // Contract, customer and payment-term fields are cleared so that values from a
             // previously chosen project do not remain.
             contractCombo.Text = String.Empty;
@@ -748,14 +748,14 @@ public sealed class RetainInvoiceForm : BaseForm
         DataRow[] r = ProjContract.ShowList(contractCombo, projectIdLabel.IntegerValue, "Retention Invoice");
         if (r != null)
         {
-            contractCombo.Text = r[0]["agentid"].ToString();
-            contractNameBox.Text = r[0]["projcname"].ToString();
-            startDatePicker.Text = r[0]["projcompletedate"].ToString();
+            contractCombo.Text = r[0]["contractno"].ToString();
+            contractNameBox.Text = r[0]["contractdesc"].ToString();
+            startDatePicker.Text = r[0]["contractdate"].ToString();
             paytermCombo.Text = r[0]["paytermcode"].ToString();
             paytermDescriptionBox.Text = r[0]["paytermdesc"].ToString();
-            paytermIdLabel.Text = r[0]["paydays"].ToString();
-            itemIdLabel.Text = r[0]["projconitemline"].ToString();
-            contractIdLabel.Text = r[0]["debid"].ToString();
+            paytermIdLabel.Text = r[0]["dueperiod"].ToString();
+            itemIdLabel.Text = r[0]["projcontractid"].ToString();
+            contractIdLabel.Text = r[0]["custid"].ToString();
             PreviousDate = invoiceDatePicker.Value;
             if (paytermIdLabel.IntegerValue != 0)
             {
@@ -834,25 +834,25 @@ public sealed class RetainInvoiceForm : BaseForm
             if (r != null)
             {
                 // check for duplicates
-                if (detailGrid.Exists(detailGrid.IndexOf("projconitemid").ToString(), r[0]["projconitemid"].ToString(),0))
+                if (detailGrid.Exists(detailGrid.IndexOf("projconitemid").ToString(), r[0]["contractitemid"].ToString(),0))
                 {
                     Msg.Warning("Contract Item already exist.");
                     return ;
                 }
 
-                detailGrid.Cell(e.Row, "activity").Text = r[0]["activity"].ToString();
-                detailGrid.Cell(e.Row, "activitydesc").Text = r[0]["activitydesc"].ToString();
-                detailGrid.Cell(e.Row, "paymentunit").Text = r[0]["paymentunit"].ToString();
-                detailGrid.Cell(e.Row, "paymentqty").Text = r[0]["paymentqty"].ToString();
-                detailGrid.Cell(e.Row, "paymentrate").Text = r[0]["paymentrate"].ToString();
-                detailGrid.Cell(e.Row, "woavgmaterialdia").Text = r[0]["woavgmaterialdia"].ToString();
-                // The rbal column starts at the item's full material amount.
-                detailGrid.Cell(e.Row, StringTable.elf(1331154790)).Text = r[0]["woavgmaterialamt"].ToString();
-                detailGrid.Cell(e.Row, "woavgmaterialamt").Text = r[0]["woavgmaterialamt"].ToString();
-                detailGrid.Cell(e.Row, "projconitemid").Text = r[0]["projconitemid"].ToString();
+                detailGrid.Cell(e.Row, "activity").Text = r[0]["itemcode"].ToString();
+                detailGrid.Cell(e.Row, "activitydesc").Text = r[0]["itemdesc"].ToString();
+                detailGrid.Cell(e.Row, "paymentunit").Text = r[0]["unit"].ToString();
+                detailGrid.Cell(e.Row, "paymentqty").Text = r[0]["unitqty"].ToString();
+                detailGrid.Cell(e.Row, "paymentrate").Text = r[0]["unitcost"].ToString();
+                detailGrid.Cell(e.Row, "woavgmaterialdia").Text = r[0]["retainamt"].ToString();
+                // The rbal column starts at the item's full retained amount.
+                detailGrid.Cell(e.Row, StringTable.elf(1331154790)).Text = r[0]["retainamt"].ToString();
+                detailGrid.Cell(e.Row, "woavgmaterialamt").Text = r[0]["retainamt"].ToString();
+                detailGrid.Cell(e.Row, "projconitemid").Text = r[0]["contractitemid"].ToString();
 
                 SQLQuery rs = new SQLQuery(false);
-                rs.Execute(StringTable.elf(1331153529) + r[0]["projconitemid"] + StringTable.elf(1330918685) + itemIdLabel.IntegerValue +
+                rs.Execute(StringTable.elf(1331153529) + r[0]["contractitemid"] + StringTable.elf(1330918685) + itemIdLabel.IntegerValue +
                            StringTable.elf(1330918690) + projectIdLabel.IntegerValue, null);
                 // The stored balance is used only when the lookup returns a non-empty value and
                 // the row has a positive item id. Otherwise it falls back to 0.00.

@@ -319,9 +319,9 @@ public sealed class TmInvoiceForm : BaseForm
 		DataRow[] dr = Projects.ShowList(projectComboBox, null);
 		if (dr != null)
 		{
-			projectIdLabel.Text = dr[0]["projid"].ToString();
+			projectIdLabel.Text = dr[0]["projectid"].ToString();
 			projectComboBox.Text = dr[0]["projcode"].ToString();
-			projectDescTextBox.Text = dr[0]["projdesc"].ToString();
+			projectDescTextBox.Text = dr[0]["projname"].ToString();
 			payTermDaysLabel.Text = "";
 			payTermComboBox.Text = "";
 			payTermDescTextBox.Text = "";
@@ -394,14 +394,14 @@ public sealed class TmInvoiceForm : BaseForm
 		DataRow[] dr = ProjContract.ShowList(contractComboBox, projectIdLabel.IntegerValue, string.Empty);
 		if (dr != null)
 		{
-			contractComboBox.Text = dr[0]["contractcode"].ToString();
+			contractComboBox.Text = dr[0]["contractno"].ToString();
 			contractDescTextBox.Text = dr[0]["contractdesc"].ToString();
 			contractDatePicker.Text = dr[0]["contractdate"].ToString();
 			payTermComboBox.Text = dr[0]["paytermcode"].ToString();
 			payTermDescTextBox.Text = dr[0]["paytermdesc"].ToString();
-			payTermDaysLabel.Text = dr[0]["paytermdays"].ToString();
-			contractIdLabel.Text = dr[0]["contractid"].ToString();
-			customerIdLabel.Text = dr[0]["customerid"].ToString();
+			payTermDaysLabel.Text = dr[0]["dueperiod"].ToString();
+			contractIdLabel.Text = dr[0]["projcontractid"].ToString();
+			customerIdLabel.Text = dr[0]["custid"].ToString();
 			invoiceDate = invoiceDatePicker.Value;
 			if (payTermDaysLabel.IntegerValue != 0)
 			{

@@ -90,8 +90,8 @@ namespace garreLix
         {
             PopupForm f = new PopupForm();
             DataRow[] cRows = null;
-            f.Titles = "BILLNO|DATE|PROJECT|CUSTOMER|BILLAMT|DUEAMT|STATUS";
-            f.Columns = "billno|billdate|projcode|custname|billamt|dueamt|status";
+            f.Titles = "BILLNO,100,DATE,100,PROJECT,100,CUSTOMER,100,BILLAMT,100,DUEAMT,100,STATUS,100,ID,0";
+            f.Columns = "billno,billdate,projcode,custname,billamt,dueamt,status,progbillid";
             string strwhrclause = string.Empty;
 
             if (custid != 0) {

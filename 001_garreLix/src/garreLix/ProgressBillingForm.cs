@@ -1244,7 +1244,7 @@ namespace garreLix
                                         lbcharges.IntegerValue, "Amount");
                 if (Rows != null)
                 {
-					int pdescid = Convert.ToInt32(Rows[0]["descid"]);
+					int pdescid = Convert.ToInt32(Rows[0][Constants.ColInvSeq]);
                     
                     // Each contract item, keyed by descid, may appear in the grid only once.
                     if (gd.Exists(gd.IndexOf("descid").ToString(), pdescid.ToString(), 0))
@@ -1260,7 +1260,7 @@ namespace garreLix
                     gd.Cell(x.Row, Constants.ColDescrID).Text = Rows[0][Constants.ColDescrID].ToString();
                     gd.Cell(x.Row, Constants.ColDescr).Text = Rows[0][Constants.ColDescr].ToString();
                     gd.Cell(x.Row, Constants.ColQty).Text = Rows[0][Constants.ColContQty].ToString();
-                    gd.Cell(x.Row, Constants.ColUnit).Text = Rows[0][Constants.ColUnit].ToString();
+                    gd.Cell(x.Row, Constants.ColUnit).Text = Rows[0]["unit"].ToString();
                     gd.Cell(x.Row, Constants.ColUnitPrice).Text = Rows[0][Constants.ColUnitPrice].ToString();
                     Total = Convert.ToDouble(Rows[0][Constants.ColAmount]);
                     paid = Convert.ToDouble(Rows[0][Constants.ColPaidAmt]);
@@ -1274,7 +1274,7 @@ namespace garreLix
 					gd.Cell(x.Row, Constants.ColRetPerc).Text = Rows[0][Constants.ColRetPerc].ToString();
 					gd.Cell(x.Row, Constants.ColItemID).Text = Rows[0][Constants.ColItemID].ToString();
 					gd.Cell(x.Row, Constants.ColInvSeq).Text = Rows[0][Constants.ColInvSeq].ToString();
-					gd.Cell(x.Row, "descid").Text = Rows[0]["descid"].ToString();
+					gd.Cell(x.Row, "descid").Text = Rows[0][Constants.ColInvSeq].ToString();
 						
 					SQLQuery q = new SQLQuery(false);
 					q.Execute(Constants.SQLInvItem1 + Rows[0][Constants.ColInvSeq], null);

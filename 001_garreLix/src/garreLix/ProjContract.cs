@@ -59,8 +59,10 @@ namespace garreLix
         {
             PopupForm f = new PopupForm();
             DataRow[] cRows = null;
-            f.Titles = "CNTRNO|CUSTOMER|PROJECT|RETGRP|TERMS|TAX|STARTDT|ENDDATE|ACTENDDT|STATUS";
-            f.Columns = "contractno|custname|projname|rgname|paytermdesc|taxname|startdate|enddate|actualenddate|status";
+            f.Titles = "CNTRNO,100,CUSTOMER,100,PROJECT,100,RETGRP,100,TERMS,100,TAX,100,STARTDT,100,ENDDATE,100,ACTENDDT,100,STATUS,100,"
+                + "Description,0,Date,0,Term,0,Due Period,0,ID,0,Customer ID,0";
+            f.Columns = "contractno,custname,projname,rgname,paytermdesc,taxname,startdate,enddate,actualenddate,status,"
+                + "contractdesc,contractdate,paytermcode,dueperiod,projcontractid,custid";
             string strwhrclause = string.Empty;
             if (projectid != 0)
             {
@@ -89,8 +91,8 @@ namespace garreLix
         {
             PopupForm f = new PopupForm();
             DataRow[] cRows = null;
-            f.Titles = "CNTRNO|CUSTOMER|PROJECT|RETGRP|TERMS|TAX";
-            f.Columns = "contractno|custname|projname|rgname|paytermdesc|taxname";
+            f.Titles = "CNTRNO,100,CUSTOMER,100,PROJECT,100,RETGRP,100,TERMS,100,TAX,100,ID,0";
+            f.Columns = "contractno,custname,projname,rgname,paytermdesc,taxname,projcontractid";
 
             if (f.Show("vw_ProjContract", "compid=" + UserProfile.compid, "projcontractid", x, null))
             {

@@ -47,8 +47,10 @@ namespace garreLix {
         {
             PopupForm f = new PopupForm();
             DataRow[] cRows = null;
-            f.Titles = "ID|ITEMCODE|DESCRIPTION|UNIT|QTY|RATE";
-            f.Columns = "contractitemid|itemcode|itemdesc|unit|unitqty|unitcost";
+            f.Titles = "ID,100,ITEMCODE,100,DESCRIPTION,200,UNIT,100,QTY,100,RATE,100,"
+                + "Amount,0,Retained,0,Retainage,0,Item,0,Tax,0,Variation,0";
+            f.Columns = "contractitemid,itemcode,itemdesc,unit,unitqty,unitcost,"
+                + "totalcost,retainamt,retainage,cimid,taxid,voamt";
             string strwhrclause = string.Empty;
             // A billtype of AMOUNT lists RATE items. Any other non-empty value filters on itself,
             // with quotes doubled. A null billtype passes the test and filters on billingtype=''.

@@ -245,8 +245,7 @@ namespace garreLix
 
         /// <summary>
         /// Lists the current company's projects from LogisticsProject and returns the picked rows,
-        /// or null when nothing is chosen. The "order by" sits inside the filter text, so any
-        /// condition added to this filter must come before it.
+        /// or null when nothing is chosen.
         /// </summary>
         public static DataRow[] ShowList(Control x, Point? p = null)
         {
@@ -254,10 +253,10 @@ namespace garreLix
 
             PopupForm popform = new PopupForm();
 
-            popform.Titles = "Pro. Code;Name";
-            popform.Columns = "projcode;projname";
+            popform.Titles = "Pro. Code,100,Name,200,ID,0";
+            popform.Columns = "projcode,projname,projectid";
 
-            if (popform.Show("LogisticsProject", "t1.compid=" + UserProfile.compid + " order by projcode", "projectid", x, p, string.Empty, string.Empty))
+            if (popform.Show("LogisticsProject t1", "t1.compid=" + UserProfile.compid, "projectid", x, p, string.Empty, string.Empty))
             {
                 rows = popform.selrows;
             }

@@ -256,8 +256,8 @@ namespace garreLix
         {
             PopupForm popup = new PopupForm();
             DataRow[] selrow = null;
-            popup.Titles = "Invoice No";
-            popup.Columns = "RETINVNO";
+            popup.Titles = "Invoice No,100,ID,0";
+            popup.Columns = "RETINVNO,RETINVID";
             string _custcond = string.Empty;
 
             if (custid != 0)
@@ -265,7 +265,7 @@ namespace garreLix
                 _custcond = " AND HT.CUSTID = "+custid;
             }
 
-            if (popup.Show("SELECT HT.RETINVID,HT.RETINVNO FROM FIN_T_REINVOICEHT HT ",
+            if (popup.Show("RETAININVHEADER HT ",
                 "HT.COMPID = " + UserProfile.compid + _custcond + " AND HT.STATUS = 'O' ",
                 "RETINVID",x,p))
             {

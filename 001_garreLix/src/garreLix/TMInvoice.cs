@@ -75,29 +75,19 @@ namespace garreLix
 		#region Methods
 
 		/// <summary>
-		/// Pick-list of invoices for the current company, soonest due first. A custid of 0 shows
-		/// every customer. Returns the chosen rows, or null when nothing is chosen.
+		/// Pick-list of invoices for the current company. A custid of 0 shows every customer.
+		/// Returns the chosen rows, or null when nothing is chosen.
 		/// </summary>
 		public static DataRow[] ShowList(Control x, Point? p = null, int custid = 0)
 		{
 			PopupForm fm = new PopupForm();
 			DataRow[] selrows = null ;
-			fm.Titles = "Inv No.. TM Inv.. Date.. Due Date.. Customer Name" ;
-			fm.Columns = "tminvno,tminvdate,duedate,custname" ;
+			fm.Titles = "Inv No.,100,TM Inv. Date,100,Due Date,100,Customer Name,200,ID,0" ;
+			fm.Columns = "tminvno,tminvdate,duedate,custname,tminvid" ;
 			string cond = string.Empty;
 			if (custid != 0)
 			    cond = "and custid = "+ custid;
-			// Style 106 shows the dates as "dd mon yyyy". The raw tminvdate and duedate are also
-			// selected so callers still get DateTime values.
-			if (fm.Show("",
-				@"tminvid as tinvoid, tminvno as [Inv No.], 
-				convert(varchar,c.tminvdate,106) as [TM Inv. Date],
-				convert(varchar,c.duedate,106) as [Due Date], a.custname as [Customer Name],
-				a.custname, tminvdate, duedate
-				from vwtaxcustomer a
-				left join tminvoice c on c.custid = a.custid
-				where c.compid = " + UserProfile.compid + cond + @" 
-				order by duedate",
+			if (fm.Show("tminvoice", "compid = " + UserProfile.compid + cond,
 				"tminvid",x,p,string.Empty,string.Empty) == true)
 				selrows = fm.selrows;
 			// The form is closed and disposed on both paths. selrows was copied out first.
