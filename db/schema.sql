@@ -351,8 +351,9 @@ create view comp_document as select compid, periodname as name, fromdate as date
 
 -- Reports (wave 3): the documents of the purchase journal report (ReportPurchaseJournal): each supplier invoice ('INV P') and subcontract invoice ('INV SC') by id.
 create view v_emp as select suppid as supp, journalid as doc, 'INV P'::text as flag, compid from purchasejournal union all select suppid, id, 'INV SC', compid from subcontractinvoice;
--- Projects & contracts (projjobs): a contract's items as ProjContractItem.ShowList lists them and TmInvoiceForm picks one.
-create view vw_projcontractitem as select * from projcontractitem;
+-- Projects & contracts (projjobs): a contract's items as ProjContractItem.ShowList lists them and TmInvoiceForm picks one
+-- (voamt, the variation amount, none since no variation is held).
+create view vw_projcontractitem as select *, 0::double precision as voamt from projcontractitem;
 -- Accounting & Documents (w3acct): recurring invoices' list tables, the submittal list, the e-mail template
 -- list and the sender's template columns, frmAttachment's attachment list
 create table dt_recurrinvheader (recurinvid integer primary key, recurrednum integer, recurrnum integer, recurrstart timestamp, custname text, recurramt double precision, status text, lastruncal timestamp, compid integer, yearid integer);
@@ -511,3 +512,7 @@ create table tblsaleinvoiceheader (invid integer primary key, invno text, invdat
 create view costtypeglref as select * from revcosttypes;
 create view prostatus as select p.*, s.statcodeid from projects p join projstatcode s on s.statcode = p.projstatus and s.compid = p.compid;
 create view spdx_personal_state as select s.*, c.countryid from states s join country c on c.countrycode = s.countrycode;
+-- The project, contract and contract item lookups (Projects, ProjContract and ProjContractItem's
+-- ShowList): the projects; each contract with its term's due period, listed to every user.
+create view logisticsproject as select * from projects;
+create view vw_projcontract as select c.*, t.dueperiod, u.userid from projcontract c left join payterm t on t.paytermid = c.paytermid cross join users u;
