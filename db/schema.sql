@@ -494,3 +494,16 @@ create table subcontractprogcost (contractprogcostid integer primary key, contra
 create table subcontractprogphase (subcontractprogid integer, subphaseid integer, contractprogphaseid integer, contractprogcostid integer, ct_id integer, code text,
   descr text, unitdescr text, unitname text, unitqty double precision, unitrates double precision, totalcost double precision, currcompletecost double precision,
   currcomp double precision, completedcost double precision, taxgid integer, deleted integer);
+-- Lookups of items, bills of materials, purchase orders and purchase journals (Item, BomHeader,
+-- PoHeader, PoDetail, PurchaseJournal ShowList): the relations they list, over the tables that hold
+-- those rows. An item's unit is the company's unit of its code; an order's reference (poref) is the
+-- number of the order it came from, none when it came from none, and its delivery status is its
+-- status; a journal has its supplier's name, and no table gives a journal a type, so none is 'primary'.
+create view lkpunitmeasure as select id as unitid from units;
+create view tblitem as select i.itemid, i.itemcode, i.itemname, i.unitcode, i.unitqty, i.curstock, i.reoqty, i.icid, i.compid, u.id as unitid
+  from item i left join units u on u.unitcode = i.unitcode and u.compid = i.compid;
+create view billofmaterialheader as select * from bomheader;
+create view tblpoheader as select h.*, coalesce(f.pono, '') as poref from poheader h left join poheader f on f.poid = h.frompoid;
+create view vw_poheader as select h.*, p.projcode, h.status as deliverstatus from tblpoheader h left join projects p on p.projectid = h.projectid;
+create view vw_podetail as select * from podetail;
+create view purchjournalsview as select j.*, s.suppname, ''::text as type from purchasejournal j left join supplier s on s.id = j.suppid;

@@ -38,6 +38,16 @@ namespace tests
 			// Master data
 
 			// Stock, items and purchasing
+			Case("Item", x => Item.ShowList(x), "Item72", "itemid", 7200, "insert into units (id, unitcode, compid) values (7200, 'U72', 1)",
+				"insert into itemcategory (icid, iccode, compid) values (7200, 'C72', 1)", "insert into item (itemid, itemcode, itemname, unitcode, icid, compid) values (7200, 'I72', 'Item72', 'U72', 7200, 1)"),
+			Case("ItemCategory", x => ItemCategory.ShowList(x), "Cat72", "icid", 7201, "insert into itemcategory (icid, iccode, icname, compid) values (7201, 'C721', 'Cat72', 1)"),
+			Case("ItemGroup", ItemGroup.ShowList, "Group72", "igid", 7202, "insert into itemgroup (igid, igcode, igname, compid) values (7202, 'G72', 'Group72', 1)"),
+			Case("BomHeader", x => BomHeader.ShowList(x), "BOM72", "bomid", 7203, "insert into bomheader (bomid, bomno, itemname, compid) values (7203, 'BOM72', 'Item72', 1)"),
+			Case("PoHeader", x => PoHeader.ShowList(x, null, 0, 7204), "PO72", "pono", "PO72", "insert into poheader (poid, pono, suppid, status, compid) values (7204, 'PO72', 7204, 'ORDERED', 1)"),
+			Case("PoHeader pending", x => PoHeader.ShowListPend(x, 7205), "PO72P", "poid", 7205, "insert into poheader (poid, pono, suppid, status, compid) values (7205, 'PO72P', 7205, 'ORDERED', 1)"),
+			Case("PoDetail", x => PoDetail.ShowList(x, null, 7206), "Part72", "podetailid", 7206, "insert into podetail (podetailid, poid, itemname) values (7206, 7206, 'Part72')"),
+			Case("PurchaseJournal", x => PurchaseJournal.ShowList(x, null), "PJ72", "journalno", "PJ72", "insert into supplier (id, suppname) values (7207, 'Sup72')",
+				"insert into purchasejournal (journalid, journalno, journaldate, suppid, compid) values (7207, 'PJ72', '2024-01-03', 7207, 1)"),
 
 			// Projects, contracts and bills
 

@@ -53,17 +53,22 @@ namespace tests
 			f.Close();
 		}
 
-		// Production entry (59): an entry of product 951 at location 951 is saved, listed and opened
-		// again with its line, and its save recomputes the product's stock there through
+		// Production entry (59): an entry of product 951, picked through the grid's item lookup, at
+		// location 951 (typed: the location lookup orders by a hidden string) is saved, listed and
+		// opened again with its line, and its save recomputes the product's stock there through
 		// SP_UPDATE_PROD and SP_UPDATE_TYPE (a STOCKS row each).
 		[Test]
 		public void ProductEntrySavesListsOpensAndUpdatesStock()
 		{
-			Harness.Sql("insert into locations values (951, 1)");
+			Harness.Sql("insert into locations values (951, 1)", "insert into units (id, unitcode, compid) values (951, 'PC', 1)", "insert into itemcategory (icid, iccode, compid) values (951, 'F', 1)",
+				"insert into item (itemid, itemcode, itemname, unitcode, icid, compid) values (951, 'B1', 'Bolt', 'PC', 951, 1)");
 			Form f = OpenJob(59);
 			Assert.IsNull(stop, stop?.ToString());
 			var grid = Harness.Field<RSFlexGrid>(f, "flexGrid");
-			string[] cells = { "PROD_CATCODE", "F", "PROD_CODE", "B1", "PROD_NAME", "Bolt", "STUNIT_CODE", "PC", "ENT_QTY", "3", "LOCATION_NAME", "Main", "PROD_ID", "951", "LOCATION_ID", "951" };
+			Harness.Picks.Enqueue("Bolt");
+			Harness.Call(grid, "RaiseButtonClick", 1, grid.IndexOf("PROD_NAME"));
+			Assert.AreEqual("F B1 PC 951", grid.Cell(1, "PROD_CATCODE").Text + " " + grid.Cell(1, "PROD_CODE").Text + " " + grid.Cell(1, "STUNIT_CODE").Text + " " + grid.Cell(1, "PROD_ID").Text);
+			string[] cells = { "ENT_QTY", "3", "LOCATION_NAME", "Main", "LOCATION_ID", "951" };
 			for (int i = 0; i < cells.Length; i += 2)
 				grid.Cell(1, cells[i]).Text = cells[i + 1];
 			f.Controls.Find("fldorderdate", true)[0].Text = "2024-01-05";
@@ -73,17 +78,25 @@ namespace tests
 			f.Close();
 		}
 
-		// Production orders (102): an order of item 9101 by BOM 9101 with a material line in stock is
-		// saved, listed (with its BOM and item) and opened again with its line.
+		// Production orders (102): an order of item 9101 by BOM 9101, both picked through the screen's
+		// lookups, with a material line in stock is saved, listed (with its BOM and item) and opened
+		// again with its line.
 		[Test]
 		public void ProductionOrderSavesListsAndOpens()
 		{
-			Harness.Sql("insert into tcq_bomh values (9101, 'BOM-2', '2024-01-01')", "insert into itemmast values (9101, 'C1', 'Chair')", "insert into tcq_stock values (9102, 1, 'BOM', 100)");
+			Harness.Sql("insert into tcq_bomh values (9101, 'BOM-2', '2024-01-01')", "insert into itemmast values (9101, 'C1', 'Chair')", "insert into tcq_stock values (9102, 1, 'BOM', 100)",
+				"insert into units (id, unitcode, compid) values (9101, 'EA', 1)", "insert into itemcategory (icid, iccode, compid) values (9101, 'FG', 1)",
+				"insert into item (itemid, itemcode, itemname, unitcode, unitqty, icid, compid) values (9101, 'C1', 'Chair', 'EA', 1, 9101, 1)",
+				"insert into bomheader (bomid, bomno, itemid, itemname, compid) values (9101, 'BOM-2', 9101, 'Chair', 1)");
 			Form f = OpenJob(102);
 			Assert.IsNull(stop, stop?.ToString());
-			string[] fields = { "fldproddate", "2024-01-05", "flditemcode", "C1", "flditemname", "Chair", "flditemid", "9101", "fldbomno", "BOM-2", "fldbomid", "9101" };
-			for (int i = 0; i < fields.Length; i += 2)
-				f.Controls.Find(fields[i], true)[0].Text = fields[i + 1];
+			f.Controls.Find("fldproddate", true)[0].Text = "2024-01-05";
+			Harness.Picks.Enqueue("C1");
+			Harness.Call(f, "idtMarketName_CustomDropDown", f.Controls.Find("flditemcode", true)[0]);
+			Harness.Picks.Enqueue("BOM-2");
+			Harness.Call(f, "idtBomno_CustomDropDown", f.Controls.Find("fldbomno", true)[0]);
+			string[] fields = { "flditemcode", "flditemname", "flditemid", "fldbomno", "fldbomid" };
+			Assert.AreEqual("C1 Chair 9101 BOM-2 9101", string.Join(" ", Array.ConvertAll(fields, n => f.Controls.Find(n, true)[0].Text)));
 			var grid = Harness.Field<RSFlexGrid>(f, "grdDetail");
 			string[] cells = { "MTID", "9102", "MATERIAL", "W2", "ITEMNAME", "Wood", "MTYPE", "BOM", "QTY", "2", "FREEQTY", "1", "RATE", "2.5", "LOCATION", "1" };
 			for (int i = 0; i < cells.Length; i += 2)

@@ -215,8 +215,8 @@ public sealed partial class DateRangeFilterForm : Form
 	{
 		DataRow[] array = garreLix.ItemCategory.ShowList(this.CategoryCombo, null, string.Empty);
 		if (array != null) {
-			this.CategoryCombo.Text = array[0]["CategoryName"].ToString();
-			this.CategoryNameLabel.Text = array[0]["CategoryId"].ToString();
+			this.CategoryCombo.Text = array[0]["icname"].ToString();
+			this.CategoryNameLabel.Text = array[0]["icid"].ToString();
 		}
 	}
 	
@@ -224,9 +224,9 @@ public sealed partial class DateRangeFilterForm : Form
 	{
 		DataRow[] array = garreLix.ItemGroup.ShowList(this.GroupCombo);
 		if (array != null) {
-			this.GroupCombo.Text = array[0]["ItemGroupName"].ToString();
-			this.GroupNameLabel.Text = array[0]["ItemGroupId"].ToString();
-			this.GroupCodeLabel.Text = array[0]["ItemGroupIndCode"].ToString();
+			this.GroupCombo.Text = array[0]["igname"].ToString();
+			this.GroupNameLabel.Text = array[0]["igid"].ToString();
+			this.GroupCodeLabel.Text = array[0]["igcode"].ToString();
 		}
 	}
 	
@@ -268,7 +268,7 @@ public sealed partial class DateRangeFilterForm : Form
 		DataRow[] array = garreLix.BomHeader.ShowList(this.BomCombo, 0);
 		if (array != null) {
 			this.BomCombo.Text = array[0]["BOMno"].ToString();
-			this.BomCodeLabel.Text = array[0]["pkBOMid"].ToString();
+			this.BomCodeLabel.Text = array[0]["bomid"].ToString();
 		}
 	}
 	
@@ -276,7 +276,7 @@ public sealed partial class DateRangeFilterForm : Form
 	{
 		DataRow[] array = garreLix.Item.ShowList(this.ItemFilterCombo, null, 0, "PRODUCTION ITEM", string.Empty);
 		if (array != null) {
-			this.ItemFilterCombo.Text = array[0]["Name"].ToString();
+			this.ItemFilterCombo.Text = array[0]["itemname"].ToString();
 			this.ItemFilterNameLabel.Text = array[0]["itemid"].ToString();
 		}
 	}

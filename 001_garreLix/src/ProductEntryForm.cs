@@ -108,19 +108,18 @@ public sealed class ProductEntryForm : BaseForm
         {
             Rectangle r = flexGrid.Cell(e.Row, e.Col).Bounds;
             Point p = r.Location;
-            // The product picker leaves out category UserProfile.catidbaranghabis.
-            DataRow[] row = Item.ShowList(flexGrid, p, 0, "NOT(PRODCAT_ID=" + UserProfile.catidbaranghabis + ")", string.Empty);
+            DataRow[] row = Item.ShowList(flexGrid, p, 0, string.Empty, string.Empty);
             if (row != null)
             {
-                txprodid = Convert.ToInt32(row[0]["PROD_ID"]);
+                txprodid = Convert.ToInt32(row[0]["itemid"]);
                 // The check uses the chosen product with the location already on the row.
                 if (ExistsStockByte(txprodid, flexGrid.Cell(e.Row, "LOCATION_ID").IntegerValue))
                     return;
 
-                flexGrid.Cell(e.Row, "PROD_NAME").Text = row[0]["PROD_NAME"].ToString();
-                flexGrid.Cell(e.Row, "PROD_CODE").Text = row[0]["PROD_CODE"].ToString();
-                flexGrid.Cell(e.Row, "STUNIT_CODE").Text = row[0]["STUNIT_CODE"].ToString();
-                flexGrid.Cell(e.Row, "PROD_CATCODE").Text = row[0]["PRODCAT_CODE"].ToString();
+                flexGrid.Cell(e.Row, "PROD_NAME").Text = row[0]["itemname"].ToString();
+                flexGrid.Cell(e.Row, "PROD_CODE").Text = row[0]["itemcode"].ToString();
+                flexGrid.Cell(e.Row, "STUNIT_CODE").Text = row[0]["unitcode"].ToString();
+                flexGrid.Cell(e.Row, "PROD_CATCODE").Text = row[0]["iccode"].ToString();
                 flexGrid.Cell(e.Row, "PROD_ID").Text = txprodid.ToString();
             }
         }

@@ -613,10 +613,10 @@ public sealed class ProductionOrderForm : BaseForm
             idtBomno.Text = "";
             grdDetail.New();
             idtItemCode.Text = dr[0]["ITEMCODE"].ToString();
-            valrarixLblWono.Text = dr[0]["ID"].ToString();
+            valrarixLblWono.Text = dr[0]["itemid"].ToString();
             idtItemName.Text = dr[0]["ITEMNAME"].ToString();
             // Setting this box fires ProductionOrderForm_TextChanged, which rescales grid QTY.
-            idtBasicAmt.Text = dr[0]["QTY"].ToString();
+            idtBasicAmt.Text = dr[0]["unitqty"].ToString();
         }
     }
 
@@ -633,7 +633,7 @@ public sealed class ProductionOrderForm : BaseForm
         if (dr != null)
         {
             idtBomno.Text = dr[0]["BOMNO"].ToString();
-            valrarixLblMtno.Text = dr[0]["TID"].ToString();
+            valrarixLblMtno.Text = dr[0]["bomid"].ToString();
             SQLQuery sqlq = new SQLQuery("SELECT ID,COSTPRICE,QTY,ITEMCODE,ITEMNAME FROM TCQ_BOM WHERE BOMID = " + valrarixLblMtno.IntegerValue, false);
 
             if (sqlq.Count > 0)

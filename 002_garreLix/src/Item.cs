@@ -57,9 +57,9 @@ namespace garreLix
         {
             PopupForm pForm = new PopupForm();
             System.Data.DataRow[] drs = null;
-            pForm.Titles = "Item Code,Item Name,Unit,Currrent Stock,Reorder Qty";
-            pForm.Columns = "itemcode,itemname,unitcode,curstock,reoqty";
-            pForm.ColSeq = "200,700,150,200,200";
+            pForm.Titles = "Item Code,200,Item Name,700,Unit,150,Currrent Stock,200,Reorder Qty,200,Id,0,Qty,0,Category,0";
+            pForm.Columns = "itemcode,itemname,unitcode,curstock,reoqty,itemid,unitqty,iccode";
+            pForm.ColSeq = "itemcode,itemname";
             string strClause = string.Empty ;
             string strClause1 = string.Empty ;
             string strClause2 = string.Empty;

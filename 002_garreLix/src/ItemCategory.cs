@@ -30,11 +30,11 @@ namespace garreLix
         {
             PopupForm pForm = new PopupForm();
             System.Data.DataRow[] drs = null;
-            pForm.Titles = "Code,Description";
-            pForm.Columns = "iccode,icname";
-            pForm.ColSeq = "100,300";
+            pForm.Titles = "Code,100,Description,300,Id,0";
+            pForm.Columns = "iccode,icname,icid";
+            pForm.ColSeq = "iccode,icname";
             pForm.ShowAddNew = true;
-            pForm.DataCtrls = "TEXTBOX,TEXTBOX";
+            pForm.DataCtrls = "TEXTBOX,100,TEXTBOX,100";
 
             string strClause = string.Empty;
             // "MINUS" lists only categories with issystem 0. "PLUS" adds those with issystem 1.

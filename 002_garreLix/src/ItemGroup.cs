@@ -29,11 +29,11 @@ namespace garreLix
         {
             System.Data.DataRow[] drs = null;
             PopupForm pForm = new PopupForm();
-            pForm.Titles = "Code,Description ";
-            pForm.Columns = "igcode,igname";
-            pForm.ColSeq = "150,300";
+            pForm.Titles = "Code,150,Description ,300,Id,0";
+            pForm.Columns = "igcode,igname,igid";
+            pForm.ColSeq = "igcode,igname";
             pForm.ShowAddNew = true; 
-            pForm.DataCtrls = "TEXTBOX,TEXTBOX";
+            pForm.DataCtrls = "TEXTBOX,100,TEXTBOX,100";
             if (pForm.Show("lkpitemgroup", "compid = " + UserProfile.compid, "igname", x, null, string.Empty, string.Empty))
             {
                 drs = pForm.selrows;

@@ -42,14 +42,14 @@ namespace garreLix
         {
             DataRow[] retrow = null;
             PopupForm frm = new PopupForm();
-            frm.Titles = "Code,Name";
-            frm.Columns = "bomno,itemname";
+            frm.Titles = "Code,100,Name,100,Id,0";
+            frm.Columns = "bomno,itemname,bomid";
             frm.ColSeq = "itemname";
             string str=String.Empty ;
             if (itemid!=0)
                str=" and itemid=" + itemid.ToString ();
          
-            if (frm.Show("Bills of Materials", "select bomid,bomno,itemname from billofmaterialheader where compid=" + UserProfile.compid.ToString ()+str
+            if (frm.Show("billofmaterialheader", "compid=" + UserProfile.compid.ToString ()+str
             ,"itemname", x)==true)
                 retrow = frm.selrows ;
             frm.Close();

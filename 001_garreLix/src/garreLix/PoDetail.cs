@@ -74,8 +74,8 @@ namespace garreLix
         {
             PopupForm f = new PopupForm();
             DataRow[] cRows = null;
-            f.Titles = "ID|NO|TYPE|CODE|DESCRIPTION|UNIT|QTY|PRICE|AMOUNT";
-            f.Columns = "podetailid|srno|itemtype|itemcode|itemname|unitcode|unitqty|unitcost|totalcost";
+            f.Titles = "ID,100,NO,100,TYPE,100,CODE,100,DESCRIPTION,100,UNIT,100,QTY,100,PRICE,100,AMOUNT,100";
+            f.Columns = "podetailid,srno,itemtype,itemcode,itemname,unitcode,unitqty,unitcost,totalcost";
             string strwhrclause = string.Empty;
             string strwhrclause1 = string.Empty;
 
@@ -90,7 +90,7 @@ namespace garreLix
             {
                 strwhrclause1 = " AND poid=" + poid;
             }
-            if (f.Show("vw_PoDetail",strwhrclause1+ strwhrclause, "PURCHASE DETAIL LIST", x, p))
+            if (f.Show("vw_PoDetail","1=1"+strwhrclause1+ strwhrclause, "srno", x, p))
             {
                 cRows = f.selrows;
             }

@@ -91,20 +91,20 @@ namespace garreLix
             DataRow[] cRows = null;
             if (suppid != 0)
             {
-                f.Titles = "PO NO|DATE|PROJECT|DELIV DATE|TOTAL|TAX|STATUS";
-                f.Columns = "pono|podate|projcode|delivdate|totalcost|totaltax|status";
+                f.Titles = "PO NO,100,DATE,100,PROJECT,100,DELIV DATE,100,TOTAL,100,TAX,100,STATUS,100";
+                f.Columns = "pono,podate,projcode,delivdate,totalcost,totaltax,status";
             }
             else
             {
-                f.Titles = "PO NO|DATE|PROJECT|SUPPLIER|TOTAL|TAX|STATUS";
-                f.Columns = "pono|podate|projcode|displayname|totalcost|totaltax|status";
+                f.Titles = "PO NO,100,DATE,100,PROJECT,100,SUPPLIER,100,TOTAL,100,TAX,100,STATUS,100";
+                f.Columns = "pono,podate,projcode,displayname,totalcost,totaltax,status";
             }
             string strwhrclause = string.Empty;
             // With a project and status CLOSED, strwhrclause is still empty here, so every order
-            // of the current company is listed under the completed-projects title.
+            // of the current company is listed.
             if (projectid != 0 && status == "CLOSED")
             {
-                if (f.Show("vw_PoHeader", "compid=" + UserProfile.compid + strwhrclause, "PURCHASE ORDERS FOR COMPLETED PROJECTS", x, p, msg))
+                if (f.Show("vw_PoHeader", "compid=" + UserProfile.compid + strwhrclause, "pono", x, p, msg))
                 {
                     cRows = f.selrows;
                 }
@@ -127,7 +127,7 @@ namespace garreLix
                 {
                     strwhrclause = " AND suppid=" + suppid + " AND deliverstatus!='COMPLIANCE CLOSED' ";
                 }
-                if (f.Show("vw_PoHeader", "compid=" + UserProfile.compid + strwhrclause, "LOCAL PURCHASE ORDER LIST", x, p, msg))
+                if (f.Show("vw_PoHeader", "compid=" + UserProfile.compid + strwhrclause, "pono", x, p, msg))
                 {
                     cRows = f.selrows;
                 }
@@ -148,8 +148,8 @@ namespace garreLix
             PopupForm f = new PopupForm();
             DataRow[] cRows = null;
             
-            f.Titles = "PO NO|DATE|PROJECT|DELIV DATE|TOTAL|TAX|STATUS";
-            f.Columns = "pono|podate|projcode|delivdate|totalcost|totaltax|status";
+            f.Titles = "PO NO,100,DATE,100,PROJECT,100,DELIV DATE,100,TOTAL,100,TAX,100,STATUS,100,Id,0";
+            f.Columns = "pono,podate,projcode,delivdate,totalcost,totaltax,status,poid";
 
             string strwhrclause = "pono not in (select PoRef from tblPoheader where suppid=" + suppid.ToString() + ") and suppid=" + suppid.ToString() + " AND compid=" + UserProfile.compid + " And (deliverstatus='PART.DISPATCHED' or status='ORDERED')";
             string strstatus = " AND status IN ('ORDERED','COMPLETED','COMPLIANCE CLOSED','PART.DISP') ";

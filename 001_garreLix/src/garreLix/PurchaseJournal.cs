@@ -253,10 +253,10 @@ namespace garreLix
             DataRow[] rows = null;
             PopupForm popform = new PopupForm();
 
-            popform.Titles = "Reference;Date;Supplier";
-            popform.Columns = "journalno;journaldate;suppname";
+            popform.Titles = "Reference,100,Date,100,Supplier,100";
+            popform.Columns = "journalno,journaldate,suppname";
 
-            if (popform.Show("PurchJournalsView", "t1.compid=" + UserProfile.compid + " and type!='primary' order by journaldate desc", "journalid", x, p, string.Empty, string.Empty))
+            if (popform.Show("PurchJournalsView t1", "t1.compid=" + UserProfile.compid + " and type!='primary' order by journaldate desc", string.Empty, x, p, string.Empty, string.Empty))
             {
                 rows = popform.selrows;
             }
@@ -279,12 +279,12 @@ namespace garreLix
 
             PopupForm popform = new PopupForm();
 
-            popform.Titles = "Seq;Journal No;Date;Exp Code";
-            popform.Columns = "serial;journalno;journaldate;expcode";
+            popform.Titles = "Seq,100,Journal No,100,Date,100,Exp Code,100";
+            popform.Columns = "serial,journalno,journaldate,expcode";
 
             string where = " and t1.projectid = " + accid + " and t1.type!='primary' order by journaldate desc";
 
-            if (popform.Show("ExpLedgerView", "t1.compid=" + UserProfile.compid + where, "journalid", x, p, string.Empty , frmname))
+            if (popform.Show("ExpLedgerView t1", "t1.compid=" + UserProfile.compid + where, string.Empty, x, p, string.Empty , frmname))
             {
                 rows = popform.selrows;
             }

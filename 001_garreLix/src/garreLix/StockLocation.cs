@@ -22,19 +22,16 @@ namespace garreLix
         public int isdefault { get; set; }
 
         /// <summary>
-        /// Lists the current company's stock locations. rowno comes from a MySQL user variable that
-        /// the joined subquery resets to 0. It restarts at 1 on every query, so it is a display
-        /// number, not a stored id.
+        /// Lists the current company's stock locations.
         /// </summary>
         public static DataRow[] ShowList(Control x, Point? p = null)
         {
             PopupForm f = new PopupForm();
             DataRow[] s = null;
-            f.Titles = "ID/LOCATION";
-            f.Columns = "rowno,locname";
-            if (f.Show("Select stocklocation.*, (@rowindex:=@rowindex + 1) as rowno from stocklocation" +
-                " left join (SELECT @rowindex := 0) b ON true",
-                " where compid=" + UserProfile.compid, StringTable.elf(1331099596), x, p))
+            f.Titles = "ID,100,LOCATION,100";
+            f.Columns = "id,locname";
+            if (f.Show("stocklocation",
+                "compid=" + UserProfile.compid, StringTable.elf(1331099596), x, p))
                 s = f.selrows;
             f.Close();
             f.Dispose();
