@@ -45,7 +45,7 @@ namespace tests
 			Case("BomHeader", x => BomHeader.ShowList(x), "BOM72", "bomid", 7203, "insert into bomheader (bomid, bomno, itemname, compid) values (7203, 'BOM72', 'Item72', 1)"),
 			Case("PoHeader", x => PoHeader.ShowList(x, null, 0, 7204), "PO72", "pono", "PO72", "insert into poheader (poid, pono, suppid, status, compid) values (7204, 'PO72', 7204, 'ORDERED', 1)"),
 			Case("PoHeader pending", x => PoHeader.ShowListPend(x, 7205), "PO72P", "poid", 7205, "insert into poheader (poid, pono, suppid, status, compid) values (7205, 'PO72P', 7205, 'ORDERED', 1)"),
-			Case("PoDetail", x => PoDetail.ShowList(x, null, 7206), "Part72", "podetailid", 7206, "insert into podetail (podetailid, poid, itemname) values (7206, 7206, 'Part72')"),
+			Case("PoDetail", x => PoDetail.ShowList(x, null, 7290), "Part72", "podetailid", 7206, "insert into podetail (podetailid, poid, itemname) values (7206, 7290, 'Part72')"),
 			Case("PurchaseJournal", x => PurchaseJournal.ShowList(x, null), "PJ72", "journalno", "PJ72", "insert into supplier (id, suppname) values (7207, 'Sup72')",
 				"insert into purchasejournal (journalid, journalno, journaldate, suppid, compid) values (7207, 'PJ72', '2024-01-03', 7207, 1)"),
 
