@@ -207,8 +207,8 @@ public sealed partial class AdvanceSettingForm : BaseForm
 		}
 		DataRow[] rows = Customer.ShowList(cbovendors);
 		if (rows != null) {
-			this.cbovendors.Text = rows[0]["name"].ToString();
-			this.lblvendord.Text = rows[0]["id_cust"].ToString();
+			this.cbovendors.Text = rows[0]["custname"].ToString();
+			this.lblvendord.Text = rows[0]["custid"].ToString();
 			// A new customer clears the receipt and the grid, since both came from the previous
 			// customer.
 			this.txtchqamt.Text = "";

@@ -45,9 +45,9 @@ public sealed class CheckEntryForm: System.Windows.Forms.Form {
 		DataRow[] x = BankAccounts.ShowList(PayeeBox);
 		// Null means nothing was picked. Only the first returned row is used.
 		if (x != null) {
-			PayeeBox.Text = x[0]["bnk_bankactnme"].ToString();
-			AccountIdLabel.Text = x[0]["bnk_glacno"].ToString();
-			double y = Account.GetBalance(Convert.ToInt32(x[0]["bnk_glacno"].ToString()),DateTime.Today);
+			PayeeBox.Text = x[0]["accname"].ToString();
+			AccountIdLabel.Text = x[0]["accid"].ToString();
+			double y = Account.GetBalance(Convert.ToInt32(x[0]["accid"].ToString()),DateTime.Today);
 			BalanceBox.Text = y.ToString();
 			CheckNoBox.Text = CheckInfo.NewCheckNo(AccountIdLabel.IntegerValue);
 		}

@@ -506,9 +506,9 @@ public sealed class PunLiEntryForm : BaseForm
         Row = garreLix.Users.ShowList(txtPunLiBy);
         if (Row != null)
         {
-            this.txtPunLiBy.Text = Row[0]["user_name"].ToString();
+            this.txtPunLiBy.Text = Row[0]["username"].ToString();
             // The hidden label keeps the chosen user's id alongside the displayed name.
-            lbldocument_date.Text = Row[0]["user_id"].ToString();
+            lbldocument_date.Text = Row[0]["userid"].ToString();
         }
 
         #endregion

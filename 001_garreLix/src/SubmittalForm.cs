@@ -280,7 +280,7 @@ public sealed partial class SubmittalForm : BaseForm
         // A null result means nothing was picked; only the first returned row is used.
         if (rows != null)
         {
-            this.cmbSaler.Text = rows[0]["saleman_fac_0029Name"].ToString();
+            this.cmbSaler.Text = rows[0]["empname"].ToString();
         }
     }
 

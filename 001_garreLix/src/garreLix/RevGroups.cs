@@ -82,10 +82,10 @@ namespace garreLix
         {
             DataRow[] selrow = null;
             PopupForm popup = new PopupForm();
-            popup.Titles = "RG.Code,RG Name";
-            popup.Columns = "RGCODE,RGNAME";
+            popup.Titles = "RG.Code,80,RG Name,150,Id,0";
+            popup.Columns = "RGCODE,RGNAME,RGID";
 
-            if (popup.Show("SELECT RGID,RGCODE,RGNAME FROM FIN_S_REVGROUP",
+            if (popup.Show("revgroups",
                "COMPID = " + UserProfile.compid,
                 "RGID", x,p))
             {
