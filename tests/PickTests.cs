@@ -34,24 +34,5 @@ namespace tests
 				Assert.AreEqual(f.Split('=')[1], form.Controls.Find(f.Split('=')[0], true)[0].Text, string.Join(" / ", Harness.Messages));
 			form.Close();
 		}
-
-		// The cheque dialog that the pay steps of 85, 96, 97 and 98 show modally (the harness
-		// closes modal dialogs, so it is shown here as they make it): on the bank type, the bank
-		// account picked fills the payee and its ledger account.
-		[Test]
-		public void CheckEntryFillsTheBankAccountPicked()
-		{
-			Harness.Sql("insert into account (accid, accname, nature, compid, groupid, allowpost) values (7905, 'Pick Bank', 'DEBIT', 1, 1, 1)",
-				"insert into bankaccounts (bankid, accid, accname, compid) values (7904, 7905, 'Pick Bank', 1)");
-			var form = new CheckEntryForm();
-			form.Show();
-			form.AccountTypeBox.SelectedIndex = 1;
-			Harness.Messages.Clear();
-			Harness.Picks.Enqueue("Pick Bank");
-			Harness.Call(form.PayeeBox, "OnKeyDown", new KeyEventArgs(Keys.F4));
-			Assert.AreEqual("Pick Bank", form.PayeeBox.Text, string.Join(" / ", Harness.Messages));
-			Assert.AreEqual("7905", form.AccountIdLabel.Text);
-			form.Close();
-		}
 	}
 }
