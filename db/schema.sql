@@ -529,3 +529,11 @@ create view tblpoheader as select h.*, coalesce(f.pono, '') as poref from pohead
 create view vw_poheader as select h.*, p.projcode, h.status as deliverstatus from tblpoheader h left join projects p on p.projectid = h.projectid;
 create view vw_podetail as select * from podetail;
 create view purchjournalsview as select j.*, s.suppname, ''::text as type from purchasejournal j left join supplier s on s.id = j.suppid;
+-- The retention invoice's project and customer reads (RetainInvoiceForm): proj gives a project's
+-- contract under the names the screen reads (its number, description, date, term, the term's due
+-- period, its id and customer), debtor a customer with its bill address, phone, fax and e-mail;
+-- nothing holds a customer's contact name.
+create view proj as select c.projectid as projid, c.compid, c.yearid, c.contractno as agentid, c.contractdesc as projcname, c.contractdate as projcompletedate,
+  c.paytermcode, c.paytermdesc, t.dueperiod, c.projcontractid as projconitemline, c.custid as debid from projcontract c left join payterm t on t.paytermid = c.paytermid;
+create view debtor as select custid as debid, custname as debname, billaddr as debaddress, ''::text as debcontactname, billphone as debtel, billfax as debfax,
+  billemail as debemail from customer;

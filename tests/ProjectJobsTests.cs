@@ -201,35 +201,51 @@ namespace tests
 			Assert.IsFalse(new CostType().Exists("ctid=" + id));
 		}
 
-		// A retention invoice (90): its project, then contract, then the contract's item are picked
-		// from their lookups (the item fills the line), the line's recovery percentage gives its
-		// amount (10% of the 5000 the item retains), and it is saved under the number typed, with its
-		// line.
+		// A retention invoice (90): its project is picked (bringing its contract and customer), then
+		// its contract, then the contract's item (filling the line); the line's recovery percentage
+		// gives its amount (10% of the 5000 the item retains). It is saved with its project, contract,
+		// customer, total and line, and opens again with them (the line's release cells are cleared on
+		// the way in by the check against its column named by a hidden string).
 		[Test]
 		public void RetentionInvoiceSaved()
 		{
-			Harness.Sql("insert into projects (projectid, projcode, compid) values (7320, 'P-7320', 1)",
-				"insert into projcontract (projcontractid, contractno, contractdate, projectid, compid) values (7320, 'C-7320', '2024-01-01', 7320, 1)",
-				"insert into projcontractitem (contractitemid, itemcode, itemdesc, retainamt, billingtype, projcontractid) values (7320, 'A1', 'Slab', 5000, 'Retention Invoice', 7320)");
+			Harness.Sql("insert into projects (projectid, projcode, compid) values (7700, 'P-7700', 1)",
+				"insert into customer (custid, custname, compid) values (7700, 'Acme 7700', 1)",
+				"insert into projcontract (projcontractid, contractno, contractdate, projectid, custid, compid, yearid) values (7700, 'C-7700', '2024-01-01', 7700, 7700, 1, 1)",
+				"insert into projcontractitem (contractitemid, itemcode, itemdesc, unit, unitqty, unitcost, retainamt, billingtype, projcontractid) values (7700, 'A1', 'Slab', 'm3', 10, 600, 5000, 'Retention Invoice', 7700)");
 			Exception failure;
 			Form form = Open(90, typeof(RetainInvoiceForm), out failure);
 			Assert.IsNull(failure, failure?.ToString());
-			Harness.Field<Control>(form, "numberBox").Text = "RI-9001";
+			Func<string> header = () => string.Join(" ", new[] { "projectCombo", "contractCombo", "referenceBox" }.Select(c => Harness.Field<Control>(form, c).Text));
+			Harness.Field<Control>(form, "numberBox").Text = "RI-7700";
+			Harness.Picks.Enqueue("P-7700");
+			Harness.Call(form, "BtnProj_Click", (object)null);
+			Assert.AreEqual("P-7700 C-7700 Acme 7700", header());
+			Harness.Picks.Enqueue("C-7700");
+			Harness.Call(form, "TxtCCCode_CustomDropDown", (object)null);
 			var grid = Harness.Field<RSFlexGrid>(form, "detailGrid");
-			foreach (string pick in new[] { "BtnProj_Click:P-7320", "TxtCCCode_CustomDropDown:C-7320" })
-			{
-				Harness.Picks.Enqueue(pick.Split(':')[1]);
-				Harness.Call(form, pick.Split(':')[0], (object)null);
-			}
 			Harness.Picks.Enqueue("A1");
-			Harness.Call(grid, "RaiseButtonClick", 1, grid.IndexOf("activity"));
-			Assert.AreEqual("Slab 7320", grid.Cell(1, "activitydesc").Text + " " + grid.Cell(1, "projconitemid").Text);
-			grid.Cell(1, "retrecamtdia").Text = "10";
-			Assert.AreEqual("500", grid.Cell(1, "retrecamtamt").Text);
+			Harness.Call(grid, "RaiseButtonClick", 1, grid.IndexOf("itemcode"));
+			grid.Cell(1, "releaseper").Text = "10";
+			Harness.Messages.Clear();
 			Harness.Call(form, "btnSave_Click", null, EventArgs.Empty);
-			form.Close();
-			try { Assert.AreEqual(1, SQLQuery.GetTable("select * from retaininvheader h join retaininvdetail d on d.retinvid = h.retinvid where retinvno = 'RI-9001'", null).Rows.Count, string.Join(" / ", Harness.Messages)); }
-			finally { Harness.Sql("delete from retaininvdetail", "delete from retaininvheader where retinvno = 'RI-9001'"); }
+			try
+			{
+				DataRow h = SQLQuery.GetRow("select * from retaininvheader where retinvno = 'RI-7700'", null);
+				Assert.IsNotNull(h, string.Join(" / ", Harness.Messages));
+				Assert.AreEqual("7700 7700 7700 Acme 7700 500", string.Join(" ", new[] { "projectid", "projcontractid", "custid", "custname", "totreleaseamt" }.Select(c => h[c])));
+				DataRow d = SQLQuery.GetRow("select * from retaininvdetail where retinvid = " + h["retinvid"], null);
+				Assert.AreEqual("7700 7700 A1 Slab m3 10 600 5000 10 500", string.Join(" ", new[] { "contractitemid", "projcontractid", "itemcode", "itemdesc", "unitcode", "unitqty", "unitcost", "retainamt", "releaseper", "releaseamt" }.Select(c => d[c])));
+				var list = Harness.Field<VALRARIXListView>(form, "LV");
+				list.List.SelectedIndices.Add(list.GetTable().Rows.IndexOf(list.GetTable().Select("retinvno = 'RI-7700'")[0]));
+				Assert.IsTrue(((RetainInvoiceForm)form).Edit());
+				Assert.AreEqual("P-7700 C-7700 Acme 7700 A1 Slab 5000", header() + " " + string.Join(" ", new[] { "itemcode", "itemdesc", "retainamt" }.Select(c => grid.Cell(1, c).Text)));
+			}
+			finally
+			{
+				form.Close();
+				Harness.Sql("delete from retaininvdetail where projcontractid = 7700", "delete from retaininvheader where retinvno = 'RI-7700'");
+			}
 		}
 
 		// T&M invoice: tax and net cover labour + equipment + material at the active item's tax rate

@@ -203,7 +203,7 @@ public sealed class RetainInvoiceForm : BaseForm
         Label1.UseVisualThemeForForeground = false;
         ((System.Windows.Forms.Control)LabuseRate).AutoSize = true;
         ((System.Windows.Forms.Control)LabuseRate).Location = new System.Drawing.Point(704, 452);
-        ((System.Windows.Forms.Control)LabuseRate).Name = "LabuseRate";
+        ((System.Windows.Forms.Control)LabuseRate).Name = "flddueamt";
         ((System.Windows.Forms.Control)LabuseRate).Size = new System.Drawing.Size(25, 14);
         ((System.Windows.Forms.Control)LabuseRate).TabIndex = 17;
         ((System.Windows.Forms.Control)LabuseRate).Text = "rate";
@@ -222,7 +222,7 @@ public sealed class RetainInvoiceForm : BaseForm
         paytermCombo.Label = (string)null;
         ((System.Windows.Forms.Control)paytermCombo).Location = new System.Drawing.Point(114, 114);
         paytermCombo.Mandatory = false;
-        ((System.Windows.Forms.Control)paytermCombo).Name = "EAgent";
+        ((System.Windows.Forms.Control)paytermCombo).Name = "fldpaytermcode";
         paytermCombo.ReadOnly = false;
         paytermCombo.SelectedBackColor = System.Drawing.Color.LightYellow;
         ((System.Windows.Forms.Control)paytermCombo).Size = new System.Drawing.Size(100, 22);
@@ -231,7 +231,7 @@ public sealed class RetainInvoiceForm : BaseForm
         paytermCombo.CustomDropDown += new VALRARIXCustComboBox.CustomDropDownHandler(TxtAgentID_SelectByEnter);
         ((System.Windows.Forms.Control)contractIdLabel).AutoSize = true;
         ((System.Windows.Forms.Control)contractIdLabel).Location = new System.Drawing.Point(886, 10);
-        ((System.Windows.Forms.Control)contractIdLabel).Name = "LabelBalance";
+        ((System.Windows.Forms.Control)contractIdLabel).Name = "fldcustid";
         ((System.Windows.Forms.Control)contractIdLabel).Size = new System.Drawing.Size(22, 14);
         ((System.Windows.Forms.Control)contractIdLabel).TabIndex = 6;
         ((System.Windows.Forms.Control)contractIdLabel).Text = "BAL";
@@ -241,13 +241,13 @@ public sealed class RetainInvoiceForm : BaseForm
         dueDatePicker.Label = (string)null;
         ((System.Windows.Forms.Control)dueDatePicker).Location = new System.Drawing.Point(263, 142);
         dueDatePicker.Mandatory = false;
-        ((System.Windows.Forms.Control)dueDatePicker).Name = "EDueDate";
+        ((System.Windows.Forms.Control)dueDatePicker).Name = "fldduedate";
         dueDatePicker.ReadOnly = false;
         ((System.Windows.Forms.Control)dueDatePicker).Size = new System.Drawing.Size(80, 20);
         ((System.Windows.Forms.Control)dueDatePicker).TabIndex = 9;
         ((System.Windows.Forms.Control)itemIdLabel).AutoSize = true;
         ((System.Windows.Forms.Control)itemIdLabel).Location = new System.Drawing.Point(442, 91);
-        ((System.Windows.Forms.Control)itemIdLabel).Name = "Label15";
+        ((System.Windows.Forms.Control)itemIdLabel).Name = "fldprojcontractid";
         ((System.Windows.Forms.Control)itemIdLabel).Size = new System.Drawing.Size(28, 14);
         ((System.Windows.Forms.Control)itemIdLabel).TabIndex = 6;
         ((System.Windows.Forms.Control)itemIdLabel).Text = "Fax";
@@ -258,7 +258,7 @@ public sealed class RetainInvoiceForm : BaseForm
         paytermDescriptionBox.Label = (string)null;
         ((System.Windows.Forms.Control)paytermDescriptionBox).Location = new System.Drawing.Point(220, 114);
         paytermDescriptionBox.Mandatory = false;
-        ((System.Windows.Forms.Control)paytermDescriptionBox).Name = "ECustCurrency";
+        ((System.Windows.Forms.Control)paytermDescriptionBox).Name = "fldpaytermdesc";
         ((System.Windows.Forms.TextBoxBase)paytermDescriptionBox).ReadOnly = true;
         paytermDescriptionBox.SelectedBackColor = System.Drawing.Color.LightYellow;
         ((System.Windows.Forms.Control)paytermDescriptionBox).Size = new System.Drawing.Size(147, 20);
@@ -266,7 +266,7 @@ public sealed class RetainInvoiceForm : BaseForm
         ((System.Windows.Forms.Control)paytermDescriptionBox).TabStop = false;
         ((System.Windows.Forms.Control)projectIdLabel).AutoSize = true;
         ((System.Windows.Forms.Control)projectIdLabel).Location = new System.Drawing.Point(442, 62);
-        ((System.Windows.Forms.Control)projectIdLabel).Name = "Label17";
+        ((System.Windows.Forms.Control)projectIdLabel).Name = "fldprojectid";
         ((System.Windows.Forms.Control)projectIdLabel).Size = new System.Drawing.Size(34, 14);
         ((System.Windows.Forms.Control)projectIdLabel).TabIndex = 6;
         ((System.Windows.Forms.Control)projectIdLabel).Text = "Rent";
@@ -386,7 +386,7 @@ public sealed class RetainInvoiceForm : BaseForm
         startDatePicker.Label = (string)null;
         ((System.Windows.Forms.Control)startDatePicker).Location = new System.Drawing.Point(114, 142);
         startDatePicker.Mandatory = false;
-        ((System.Windows.Forms.Control)startDatePicker).Name = "ECustDueDate";
+        ((System.Windows.Forms.Control)startDatePicker).Name = "fldcontractdate";
         startDatePicker.ReadOnly = false;
         ((System.Windows.Forms.Control)startDatePicker).Size = new System.Drawing.Size(80, 20);
         ((System.Windows.Forms.Control)startDatePicker).TabIndex = 8;
@@ -395,7 +395,7 @@ public sealed class RetainInvoiceForm : BaseForm
         invoiceDatePicker.Label = (string)null;
         ((System.Windows.Forms.Control)invoiceDatePicker).Location = new System.Drawing.Point(114, 33);
         invoiceDatePicker.Mandatory = false;
-        ((System.Windows.Forms.Control)invoiceDatePicker).Name = "EProjRefNo";
+        ((System.Windows.Forms.Control)invoiceDatePicker).Name = "fldretinvdate";
         invoiceDatePicker.ReadOnly = false;
         ((System.Windows.Forms.Control)invoiceDatePicker).Size = new System.Drawing.Size(80, 20);
         ((System.Windows.Forms.Control)invoiceDatePicker).TabIndex = 1;
@@ -407,7 +407,7 @@ public sealed class RetainInvoiceForm : BaseForm
         contractCombo.Label = (string)null;
         ((System.Windows.Forms.Control)contractCombo).Location = new System.Drawing.Point(114, 87);
         contractCombo.Mandatory = true;
-        ((System.Windows.Forms.Control)contractCombo).Name = "ECustCode";
+        ((System.Windows.Forms.Control)contractCombo).Name = "fldcontractno";
         contractCombo.ReadOnly = true;
         contractCombo.SelectedBackColor = System.Drawing.Color.LightYellow;
         ((System.Windows.Forms.Control)contractCombo).Size = new System.Drawing.Size(100, 22);
@@ -421,7 +421,7 @@ public sealed class RetainInvoiceForm : BaseForm
         projectCombo.Label = (string)null;
         ((System.Windows.Forms.Control)projectCombo).Location = new System.Drawing.Point(114, 59);
         projectCombo.Mandatory = true;
-        ((System.Windows.Forms.Control)projectCombo).Name = "EProjType";
+        ((System.Windows.Forms.Control)projectCombo).Name = "fldprojcode";
         projectCombo.ReadOnly = true;
         projectCombo.SelectedBackColor = System.Drawing.Color.LightYellow;
         ((System.Windows.Forms.Control)projectCombo).Size = new System.Drawing.Size(100, 22);
@@ -434,7 +434,7 @@ public sealed class RetainInvoiceForm : BaseForm
         TotalCost.Label = (string)null;
         ((System.Windows.Forms.Control)TotalCost).Location = new System.Drawing.Point(844, 440);
         TotalCost.Mandatory = false;
-        ((System.Windows.Forms.Control)TotalCost).Name = "EProjName";
+        ((System.Windows.Forms.Control)TotalCost).Name = "fldtotreleaseamt";
         ((System.Windows.Forms.TextBoxBase)TotalCost).ReadOnly = true;
         TotalCost.SelectedBackColor = System.Drawing.Color.LightYellow;
         ((System.Windows.Forms.Control)TotalCost).Size = new System.Drawing.Size(100, 21);
@@ -446,7 +446,7 @@ public sealed class RetainInvoiceForm : BaseForm
         statusBox.Label = (string)null;
         ((System.Windows.Forms.Control)statusBox).Location = new System.Drawing.Point(626, 148);
         statusBox.Mandatory = false;
-        ((System.Windows.Forms.Control)statusBox).Name = "LabelStatus";
+        ((System.Windows.Forms.Control)statusBox).Name = "fldstatus";
         ((System.Windows.Forms.TextBoxBase)statusBox).ReadOnly = true;
         statusBox.SelectedBackColor = System.Drawing.Color.LightYellow;
         ((System.Windows.Forms.Control)statusBox).Size = new System.Drawing.Size(100, 20);
@@ -514,7 +514,7 @@ public sealed class RetainInvoiceForm : BaseForm
         referenceBox.Label = (string)null;
         ((System.Windows.Forms.Control)referenceBox).Location = new System.Drawing.Point(626, 7);
         referenceBox.Mandatory = false;
-        ((System.Windows.Forms.Control)referenceBox).Name = "ECustName";
+        ((System.Windows.Forms.Control)referenceBox).Name = "fldcustname";
         ((System.Windows.Forms.TextBoxBase)referenceBox).ReadOnly = true;
         referenceBox.SelectedBackColor = System.Drawing.Color.LightYellow;
         ((System.Windows.Forms.Control)referenceBox).Size = new System.Drawing.Size(254, 20);
@@ -525,7 +525,7 @@ public sealed class RetainInvoiceForm : BaseForm
         contractNameBox.Label = (string)null;
         ((System.Windows.Forms.Control)contractNameBox).Location = new System.Drawing.Point(220, 87);
         contractNameBox.Mandatory = false;
-        ((System.Windows.Forms.Control)contractNameBox).Name = "EProjAddress";
+        ((System.Windows.Forms.Control)contractNameBox).Name = "fldcontractdesc";
         ((System.Windows.Forms.TextBoxBase)contractNameBox).ReadOnly = true;
         contractNameBox.SelectedBackColor = System.Drawing.Color.LightYellow;
         ((System.Windows.Forms.Control)contractNameBox).Size = new System.Drawing.Size(212, 20);
@@ -537,7 +537,7 @@ public sealed class RetainInvoiceForm : BaseForm
         projectNameBox.Label = (string)null;
         ((System.Windows.Forms.Control)projectNameBox).Location = new System.Drawing.Point(220, 59);
         projectNameBox.Mandatory = false;
-        ((System.Windows.Forms.Control)projectNameBox).Name = "EProjDesc";
+        ((System.Windows.Forms.Control)projectNameBox).Name = "fldprojname";
         ((System.Windows.Forms.TextBoxBase)projectNameBox).ReadOnly = true;
         projectNameBox.SelectedBackColor = System.Drawing.Color.LightYellow;
         ((System.Windows.Forms.Control)projectNameBox).Size = new System.Drawing.Size(212, 20);
@@ -587,7 +587,7 @@ public sealed class RetainInvoiceForm : BaseForm
         ((System.Windows.Forms.Control)Memo).Location = new System.Drawing.Point(0, 0);
         Memo.Mandatory = false;
         ((System.Windows.Forms.TextBoxBase)Memo).Multiline = true;
-        ((System.Windows.Forms.Control)Memo).Name = "Memo";
+        ((System.Windows.Forms.Control)Memo).Name = "fldnotes";
         Memo.SelectedBackColor = System.Drawing.Color.LightYellow;
         ((System.Windows.Forms.Control)Memo).Size = new System.Drawing.Size(954, 473);
         ((System.Windows.Forms.Control)Memo).TabIndex = 0;
@@ -633,29 +633,29 @@ public sealed class RetainInvoiceForm : BaseForm
 
     private void InitGrid()
     {
-        detailGrid.AddColumn("line", "activity", RSGColType.COL_LINE, 80, 15, true, false);
-        detailGrid.AddColumn("activity", "activitydesc", RSGColType.COL_STRING, 150, 50, true, true);
-        detailGrid.AddColumn("unit", "paymentunit", RSGColType.COL_STRING, 60, 15, false, true);
-        detailGrid.AddColumn("qty", "paymentqty", RSGColType.COL_INTEGER, 60, 15, false, true);
-        detailGrid.AddColumn("prate", "paymentrate", RSGColType.COL_DOUBLE, 80, 15, false, true);
+        detailGrid.AddColumn("line", "itemcode", RSGColType.COL_LINE, 80, 15, true, false);
+        detailGrid.AddColumn("activity", "itemdesc", RSGColType.COL_STRING, 150, 50, true, true);
+        detailGrid.AddColumn("unit", "unitcode", RSGColType.COL_STRING, 60, 15, false, true);
+        detailGrid.AddColumn("qty", "unitqty", RSGColType.COL_INTEGER, 60, 15, false, true);
+        detailGrid.AddColumn("prate", "unitcost", RSGColType.COL_DOUBLE, 80, 15, false, true);
         detailGrid.AddColumn("wad", "woavgmaterialdia", RSGColType.COL_DOUBLE, 80, 15, false, true);
-        detailGrid.AddColumn("wa", "woavgmaterialamt", RSGColType.COL_DOUBLE, 80, 15, false, true);
+        detailGrid.AddColumn("wa", "retainamt", RSGColType.COL_DOUBLE, 80, 15, false, true);
         detailGrid.AddColumn("rbal", StringTable.elf(1331154790), RSGColType.COL_MONEY, 80, 15, false, true);
         detailGrid.AddColumn("rbad", "retrecbaldia", RSGColType.COL_DOUBLE, 80, 15, false, true);
-        detailGrid.AddColumn("rrad", "retrecamtdia", RSGColType.COL_INTEGER, 80, 15, true, false);
-        detailGrid.AddColumn("rra", "retrecamtamt", RSGColType.COL_DOUBLE, 80, 15, true, true);
-        detailGrid.AddColumn("rab", "rab", RSGColType.COL_DOUBLE, 0, 15, true, true);
+        detailGrid.AddColumn("rrad", "releaseper", RSGColType.COL_INTEGER, 80, 15, true, false);
+        detailGrid.AddColumn("rra", "releaseamt", RSGColType.COL_DOUBLE, 80, 15, true, true);
+        detailGrid.AddColumn("rab", "totcomplete", RSGColType.COL_DOUBLE, 0, 15, true, true);
         // The hidden zero-width columns carry item and header keys so they are saved with each
         // row.
-        detailGrid.AddColumn("projconitemid", "projconitemid", 0, 15, false, (FlexCell.CellTypeEnum)6, (FlexCell.MaskEnum)0, 2, (FlexCell.AlignmentEnum)12, "", false);
-        detailGrid.AddColumn("projconitemline", "projconitemline", 0, 15, false, (FlexCell.CellTypeEnum)6, (FlexCell.MaskEnum)0, 2, (FlexCell.AlignmentEnum)12, "", false);
+        detailGrid.AddColumn("projconitemid", "contractitemid", 0, 15, false, (FlexCell.CellTypeEnum)6, (FlexCell.MaskEnum)0, 2, (FlexCell.AlignmentEnum)12, "", false);
+        detailGrid.AddColumn("projconitemline", "projcontractid", 0, 15, false, (FlexCell.CellTypeEnum)6, (FlexCell.MaskEnum)0, 2, (FlexCell.AlignmentEnum)12, "", false);
         detailGrid.AddColumn("retinvid", "retinvid", 0, 15, false, (FlexCell.CellTypeEnum)6, (FlexCell.MaskEnum)0, 2, (FlexCell.AlignmentEnum)12, "", false);
         detailGrid.AddColumn("projconitemrecnum", "projconitemrecnum", 0, 15, false, (FlexCell.CellTypeEnum)6, (FlexCell.MaskEnum)0, 2, (FlexCell.AlignmentEnum)12, "", false);
         detailGrid.InitGrid(new RetainInvDetail(), "retinvid");
         // Row 0 is the header. Wrapped titles need the taller 30-pixel row.
-        detailGrid.Cell(0, "activity").WrapText = true;
-        detailGrid.Cell(0, "woavgmaterialamt").WrapText = true;
-        detailGrid.Cell(0, "retrecamtamt").WrapText = true;
+        detailGrid.Cell(0, "itemcode").WrapText = true;
+        detailGrid.Cell(0, "retainamt").WrapText = true;
+        detailGrid.Cell(0, "releaseamt").WrapText = true;
         detailGrid.Row(0).Height = 30;
 
     }
@@ -697,7 +697,7 @@ public sealed class RetainInvoiceForm : BaseForm
                 startDatePicker.Text = rs.GetString("projcompletedate");
                 paytermCombo.Text = rs.GetString("paytermcode");
                 paytermDescriptionBox.Text = rs.GetString("paytermdesc");
-                paytermIdLabel.Text = rs.GetString("paydays");
+                paytermIdLabel.Text = rs.GetString("dueperiod");
                 itemIdLabel.Text = rs.GetString("projconitemline");
                 contractIdLabel.Text = rs.GetString("debid");
                 contractCombo.ResetColor();
@@ -784,7 +784,7 @@ public sealed class RetainInvoiceForm : BaseForm
         PreviousDate = invoiceDatePicker.Value;
         if (r != null)
         {
-            paytermIdLabel.Text = r[0]["paydays"].ToString();
+            paytermIdLabel.Text = r[0]["dueperiod"].ToString();
             paytermCombo.Text = r[0]["paytermcode"].ToString();
             paytermDescriptionBox.Text = r[0]["paytermdesc"].ToString();
             if (paytermIdLabel.IntegerValue != 0)
@@ -804,7 +804,7 @@ public sealed class RetainInvoiceForm : BaseForm
             DataRow r1 = SQLQuery.GetRow("select * from term where paytermcode='" + paytermCombo.Text.Replace("'", "''") + "'", null);
             if (r1 != null)
             {
-                paytermIdLabel.Text = r1["paydays"].ToString();
+                paytermIdLabel.Text = r1["dueperiod"].ToString();
                 paytermCombo.Text = r1["paytermcode"].ToString();
                 paytermDescriptionBox.Text = r1["paytermdesc"].ToString();
                 if (paytermIdLabel.IntegerValue != 0)
@@ -827,36 +827,36 @@ public sealed class RetainInvoiceForm : BaseForm
 
     private void Grid_ButtonClick(object p, FlexCell.Grid.ButtonClickEventArgs e)
     {
-        if (e.Col == detailGrid.IndexOf("activity"))
+        if (e.Col == detailGrid.IndexOf("itemcode"))
         {
             Point location = detailGrid.Cell(e.Row, e.Col).Bounds.Location;
             DataRow[] r = ProjContractItem.ShowList(detailGrid, new Point?(location), itemIdLabel.IntegerValue, "Retention Invoice");
             if (r != null)
             {
                 // check for duplicates
-                if (detailGrid.Exists(detailGrid.IndexOf("projconitemid").ToString(), r[0]["contractitemid"].ToString(),0))
+                if (detailGrid.Exists(detailGrid.IndexOf("contractitemid").ToString(), r[0]["contractitemid"].ToString(),0))
                 {
                     Msg.Warning("Contract Item already exist.");
                     return ;
                 }
 
-                detailGrid.Cell(e.Row, "activity").Text = r[0]["itemcode"].ToString();
-                detailGrid.Cell(e.Row, "activitydesc").Text = r[0]["itemdesc"].ToString();
-                detailGrid.Cell(e.Row, "paymentunit").Text = r[0]["unit"].ToString();
-                detailGrid.Cell(e.Row, "paymentqty").Text = r[0]["unitqty"].ToString();
-                detailGrid.Cell(e.Row, "paymentrate").Text = r[0]["unitcost"].ToString();
+                detailGrid.Cell(e.Row, "itemcode").Text = r[0]["itemcode"].ToString();
+                detailGrid.Cell(e.Row, "itemdesc").Text = r[0]["itemdesc"].ToString();
+                detailGrid.Cell(e.Row, "unitcode").Text = r[0]["unit"].ToString();
+                detailGrid.Cell(e.Row, "unitqty").Text = r[0]["unitqty"].ToString();
+                detailGrid.Cell(e.Row, "unitcost").Text = r[0]["unitcost"].ToString();
                 detailGrid.Cell(e.Row, "woavgmaterialdia").Text = r[0]["retainamt"].ToString();
                 // The rbal column starts at the item's full retained amount.
                 detailGrid.Cell(e.Row, StringTable.elf(1331154790)).Text = r[0]["retainamt"].ToString();
-                detailGrid.Cell(e.Row, "woavgmaterialamt").Text = r[0]["retainamt"].ToString();
-                detailGrid.Cell(e.Row, "projconitemid").Text = r[0]["contractitemid"].ToString();
+                detailGrid.Cell(e.Row, "retainamt").Text = r[0]["retainamt"].ToString();
+                detailGrid.Cell(e.Row, "contractitemid").Text = r[0]["contractitemid"].ToString();
 
                 SQLQuery rs = new SQLQuery(false);
                 rs.Execute(StringTable.elf(1331153529) + r[0]["contractitemid"] + StringTable.elf(1330918685) + itemIdLabel.IntegerValue +
                            StringTable.elf(1330918690) + projectIdLabel.IntegerValue, null);
                 // The stored balance is used only when the lookup returns a non-empty value and
                 // the row has a positive item id. Otherwise it falls back to 0.00.
-                if (rs.Count > 0 && rs.GetString("retrecbalamt") != string.Empty && detailGrid.Cell(e.Row, "projconitemid").IntegerValue > 0)
+                if (rs.Count > 0 && rs.GetString("retrecbalamt") != string.Empty && detailGrid.Cell(e.Row, "contractitemid").IntegerValue > 0)
                 {
                     detailGrid.Cell(e.Row, "retrecbalamt").Text = rs.GetString("retrecbalamt");
                     return;
@@ -872,58 +872,58 @@ public sealed class RetainInvoiceForm : BaseForm
         // Row 0 is the fixed header row.
         if (e.Row == 0) return;
 
-        if (e.Col == detailGrid.IndexOf("retrecamtdia"))
+        if (e.Col == detailGrid.IndexOf("releaseper"))
         {
             double SheetBalance;
 
             // Check Entry and Validate Entry
-            if (detailGrid.Cell(e.Row, "retrecamtdia").DoubleValue > 0 &&
-                detailGrid.Cell(e.Row, "retrecamtdia").DoubleValue <= detailGrid.Cell(e.Row, StringTable.elf(1331154790)).DoubleValue)
+            if (detailGrid.Cell(e.Row, "releaseper").DoubleValue > 0 &&
+                detailGrid.Cell(e.Row, "releaseper").DoubleValue <= detailGrid.Cell(e.Row, StringTable.elf(1331154790)).DoubleValue)
             {
                 SheetBalance = 0;
                 // The open balance is the material amount minus what has already been recovered.
                 // For example, 5000 - 4000 leaves 1000. A zero balance means nothing is left to
                 // recover on this item.
-                SheetBalance = detailGrid.Cell(e.Row, "woavgmaterialamt").DoubleValue - detailGrid.Cell(e.Row, "retrecbalamt").DoubleValue;
+                SheetBalance = detailGrid.Cell(e.Row, "retainamt").DoubleValue - detailGrid.Cell(e.Row, "retrecbalamt").DoubleValue;
                 if (SheetBalance == 0)
                 {
-                    detailGrid.Cell(e.Row, "retrecamtdia").Text = String.Empty;
-                    detailGrid.Cell(e.Row, "retrecamtamt").Text = String.Empty;
-                    detailGrid.Cell(e.Row, "rab").Text = String.Empty;
+                    detailGrid.Cell(e.Row, "releaseper").Text = String.Empty;
+                    detailGrid.Cell(e.Row, "releaseamt").Text = String.Empty;
+                    detailGrid.Cell(e.Row, "totcomplete").Text = String.Empty;
                     Msg.Warning("No balance Value");
                     return;
                 }
                 // The typed value is a percentage of woavgmaterialdia. For example, 10 on a base
-                // of 5000 gives 10 * 5000 / 100 = 500 in retrecamtamt.
-                detailGrid.Cell(e.Row, "retrecamtamt").Text =
-                        ((detailGrid.Cell(e.Row, "retrecamtdia").DoubleValue * detailGrid.Cell(e.Row, "woavgmaterialdia").DoubleValue) / 100).ToString();
+                // of 5000 gives 10 * 5000 / 100 = 500 in releaseamt.
+                detailGrid.Cell(e.Row, "releaseamt").Text =
+                        ((detailGrid.Cell(e.Row, "releaseper").DoubleValue * detailGrid.Cell(e.Row, "woavgmaterialdia").DoubleValue) / 100).ToString();
 
             }
-            else if (detailGrid.Cell(e.Row, "retrecamtdia").DoubleValue > detailGrid.Cell(e.Row, StringTable.elf(1331154790)).DoubleValue)
+            else if (detailGrid.Cell(e.Row, "releaseper").DoubleValue > detailGrid.Cell(e.Row, StringTable.elf(1331154790)).DoubleValue)
             {
                 Msg.Warning("You are exceeding the Assessment amount for current visit.");
-                detailGrid.Cell(e.Row, "retrecamtdia").Text = String.Empty;
-                detailGrid.Cell(e.Row, "retrecamtamt").Text = String.Empty;
+                detailGrid.Cell(e.Row, "releaseper").Text = String.Empty;
+                detailGrid.Cell(e.Row, "releaseamt").Text = String.Empty;
                 return;
             }
         }
-        if (e.Col == detailGrid.IndexOf("retrecamtamt"))
+        if (e.Col == detailGrid.IndexOf("releaseamt"))
         {
             double SheetBalance;
             SheetBalance = 0;
-            SheetBalance = detailGrid.Cell(e.Row, "woavgmaterialamt").DoubleValue - detailGrid.Cell(e.Row, "retrecbalamt").DoubleValue;
+            SheetBalance = detailGrid.Cell(e.Row, "retainamt").DoubleValue - detailGrid.Cell(e.Row, "retrecbalamt").DoubleValue;
 
             // Check Entry and Validate Entry
-            if (detailGrid.Cell(e.Row, "retrecamtamt").DoubleValue <= SheetBalance &&
-                detailGrid.Cell(e.Row, "retrecamtamt").DoubleValue > 0) // Normal Weightage
+            if (detailGrid.Cell(e.Row, "releaseamt").DoubleValue <= SheetBalance &&
+                detailGrid.Cell(e.Row, "releaseamt").DoubleValue > 0) // Normal Weightage
             {
                 // This converts back from an amount to a percentage of woavgmaterialdia. For
                 // example, 500 on a base of 5000 gives 500 / 5000 * 100 = 10. A zero base makes
                 // the division yield infinity or NaN.
-                detailGrid.Cell(e.Row, "retrecamtdia").Text = ((detailGrid.Cell(e.Row, "retrecamtamt").DoubleValue / detailGrid.Cell(e.Row, "woavgmaterialdia").DoubleValue) * 100).ToString();
-                // rab is the running recovered total: the earlier balance plus this entry. For
+                detailGrid.Cell(e.Row, "releaseper").Text = ((detailGrid.Cell(e.Row, "releaseamt").DoubleValue / detailGrid.Cell(e.Row, "woavgmaterialdia").DoubleValue) * 100).ToString();
+                // totcomplete is the running recovered total: the earlier balance plus this entry. For
                 // example, 4000 + 500 = 4500.
-                detailGrid.Cell(e.Row, "rab").Text = (detailGrid.Cell(e.Row, "retrecbalamt").DoubleValue + detailGrid.Cell(e.Row, "retrecamtamt").DoubleValue).ToString();
+                detailGrid.Cell(e.Row, "totcomplete").Text = (detailGrid.Cell(e.Row, "retrecbalamt").DoubleValue + detailGrid.Cell(e.Row, "releaseamt").DoubleValue).ToString();
             }
             else // Special weightage
             {
@@ -934,27 +934,27 @@ public sealed class RetainInvoiceForm : BaseForm
                     // example, 1000 open on a base of 5000 allows 20 percent.
                     OpenDiaNo = (SheetBalance / detailGrid.Cell(e.Row, "woavgmaterialdia").DoubleValue) * 100;
                 }
-                if (SheetBalance != 0 && detailGrid.Cell(e.Row, "retrecamtdia").DoubleValue > OpenDiaNo)
+                if (SheetBalance != 0 && detailGrid.Cell(e.Row, "releaseper").DoubleValue > OpenDiaNo)
                 {
                     Msg.Warning("You are exceeding the Assessement for more than opening prodection." + OpenDiaNo + " Percentage is allowed");
-                    detailGrid.Cell(e.Row, "retrecamtdia").Text = String.Empty;
-                    detailGrid.Cell(e.Row, "retrecamtamt").Text = String.Empty;
-                    detailGrid.Cell(e.Row, "rab").Text = String.Empty;
+                    detailGrid.Cell(e.Row, "releaseper").Text = String.Empty;
+                    detailGrid.Cell(e.Row, "releaseamt").Text = String.Empty;
+                    detailGrid.Cell(e.Row, "totcomplete").Text = String.Empty;
                     return;
                 }
                 else
                 {
                     // Any other out-of-range amount, including zero or negative, clears all three
                     // cells without a message.
-                    detailGrid.Cell(e.Row, "retrecamtdia").Text = String.Empty;
-                    detailGrid.Cell(e.Row, "retrecamtamt").Text = String.Empty;
-                    detailGrid.Cell(e.Row, "rab").Text = String.Empty;
+                    detailGrid.Cell(e.Row, "releaseper").Text = String.Empty;
+                    detailGrid.Cell(e.Row, "releaseamt").Text = String.Empty;
+                    detailGrid.Cell(e.Row, "totcomplete").Text = String.Empty;
                 }
             }
 
             // The invoice total is recomputed only when an amount is entered. A percentage entry
-            // fills retrecamtamt, which is expected to raise this event again.
-            TotalCost.Text = detailGrid.GetTotal("retrecamtamt").ToString();
+            // fills releaseamt, which is expected to raise this event again.
+            TotalCost.Text = detailGrid.GetTotal("releaseamt").ToString();
             if (TotalCost.DoubleValue > 0)
             {
                 // LabuseRate keeps its previous value when the total is zero.
@@ -964,8 +964,8 @@ public sealed class RetainInvoiceForm : BaseForm
         if (e.Col == detailGrid.IndexOf("retrecbalamt"))
         {
             // Rows with no material amount are not removed here, even when both values are zero.
-            if ((detailGrid.Cell(e.Row, "woavgmaterialamt").DoubleValue - detailGrid.Cell(e.Row, "retrecbalamt").DoubleValue) == 0 &&
-                detailGrid.Cell(e.Row, "woavgmaterialamt").DoubleValue > 0)
+            if ((detailGrid.Cell(e.Row, "retainamt").DoubleValue - detailGrid.Cell(e.Row, "retrecbalamt").DoubleValue) == 0 &&
+                detailGrid.Cell(e.Row, "retainamt").DoubleValue > 0)
             {
                 // The fully recovered row is removed, and one row is added back so the grid keeps
                 // its row count and an empty line stays available.
@@ -975,9 +975,9 @@ public sealed class RetainInvoiceForm : BaseForm
                 return;
             }
 
-            detailGrid.Cell(e.Row, "rab").Text = (detailGrid.Cell(e.Row, "retrecbalamt").DoubleValue + detailGrid.Cell(e.Row, "retrecamtamt").DoubleValue).ToString();
+            detailGrid.Cell(e.Row, "totcomplete").Text = (detailGrid.Cell(e.Row, "retrecbalamt").DoubleValue + detailGrid.Cell(e.Row, "releaseamt").DoubleValue).ToString();
         }
-        if (e.Col == detailGrid.IndexOf("projconitemid"))
+        if (e.Col == detailGrid.IndexOf("contractitemid"))
         {
             SQLQuery rs1 = new SQLQuery(false);
             // The saved balance is looked up for this item within the current invoice, scoped to
@@ -985,7 +985,7 @@ public sealed class RetainInvoiceForm : BaseForm
             rs1.Execute(StringTable.elf(1330918769) + itemIdLabel.IntegerValue +
                 StringTable.elf(1330918426) + projectIdLabel.IntegerValue +
                 StringTable.elf(1330918460) + UserProfile.compid +
-                StringTable.elf(1330918469) + detailGrid.Cell(e.Row, "projconitemid").IntegerValue +
+                StringTable.elf(1330918469) + detailGrid.Cell(e.Row, "contractitemid").IntegerValue +
                 " and retaininvdetail.retinvid=" + curtab.ID, null);
             if (rs1.Count > 0 && rs1.GetString("retrecbalamt") != string.Empty)
             {
@@ -1038,7 +1038,7 @@ public sealed class RetainInvoiceForm : BaseForm
         // Every detail row gets the header id and the contract line before the grid is written.
         // Without this, the rows would not link back to the invoice.
         detailGrid.Fill("retinvid", curtab.ID, 0);
-        detailGrid.Fill("projconitemline", itemIdLabel.IntegerValue, 0);
+        detailGrid.Fill("projcontractid", itemIdLabel.IntegerValue, 0);
         detailGrid.Update(0);
         // Account lines are posted after the detail rows are saved and use the on-screen total.
         SaveDocAccounts();
