@@ -529,3 +529,14 @@ create view tblpoheader as select h.*, coalesce(f.pono, '') as poref from pohead
 create view vw_poheader as select h.*, p.projcode, h.status as deliverstatus from tblpoheader h left join projects p on p.projectid = h.projectid;
 create view vw_podetail as select * from podetail;
 create view purchjournalsview as select j.*, s.suppname, ''::text as type from purchasejournal j left join supplier s on s.id = j.suppid;
+-- The T&M invoice (79) made from its screen: its labour categories; the project's contract with its
+-- term and customer, which the project pick fills; the cost lines already on invoices, with their
+-- invoice's project and contract, which the save checks against the item's amount.
+create view labour as select id as labourid, laborcatname as labourcode, id as seqno from laborcategory;
+create function prcjobprojlnk_getparentidtminv(integer, integer, integer, integer, integer)
+  returns table (contractcode text, contractdesc text, contractdate timestamp, paytermcode text, paytermdesc text, dueperiod integer, contractid integer, customerid integer)
+  language sql stable as 'select c.contractno, c.contractdesc, c.contractdate, c.paytermcode, c.paytermdesc, t.dueperiod, c.projcontractid, c.custid
+  from projcontract c left join payterm t on t.paytermid = c.paytermid where c.projectid = $1 and c.compid = $4 and c.yearid = $5 order by c.projcontractid limit 1';
+create view vw_prjcontractlablink as select l.*, t.projectid as projid, t.projcontractid as contractid from tmlabcost l join tminvoice t on t.tminvid = l.tminvid;
+create view vw_prjcontractequiplink as select l.*, t.projectid as projid, t.projcontractid as contractid from tmequipcost l join tminvoice t on t.tminvid = l.tminvid;
+create view vw_prjcontractmatlink as select l.*, t.projectid as projid, t.projcontractid as contractid from tmmatcost l join tminvoice t on t.tminvid = l.tminvid;

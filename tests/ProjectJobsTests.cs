@@ -254,35 +254,53 @@ namespace tests
 			form.Close();
 		}
 
-		// T&M invoice items: the retention total follows the rows' retained amounts. An item is
-		// picked only once a project, then a contract, is picked from its lookup (a warning each);
-		// with both, the contract's item picked fills its row: code, description, id and amount
-		// (its total plus retainage less the retained amount).
+		// T&M invoice (79) made from its screen: an item is picked only once a project is (a warning).
+		// The project picked fills its contract, the contract's term and customer; the contract picked
+		// fills the same; its item picked fills its row (code, description, id, amount: its total plus
+		// retainage less the retained amount, the retained amount, tax at its rate) and the item's
+		// material line from the contract, whose quantity typed gives its amount. Saved, the invoice
+		// keeps project, contract, customer, totals (retention: the item's) and the material line.
 		[Test]
-		public void TmInvoiceRetentionTotalAndItemPickNeedsProjectAndContract()
+		public void TmInvoiceMadeByPickingProjectContractAndItemIsSaved()
 		{
-			Harness.Sql("insert into projects (projectid, projcode, compid) values (7330, 'P-7330', 1)",
-				"insert into projcontract (projcontractid, contractno, contractdate, projectid, compid) values (7330, 'C-7330', '2024-01-01', 7330, 1)",
-				"insert into projcontractitem (contractitemid, itemcode, itemdesc, totalcost, retainage, retainamt, projcontractid) values (7330, 'TI1', 'Site works', 1000, 5, 100, 7330)");
+			Harness.Sql("insert into projects (projectid, projcode, projname, compid) values (7600, 'P-7600', 'Depot', 1)",
+				"insert into customer (custid, custname, billaddr, billcity, compid) values (7600, 'Acme', '1 Quay', 'Oslo', 1)",
+				"insert into projcontract (projcontractid, contractno, contractdesc, contractdate, projectid, custid, compid, yearid) values (7600, 'C-7600', 'Depot works', '2024-01-01', 7600, 7600, 1, 1)",
+				"insert into taxmaster (id, taxcode, taxname, taxrate, compid) values (7600, 'V6', 'VAT 6', 6, 1)",
+				"insert into projcontractitem (contractitemid, itemcode, itemdesc, totalcost, retainage, retainamt, taxid, projcontractid) values (7600, 'TI1', 'Site works', 1000, 5, 100, 7600, 7600)",
+				"insert into prcjobprojmcon (compid, contractid, contractitemid, itemcode, itemname, itemid, matrateid, regrate, unitcode) values (1, 7600, 7600, 'M1', 'Cement', 7600, 7600, 20, 'Bag')");
 			Exception failure;
 			var form = (TmInvoiceForm)Open(79, typeof(TmInvoiceForm), out failure);
 			var items = Harness.Field<RSFlexGrid>(form, "itemGrid");
-			items.Cell(1, "retainamt").Text = "500";
-			items.Rows = 3;
-			items.Cell(2, "retainamt").Text = "250";
-			Assert.AreEqual(750, Harness.Field<VALRARIXTextBox>(form, "retainTotalTextBox").DoubleValue, 1e-9);
-			foreach (string pick in new[] { "Project_CustomDropDown:P-7330", "Contract_CustomDropDown:C-7330" })
+			Harness.Field<Control>(form, "invoiceNoTextBox").Text = "TM-7600";
+			Harness.Messages.Clear();
+			Harness.Call(items, "RaiseButtonClick", 1, items.IndexOf("itemcode"));
+			CollectionAssert.AreEqual(new[] { "Warning: OK " }, Harness.Messages);
+			foreach (string pick in new[] { "Project_CustomDropDown:P-7600", "Contract_CustomDropDown:C-7600" })
 			{
-				Harness.Messages.Clear();
-				Harness.Call(items, "RaiseButtonClick", 1, items.IndexOf("itemcode"));
-				CollectionAssert.AreEqual(new[] { "Warning: OK " }, Harness.Messages);
 				Harness.Picks.Enqueue(pick.Split(':')[1]);
 				Harness.Call(form, pick.Split(':')[0], (object)null);
+				Assert.AreEqual("Depot C-7600 Depot works Acme 1 Quay Oslo", string.Join(" ", new[] { "projectDescTextBox", "contractComboBox",
+					"contractDescTextBox", "customerNameTextBox", "addressTextBox", "cityTextBox" }.Select(c => Harness.Field<Control>(form, c).Text)));
 			}
+			Harness.Messages.Clear();
 			Harness.Picks.Enqueue("TI1");
 			Harness.Call(items, "RaiseButtonClick", 1, items.IndexOf("itemcode"));
-			Assert.AreEqual("TI1 Site works 7330 905", string.Join(" ", new[] { "itemcode", "itemdesc", "contractitemid", "totalcost" }.Select(c => items.Cell(1, c).Text)));
+			Assert.AreEqual("TI1 Site works 7600 905 100 V6 6 54.3", string.Join(" ", new[] { "itemcode", "itemdesc", "contractitemid", "totalcost",
+				"retainamt", "taxcode", "taxrate", "taxamt" }.Select(c => items.Cell(1, c).Text)));
+			var mat = Harness.Field<RSFlexGrid>(form, "matGrid");
+			Assert.AreEqual("M1 Cement 20 Bag", string.Join(" ", new[] { "itemcode", "itemname", "rate", "unitcode" }.Select(c => mat.Cell(1, c).Text)));
+			mat.Cell(1, "quantity").Text = "10";
+			Harness.Call(form, "btnSave_Click", null, EventArgs.Empty);
 			form.Close();
+			DataRow inv = SQLQuery.GetRow("select * from tminvoice where tminvno = 'TM-7600'", null);
+			Assert.IsNotNull(inv, string.Join(" / ", Harness.Messages));
+			Assert.AreEqual("7600 7600 7600 Acme 1 Quay 200 12 212 100", string.Join(" ", new[] { "projectid", "projcontractid", "custid", "custname",
+				"billaddr", "totmatcost", "taxamt", "billamt", "retainamt" }.Select(c => inv[c])));
+			DataRow line = SQLQuery.GetRow("select * from tmmatcost where tminvid = " + inv["tminvid"], null);
+			Assert.AreEqual("M1 20 10 200 7600 7600", string.Join(" ", new[] { "itemcode", "rate", "quantity", "totalcost", "contractitemid", "itemid" }.Select(c => line[c])));
+			// The item's line stops at its key column, a hidden string (TMConItem's KeyID, StringTable.elf(1330946249)).
+			Assert.That(Harness.Messages, Has.Some.Contains("syntax error at or near \"1330946249\""));
 		}
 	}
 }

@@ -284,7 +284,7 @@ public sealed class TmInvoiceForm : BaseForm
 		{
 			ObjStruct obs;
 			obs = new ObjStruct();
-			obs.objid = s.GetInt32("labid");
+			obs.objid = s.GetInt32("labourid");
 			obs.objname = s.GetString("labourcode");
 			laborGrid.ComboBox("category").Items.Add(obs);
 		}
@@ -301,7 +301,7 @@ public sealed class TmInvoiceForm : BaseForm
 		DataRow[] dr = Payterm.ShowList(payTermComboBox);
 		if (dr != null)
 		{
-			payTermDaysLabel.Text = dr[0]["paytermdays"].ToString();
+			payTermDaysLabel.Text = dr[0]["dueperiod"].ToString();
 			payTermComboBox.Text = dr[0]["paytermcode"].ToString();
 			payTermDescTextBox.Text = dr[0]["paytermdesc"].ToString();
 			dueDatePicker.Value = Payterm.CalcDuePeriod(invoiceDate, payTermDaysLabel.IntegerValue);
@@ -336,7 +336,7 @@ public sealed class TmInvoiceForm : BaseForm
 			countryTextBox.Text = "";
 			contractIdLabel.Text = "";
 			customerIdLabel.Text = "";
-			SQLQuery s = new SQLQuery("prcjobprojlnk_getparentidtminv " + projectIdLabel.IntegerValue + ",0,0," + UserProfile.compid + " and yearid=" + UserProfile.yearid);
+			SQLQuery s = new SQLQuery("EXEC prcjobprojlnk_getparentidtminv " + projectIdLabel.IntegerValue + ",0,0," + UserProfile.compid + "," + UserProfile.yearid);
 			if (s.Count > 0)
 			{
 				contractComboBox.Text = s.GetString("contractcode");
@@ -344,7 +344,7 @@ public sealed class TmInvoiceForm : BaseForm
 				contractDatePicker.Text = s.GetString("contractdate");
 				payTermComboBox.Text = s.GetString("paytermcode");
 				payTermDescTextBox.Text = s.GetString("paytermdesc");
-				payTermDaysLabel.Text = s.GetString("paytermdays");
+				payTermDaysLabel.Text = s.GetString("dueperiod");
 				contractIdLabel.Text = s.GetString("contractid");
 				customerIdLabel.Text = s.GetString("customerid");
 				invoiceDate = invoiceDatePicker.Value;
@@ -357,7 +357,7 @@ public sealed class TmInvoiceForm : BaseForm
 					dueDatePicker.Enabled = false;
 				}
 				SQLQuery cust = new SQLQuery();
-				cust.Execute("SELECT name, address, postcode, state, city, country from customer where custid = " + customerIdLabel.IntegerValue);
+				cust.Execute("SELECT custname as name, billaddr as address, billzipcode as postcode, billstate as state, billcity as city, billcountry as country from customer where custid = " + customerIdLabel.IntegerValue);
 				if (cust.Count > 0)
 				{
 					customerNameTextBox.Text = cust.GetString("name");
@@ -409,7 +409,7 @@ public sealed class TmInvoiceForm : BaseForm
 				dueDatePicker.Enabled = false;
 			}
 			SQLQuery cust = new SQLQuery();
-			cust.Execute("SELECT name, address, postcode, state, city, country from customer where custid = " + customerIdLabel.IntegerValue);
+			cust.Execute("SELECT custname as name, billaddr as address, billzipcode as postcode, billstate as state, billcity as city, billcountry as country from customer where custid = " + customerIdLabel.IntegerValue);
 			if (cust.Count > 0)
 			{
 				customerNameTextBox.Text = cust.GetString("name");
@@ -439,7 +439,7 @@ public sealed class TmInvoiceForm : BaseForm
 			DataRow dr = SQLQuery.GetRow("SELECT * FROM payterm WHERE paytermcode = '" + payTermComboBox.Text.Replace("'", "''") + "'");
 			if (dr != null)
 			{
-				payTermDaysLabel.Text = dr["paytermdays"].ToString();
+				payTermDaysLabel.Text = dr["dueperiod"].ToString();
 				payTermComboBox.Text = dr["paytermcode"].ToString();
 				payTermDescTextBox.Text = dr["paytermdesc"].ToString();
 				dueDatePicker.Value = Payterm.CalcDuePeriod(invoiceDate, payTermDaysLabel.IntegerValue);
@@ -545,7 +545,7 @@ public sealed class TmInvoiceForm : BaseForm
 				itemGrid.Cell(x.Row, "retainamt").Text = previnvamt.ToString();
 				itemGrid.Cell(x.Row, "taxid").Text = Row[0]["taxid"].ToString();
 				SQLQuery tax = new SQLQuery();
-				tax.Execute("SELECT taxtypecode, taxtypedesc, taxtyperate from taxtype where taxtypeid = " + Row[0]["taxid"]);
+				tax.Execute("SELECT taxcode, taxname, taxrate from taxmaster where id = " + Row[0]["taxid"]);
 				double roudec = 0;
 				double taxamt = 0;
 				if (tax.Count > 0)
@@ -923,7 +923,7 @@ public sealed class TmInvoiceForm : BaseForm
 						i02 = Convert.ToInt32(ldr[i]["invmat_keyno"]);
 					}
 					TMMatCost TMMat01 = new TMMatCost();
-					TMMat01.Delete("invmat_keyno = " + i02 + " and contractitemid = " + i01 + " and itemid = " + row2);
+					TMMat01.Delete("tmmatcostid = " + i02 + " and contractitemid = " + i01 + " and itemid = " + row2);
 					matTable.Rows.Remove(ldr[i]);
 				}
 			}
@@ -1193,7 +1193,7 @@ public sealed class TmInvoiceForm : BaseForm
 					{
 						j = Convert.ToInt32(ldr[l - 1]["invlab_keyno"]);
 					}
-					if (con02.Exists("invlab_keyno = " + j))
+					if (con02.Exists("tmlabcostid = " + j))
 					{
 						con02.Open(j);
 					}
@@ -1289,7 +1289,7 @@ public sealed class TmInvoiceForm : BaseForm
 					{
 						j = Convert.ToInt32(mdr[l - 1]["invmat_keyno"]);
 					}
-					if (con04.Exists("invmat_keyno = " + j))
+					if (con04.Exists("tmmatcostid = " + j))
 					{
 						con04.Open(j);
 					}
@@ -1780,7 +1780,7 @@ public sealed class TmInvoiceForm : BaseForm
 					j01 = Convert.ToInt32(ldr[j]["invlab_keyno"]);
 				}
 				TMLabCost TMLab01 = new TMLabCost();
-				TMLab01.Delete("invlab_keyno = " + j01 + " and contractitemid = " + i);
+				TMLab01.Delete("tmlabcostid = " + j01 + " and contractitemid = " + i);
 				laborTable.Rows.Remove(ldr[j]);
 			}
 		}
@@ -1812,7 +1812,7 @@ public sealed class TmInvoiceForm : BaseForm
 					j01 = Convert.ToInt32(mdr[j]["invmat_keyno"]);
 				}
 				TMMatCost TMMat01 = new TMMatCost();
-				TMMat01.Delete("invmat_keyno = " + j01 + " and contractitemid = " + i);
+				TMMat01.Delete("tmmatcostid = " + j01 + " and contractitemid = " + i);
 				matTable.Rows.Remove(mdr[j]);
 			}
 		}
@@ -2555,7 +2555,7 @@ public sealed class TmInvoiceForm : BaseForm
 		// 
 		this.balanceLabel.AutoSize = true;
 		this.balanceLabel.Location = new System.Drawing.Point(485, 480);
-		this.balanceLabel.Name = "balanceLabel";
+		this.balanceLabel.Name = "flddueamt";
 		this.balanceLabel.Size = new System.Drawing.Size(31, 14);
 		this.balanceLabel.TabIndex = 17;
 		this.balanceLabel.Text = "label1";
@@ -2578,7 +2578,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.statusTextBox.Label = null;
 		this.statusTextBox.Location = new System.Drawing.Point(855, 83);
 		this.statusTextBox.Mandatory = false;
-		this.statusTextBox.Name = "statusTextBox";
+		this.statusTextBox.Name = "fldstatus";
 		this.statusTextBox.ReadOnly = true;
 		this.statusTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.statusTextBox.Size = new System.Drawing.Size(91, 20);
@@ -2603,7 +2603,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.matTotalTextBox.Label = null;
 		this.matTotalTextBox.Location = new System.Drawing.Point(689, 480);
 		this.matTotalTextBox.Mandatory = false;
-		this.matTotalTextBox.Name = "matTotalTextBox";
+		this.matTotalTextBox.Name = "fldtotmatcost";
 		this.matTotalTextBox.ReadOnly = true;
 		this.matTotalTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.matTotalTextBox.Size = new System.Drawing.Size(100, 21);
@@ -2620,7 +2620,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.equipTotalTextBox.Label = null;
 		this.equipTotalTextBox.Location = new System.Drawing.Point(689, 455);
 		this.equipTotalTextBox.Mandatory = false;
-		this.equipTotalTextBox.Name = "equipTotalTextBox";
+		this.equipTotalTextBox.Name = "fldtotequipcost";
 		this.equipTotalTextBox.ReadOnly = true;
 		this.equipTotalTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.equipTotalTextBox.Size = new System.Drawing.Size(100, 21);
@@ -2637,7 +2637,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.laborTotalTextBox.Label = null;
 		this.laborTotalTextBox.Location = new System.Drawing.Point(688, 430);
 		this.laborTotalTextBox.Mandatory = false;
-		this.laborTotalTextBox.Name = "laborTotalTextBox";
+		this.laborTotalTextBox.Name = "fldtotlabcost";
 		this.laborTotalTextBox.ReadOnly = true;
 		this.laborTotalTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.laborTotalTextBox.Size = new System.Drawing.Size(100, 21);
@@ -2654,7 +2654,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.retainTotalTextBox.Label = null;
 		this.retainTotalTextBox.Location = new System.Drawing.Point(907, 480);
 		this.retainTotalTextBox.Mandatory = false;
-		this.retainTotalTextBox.Name = "retainTotalTextBox";
+		this.retainTotalTextBox.Name = "fldretainamt";
 		this.retainTotalTextBox.ReadOnly = true;
 		this.retainTotalTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.retainTotalTextBox.Size = new System.Drawing.Size(100, 21);
@@ -2670,7 +2670,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.netTotalTextBox.Label = null;
 		this.netTotalTextBox.Location = new System.Drawing.Point(907, 455);
 		this.netTotalTextBox.Mandatory = false;
-		this.netTotalTextBox.Name = "netTotalTextBox";
+		this.netTotalTextBox.Name = "fldbillamt";
 		this.netTotalTextBox.ReadOnly = true;
 		this.netTotalTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.netTotalTextBox.Size = new System.Drawing.Size(100, 21);
@@ -2686,7 +2686,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.taxTotalTextBox.Label = null;
 		this.taxTotalTextBox.Location = new System.Drawing.Point(907, 430);
 		this.taxTotalTextBox.Mandatory = false;
-		this.taxTotalTextBox.Name = "taxTotalTextBox";
+		this.taxTotalTextBox.Name = "fldtaxamt";
 		this.taxTotalTextBox.ReadOnly = true;
 		this.taxTotalTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.taxTotalTextBox.Size = new System.Drawing.Size(100, 21);
@@ -2877,7 +2877,7 @@ public sealed class TmInvoiceForm : BaseForm
 		// 
 		this.contractIdLabel.AutoSize = true;
 		this.contractIdLabel.Location = new System.Drawing.Point(177, 138);
-		this.contractIdLabel.Name = "contractIdLabel";
+		this.contractIdLabel.Name = "fldprojcontractid";
 		this.contractIdLabel.Size = new System.Drawing.Size(22, 14);
 		this.contractIdLabel.TabIndex = 51;
 		this.contractIdLabel.Text = "valrarix6";
@@ -2897,7 +2897,7 @@ public sealed class TmInvoiceForm : BaseForm
 		// 
 		this.customerIdLabel.AutoSize = true;
 		this.customerIdLabel.Location = new System.Drawing.Point(696, 10);
-		this.customerIdLabel.Name = "customerIdLabel";
+		this.customerIdLabel.Name = "fldcustid";
 		this.customerIdLabel.Size = new System.Drawing.Size(16, 14);
 		this.customerIdLabel.TabIndex = 50;
 		this.customerIdLabel.Text = "valrarix5";
@@ -2907,7 +2907,7 @@ public sealed class TmInvoiceForm : BaseForm
 		// 
 		this.projectIdLabel.AutoSize = true;
 		this.projectIdLabel.Location = new System.Drawing.Point(184, 65);
-		this.projectIdLabel.Name = "projectIdLabel";
+		this.projectIdLabel.Name = "fldprojectid";
 		this.projectIdLabel.Size = new System.Drawing.Size(16, 14);
 		this.projectIdLabel.TabIndex = 52;
 		this.projectIdLabel.Text = "valrarix5";
@@ -3128,7 +3128,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.payTermComboBox.Label = null;
 		this.payTermComboBox.Location = new System.Drawing.Point(855, 6);
 		this.payTermComboBox.Mandatory = false;
-		this.payTermComboBox.Name = "payTermComboBox";
+		this.payTermComboBox.Name = "fldpaytermcode";
 		this.payTermComboBox.ReadOnly = false;
 		this.payTermComboBox.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.payTermComboBox.Size = new System.Drawing.Size(90, 22);
@@ -3146,7 +3146,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.projectComboBox.Label = "Project Code";
 		this.projectComboBox.Location = new System.Drawing.Point(88, 56);
 		this.projectComboBox.Mandatory = true;
-		this.projectComboBox.Name = "projectComboBox";
+		this.projectComboBox.Name = "fldprojcode";
 		this.projectComboBox.ReadOnly = true;
 		this.projectComboBox.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.projectComboBox.Size = new System.Drawing.Size(90, 22);
@@ -3164,7 +3164,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.contractComboBox.Label = "Project Desc";
 		this.contractComboBox.Location = new System.Drawing.Point(88, 106);
 		this.contractComboBox.Mandatory = true;
-		this.contractComboBox.Name = "contractComboBox";
+		this.contractComboBox.Name = "fldcontractno";
 		this.contractComboBox.ReadOnly = true;
 		this.contractComboBox.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.contractComboBox.Size = new System.Drawing.Size(90, 22);
@@ -3178,7 +3178,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.dueDatePicker.Label = null;
 		this.dueDatePicker.Location = new System.Drawing.Point(855, 58);
 		this.dueDatePicker.Mandatory = false;
-		this.dueDatePicker.Name = "dueDatePicker";
+		this.dueDatePicker.Name = "fldduedate";
 		this.dueDatePicker.ReadOnly = false;
 		this.dueDatePicker.Size = new System.Drawing.Size(80, 20);
 		this.dueDatePicker.TabIndex = 15;
@@ -3191,7 +3191,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.contractDatePicker.Label = null;
 		this.contractDatePicker.Location = new System.Drawing.Point(88, 133);
 		this.contractDatePicker.Mandatory = false;
-		this.contractDatePicker.Name = "contractDatePicker";
+		this.contractDatePicker.Name = "fldcontractdate";
 		this.contractDatePicker.ReadOnly = false;
 		this.contractDatePicker.Size = new System.Drawing.Size(80, 20);
 		this.contractDatePicker.TabIndex = 6;
@@ -3203,7 +3203,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.invoiceDatePicker.Label = null;
 		this.invoiceDatePicker.Location = new System.Drawing.Point(88, 32);
 		this.invoiceDatePicker.Mandatory = false;
-		this.invoiceDatePicker.Name = "invoiceDatePicker";
+		this.invoiceDatePicker.Name = "fldtminvdate";
 		this.invoiceDatePicker.ReadOnly = false;
 		this.invoiceDatePicker.Size = new System.Drawing.Size(80, 20);
 		this.invoiceDatePicker.TabIndex = 1;
@@ -3216,7 +3216,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.countryTextBox.Label = null;
 		this.countryTextBox.Location = new System.Drawing.Point(629, 119);
 		this.countryTextBox.Mandatory = false;
-		this.countryTextBox.Name = "countryTextBox";
+		this.countryTextBox.Name = "fldbillcountry";
 		this.countryTextBox.ReadOnly = true;
 		this.countryTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.countryTextBox.Size = new System.Drawing.Size(100, 20);
@@ -3230,7 +3230,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.cityTextBox.Label = null;
 		this.cityTextBox.Location = new System.Drawing.Point(455, 119);
 		this.cityTextBox.Mandatory = false;
-		this.cityTextBox.Name = "cityTextBox";
+		this.cityTextBox.Name = "fldbillcity";
 		this.cityTextBox.ReadOnly = true;
 		this.cityTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.cityTextBox.Size = new System.Drawing.Size(100, 20);
@@ -3244,7 +3244,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.stateTextBox.Label = null;
 		this.stateTextBox.Location = new System.Drawing.Point(629, 94);
 		this.stateTextBox.Mandatory = false;
-		this.stateTextBox.Name = "stateTextBox";
+		this.stateTextBox.Name = "fldbillstate";
 		this.stateTextBox.ReadOnly = true;
 		this.stateTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.stateTextBox.Size = new System.Drawing.Size(100, 20);
@@ -3258,7 +3258,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.postcodeTextBox.Label = null;
 		this.postcodeTextBox.Location = new System.Drawing.Point(455, 94);
 		this.postcodeTextBox.Mandatory = false;
-		this.postcodeTextBox.Name = "postcodeTextBox";
+		this.postcodeTextBox.Name = "fldbillzipcode";
 		this.postcodeTextBox.ReadOnly = true;
 		this.postcodeTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.postcodeTextBox.Size = new System.Drawing.Size(100, 20);
@@ -3273,7 +3273,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.addressTextBox.Location = new System.Drawing.Point(455, 32);
 		this.addressTextBox.Mandatory = false;
 		this.addressTextBox.Multiline = true;
-		this.addressTextBox.Name = "addressTextBox";
+		this.addressTextBox.Name = "fldbilladdr";
 		this.addressTextBox.ReadOnly = true;
 		this.addressTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 		this.addressTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
@@ -3288,7 +3288,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.payTermDescTextBox.Label = null;
 		this.payTermDescTextBox.Location = new System.Drawing.Point(855, 33);
 		this.payTermDescTextBox.Mandatory = false;
-		this.payTermDescTextBox.Name = "payTermDescTextBox";
+		this.payTermDescTextBox.Name = "fldpaytermdesc";
 		this.payTermDescTextBox.ReadOnly = true;
 		this.payTermDescTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.payTermDescTextBox.Size = new System.Drawing.Size(147, 20);
@@ -3303,7 +3303,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.contractDescTextBox.Label = "";
 		this.contractDescTextBox.Location = new System.Drawing.Point(184, 106);
 		this.contractDescTextBox.Mandatory = false;
-		this.contractDescTextBox.Name = "contractDescTextBox";
+		this.contractDescTextBox.Name = "fldcontractdesc";
 		this.contractDescTextBox.ReadOnly = true;
 		this.contractDescTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.contractDescTextBox.Size = new System.Drawing.Size(166, 20);
@@ -3318,7 +3318,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.projectDescTextBox.Label = "Project Name";
 		this.projectDescTextBox.Location = new System.Drawing.Point(88, 82);
 		this.projectDescTextBox.Mandatory = true;
-		this.projectDescTextBox.Name = "projectDescTextBox";
+		this.projectDescTextBox.Name = "fldprojname";
 		this.projectDescTextBox.ReadOnly = true;
 		this.projectDescTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.projectDescTextBox.Size = new System.Drawing.Size(218, 20);
@@ -3333,7 +3333,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.customerNameTextBox.Label = null;
 		this.customerNameTextBox.Location = new System.Drawing.Point(455, 7);
 		this.customerNameTextBox.Mandatory = false;
-		this.customerNameTextBox.Name = "customerNameTextBox";
+		this.customerNameTextBox.Name = "fldcustname";
 		this.customerNameTextBox.ReadOnly = true;
 		this.customerNameTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.customerNameTextBox.Size = new System.Drawing.Size(235, 20);
@@ -3347,7 +3347,7 @@ public sealed class TmInvoiceForm : BaseForm
 		this.invoiceNoTextBox.Label = "Invoice No";
 		this.invoiceNoTextBox.Location = new System.Drawing.Point(88, 7);
 		this.invoiceNoTextBox.Mandatory = true;
-		this.invoiceNoTextBox.Name = "invoiceNoTextBox";
+		this.invoiceNoTextBox.Name = "fldtminvno";
 		this.invoiceNoTextBox.SelectedBackColor = System.Drawing.Color.LightYellow;
 		this.invoiceNoTextBox.Size = new System.Drawing.Size(100, 20);
 		this.invoiceNoTextBox.TabIndex = 0;
