@@ -46,7 +46,9 @@ create table country (countryid integer primary key, countrycode text, countryna
 create table creden (credid integer primary key, mode text, licinfo text);
 create table ctcategory (ct_id integer primary key, ctcatname text);
 create table currencies (curid integer primary key, curcode text, description text, country text, exrate double precision, cursymbol text, munitsing text, munitmul text, compid integer);
-create table customer (custid integer primary key, custcode text, custname text, displayname text, offaddr text, offcity text, offzipcode text, offstate text, offcountry text, offphone text, offfax text, offemail text, billaddr text, billcity text, billzipcode text, billstate text, billcountry text, billphone text, billfax text, billemail text, taxno text, payterm text, paytermid integer, accid integer, accname text, acccode text, compid integer, status text, notes text);
+create table customer (custid integer primary key, custcode text, custname text, displayname text, offaddr text, offcity text, offzipcode text, offstate text, offcountry text, offphone text, offfax text, offemail text, billaddr text, billcity text, billzipcode text, billstate text, billcountry text, billphone text, billfax text, billemail text, taxno text, payterm text, paytermid integer, accid integer, accname text, acccode text, compid integer, status text, notes text,
+  name text generated always as (custname) stored, address text generated always as (billaddr) stored, postcode text generated always as (billzipcode) stored,
+  state text generated always as (billstate) stored, city text generated always as (billcity) stored, country text generated always as (billcountry) stored);
 create table cvdetail (slno integer primary key, entryid integer, accid integer, accname text, acctype text, dbamt double precision, cramt double precision, refid integer, refno text, refdate timestamp, reftype text, notes text, acccode text);
 create table cvheader (entryid integer primary key, jrno text, jrdate timestamp, jramount double precision, notes text, compid integer, yearid integer, acccode text, jrtype text, recid integer, ddocuid integer, accid integer);
 create table dailylogentry (logid integer primary key, logno text, logdate timestamp, compid integer, yearid integer, ddocuid integer);
@@ -513,9 +515,9 @@ create view costtypeglref as select * from revcosttypes;
 create view prostatus as select p.*, s.statcodeid from projects p join projstatcode s on s.statcode = p.projstatus and s.compid = p.compid;
 create view spdx_personal_state as select s.*, c.countryid from states s join country c on c.countrycode = s.countrycode;
 -- The project, contract and contract item lookups (Projects, ProjContract and ProjContractItem's
--- ShowList): the projects; each contract with its term's due period, listed to every user.
+-- ShowList): the projects; each contract, listed to every user.
 create view logisticsproject as select * from projects;
-create view vw_projcontract as select c.*, t.dueperiod, u.userid from projcontract c left join payterm t on t.paytermid = c.paytermid cross join users u;
+create view vw_projcontract as select c.*, u.userid from projcontract c cross join users u;
 -- Lookups of items, bills of materials, purchase orders and purchase journals (Item, BomHeader,
 -- PoHeader, PoDetail, PurchaseJournal ShowList): the relations they list, over the tables that hold
 -- those rows. An item's unit is the company's unit of its code; an order's reference (poref) is the
@@ -530,10 +532,24 @@ create view vw_poheader as select h.*, p.projcode, h.status as deliverstatus fro
 create view vw_podetail as select * from podetail;
 create view purchjournalsview as select j.*, s.suppname, ''::text as type from purchasejournal j left join supplier s on s.id = j.suppid;
 -- The retention invoice's project and customer reads (RetainInvoiceForm): proj gives a project's
--- contract under the names the screen reads (its number, description, date, term, the term's due
--- period, its id and customer), debtor a customer with its bill address, phone, fax and e-mail;
+-- contract under the names the screen reads (its number, description, date, term and its id, the
+-- contract's id and customer), debtor a customer with its bill address, phone, fax and e-mail;
 -- nothing holds a customer's contact name.
 create view proj as select c.projectid as projid, c.compid, c.yearid, c.contractno as agentid, c.contractdesc as projcname, c.contractdate as projcompletedate,
-  c.paytermcode, c.paytermdesc, t.dueperiod, c.projcontractid as projconitemline, c.custid as debid from projcontract c left join payterm t on t.paytermid = c.paytermid;
+  c.paytermcode, c.paytermdesc, c.paytermid, c.projcontractid as projconitemline, c.custid as debid from projcontract c;
 create view debtor as select custid as debid, custname as debname, billaddr as debaddress, ''::text as debcontactname, billphone as debtel, billfax as debfax,
   billemail as debemail from customer;
+-- The T&M invoice (79) made from its screen: its labour categories; the project's contract with its
+-- term and customer, which the project pick fills; the tax codes as its item pick reads them (the
+-- customer's name and bill address it reads are customer's generated columns name, address ...);
+-- the cost lines already on invoices, with their invoice's project and contract, which the save
+-- checks against the item's amount.
+create view taxtype as select id as taxtypeid, taxcode as taxtypecode, taxname as taxtypedesc, taxrate as taxtyperate from taxmaster;
+create view labour as select id as labourid, laborcatname as labourcode, id as seqno from laborcategory;
+create function prcjobprojlnk_getparentidtminv(integer, integer, integer, integer, integer)
+  returns table (contractcode text, contractdesc text, contractdate timestamp, paytermcode text, paytermdesc text, paytermid integer, contractid integer, customerid integer)
+  language sql stable as 'select c.contractno, c.contractdesc, c.contractdate, c.paytermcode, c.paytermdesc, c.paytermid, c.projcontractid, c.custid
+  from projcontract c where c.projectid = $1 and c.compid = $4 and c.yearid = $5 order by c.projcontractid limit 1';
+create view vw_prjcontractlablink as select l.*, t.projectid as projid, t.projcontractid as contractid from tmlabcost l join tminvoice t on t.tminvid = l.tminvid;
+create view vw_prjcontractequiplink as select l.*, t.projectid as projid, t.projcontractid as contractid from tmequipcost l join tminvoice t on t.tminvid = l.tminvid;
+create view vw_prjcontractmatlink as select l.*, t.projectid as projid, t.projcontractid as contractid from tmmatcost l join tminvoice t on t.tminvid = l.tminvid;

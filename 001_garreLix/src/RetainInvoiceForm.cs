@@ -190,7 +190,7 @@ public sealed class RetainInvoiceForm : BaseForm
         mainTab.UseVisualThemeForForeground = false;
         ((System.Windows.Forms.Control)paytermIdLabel).AutoSize = true;
         ((System.Windows.Forms.Control)paytermIdLabel).Location = new System.Drawing.Point(387, 124);
-        ((System.Windows.Forms.Control)paytermIdLabel).Name = "LabelAgentID";
+        ((System.Windows.Forms.Control)paytermIdLabel).Name = "fldpaytermid";
         ((System.Windows.Forms.Control)paytermIdLabel).Size = new System.Drawing.Size(19, 14);
         ((System.Windows.Forms.Control)paytermIdLabel).TabIndex = 22;
         ((System.Windows.Forms.Control)paytermIdLabel).Text = "0";
@@ -697,7 +697,7 @@ public sealed class RetainInvoiceForm : BaseForm
                 startDatePicker.Text = rs.GetString("projcompletedate");
                 paytermCombo.Text = rs.GetString("paytermcode");
                 paytermDescriptionBox.Text = rs.GetString("paytermdesc");
-                paytermIdLabel.Text = rs.GetString("dueperiod");
+                paytermIdLabel.Text = rs.GetString("paytermid");
                 itemIdLabel.Text = rs.GetString("projconitemline");
                 contractIdLabel.Text = rs.GetString("debid");
                 contractCombo.ResetColor();
@@ -753,7 +753,7 @@ public sealed class RetainInvoiceForm : BaseForm
             startDatePicker.Text = r[0]["contractdate"].ToString();
             paytermCombo.Text = r[0]["paytermcode"].ToString();
             paytermDescriptionBox.Text = r[0]["paytermdesc"].ToString();
-            paytermIdLabel.Text = r[0]["dueperiod"].ToString();
+            paytermIdLabel.Text = r[0]["paytermid"].ToString();
             itemIdLabel.Text = r[0]["projcontractid"].ToString();
             contractIdLabel.Text = r[0]["custid"].ToString();
             PreviousDate = invoiceDatePicker.Value;
@@ -784,7 +784,7 @@ public sealed class RetainInvoiceForm : BaseForm
         PreviousDate = invoiceDatePicker.Value;
         if (r != null)
         {
-            paytermIdLabel.Text = r[0]["dueperiod"].ToString();
+            paytermIdLabel.Text = r[0]["paytermid"].ToString();
             paytermCombo.Text = r[0]["paytermcode"].ToString();
             paytermDescriptionBox.Text = r[0]["paytermdesc"].ToString();
             if (paytermIdLabel.IntegerValue != 0)
@@ -804,7 +804,7 @@ public sealed class RetainInvoiceForm : BaseForm
             DataRow r1 = SQLQuery.GetRow("select * from term where paytermcode='" + paytermCombo.Text.Replace("'", "''") + "'", null);
             if (r1 != null)
             {
-                paytermIdLabel.Text = r1["dueperiod"].ToString();
+                paytermIdLabel.Text = r1["paytermid"].ToString();
                 paytermCombo.Text = r1["paytermcode"].ToString();
                 paytermDescriptionBox.Text = r1["paytermdesc"].ToString();
                 if (paytermIdLabel.IntegerValue != 0)

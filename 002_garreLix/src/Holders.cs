@@ -56,7 +56,7 @@ namespace garreLix
         public const string SQLProjContract1 = "select c.*, t.dueperiod from projcontract c left join payterm t on t.paytermid = c.paytermid where c.projectid=";
         public const string SQLProjContract2 = " and c.compid=";
         public const string ColCustCode = "contractno", ColCustAccCode = "contractdesc", ColContDate = "contractdate", ColContID = "projcontractid";
-        public const string ColCustID = "custid", ColPaytermCode = "paytermcode", ColPaytermDescr = "paytermdesc", ColDuePeriod = "dueperiod";
+        public const string ColCustID = "custid", ColPaytermCode = "paytermcode", ColPaytermDescr = "paytermdesc", ColDuePeriod = "paytermid";
         public const string SQLCust = "select * from customer where custid=";
         public const string ColCustDescr = "custname", ColCaddr1 = "billaddr", ColTelno1 = "billcity", ColTelno2 = "billzipcode";
         public const string ColFax1 = "billstate", ColFax2 = "billcountry";
