@@ -522,7 +522,7 @@ create view vw_projcontract as select c.*, t.dueperiod, u.userid from projcontra
 -- number of the order it came from, none when it came from none, and its delivery status is its
 -- status; a journal has its supplier's name, and no table gives a journal a type, so none is 'primary'.
 create view lkpunitmeasure as select id as unitid from units;
-create view tblitem as select i.itemid, i.itemcode, i.itemname, i.unitcode, i.unitqty, i.curstock, i.reoqty, i.icid, i.compid, u.id as unitid
+create view tblitem as select i.itemid, i.itemcode, i.itemname, i.unitcode, i.unitqty, i.curstock, i.reoqty, i.icid, i.compid, u.id as unitid, i.itemtext
   from item i left join units u on u.unitcode = i.unitcode and u.compid = i.compid;
 create view billofmaterialheader as select * from bomheader;
 create view tblpoheader as select h.*, coalesce(f.pono, '') as poref from poheader h left join poheader f on f.poid = h.frompoid;

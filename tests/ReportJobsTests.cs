@@ -358,6 +358,39 @@ namespace tests
 			f.Dispose();
 		}
 
+		// A filter dialog's field picked from its lookup through the dialog's own handler; the closer,
+		// started to answer the lookup, also cancels the filter dialog under it, which OK answers again.
+		static void Pick(DateRangeFilterForm f, string handler, Control combo, string text)
+		{
+			Harness.Picks.Enqueue(text);
+			closer.Start();
+			Harness.Call(f, handler, combo);
+			closer.Stop();
+			Harness.Messages.RemoveAll(m => m.StartsWith(f.Text + ": "));
+		}
+
+		// The timesheet's dialog (114) takes project and employee from their lookups, then the report
+		// stops at its period (it asks for Monthly or Weekly, periods the dialog lacks); the unpaid
+		// bills (62) list the picked project's bills only.
+		[Test]
+		public void FilterDialogFieldsArePickedFromTheLookups()
+		{
+			Harness.Sql("delete from projects where projectid = 7800; delete from employee where empid = 7800; delete from tb where objid in (7800, 7801)",
+				"insert into projects (projectid, projcode, projname, compid) values (7800, 'P-7800', 'Pick test', 1)",
+				"insert into employee (empid, empcode, empname, compid) values (7800, 'E-7800', 'Ann Pick', 1)",
+				"insert into tb (companyid, objid, serno, billno, billdate, billamt, totamt) values (1, 7800, 1, 'B-7800', '2024-03-05', 50, 20), (1, 7801, 1, 'B-7801', '2024-03-05', 70, 0)");
+			string filled = null;
+			Assert.IsNull(Report(114, f =>
+			{
+				Pick(f, "ShowProjectList", f.ProjectCombo, "P-7800");
+				Pick(f, "ShowEmployeeList", f.EmployeeCombo, "E-7800");
+				filled = string.Join(" ", f.ProjectCombo.Text, f.ProjectNameTextBox.Text, f.ProjectIdLabel.Text, f.EmployeeCombo.Text, f.EmployeeNameLabel.Text);
+			}));
+			Assert.AreEqual("Pick test P-7800 7800 Ann Pick 7800", filled, string.Join(" / ", Harness.Messages));
+			DataTable t = Previewed(62, "SP10302", f => Pick(f, "ShowProjectList", f.ProjectCombo, "P-7800"));
+			Assert.AreEqual(new[] { "B-7800" }, t.Rows.Cast<DataRow>().Select(r => r["billno"]).ToArray());
+		}
+
 		[Test]
 		public void ProjectNumberEnteredInTheFilterDialogFillsTheProject()
 		{

@@ -205,8 +205,8 @@ public sealed partial class DateRangeFilterForm : Form
 	{
 		DataRow[] array = garreLix.Item.ShowList(this.ItemCombo, null, 0, string.Empty, string.Empty);
 		if (array != null) {
-			this.ItemCombo.Text = array[0]["Name"].ToString();
-			this.ItemDescriptionLabel.Text = array[0]["Description"].ToString();
+			this.ItemCombo.Text = array[0]["itemname"].ToString();
+			this.ItemDescriptionLabel.Text = array[0]["itemtext"].ToString();
 			this.ItemCodeLabel.Text = array[0]["itemid"].ToString();
 		}
 	}
@@ -235,7 +235,7 @@ public sealed partial class DateRangeFilterForm : Form
 		DataRow[] array = garreLix.Projects.ShowList(this.ProjectCombo, null);
 		if (array != null) {
 			this.ProjectCombo.Text = array[0]["projname"].ToString();
-			this.ProjectNameTextBox.Text = array[0]["projectno"].ToString();
+			this.ProjectNameTextBox.Text = array[0]["projcode"].ToString();
 			this.ProjectIdLabel.Text = array[0]["projectid"].ToString();
 		}
 	}
@@ -286,11 +286,11 @@ public sealed partial class DateRangeFilterForm : Form
 		DataRow[] array = garreLix.BankAccounts.ShowList(this.BankAccountCombo);
 		if (array != null) {
 			this.BankAccountCombo.Text = array[0]["AccName"].ToString();
-			this.BankAccountIdLabel.Text = array[0]["Accountid"].ToString();
+			this.BankAccountIdLabel.Text = array[0]["accid"].ToString();
 			// The account code is not in the list row, so the account record is opened by its id
 			// to get it.
 			garreLix.Account account = new garreLix.Account();
-			((garreLix.BaseTable)account).Open(Convert.ToInt32(array[0]["Accountid"]));
+			((garreLix.BaseTable)account).Open(Convert.ToInt32(array[0]["accid"]));
 			this.BankAccountCodeLabel.Text = account.acccode;
 		}
 	}
@@ -329,8 +329,8 @@ public sealed partial class DateRangeFilterForm : Form
 	{
 		DataRow[] array = garreLix.Customer.ShowList(this.CustomerCombo);
 		if (array != null) {
-			this.CustomerCombo.Text = array[0]["CustomerName"].ToString();
-			this.CustomerNameLabel.Text = array[0]["CustomerID"].ToString();
+			this.CustomerCombo.Text = array[0]["custname"].ToString();
+			this.CustomerNameLabel.Text = array[0]["custid"].ToString();
 		}
 	}
 	
@@ -338,8 +338,8 @@ public sealed partial class DateRangeFilterForm : Form
 	{
 		DataRow[] array = garreLix.ContactGroup.ShowList(this.ContactGroupCombo);
 		if (array != null) {
-			this.ContactGroupCombo.Text = array[0]["GroupCode"].ToString();
-			this.ContactGroupCodeLabel.Text = array[0]["GroupId"].ToString();
+			this.ContactGroupCombo.Text = array[0]["cgname"].ToString();
+			this.ContactGroupCodeLabel.Text = array[0]["cgid"].ToString();
 		}
 	}
 	
@@ -356,7 +356,7 @@ public sealed partial class DateRangeFilterForm : Form
 	{
 		DataRow[] array = garreLix.Designation.ShowList(this.DesignationCombo);
 		if (array != null) {
-			this.DesignationCombo.Text = array[0]["Name"].ToString();
+			this.DesignationCombo.Text = array[0]["designame"].ToString();
 			this.DesignationIdLabel.Text = array[0]["DesigID"].ToString();
 		}
 	}
@@ -365,8 +365,8 @@ public sealed partial class DateRangeFilterForm : Form
 	{
 		DataRow[] array = garreLix.Employee.ShowList(this.EmployeeCombo);
 		if (array != null) {
-			this.EmployeeCombo.Text = array[0]["EmployeeName"].ToString();
-			this.EmployeeNameLabel.Text = array[0]["EmployeeId"].ToString();
+			this.EmployeeCombo.Text = array[0]["empname"].ToString();
+			this.EmployeeNameLabel.Text = array[0]["empid"].ToString();
 		}
 	}
 	

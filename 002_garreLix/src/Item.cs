@@ -57,8 +57,8 @@ namespace garreLix
         {
             PopupForm pForm = new PopupForm();
             System.Data.DataRow[] drs = null;
-            pForm.Titles = "Item Code,200,Item Name,700,Unit,150,Currrent Stock,200,Reorder Qty,200,Id,0,Qty,0,Category,0";
-            pForm.Columns = "itemcode,itemname,unitcode,curstock,reoqty,itemid,unitqty,iccode";
+            pForm.Titles = "Item Code,200,Item Name,700,Unit,150,Currrent Stock,200,Reorder Qty,200,Id,0,Qty,0,Category,0,Description,0";
+            pForm.Columns = "itemcode,itemname,unitcode,curstock,reoqty,itemid,unitqty,iccode,itemtext";
             pForm.ColSeq = "itemcode,itemname";
             string strClause = string.Empty ;
             string strClause1 = string.Empty ;

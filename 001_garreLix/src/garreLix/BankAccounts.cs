@@ -38,8 +38,8 @@ namespace garreLix
         {
             DataRow[] retrow = null;
             PopupForm frm = new PopupForm();
-            frm.Titles = "Bank AccId,80,Bank Name,150";
-            frm.Columns = "bankid,accname";
+            frm.Titles = "Bank AccId,80,Bank Name,150,AccId,0";
+            frm.Columns = "bankid,accname,accid";
           
 
             if (frm.Show("bankaccounts", "compid=" + UserProfile.compid.ToString()
