@@ -374,9 +374,9 @@ create table finrecurinvht (recurinvid integer primary key, invno text, prefix t
 -- Printouts (w4reports): a T&M invoice's items and their labour, equipment and material lines by item
 -- (TmInvoiceForm.Print).
 create view vw_tminvitem as select t.*, t.id as invcol_grp_item_keyno from tmconitem t;
-create view vw_tminvlab as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmlabcost t;
-create view vw_tminvequip as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmequipcost t;
-create view vw_tminvmat as select t.*, t.tmconitemid as invcol_grp_item_keyno from tmmatcost t;
+create view vw_tminvlab as select t.*, t.tmconitemid as invcol_grp_item_keyno, t.tmlabcostid as invlab_keyno from tmlabcost t;
+create view vw_tminvequip as select t.*, t.tmconitemid as invcol_grp_item_keyno, t.id as invequip_keyno from tmequipcost t;
+create view vw_tminvmat as select t.*, t.tmconitemid as invcol_grp_item_keyno, t.tmmatcostid as invmat_keyno from tmmatcost t;
 -- The reports' relations. Supplier balances (57, 63, 64, 94): a supplier's
 -- purchase journal entries and the cash (CV) and bank (BV) voucher lines that pay them, each line
 -- tied to its entry by refid and refno (the entry's id and invoice number, as PurchaseJournalForm

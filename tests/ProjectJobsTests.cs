@@ -276,7 +276,9 @@ namespace tests
 		// retainage less the retained amount, the retained amount, tax at its rate) and the item's
 		// material line from the contract, whose quantity typed gives its amount. Saved, the invoice
 		// keeps project, contract, customer, the term (its due date 30 days on), totals (retention: the
-		// item's) and the material line.
+		// item's) and the material line. Opened again from its list, its header and totals come back and
+		// the material line with its key; saved again, it keeps its balance (net less received) and its
+		// one material line.
 		[Test]
 		public void TmInvoiceMadeByPickingProjectContractAndItemIsSaved()
 		{
@@ -310,7 +312,6 @@ namespace tests
 			Assert.AreEqual("M1 Cement 20 Bag", string.Join(" ", new[] { "itemcode", "itemname", "rate", "unitcode" }.Select(c => mat.Cell(1, c).Text)));
 			mat.Cell(1, "quantity").Text = "10";
 			Harness.Call(form, "btnSave_Click", null, EventArgs.Empty);
-			form.Close();
 			DataRow inv = SQLQuery.GetRow("select * from tminvoice where tminvno = 'TM-7600'", null);
 			Assert.IsNotNull(inv, string.Join(" / ", Harness.Messages));
 			Assert.AreEqual("7600 7600 7600 Acme 1 Quay 200 12 212 100 7601", string.Join(" ", new[] { "projectid", "projcontractid", "custid", "custname",
@@ -320,6 +321,21 @@ namespace tests
 			Assert.AreEqual("M1 20 10 200 7600 7600", string.Join(" ", new[] { "itemcode", "rate", "quantity", "totalcost", "contractitemid", "itemid" }.Select(c => line[c])));
 			// The item's line stops at its key column, a hidden string (TMConItem's KeyID, StringTable.elf(1330946249)).
 			Assert.That(Harness.Messages, Has.Some.Contains("syntax error at or near \"1330946249\""));
+			var list = Harness.Field<VALRARIXListView>(form, "invoiceListView");
+			list.List.SelectedIndices.Add(list.GetTable().Rows.IndexOf(list.GetTable().Select("invno = 'TM-7600'")[0]));
+			Assert.IsTrue(form.Edit());
+			Assert.AreEqual("TM-7600 P-7600 C-7600 Acme 200 12 212 100", string.Join(" ", new[] { "invoiceNoTextBox", "projectComboBox", "contractComboBox",
+				"customerNameTextBox", "matTotalTextBox", "taxTotalTextBox", "netTotalTextBox", "retainTotalTextBox" }.Select(c => Harness.Field<Control>(form, c).Text)));
+			// The item's row does not come back (its grid orders by TMConItem's hidden KeyID), so the line is held, not shown.
+			DataRow back = Harness.Field<DataTable>(form, "matTable").Rows[0];
+			Assert.AreEqual("M1 10 200 " + line["tmmatcostid"], string.Join(" ", new[] { "itemcode", "quantity", "totalcost", "invmat_keyno" }.Select(c => back[c])));
+			Harness.Messages.Clear();
+			Harness.Call(form, "btnSave_Click", null, EventArgs.Empty);
+			// The balance's received amount stops at payments, a relation the schema lacks (Payments.GetTMRecAmt).
+			Assert.That(Harness.Messages, Has.All.Contains("relation \"payments\" does not exist"));
+			Assert.AreEqual(212.0, SQLQuery.GetRow("select dueamt from tminvoice where tminvid = " + inv["tminvid"], null)["dueamt"]);
+			Assert.AreEqual("M1 10 200|", string.Concat(SQLQuery.GetTable("select * from tmmatcost where tminvid = " + inv["tminvid"], null).Select().Select(m => m["itemcode"] + " " + m["quantity"] + " " + m["totalcost"] + "|")));
+			form.Close();
 		}
 	}
 }

@@ -1068,7 +1068,7 @@ public sealed class TmInvoiceForm : BaseForm
 			// does not match itself. Quotes are doubled so a number containing one stays one SQL
 			// literal.
 			SQLQuery s;
-			s = new SQLQuery("SELECT * FROM TMINVOICE WHERE TMINVID <> " + curtab.ID + " AND INVNO = '" + invoiceNoTextBox.Text.Replace("'", "''") + "'");
+			s = new SQLQuery("SELECT * FROM TMINVOICE WHERE TMINVID <> " + curtab.ID + " AND TMINVNO = '" + invoiceNoTextBox.Text.Replace("'", "''") + "'");
 			if (s.Count > 0)
 			{
 				Msg.Warning("Duplication of Invoice no. is not acceptable");
