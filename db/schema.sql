@@ -553,3 +553,6 @@ create function prcjobprojlnk_getparentidtminv(integer, integer, integer, intege
 create view vw_prjcontractlablink as select l.*, t.projectid as projid, t.projcontractid as contractid from tmlabcost l join tminvoice t on t.tminvid = l.tminvid;
 create view vw_prjcontractequiplink as select l.*, t.projectid as projid, t.projcontractid as contractid from tmequipcost l join tminvoice t on t.tminvid = l.tminvid;
 create view vw_prjcontractmatlink as select l.*, t.projectid as projid, t.projcontractid as contractid from tmmatcost l join tminvoice t on t.tminvid = l.tminvid;
+-- The retention invoice's account lines under the name and invoice column its delete log reads
+-- (RetainInvoiceForm's DeleteTables, by the header's key retinvid).
+create view retaininvaccount as select a.*, a.invid as retinvid from retinvaccount a;

@@ -205,12 +205,15 @@ namespace tests
 		// its contract, then the contract's item (filling the line); the line's recovery percentage
 		// gives its amount (10% of the 5000 the item retains). It is saved with its project, contract,
 		// customer, total and line, and opens again with them (the line's release cells are cleared on
-		// the way in by the check against its column named by a hidden string).
+		// the way in by the check against its column named by a hidden string, so the line is removed
+		// and its item picked again). Saved again, it keeps one line and one account line (the
+		// customer's); deleted from its list with auditing on, the header goes and the delete log
+		// holds its line and account line.
 		[Test]
 		public void RetentionInvoiceSaved()
 		{
 			Harness.Sql("insert into projects (projectid, projcode, compid) values (7700, 'P-7700', 1)",
-				"insert into customer (custid, custname, compid) values (7700, 'Acme 7700', 1)",
+				"insert into customer (custid, custname, accid, compid) values (7700, 'Acme 7700', 7700, 1)", "insert into account (accid, accname, acccode, compid) values (7700, 'Acme 7700', 'AR-7700', 1)",
 				"insert into projcontract (projcontractid, contractno, contractdate, projectid, custid, compid, yearid) values (7700, 'C-7700', '2024-01-01', 7700, 7700, 1, 1)",
 				"insert into projcontractitem (contractitemid, itemcode, itemdesc, unit, unitqty, unitcost, retainamt, billingtype, projcontractid) values (7700, 'A1', 'Slab', 'm3', 10, 600, 5000, 'Retention Invoice', 7700)");
 			Exception failure;
@@ -240,11 +243,25 @@ namespace tests
 				list.List.SelectedIndices.Add(list.GetTable().Rows.IndexOf(list.GetTable().Select("retinvno = 'RI-7700'")[0]));
 				Assert.IsTrue(((RetainInvoiceForm)form).Edit());
 				Assert.AreEqual("P-7700 C-7700 Acme 7700 A1 Slab 5000", header() + " " + string.Join(" ", new[] { "itemcode", "itemdesc", "retainamt" }.Select(c => grid.Cell(1, c).Text)));
+				grid.Cell(1, 1).SetFocus();
+				Harness.Call(form, "Grid_KeyDown", null, EventArgs.Empty);
+				Harness.Picks.Enqueue("A1");
+				Harness.Call(grid, "RaiseButtonClick", 1, grid.IndexOf("itemcode"));
+				grid.Cell(1, "releaseper").Text = "10";
+				Harness.Call(form, "btnSave_Click", null, EventArgs.Empty);
+				Func<string> rows = () => string.Join(" ", new[] { "count(*) from retaininvheader where retinvid", "count(*) from retaininvdetail where retinvid", "count(*) from retinvaccount where invid", "count(distinct tablename) from auditlogdelete where hrecordid" }.Select(t => SQLQuery.GetRow("select " + t + " = " + h["retinvid"], null)[0]));
+				Assert.AreEqual("1 1 1 0", rows(), string.Join(" / ", Harness.Messages));
+				list.List.SelectedIndices.Clear();
+				list.List.SelectedIndices.Add(list.GetTable().Rows.IndexOf(list.GetTable().Select("retinvno = 'RI-7700'")[0]));
+				UserProfile.isauditable = 1;
+				Harness.Call(form, "btnDelete_Click", null, EventArgs.Empty);
+				Assert.AreEqual("0 1 1 2", rows(), string.Join(" / ", Harness.Messages));
 			}
 			finally
 			{
+				UserProfile.isauditable = 0;
 				form.Close();
-				Harness.Sql("delete from retaininvdetail where projcontractid = 7700", "delete from retaininvheader where retinvno = 'RI-7700'");
+				Harness.Sql("delete from retaininvdetail where projcontractid = 7700", "delete from retaininvheader where retinvno = 'RI-7700'", "delete from retinvaccount where accid = 7700");
 			}
 		}
 

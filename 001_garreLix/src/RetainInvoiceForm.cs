@@ -62,7 +62,8 @@ public sealed class RetainInvoiceForm : BaseForm
         InitializeComponent();
         curtab = new RetainInvHeader();
         EditDataSource = "retaininvhead";
-        // These three tables are removed together when an invoice is deleted.
+        // The rows these three hold of an invoice go to the delete log (with auditing on) when it
+        // is deleted; the delete itself removes the header row.
         DeleteTables = "retaininvhead,retaininvdetail, retaininvaccount";
         screenid = 90;
         }
@@ -646,11 +647,12 @@ public sealed class RetainInvoiceForm : BaseForm
         detailGrid.AddColumn("rra", "releaseamt", RSGColType.COL_DOUBLE, 80, 15, true, true);
         detailGrid.AddColumn("rab", "totcomplete", RSGColType.COL_DOUBLE, 0, 15, true, true);
         // The hidden zero-width columns carry item and header keys so they are saved with each
-        // row.
+        // row, and the line's own key, by which a saved line is updated and not inserted again.
         detailGrid.AddColumn("projconitemid", "contractitemid", 0, 15, false, (FlexCell.CellTypeEnum)6, (FlexCell.MaskEnum)0, 2, (FlexCell.AlignmentEnum)12, "", false);
         detailGrid.AddColumn("projconitemline", "projcontractid", 0, 15, false, (FlexCell.CellTypeEnum)6, (FlexCell.MaskEnum)0, 2, (FlexCell.AlignmentEnum)12, "", false);
         detailGrid.AddColumn("retinvid", "retinvid", 0, 15, false, (FlexCell.CellTypeEnum)6, (FlexCell.MaskEnum)0, 2, (FlexCell.AlignmentEnum)12, "", false);
         detailGrid.AddColumn("projconitemrecnum", "projconitemrecnum", 0, 15, false, (FlexCell.CellTypeEnum)6, (FlexCell.MaskEnum)0, 2, (FlexCell.AlignmentEnum)12, "", false);
+        detailGrid.AddColumn("retinvdetid", "RETINVDETID", 0, 15, false, (FlexCell.CellTypeEnum)6, (FlexCell.MaskEnum)0, 2, (FlexCell.AlignmentEnum)12, "", false);
         detailGrid.InitGrid(new RetainInvDetail(), "retinvid");
         // Row 0 is the header. Wrapped titles need the taller 30-pixel row.
         detailGrid.Cell(0, "itemcode").WrapText = true;
@@ -1128,7 +1130,7 @@ public sealed class RetainInvoiceForm : BaseForm
 
         bool bExist = false;
 
-        if (!rinvacc.Exists("retinvid=" + curtab.ID + " and accid=" + accid)) 
+        if (!rinvacc.Exists("invid=" + curtab.ID + " and accid=" + accid)) 
         {
             // bExist is set when no row exists yet, so Save inserts it. Otherwise the opened row
             // is rewritten through Update. There is at most one account line per invoice and
@@ -1138,7 +1140,7 @@ public sealed class RetainInvoiceForm : BaseForm
         }
         else 
         {
-            rinvacc.Open("retinvid=" + curtab.ID + " and accid=" + accid);
+            rinvacc.Open("invid=" + curtab.ID + " and accid=" + accid);
         }
         
         acc.Open(accid);
@@ -1166,7 +1168,7 @@ public sealed class RetainInvoiceForm : BaseForm
         if (accid == 0) return;
 
         RetInvAccount rinvacc = new RetInvAccount();
-        rinvacc.Delete("retinvid=" + curtab.ID + " and accid=" + accid);
+        rinvacc.Delete("invid=" + curtab.ID + " and accid=" + accid);
     }
 
 
