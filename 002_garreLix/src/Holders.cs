@@ -53,7 +53,7 @@ namespace garreLix
 
         // Project, contract, customer and payment term lookups.
         public const string ColProjID = "projectid", ColProjCode = "projcode", ColProjName = "projname";
-        public const string SQLProjContract1 = "select c.*, t.dueperiod from projcontract c left join payterm t on t.paytermid = c.paytermid where c.projectid=";
+        public const string SQLProjContract1 = "select c.* from projcontract c where c.projectid=";
         public const string SQLProjContract2 = " and c.compid=";
         public const string ColCustCode = "contractno", ColCustAccCode = "contractdesc", ColContDate = "contractdate", ColContID = "projcontractid";
         public const string ColCustID = "custid", ColPaytermCode = "paytermcode", ColPaytermDescr = "paytermdesc", ColDuePeriod = "paytermid";
