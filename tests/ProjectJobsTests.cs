@@ -181,6 +181,19 @@ namespace tests
 			form.Close();
 		}
 
+		// A progress bill's balance is its amount less its receipts, posted (a payment row with post = 1)
+		// and pending alike: 1000 - 600 - 150; its received amount counts the posted one only.
+		[Test]
+		public void ProgressBillBalanceIsLessItsPostedAndPendingReceipts()
+		{
+			Harness.Sql("insert into progbillheader (progbillid, billno, billamt, compid) values (7400, 'PB-7400', 1000, 1)",
+				"insert into payrecheader (precid, precno, invtype, compid) values (7401, 'RC-7401', 'PG', 1), (7402, 'RC-7402', 'PG', 1)",
+				"insert into payrecdetail (preid, invid, recamt, precid) values (7401, 7400, 600, 7401), (7402, 7400, 150, 7402)",
+				"insert into payment (pmtid, compid, paymentid, post) values (7401, 1, 7401, 1)");
+			Assert.AreEqual(250, Payments.GetProgInvBal(7400));
+			Assert.AreEqual(600, Payments.GetProgRecAmt(7400));
+		}
+
 		// A cost type keyed on ctid, a system column name in PostgreSQL: the entity's own save, open
 		// and delete, and the literal SQL, reach the column the schema names ct_id.
 		[Test]
@@ -251,6 +264,7 @@ namespace tests
 				Harness.Call(form, "btnSave_Click", null, EventArgs.Empty);
 				Func<string> rows = () => string.Join(" ", new[] { "count(*) from retaininvheader where retinvid", "count(*) from retaininvdetail where retinvid", "count(*) from retinvaccount where invid", "count(distinct tablename) from auditlogdelete where hrecordid" }.Select(t => SQLQuery.GetRow("select " + t + " = " + h["retinvid"], null)[0]));
 				Assert.AreEqual("1 1 1 0", rows(), string.Join(" / ", Harness.Messages));
+				Assert.That(Harness.Messages, Has.None.Contains("payments"));
 				list.List.SelectedIndices.Clear();
 				list.List.SelectedIndices.Add(list.GetTable().Rows.IndexOf(list.GetTable().Select("retinvno = 'RI-7700'")[0]));
 				UserProfile.isauditable = 1;
@@ -294,8 +308,8 @@ namespace tests
 		// material line from the contract, whose quantity typed gives its amount. Saved, the invoice
 		// keeps project, contract, customer, the term (its due date 30 days on), totals (retention: the
 		// item's) and the material line. Opened again from its list, its header and totals come back and
-		// the material line with its key; saved again, it keeps its balance (net less received) and its
-		// one material line.
+		// the material line with its key; saved again with a posted receipt of 50 recorded against it, it
+		// shows no error, its balance is net less received (212 - 50) and it keeps its one material line.
 		[Test]
 		public void TmInvoiceMadeByPickingProjectContractAndItemIsSaved()
 		{
@@ -346,11 +360,15 @@ namespace tests
 			// The item's row does not come back (its grid orders by TMConItem's hidden KeyID), so the line is held, not shown.
 			DataRow back = Harness.Field<DataTable>(form, "matTable").Rows[0];
 			Assert.AreEqual("M1 10 200 " + line["tmmatcostid"], string.Join(" ", new[] { "itemcode", "quantity", "totalcost", "invmat_keyno" }.Select(c => back[c])));
+			// A receipt of 50 against the invoice, posted (its payment row's post = 1).
+			Harness.Sql("insert into payrecheader (precid, precno, precdate, custid, invtype, refno, compid, yearid) values (7400, 'RC-7400', '2024-02-01', 7600, 'TM', 'CHQ-7400', 1, 1)",
+				"insert into payrecdetail (preid, invno, invid, invamt, recamt, precid) values (7400, 'TM-7600', " + inv["tminvid"] + ", 212, 50, 7400)",
+				"insert into payment (pmtid, transdate, compid, yearid, paymentid, post) values (7400, '2024-02-01', 1, 1, 7400, 1)");
 			Harness.Messages.Clear();
 			Harness.Call(form, "btnSave_Click", null, EventArgs.Empty);
-			// The balance's received amount stops at payments, a relation the schema lacks (Payments.GetTMRecAmt).
-			Assert.That(Harness.Messages, Has.All.Contains("relation \"payments\" does not exist"));
-			Assert.AreEqual(212.0, SQLQuery.GetRow("select dueamt from tminvoice where tminvid = " + inv["tminvid"], null)["dueamt"]);
+			// No error: the item's row (its key TMConItem's hidden KeyID) is not back, so not saved again.
+			CollectionAssert.IsEmpty(Harness.Messages);
+			Assert.AreEqual(162.0, SQLQuery.GetRow("select dueamt from tminvoice where tminvid = " + inv["tminvid"], null)["dueamt"]);
 			Assert.AreEqual("M1 10 200|", string.Concat(SQLQuery.GetTable("select * from tmmatcost where tminvid = " + inv["tminvid"], null).Select().Select(m => m["itemcode"] + " " + m["quantity"] + " " + m["totalcost"] + "|")));
 			form.Close();
 		}
