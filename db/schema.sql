@@ -556,3 +556,7 @@ create view vw_prjcontractmatlink as select l.*, t.projectid as projid, t.projco
 -- The retention invoice's account lines under the name and invoice column its delete log reads
 -- (RetainInvoiceForm's DeleteTables, by the header's key retinvid).
 create view retaininvaccount as select a.*, a.invid as retinvid from retinvaccount a;
+-- Issue 33: the account lookup (Account.ShowList) filters accounts by their group's type
+-- (accountgroup.grouptype, by groupid) and gives the account's id under the names its callers read
+-- (acc_id: the default accounts screen; accountid: the report filter dialog).
+create or replace view accounts as select a.*, a.accid as acc_id, a.accid as accountid, g.grouptype from account a left join accountgroup g on g.groupid = a.groupid;

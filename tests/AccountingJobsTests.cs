@@ -45,24 +45,34 @@ namespace tests
 			f.Close();
 		}
 
-		// Default accounts (81): the cash account picked is saved as the company's setting (the bank
-		// grid, with no default bank row, is then refused with its warning) and shown when it opens again.
+		// Default accounts (81): the cash and sales accounts picked through their lookups, each listing
+		// the accounts of its group (the cash account's lists no sales account), are saved as the
+		// company's settings (the bank grid, with no default bank row, is then refused with its
+		// warning) and shown when it opens again.
 		[Test]
-		public void DefaultAccountsSavedAndReadBack()
+		public void DefaultAccountsPickedAndSaved()
 		{
-			Harness.Sql("insert into account (accid, accname, nature, compid, groupid, allowpost) values (9101, 'Petty cash', 'DEBIT', 1, 1, 1)");
+			Harness.Sql("insert into accountgroup (groupid, groupname, compid, nature, grouptype) values (7300, 'Cash and bank', 1, 'DEBIT', 'type=DC'), (7301, 'Income', 1, 'CREDIT', 'type=JH')",
+				"insert into account (accid, accname, acccode, nature, compid, groupid, allowpost) values (7300, 'Cash 7300', 'A7300', 'DEBIT', 1, 7300, 1), (7301, 'Sales 7301', 'A7301', 'CREDIT', 1, 7301, 1)");
 			Form f = Job(81);
 			Assert.IsNull(stop, stop?.ToString());
-			Harness.Field<Control>(f, "cashAccountCombo").Text = "Petty cash";
-			typeof(DefaultAccountsForm).GetField("cashAccId", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, 9101);
+			Action<string, string> pick = (box, text) => { Harness.Picks.Enqueue(text); Harness.Call(Harness.Field<Control>(f, box), "OnKeyDown", new KeyEventArgs(Keys.F4)); };
+			Harness.Messages.Clear();
+			pick("cashAccountCombo", "Sales 7301");
+			pick("cashAccountCombo", "Cash 7300");
+			pick("salesCombo", "Sales 7301");
+			Assert.AreEqual("Cash 7300", Harness.Field<Control>(f, "cashAccountCombo").Text);
+			Assert.AreEqual("Sales 7301", Harness.Field<Control>(f, "salesCombo").Text);
+			CollectionAssert.AreEqual(new[] { "lookup without Sales 7301: A7300|Cash 7300||7300|7300|7300|" }, Harness.Messages);
 			Harness.Messages.Clear();
 			Harness.Call(f, "saveButton_Click", null, EventArgs.Empty);
 			f.Close();
 			CollectionAssert.AreEqual(new[] { "Warning: OK " }, Harness.Messages);
-			Assert.AreEqual(9101, SQLQuery.GetRow("select cashac from accountsettings where compid = 1")["cashac"]);
+			DataRow saved = SQLQuery.GetRow("select cashac, salesac from accountsettings where compid = 1");
+			Assert.AreEqual(new object[] { 7300, 7301 }, saved.ItemArray);
 			f = Job(81);
-			Harness.Sql("update accountsettings set cashac = 0 where compid = 1");
-			Assert.AreEqual("Petty cash", Harness.Field<Control>(f, "cashAccountCombo").Text);
+			Harness.Sql("update accountsettings set cashac = 0, salesac = 0 where compid = 1");
+			Assert.AreEqual("Cash 7300", Harness.Field<Control>(f, "cashAccountCombo").Text);
 			f.Close();
 		}
 

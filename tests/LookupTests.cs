@@ -52,6 +52,8 @@ namespace tests
 			Case("Users", x => Users.ShowList(x), "lookupuser", "userid", 7113, "insert into users (userid, username, fullname, compid) values (7113, 'lookupuser', 'Lookup User', 1)"),
 			Case("WorkActMaster", WorkActMaster.ShowList, "Lookup Work", "workactid", 7114, "insert into workactmaster (workactid, workactname, workactdetails, compid) values (7114, 'Lookup Work', 'Digging', 1)"),
 			Case("Document", x => Document.ShowList(x), "LOOKUPDOC", "docuname", "LOOKUPDOC", "insert into document (docuid, docuname) values (7115, 'LOOKUPDOC')"),
+			Case("Account, by group", x => Account.ShowList(x, null, "type=EE"), "A7310", "acc_id", 7310, "insert into accountgroup (groupid, groupname, compid, grouptype) values (7310, 'Lookup Expenses', 1, 'type=EE')",
+				"insert into account (accid, accname, acccode, compid, groupid) values (7310, 'Lookup Expense', 'A7310', 1, 7310)"),
 			Case("EquipCategory", EquipCategory.ShowList, "EC71", "equipcatid", 7116, "insert into equipcategory (equipcatid, equipcatcode, equipcatdesc, compid) values (7116, 'EC71', 'Lookup Category', 1)"),
 
 			// Stock, items and purchasing

@@ -46,8 +46,8 @@ namespace garreLix
         {
             DataRow[] retrow = null;
             PopupForm frm =new PopupForm ();
-            frm.Titles="Code,Name,Actype";
-            frm.Columns="acccode,accname,acctype";
+            frm.Titles="Code,80,Name,200,Actype,80,AccId,0,AccId,0,AccountId,0";
+            frm.Columns="acccode,accname,acctype,accid,acc_id,accountid";
             frm.ColSeq="accname,acccode,acctype";
             string whstr=String.Empty ;   
             string gt=grouptype;
@@ -65,7 +65,7 @@ namespace garreLix
                     whstr = " and (grouptype='" + arrg[0].Replace("'", "''") + "' or grouptype='" + arrg[1].Replace("'", "''") + "')";
             }
             
-             if (frm.Show("Accounts", "select accid,accname,acccode,acctype from accounts where compid=" + UserProfile .compid .ToString ()
+             if (frm.Show("accounts", "compid=" + UserProfile .compid .ToString ()
                  + whstr, "accname",x,p)==true )
                 retrow = frm.selrows ;
              // The form is closed and disposed on both paths. The selected rows are still held in
