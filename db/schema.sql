@@ -226,7 +226,7 @@ create table transferitemtrans (trid integer, itemid integer, qty double precisi
 create table acgroups (acgroupid integer primary key, groupname text);
 create table acmaster (acid integer primary key, accode text, acname text, actype text, compid integer, acgroupid integer);
 create table openingbal (acid integer, yearid integer, debit double precision, credit double precision);
-create table payment (pmtid integer primary key, transdate timestamp, compid integer, yearid integer);
+create table payment (pmtid integer primary key, transdate timestamp, compid integer, yearid integer, paymentid integer, post integer);
 create table ptransdetails (pmtid integer, slno integer, acid integer, debit double precision, credit double precision);
 create table receipts (rcpid integer primary key, transdate timestamp, compid integer, yearid integer);
 create table rtransdetails (rcpid integer, slno integer, acid integer, debit double precision, credit double precision);
@@ -339,7 +339,9 @@ create table tcq_bomh (tid integer primary key, bomno text, bomdate timestamp);
 create table itemmast (tid integer primary key, itemcode text, itemname text);
 
 -- Accounting & Documents (acctjobs): the tables and views the literal SQL of these jobs names
-create view accounts as select * from account;
+-- The account lookup (Account.ShowList) filters by the group's type and its callers read the id as
+-- acc_id (the default accounts screen) and accountid (the report filter dialog).
+create view accounts as select a.*, a.accid as acc_id, a.accid as accountid, g.grouptype from account a left join accountgroup g on g.groupid = a.groupid;
 create table invoiceheader (invid integer primary key, custid integer, invdate timestamp, netamount double precision, compid integer, yearid integer);
 create table crnoteheader (cnoteid integer primary key, cnotedate timestamp, compid integer, yearid integer);
 create table crnotedetail (cnotedid integer primary key, cnoteid integer, accid integer, dbamt double precision, cramt double precision);
@@ -563,5 +565,4 @@ create view retaininvaccount as select a.*, a.invid as retinvid from retinvaccou
 -- post = 1 count as received"); the others wait in paymentsposttemp.
 create view payments as select d.preid, h.precdate as recdate, d.recamt, h.refno, d.invid, h.invtype, h.compid, d.precid as paymentid
   from payrecdetail d join payrecheader h on h.precid = d.precid;
-alter table payment add column paymentid integer, add column post integer;
 create view paymentsposttemp as select p.* from payments p where not exists (select 1 from payment pm where pm.paymentid = p.paymentid and pm.post = 1);
