@@ -556,3 +556,29 @@ create view vw_prjcontractmatlink as select l.*, t.projectid as projid, t.projco
 -- The retention invoice's account lines under the name and invoice column its delete log reads
 -- (RetainInvoiceForm's DeleteTables, by the header's key retinvid).
 create view retaininvaccount as select a.*, a.invid as retinvid from retinvaccount a;
+-- Issue 34 (T&M contract lines and rates): the T&M invoice screen's (79) contract item rates, by
+-- contract (its number as contractcode, project as projid, company and year): labour from
+-- laborrates (category as labourcode, laborid as resourceid, regrate as laborrate, its key as
+-- laborrateid), equipment from equiprates and material from materialrates (itemname as itemdesc,
+-- rate as equiprate / matrate, the company's unit of its code as unitid); prcjobproc the contract
+-- labour lines' resources (labid as prcprojid) and hours. laborrate, equipmentrate and matrate are
+-- every rate with its template's company. Nothing holds a cost code or marks a default rate.
+create view vw_prjcontractlab as select r.contractitemid, c.contractno as contractcode, c.contractdesc, i.taxid, c.projcontractid as contractid,
+  r.category as labourcode, r.laborid as resourceid, null::text as costcode, r.regrate as laborrate, null::integer as unitid, r.id as laborrateid,
+  c.projectid as projid, c.compid, c.yearid
+  from laborrates r join projcontractitem i on i.contractitemid = r.contractitemid join projcontract c on c.projcontractid = i.projcontractid;
+create view prcjobproc as select labid as prcprojid, tothours as totalhours from prcjobprojlcon;
+create view vw_prjcontractequip as select r.contractitemid, c.contractno as contractcode, c.contractdesc, c.projcontractid as contractid, r.itemcode, r.itemid,
+  r.itemname as itemdesc, r.unitcode, null::text as costcode, r.rate as equiprate, u.id as unitid, c.projectid as projid, c.compid, c.yearid
+  from equiprates r join projcontractitem i on i.contractitemid = r.contractitemid join projcontract c on c.projcontractid = i.projcontractid
+  left join units u on u.unitcode = r.unitcode and u.compid = c.compid;
+create view vw_prjcontractmat as select r.contractitemid, c.contractno as contractcode, c.contractdesc, c.projcontractid as contractid, r.itemcode, r.itemid,
+  r.itemname as itemdesc, r.unitcode, null::text as costcode, r.rate as matrate, u.id as unitid, c.projectid as projid, c.compid, c.yearid
+  from materialrates r join projcontractitem i on i.contractitemid = r.contractitemid join projcontract c on c.projcontractid = i.projcontractid
+  left join units u on u.unitcode = r.unitcode and u.compid = c.compid;
+create view laborrate as select r.id as laborrateid, t.compid, r.regrate as laborrate, 0 as isdefaultrate, r.category as labourcode, null::text as costcode,
+  r.laborid as resourceid from laborrates r left join labortemplate t on t.id = r.labtempid;
+create view equipmentrate as select r.rateid as equipmentrateid, t.compid, r.rate as equiprate, r.itemid, r.itemcode, 0 as defaultrate
+  from equiprates r left join labortemplate t on t.id = r.labtempid;
+create view matrate as select r.rateid as matrateid, t.compid, r.unitcode, r.rate as matrate, r.itemid, r.itemcode
+  from materialrates r left join labortemplate t on t.id = r.labtempid;

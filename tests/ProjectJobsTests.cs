@@ -305,7 +305,10 @@ namespace tests
 				"insert into projcontract (projcontractid, contractno, contractdesc, contractdate, projectid, custid, paytermid, paytermcode, compid, yearid) values (7600, 'C-7600', 'Depot works', '2024-01-01', 7600, 7600, 7601, 'N30', 1, 1)",
 				"insert into taxmaster (id, taxcode, taxname, taxrate, compid) values (7600, 'V6', 'VAT 6', 6, 1)",
 				"insert into projcontractitem (contractitemid, itemcode, itemdesc, totalcost, retainage, retainamt, taxid, projcontractid) values (7600, 'TI1', 'Site works', 1000, 5, 100, 7600, 7600)",
-				"insert into prcjobprojmcon (compid, contractid, contractitemid, itemcode, itemname, itemid, matrateid, regrate, unitcode) values (1, 7600, 7600, 'M1', 'Cement', 7600, 7600, 20, 'Bag')");
+				"insert into prcjobprojmcon (compid, contractid, contractitemid, itemcode, itemname, itemid, matrateid, regrate, unitcode) values (1, 7600, 7600, 'M1', 'Cement', 7600, 7600, 20, 'Bag')",
+				"insert into materialrates (rateid, itemcode, itemname, rate, unitcode, itemid, contractitemid) values (7600, 'M1', 'Cement', 20, 'Bag', 7600, 7600)",
+				"insert into prcjobprojlcon (compid, contractid, contractitemid, category, labid, laborrateid, regrate) values (1, 7600, 7600, 'Mason', 7600, 7600, 40)",
+				"insert into laborrates (id, category, regrate, laborid, contractitemid) values (7600, 'Mason', 40, 7600, 7600)");
 			Exception failure;
 			var form = (TmInvoiceForm)Open(79, typeof(TmInvoiceForm), out failure);
 			var items = Harness.Field<RSFlexGrid>(form, "itemGrid");
@@ -325,23 +328,31 @@ namespace tests
 			Harness.Call(items, "RaiseButtonClick", 1, items.IndexOf("itemcode"));
 			Assert.AreEqual("TI1 Site works 7600 905 100 V6 6 54.3", string.Join(" ", new[] { "itemcode", "itemdesc", "contractitemid", "totalcost",
 				"retainamt", "taxcode", "taxrate", "taxamt" }.Select(c => items.Cell(1, c).Text)));
+			CollectionAssert.IsEmpty(Harness.Messages);
+			// The contract's lines; the material's quantity is its contract rate (matrate), the labour's hours the contract view's
+			// totalhours, which its SQL does not select (0).
 			var mat = Harness.Field<RSFlexGrid>(form, "matGrid");
-			Assert.AreEqual("M1 Cement 20 Bag", string.Join(" ", new[] { "itemcode", "itemname", "rate", "unitcode" }.Select(c => mat.Cell(1, c).Text)));
+			Assert.AreEqual("M1 Cement 20 20 Bag", string.Join(" ", new[] { "itemcode", "itemname", "rate", "quantity", "unitcode" }.Select(c => mat.Cell(1, c).Text)));
+			var lab = Harness.Field<RSFlexGrid>(form, "laborGrid");
+			Assert.AreEqual("Mason 40 0 0 7600 7600", string.Join(" ", new[] { "category", "regrate", "tothours", "totalcost", "labid", "laborrateid" }.Select(c => lab.Cell(1, c).Text)));
 			mat.Cell(1, "quantity").Text = "10";
+			lab.Cell(1, "tothours").Text = "5";
 			Harness.Call(form, "btnSave_Click", null, EventArgs.Empty);
 			DataRow inv = SQLQuery.GetRow("select * from tminvoice where tminvno = 'TM-7600'", null);
 			Assert.IsNotNull(inv, string.Join(" / ", Harness.Messages));
-			Assert.AreEqual("7600 7600 7600 Acme 1 Quay 200 12 212 100 7601", string.Join(" ", new[] { "projectid", "projcontractid", "custid", "custname",
-				"billaddr", "totmatcost", "taxamt", "billamt", "retainamt", "paytermid" }.Select(c => inv[c])));
+			Assert.AreEqual("7600 7600 7600 Acme 1 Quay 200 200 24 424 100 7601", string.Join(" ", new[] { "projectid", "projcontractid", "custid", "custname",
+				"billaddr", "totlabcost", "totmatcost", "taxamt", "billamt", "retainamt", "paytermid" }.Select(c => inv[c])));
 			Assert.AreEqual(30, ((DateTime)inv["duedate"] - (DateTime)inv["tminvdate"]).Days);
 			DataRow line = SQLQuery.GetRow("select * from tmmatcost where tminvid = " + inv["tminvid"], null);
 			Assert.AreEqual("M1 20 10 200 7600 7600", string.Join(" ", new[] { "itemcode", "rate", "quantity", "totalcost", "contractitemid", "itemid" }.Select(c => line[c])));
+			DataRow labline = SQLQuery.GetRow("select * from tmlabcost where tminvid = " + inv["tminvid"], null);
+			Assert.AreEqual("Mason 40 5 200 7600 7600 7600", string.Join(" ", new[] { "category", "regrate", "tothours", "totalcost", "laborid", "laborrateid", "contractitemid" }.Select(c => labline[c])));
 			// The item's line stops at its key column, a hidden string (TMConItem's KeyID, StringTable.elf(1330946249)).
 			Assert.That(Harness.Messages, Has.Some.Contains("syntax error at or near \"1330946249\""));
 			var list = Harness.Field<VALRARIXListView>(form, "invoiceListView");
 			list.List.SelectedIndices.Add(list.GetTable().Rows.IndexOf(list.GetTable().Select("invno = 'TM-7600'")[0]));
 			Assert.IsTrue(form.Edit());
-			Assert.AreEqual("TM-7600 P-7600 C-7600 Acme 200 12 212 100", string.Join(" ", new[] { "invoiceNoTextBox", "projectComboBox", "contractComboBox",
+			Assert.AreEqual("TM-7600 P-7600 C-7600 Acme 200 24 424 100", string.Join(" ", new[] { "invoiceNoTextBox", "projectComboBox", "contractComboBox",
 				"customerNameTextBox", "matTotalTextBox", "taxTotalTextBox", "netTotalTextBox", "retainTotalTextBox" }.Select(c => Harness.Field<Control>(form, c).Text)));
 			// The item's row does not come back (its grid orders by TMConItem's hidden KeyID), so the line is held, not shown.
 			DataRow back = Harness.Field<DataTable>(form, "matTable").Rows[0];
@@ -350,7 +361,7 @@ namespace tests
 			Harness.Call(form, "btnSave_Click", null, EventArgs.Empty);
 			// The balance's received amount stops at payments, a relation the schema lacks (Payments.GetTMRecAmt).
 			Assert.That(Harness.Messages, Has.All.Contains("relation \"payments\" does not exist"));
-			Assert.AreEqual(212.0, SQLQuery.GetRow("select dueamt from tminvoice where tminvid = " + inv["tminvid"], null)["dueamt"]);
+			Assert.AreEqual(424.0, SQLQuery.GetRow("select dueamt from tminvoice where tminvid = " + inv["tminvid"], null)["dueamt"]);
 			Assert.AreEqual("M1 10 200|", string.Concat(SQLQuery.GetTable("select * from tmmatcost where tminvid = " + inv["tminvid"], null).Select().Select(m => m["itemcode"] + " " + m["quantity"] + " " + m["totalcost"] + "|")));
 			form.Close();
 		}

@@ -819,7 +819,7 @@ public sealed class TmInvoiceForm : BaseForm
 				ComboData.Execute("SELECT a.contractitemid, contractcode, contractdesc, a.contractid, a.itemcode, a.itemid, "
 					+ "a.itemdesc, a.unitcode, a.costcode, a.equiprate, unitid, equipmentrateid "
 					+ "FROM vw_prjcontractequip a, prcjobprojecon b where a.itemid = b.itemid and a.projid = " + projectIdLabel.IntegerValue
-					+ " AND a.contractid = " + contractIdLabel.IntegerValue + " and contractitemid = " + i2 + " AND a.compid = " + UserProfile.compid
+					+ " AND a.contractid = " + contractIdLabel.IntegerValue + " and a.contractitemid = " + i2 + " AND a.compid = " + UserProfile.compid
 					+ " AND a.yearid = " + UserProfile.yearid + " AND a.itemid = " + Row[0]["itemid"]);
 				if (ComboData.Count > 0)
 				{
@@ -950,7 +950,7 @@ public sealed class TmInvoiceForm : BaseForm
 				ComboData.Execute("SELECT a.contractitemid, contractcode, contractdesc, a.contractid, a.itemcode, a.itemid, "
 					+ "a.itemdesc, a.unitcode, a.costcode, a.matrate, unitid, matrateid "
 					+ "FROM vw_prjcontractmat a, prcjobprojmcon b where a.itemid = b.itemid and a.projid = " + projectIdLabel.IntegerValue
-					+ " AND a.contractid = " + contractIdLabel.IntegerValue + " AND contractitemid = " + i01 + " AND a.compid = " + UserProfile.compid
+					+ " AND a.contractid = " + contractIdLabel.IntegerValue + " AND a.contractitemid = " + i01 + " AND a.compid = " + UserProfile.compid
 					+ " AND a.yearid = " + UserProfile.yearid + " AND a.itemid = " + Row[0]["itemid"]);
 				if (ComboData.Count > 0)
 				{
@@ -1939,7 +1939,7 @@ public sealed class TmInvoiceForm : BaseForm
 				ComboData.Execute("SELECT a.contractitemid, contractcode, contractdesc, a.contractid, a.itemcode, a.itemid, "
 					+ "a.itemdesc, a.unitcode, a.costcode, a.equiprate, unitid, equipmentrateid "
 					+ "FROM vw_prjcontractequip a, prcjobprojecon b where a.itemid = b.itemid and a.projid = " + projectIdLabel.IntegerValue
-					+ " AND a.contractid = " + contractIdLabel.IntegerValue + " and contractitemid = " + opt + " AND a.compid = " + UserProfile.compid
+					+ " AND a.contractid = " + contractIdLabel.IntegerValue + " and a.contractitemid = " + opt + " AND a.compid = " + UserProfile.compid
 					+ " AND a.yearid = " + UserProfile.yearid + " AND a.itemid = " + cerlist.GetInt32("itemid"));
 				if (ComboData.Count > 0)
 				{
@@ -1963,7 +1963,7 @@ public sealed class TmInvoiceForm : BaseForm
 				ComboData.Execute("SELECT a.contractitemid, contractcode, contractdesc, a.contractid, a.itemcode, a.itemid, "
 					+ "a.itemdesc, a.unitcode, a.costcode, a.equiprate, unitid, equipmentrateid "
 					+ "FROM vw_prjcontractequip a, prcjobprojecon b where a.itemid = b.itemid and a.projid = " + projectIdLabel.IntegerValue
-					+ " AND a.contractid = " + contractIdLabel.IntegerValue + " and contractitemid = " + opt + " AND a.compid = " + UserProfile.compid
+					+ " AND a.contractid = " + contractIdLabel.IntegerValue + " and a.contractitemid = " + opt + " AND a.compid = " + UserProfile.compid
 					+ " AND a.yearid = " + UserProfile.yearid + " AND a.itemid = " + c.GetInt32("itemid"));
 				if (ComboData.Count > 0)
 				{
@@ -1998,7 +1998,7 @@ public sealed class TmInvoiceForm : BaseForm
 				ComboData.Execute("SELECT a.contractitemid, contractcode, contractdesc, a.contractid, a.itemcode, a.itemid, "
 					+ "a.itemdesc, a.unitcode, a.costcode, a.matrate, unitid, matrateid "
 					+ "FROM vw_prjcontractmat a, prcjobprojmcon b where a.itemid = b.itemid and a.projid = " + projectIdLabel.IntegerValue
-					+ " AND a.contractid = " + contractIdLabel.IntegerValue + " AND contractitemid = " + opt + " AND a.compid = " + UserProfile.compid
+					+ " AND a.contractid = " + contractIdLabel.IntegerValue + " AND a.contractitemid = " + opt + " AND a.compid = " + UserProfile.compid
 					+ " AND a.yearid = " + UserProfile.yearid + " AND a.itemid = " + cmrlist.GetInt32("itemid"));
 				if (ComboData.Count > 0)
 				{
@@ -2023,7 +2023,7 @@ public sealed class TmInvoiceForm : BaseForm
 				ComboData.Execute("SELECT a.contractitemid, contractcode, contractdesc, a.contractid, a.itemcode, a.itemid, "
 					+ "a.itemdesc, a.unitcode, a.costcode, a.matrate, unitid, matrateid "
 					+ "FROM vw_prjcontractmat a, prcjobprojmcon b where a.itemid = b.itemid and a.projid = " + projectIdLabel.IntegerValue
-					+ " AND a.contractid = " + contractIdLabel.IntegerValue + " AND contractitemid = " + opt + " AND a.compid = " + UserProfile.compid
+					+ " AND a.contractid = " + contractIdLabel.IntegerValue + " AND a.contractitemid = " + opt + " AND a.compid = " + UserProfile.compid
 					+ " AND a.yearid = " + UserProfile.yearid + " AND a.itemid = " + c.GetInt32("itemid"));
 				if (ComboData.Count > 0)
 				{
