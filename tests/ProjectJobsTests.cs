@@ -304,12 +304,12 @@ namespace tests
 		// T&M invoice (79) made from its screen: an item is picked only once a project is (a warning).
 		// The project picked fills its contract, the contract's term and customer; the contract picked
 		// fills the same; its item picked fills its row (code, description, id, amount: its total plus
-		// retainage less the retained amount, the retained amount, tax at its rate) and the item's
-		// material line from the contract, whose quantity typed gives its amount. Saved, the invoice
-		// keeps project, contract, customer, the term (its due date 30 days on), totals (retention: the
-		// item's) and the material line. Opened again from its list, its header and totals come back and
+		// retainage less the retained amount, the retained amount, tax at its rate), with no error, and the
+		// item's material and labour lines from the contract, whose quantity and hours typed give their
+		// amounts. Saved, the invoice keeps project, contract, customer, the term (its due date 30 days
+		// on), totals (retention: the item's) and both lines. Opened again from its list, its header and totals come back and
 		// the material line with its key; saved again with a posted receipt of 50 recorded against it, it
-		// shows no error, its balance is net less received (424 - 50) and it keeps its one material line.
+		// shows no error, its balance is net less received (424 - 50) and it keeps its material and labour lines.
 		[Test]
 		public void TmInvoiceMadeByPickingProjectContractAndItemIsSaved()
 		{
@@ -380,7 +380,8 @@ namespace tests
 			// No error: the item's row (its key TMConItem's hidden KeyID) is not back, so not saved again.
 			CollectionAssert.IsEmpty(Harness.Messages);
 			Assert.AreEqual(374.0, SQLQuery.GetRow("select dueamt from tminvoice where tminvid = " + inv["tminvid"], null)["dueamt"]);
-			Assert.AreEqual("M1 10 200|", string.Concat(SQLQuery.GetTable("select * from tmmatcost where tminvid = " + inv["tminvid"], null).Select().Select(m => m["itemcode"] + " " + m["quantity"] + " " + m["totalcost"] + "|")));
+			Assert.AreEqual("M1 10 200|Mason 5 200|", string.Concat(SQLQuery.GetTable("select itemcode, quantity, totalcost from tmmatcost where tminvid = " + inv["tminvid"]
+				+ " union all select category, tothours, totalcost from tmlabcost where tminvid = " + inv["tminvid"], null).Select().Select(m => m[0] + " " + m[1] + " " + m[2] + "|")));
 			form.Close();
 		}
 	}
