@@ -558,7 +558,7 @@ create view vw_prjcontractmatlink as select l.*, t.projectid as projid, t.projco
 -- The retention invoice's account lines under the name and invoice column its delete log reads
 -- (RetainInvoiceForm's DeleteTables, by the header's key retinvid).
 create view retaininvaccount as select a.*, a.invid as retinvid from retinvaccount a;
--- Issue 34 (receipts): the receipts against an invoice that Payments reads, over the receipt lines
+-- The receipts against an invoice that Payments reads, over the receipt lines
 -- (payrecdetail: the invoice, the amount) and their receipt (payrecheader: date, reference,
 -- invoice kind 'PG'/'TM'/'RE', company), paymentid being the receipt's id. A receipt is posted when
 -- a payment row carries its id with post = 1 (Payments: "only receipts whose payment row has
@@ -566,7 +566,7 @@ create view retaininvaccount as select a.*, a.invid as retinvid from retinvaccou
 create view payments as select d.preid, h.precdate as recdate, d.recamt, h.refno, d.invid, h.invtype, h.compid, d.precid as paymentid
   from payrecdetail d join payrecheader h on h.precid = d.precid;
 create view paymentsposttemp as select p.* from payments p where not exists (select 1 from payment pm where pm.paymentid = p.paymentid and pm.post = 1);
--- Issue 34 (T&M contract lines and rates): the T&M invoice screen's (79) contract item rates, by
+-- The T&M invoice screen's (79) contract item rates, by
 -- contract (its number as contractcode, project as projid, company and year): labour from
 -- laborrates (category as labourcode, laborid as resourceid, regrate as laborrate, its key as
 -- laborrateid), equipment from equiprates and material from materialrates (itemname as itemdesc,

@@ -311,7 +311,9 @@ namespace tests
 				Harness.Call(settings, "btnSave_Click", null, EventArgs.Empty);
 				settings.Close();
 				Harness.Sql("insert into emailtemplates (emailtid, templatename, subject, msgbody, compid, emailuser, esid) select 9001, 'Site notice', 'Pour on Monday', 'Slab 3 is poured on Monday.', 1, 'site@localhost', esid from emailsetting where compid = 1");
-				for (int i = 0; i < 50 && !new System.Net.Sockets.TcpClient().ConnectAsync("127.0.0.1", 2525).Wait(100); i++) ;
+				for (int i = 0; i < 50; i++)
+					try { if (new System.Net.Sockets.TcpClient().ConnectAsync("127.0.0.1", 2525).Wait(100)) break; }
+					catch (AggregateException) { System.Threading.Thread.Sleep(100); }
 				var f = (SendEmailForm)Job(28);
 				var templates = Harness.Field<ComboBox>(f, "tbtemplatename");
 				templates.SelectedIndex = templates.Items.Count - 1;
