@@ -213,8 +213,8 @@ public sealed class AccountOpeningForm : Form
     }
 
     /// <summary>
-    /// A right of zero means no access. The delete right disables both delete buttons here. The
-    /// edit right is checked again at rename and save time.
+    /// A right of zero means no access. The add right disables the add button and the delete right
+    /// both delete buttons here. The edit right is checked again at rename and save time.
     /// </summary>
     private void LoadUserRights()
     {
@@ -222,6 +222,10 @@ public sealed class AccountOpeningForm : Form
         addRight = UserRight.GetUserGroupAccessRight(formId, StringTable.elf(1331054915), userGroupId, StringTable.elf(1331056758));
         editRight = UserRight.GetUserGroupAccessRight(formId, StringTable.elf(1331068319), userGroupId, StringTable.elf(1331056758));
         deleteRight = UserRight.GetUserGroupAccessRight(formId, StringTable.elf(1331054931), userGroupId, StringTable.elf(1331056758));
+        if (addRight == 0)
+        {
+            addSubGroupButton.Enabled = false;
+        }
         if (deleteRight == 0)
         {
             deleteRowButton.Enabled = false;
@@ -373,6 +377,14 @@ public sealed class AccountOpeningForm : Form
             {
                 return;
             }
+            // A new sub-group still under its placeholder name takes its first name without the
+            // edit right, as part of adding it.
+            if (editRight == 0 && e.Node.Text != StringTable.elf(1331055405))
+            {
+                Msg.Warning(StringTable.elf(1331055417));
+                e.CancelEdit = true;
+                return;
+            }
             // Cancelling the edit puts the node's previous text back, so a blank name never
             // reaches the record.
             if (e.Label.Trim() == string.Empty)
@@ -435,8 +447,8 @@ public sealed class AccountOpeningForm : Form
             // BeginEdit only starts editing and returns at once. Save below runs first, and the
             // typed name is stored later by AfterLabelEdit.
             newNode.BeginEdit();
-            groupId = accountSubGroup.ID;
-            subGroupId = parentGroupId;
+            groupId = parentGroupId;
+            subGroupId = accountSubGroup.ID;
             accountSubGroup.Save(UserProfile.userid);
         }
     }
@@ -485,7 +497,7 @@ public sealed class AccountOpeningForm : Form
                     SQLQuery sqlQuery = new SQLQuery(true);
                     // delete the table row
                     AccountSubGroup accountSubGroup = new AccountSubGroup();
-                    accountSubGroup.Delete(subGroupId, UserProfile.userid);
+                    accountSubGroup.Delete(Convert.ToInt32(groupTree.SelectedNode.Tag), UserProfile.userid);
                     // remove the deleted node from tree
                     groupTree.Nodes.Remove(groupTree.SelectedNode);
                     // A later save is refused by ValidateRows until another node sets the
@@ -733,7 +745,7 @@ public sealed class AccountOpeningForm : Form
                     // the separator. Contains skips repeats.
                     if (strArray2.Length == 1)
                     {
-                        str += strArray2[index];
+                        str = strArray2[0];
                     }
                     else if (!str.Contains(strArray2[index]))
                     {
