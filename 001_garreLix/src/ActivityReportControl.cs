@@ -95,7 +95,7 @@ public sealed partial class ActivityReportControl : UserControl
     /// </summary>
     public void LoadFirstGrid(int id)
     {
-        string sql = "SELECT  ACTIVITY_DESCRIPTION, ACTIVITY_DURATION, ACT_LINK_ID, ACT_ID, PERCENT_COMPLETE FROM WORK_ACTIVITY "
+        string sql = "SELECT  ACTIVITY_DESCRIPTION, ACTIVITY_DURATION, ACT_LINK_ID, ACT_ID, PERCENT_COMPLETE, ACT_WIP_DTL_ID FROM WORK_ACTIVITY "
           + "WHERE ACT_COMP = " + UserProfile.compid.ToString()
           + " AND ACT_WIP_DTL_ID = " + id + " ORDER BY ACT_LINK_ID ";
 
@@ -156,7 +156,7 @@ public sealed partial class ActivityReportControl : UserControl
                         codeQuery.Execute("SELECT LABOR_UNIT_PRICE_ID FROM RS_ACTIVITY_CODE WHERE ACTIVITY_CODE_ID = " + wipQuery.GetInt32("WIP_TO_RS_STD_ID") + " ORDER BY ACTIVITY_CODE", null);
                         if (codeQuery.Count > 0)
                         {
-                            totalCost = query.GetDouble("PERCENT_COMPLETE") * codeQuery.GetDouble("ACTIVITY_UNIT_PRICE_ID");
+                            totalCost = query.GetDouble("PERCENT_COMPLETE") * codeQuery.GetDouble("LABOR_UNIT_PRICE_ID");
                             dgtActivity.Cell(i + 1, "labTotalCost").Text = totalCost.ToString();
                             row["labTotalCost"] = totalCost.ToString();
                         }
@@ -213,7 +213,7 @@ public sealed partial class ActivityReportControl : UserControl
                 row["LABOR_CODE_ID"] = query.GetString("LABOR_CODE_ID");
 
                 SQLQuery linkQuery = new SQLQuery(false);
-                linkQuery.Execute("SELECT ACT_LINK_ID FROM ACTIVITY_LINK WHERE ACT_LINK_ACT_ID = " + query.GetInt32("LABOR_CODE_ID") + " AND ACT_WIP_DTL_ID = " + id, null);
+                linkQuery.Execute("SELECT ACT_LINK_ID, ACT_ID, ACT_WIP_DTL_ID, PERCENT_COMPLETE FROM ACTIVITY_LINK WHERE ACT_LINK_ACT_ID = " + query.GetInt32("LABOR_CODE_ID") + " AND ACT_WIP_DTL_ID = " + id, null);
                 // Reset for each labour code. Each priced link adds to it, so 2 x 10 and then 3 x
                 // 5 gives 20 and then 35.
                 double total = 0;
@@ -244,7 +244,7 @@ public sealed partial class ActivityReportControl : UserControl
                                 codeQuery.Execute("SELECT LABOR_UNIT_PRICE_ID FROM RS_ACTIVITY_CODE WHERE ACTIVITY_CODE_ID = " + wipQuery.GetInt32("WIP_TO_RS_STD_ID") + " ORDER BY ACTIVITY_CODE", null);
                                 if (codeQuery.Count > 0)
                                 {
-                                    total += linkQuery.GetDouble("PERCENT_COMPLETE") * codeQuery.GetDouble("ACTIVITY_UNIT_PRICE_ID");
+                                    total += linkQuery.GetDouble("PERCENT_COMPLETE") * codeQuery.GetDouble("LABOR_UNIT_PRICE_ID");
                                     dgtLabor.Cell(i + 1, "labTotalCost").Text = total.ToString();
                                     row["labTotalCost"] = total.ToString();
                                 }
