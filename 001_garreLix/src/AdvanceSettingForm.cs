@@ -97,12 +97,12 @@ public sealed partial class AdvanceSettingForm : BaseForm
 		}
 	}
 
-	void FillDepositLine(OJDetail detail, Account account, AccountSettings settings, int entryid) {
+	void FillDepositLine(OJDetail detail, Account account, AccountSettings settings, int entryid, int row) {
 		detail.entryid = entryid;
 		detail.accid = settings.depocustac;
 		account.Open(settings.depocustac);
 		detail.accname = account.accname;
-		detail.dbamt = flexGrid1.GetTotal("receive");
+		detail.dbamt = flexGrid1.Cell(row, "receive").DoubleValue;
 		detail.cramt = 0;
 		detail.reftype = string.Empty;
 		detail.acctype = StringTable.Get(1331064319);
@@ -131,8 +131,8 @@ public sealed partial class AdvanceSettingForm : BaseForm
 		settings.Open(StringTable.Get(1331049501) + UserProfile.compid.ToString());
 
 		// Rows without a document id are skipped. Each remaining row is looked up by its invoice;
-		// if no line matches, a new header with a deposit line and a customer line is created,
-		// otherwise those lines are rewritten.
+		// if no line matches and the row receives an amount, a new header with a deposit line and
+		// a customer line is created, otherwise those lines are rewritten.
 		for (int i = 1; i < flexGrid1.Rows; i++) {
 			int docid = flexGrid1.Cell(i, "docID").IntegerValue;
 			if (docid <= 0) continue;
@@ -140,20 +140,20 @@ public sealed partial class AdvanceSettingForm : BaseForm
 			Customer customer = new Customer();
 
 			if (!detail.Open(filter)) {
+				if (flexGrid1.Cell(i, "receive").DoubleValue <= 0) continue;
 				int docuid = 0;
 				header.New(string.Empty);
 				header.jrno = Document.NewID(StringTable.Get(1331064275), ref docuid, string.Empty, true);
 				header.jrdate = DateTime.Today;
-				// The header amount and the deposit debit are both the grid's total received, not
-				// this row's amount.
-				header.jramount = flexGrid1.GetTotal("receive");
+				// The header amount and the deposit debit are both this row's amount received.
+				header.jramount = flexGrid1.Cell(i, "receive").DoubleValue;
 				header.compid = UserProfile.compid;
 				header.yearid = UserProfile.yearid;
 				header.ddocuid = docuid;
 				header.Save(0);
 
 				detail.New(string.Empty);
-				FillDepositLine(detail, account, settings, header.ID);
+				FillDepositLine(detail, account, settings, header.ID, i);
 				detail.Save(0);
 
 				customer.Open(lblvendord.IntegerValue);
@@ -165,14 +165,14 @@ public sealed partial class AdvanceSettingForm : BaseForm
 				header.Open(detail.entryid);
 				header.jrno = header.jrno;
 				header.jrdate = DateTime.Today;
-				header.jramount = flexGrid1.GetTotal("receive");
+				header.jramount = flexGrid1.Cell(i, "receive").DoubleValue;
 				header.compid = UserProfile.compid;
 				header.yearid = UserProfile.yearid;
 				header.ddocuid = header.ddocuid;
 				header.Update(0);
 
 				detail.Open(StringTable.Get(1331064306) + header.ID + StringTable.Get(1331063811));
-				FillDepositLine(detail, account, settings, header.ID);
+				FillDepositLine(detail, account, settings, header.ID, i);
 				detail.Update(0);
 
 				customer.Open(lblvendord.IntegerValue);
@@ -409,6 +409,7 @@ public sealed partial class AdvanceSettingForm : BaseForm
 					Msg.Warning(StringTable.Get(1331063929));
 					return false;
 				}
+				oQry.Next();
 			}
 		}
 		return true;
