@@ -210,7 +210,7 @@ static class AppStartup
         UserProfile.formatcur2 = "0.";
         UserProfile.datefmt = s.dateformat;
 
-        string date_sep = "-";
+        string date_sep = "/";
 
         // The current culture's format object may be read-only, so a clone is edited and then
         // assigned to the application.
@@ -466,6 +466,11 @@ static class AppStartup
             Msg.Warning(olx.Message.ToString());
             return false;
         }
+        catch (ArgumentException ax)
+        {
+            Msg.Warning(ax.Message.ToString());
+            return false;
+        }
 
         return true;
     }
@@ -490,8 +495,8 @@ static class AppStartup
             b = true;
 
             ConnectionInfo.ServerName = cs.serverBox.Text;
-            ConnectionInfo.DatabaseName = cs.userNameBox.Text;
-            ConnectionInfo.Username = cs.databaseBox.Text;
+            ConnectionInfo.DatabaseName = cs.databaseBox.Text;
+            ConnectionInfo.Username = cs.userNameBox.Text;
             ConnectionInfo.Password = cs.passwordBox.Text;
             b = true;     
 
