@@ -377,9 +377,9 @@ public sealed class AuditLogDeleteForm : Form {
             Msg.Warning(StringTable.elf(1331063789));
             return;
         }
-        // Only a menu node with exactly two child tables is refused here, so the user has to pick
-        // one of its table nodes. Leaf menus and menus with other child counts pass through.
-        if (menuTreeView.SelectedNode.Nodes.Count == 2 && menuTreeView.SelectedNode.Name == StringTable.elf(1331062867)) {
+        // A menu node with two or more child tables is refused here, so the user has to pick
+        // one of its table nodes. Leaf menus pass through.
+        if (menuTreeView.SelectedNode.Nodes.Count >= 2 && menuTreeView.SelectedNode.Name == StringTable.elf(1331062867)) {
             Msg.Warning(StringTable.elf(1331063310));
             return;
         }
@@ -466,6 +466,7 @@ public sealed class AuditLogDeleteForm : Form {
             else {
                 rebuildColumns = true;
                 userIds = userId.ToString();
+                userNames = userListView.SelectedItems[0].SubItems[0].Text;
             }
             SQLQuery detailQuery = new SQLQuery(false);
             SQLQuery logQuery = new SQLQuery(false);
@@ -784,7 +785,7 @@ public sealed class AuditLogDeleteForm : Form {
                                         logGrid.Cell(row, StringTable.elf(1331058292)).Text = detailQuery.GetString(StringTable.elf(1331058292));
                                     }
                                 }
-                                else if (values.Length == 3) {
+                                else if (values.Split(',').Length > 3) {
                                     string[] valueList = values.Split(',');
                                     logGrid.Cell(row, StringTable.elf(1331058250)).Text = valueList[0];
                                     logGrid.Cell(row, StringTable.elf(1331058264)).Text = valueList[1];
