@@ -63,6 +63,8 @@ public sealed class CheckEntryForm: System.Windows.Forms.Form {
 		}
 		else {
 			PayeeBox.Enabled = true;
+			AccountIdLabel.Text = "0";
+			BalanceBox.Text = string.Empty;
 			SQLQuery z = new SQLQuery(false);
 			z.Execute("select bnk_bankactnme,bnk_glacno from banks ",null);
 			// Only the first row of banks is used as the default account.
