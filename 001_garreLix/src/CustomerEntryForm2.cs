@@ -94,7 +94,7 @@ public sealed class CustomerEntryForm2 : Form
         int i = 0;
         int cc = 1;
 
-        while (i < (str.Length / 3))
+        while (i < str.GetLength(0))
         {
             Label lbl = new Label();
             teldeVex.VALRARIXTextBox tb = new teldeVex.VALRARIXTextBox();
@@ -234,7 +234,7 @@ public sealed class CustomerEntryForm2 : Form
 
         bool er = false;
 
-        for (int i = 0; i < ary.Length / 3; i++)
+        for (int i = 0; i < ary.GetLength(0); i++)
         {
             m = this.Controls.Find("idRefControl" + ary[i, 0], true);
 
@@ -264,7 +264,7 @@ public sealed class CustomerEntryForm2 : Form
     {
         Control[] c = null;
 
-        for (int i = 0; i < ary.Length / 3; i++)
+        for (int i = 0; i < ary.GetLength(0); i++)
         {
             c = this.Controls.Find("idRefControl" + ary[i, 0], true);
 
@@ -284,7 +284,7 @@ public sealed class CustomerEntryForm2 : Form
 
     private void Reset(object sender, EventArgs e)
     {
-        Close();
+        Reset();
     }
 
 }
