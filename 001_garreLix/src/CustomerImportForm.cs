@@ -146,10 +146,12 @@ public sealed class CustomerImportForm : ImportForm
                             payterm.compid = UserProfile.compid;
                             payterm.notes = string.Empty;
                             payterm.Save(UserProfile.userid);
+                            table.paytermid = payterm.ID;
+                            table.payterm = payterm.paytermdesc;
                         }
                         else
                         {
-                            // Only a term found by Open sets the customer's term fields on this
+                            // A term found by Open sets the customer's term fields on this
                             // row.
                             table.paytermid = payterm.ID;
                             table.payterm = payterm.paytermdesc;
