@@ -161,7 +161,7 @@ public sealed class DatabaseSetupForm : System.Windows.Forms.Form
 		if(!Validation())
 		   return;
 
-		if(EmptyHost.fo(this.serverBox.Text.Trim(),this.userNameBox.Text.Trim(),this.databaseBox.Text.Trim(),this.passwordBox.Text.Trim()))
+		if(!EmptyHost.fo(this.serverBox.Text.Trim(),this.userNameBox.Text.Trim(),this.databaseBox.Text.Trim(),this.passwordBox.Text.Trim()))
 			MessageBox.Show("Could not connect to database.Check database settings.","iDel-Pi POS", MessageBoxButtons.OK, MessageBoxIcon.Information);
 	}
 
@@ -283,10 +283,9 @@ public sealed class DatabaseSetupForm : System.Windows.Forms.Form
 			this.Cursor = Cursors.Default;
 			MessageBox.Show("Database has been created successfully.","iDel-Pi",MessageBoxButtons.OK,MessageBoxIcon.Information);
            
-			// The return value is ignored, so a missing settings file still leads to OK.
-			CreateDBFile();
-	
-			this.DialogResult = DialogResult.OK;
+			// A missing settings file still leads to OK; a failed write does not.
+			if (CreateDBFile())
+				this.DialogResult = DialogResult.OK;
            
 		}
 		catch(OleDbException err)
