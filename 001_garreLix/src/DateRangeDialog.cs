@@ -71,15 +71,15 @@ public sealed class DateRangeDialog : System.Windows.Forms.Form
 
 			// Only the years of these two values are compared, so AddYears turning 29 Feb into 28
 			// Feb changes nothing. For a period of 1 Jan to 31 Dec in year N, the new start must
-			// be 31 Dec of N+1 and the new end 1 Jan of N+1.
-			DateTime onefrom=dto.Date.AddYears(1);
-			DateTime oneto=dfrom.Date.AddYears(1);
-			if(duefrom.Date.Day!=dto.Date.Day  ||  duefrom.Date.Month!=dto.Date.Month)
+			// be 1 Jan of N+1 and the new end 31 Dec of N+1.
+			DateTime onefrom=dfrom.Date.AddYears(1);
+			DateTime oneto=dto.Date.AddYears(1);
+			if(duefrom.Date.Day!=dfrom.Date.Day  ||  duefrom.Date.Month!=dfrom.Date.Month)
 			{
 				Msg.Warning("grouperr4");
 				return false;
 			}
-			if(dueto.Date.Day!=dfrom.Date.Day  ||  dueto.Date.Month!=dfrom.Date.Month)
+			if(dueto.Date.Day!=dto.Date.Day  ||  dueto.Date.Month!=dto.Date.Month)
 			{
 				Msg.Warning("grouperr5");
 				return false;
