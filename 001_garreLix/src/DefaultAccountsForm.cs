@@ -1490,8 +1490,29 @@ public sealed class DefaultAccountsForm : Form {
 	private void SaveSettings( ) { 
 		bool isNew = false;
 		// A cash account is required before anything is written.
-		if( cashAccountCombo.Text == string.Empty ) {
+		if( cashAccountCombo.Text == string.Empty || cashAccId <= 0 ) {
 			Msg.Warning( "Cah account cannot be blank." );
+			return;
+		}
+
+		// Exactly one bank row must have an order above 0, and that row is the default. For
+		// example, orders 1, 0 and 2 give a count of 2 and a warning. All zeros give a count of 0
+		// and also a warning.
+		int defaultCount = 0;
+		// Starts at 1 to skip the header row.
+		for( int i = 1; i < bankGrid.Rows; i++ ) {
+			if( bankGrid.Cell( i, "order" ).IntegerValue > 0 ) {
+				defaultCount = defaultCount + 1;
+			}
+		}
+
+		if( defaultCount > 1 ) {
+			Msg.Warning( "Only one account can be select as default." );
+			return;
+		}
+
+		if( defaultCount <= 0 ) {
+			Msg.Warning( "One account can be select as default before save the record." );
 			return;
 		}
 		bankGrid.DeleteSaveGridRecord();
@@ -1553,26 +1574,6 @@ public sealed class DefaultAccountsForm : Form {
 			}
 		}
 
-		// Exactly one bank row must have an order above 0, and that row is the default. For
-		// example, orders 1, 0 and 2 give a count of 2 and a warning. All zeros give a count of 0
-		// and also a warning.
-		int defaultCount = 0;
-		// Starts at 1 to skip the header row.
-		for( int i = 1; i < bankGrid.Rows; i++ ) {
-			if( bankGrid.Cell( i, "order" ).IntegerValue > 0 ) {
-				defaultCount = defaultCount + 1;
-			}
-		}
-
-		if( defaultCount > 1 ) {
-			Msg.Warning( "Only one account can be select as default." );
-			return;
-		}
-
-		if( defaultCount <= 0 ) {
-			Msg.Warning( "One account can be select as default before save the record." );
-			return;
-		}
 		// Stamps every grid row with the current company before the grid is written.
 		bankGrid.Fill( "co_id", UserProfile.compid, 0 );
 		bankGrid.edittable = SQLQuery.GetTable( "select * from bankaccounts where co_id =" + UserProfile.compid, null );
@@ -2093,6 +2094,7 @@ public sealed class DefaultAccountsForm : Form {
 				}
 				if (changed)
 				{
+					field = new Auditfield();
 					field.newvalue = newName;
 					field.oldvalue = oldName;
 					field.fieldname = property.Name;
