@@ -228,12 +228,12 @@ public sealed class DocumentEntryForm : BaseForm
             return false;
         }
 
-        // The two amount totals must both be non-zero and exactly equal. For example, 100 against
+        // The two amount totals must both be non-zero and equal as decimal values. For example, 100 against
         // 100 passes, while 100 against 0 or 0 against 0 is refused.
         double totalL = 0, totalF = 0;
         totalL = fgMaster.GetTotal(StringTable.elf(1331057577));
         totalF = fgMaster.GetTotal(StringTable.elf(1331057597));
-        if (totalL == 0 || totalF == 0 || totalL != totalF)
+        if (totalL == 0 || totalF == 0 || Convert.ToDecimal(totalL) != Convert.ToDecimal(totalF))
         {
             Msg.Warning(StringTable.elf(1331057257));
             return false;
