@@ -56,6 +56,7 @@ public sealed partial class EmailTemplateForm : Form {
         txtsubject.Text = etemails.subject;
         txtmsgbody.Text = etemails.msgbody;
         cboreportname.Text = etemails.reportname;
+        lblreportid.Text = etemails.reportid.ToString();
         cboemail.Text = etemails.emailuser;
         lbltype.Text = etemails.sendtype.ToString();
         // Send type 0 sends to an address in txtsendtoid and 1 sends to a person group in
@@ -193,6 +194,8 @@ public sealed partial class EmailTemplateForm : Form {
             etemails.templatename = txtetname.Text.Trim();
             etemails.subject = txtsubject.Text.Trim();
             etemails.msgbody = txtmsgbody.Text.Trim();
+            etemails.reportname = cboreportname.Text.Trim();
+            etemails.reportid = lblreportid.IntegerValue;
             etemails.emailuser = cboemail.Text.Trim();
             etemails.esid = lbldocuserid.IntegerValue;
             etemails.sendtype = lbltype.IntegerValue;
@@ -212,8 +215,8 @@ public sealed partial class EmailTemplateForm : Form {
 
             }
 
-            // The id comes from lblTemplateId, which was set when the template was selected.
-            etemails.ID = lblTemplateId.IntegerValue;
+            // The id comes from the selected template in the list.
+            etemails.ID = uldocemailtemplateid;
             etemails.Update(UserProfile.userid);
             // Reloading rebuilds the list, so the selection is lost and the fields stay empty.
             NewLoad();
