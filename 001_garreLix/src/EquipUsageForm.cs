@@ -151,7 +151,7 @@ public sealed partial class EquipUsageForm : BaseForm
 
     private void btnInsert_Click(object p, EventArgs x)
     {
-        this.grdDetail.DeleteRow(this.grdDetail.ActiveCell.Row, 0);
+        this.grdDetail.InsertRow(this.grdDetail.ActiveCell.Row, 1);
     }
     #endregion
 

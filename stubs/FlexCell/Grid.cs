@@ -175,6 +175,13 @@ namespace FlexCell
 		public Row Row(int row) => rows[row];
 		public GridComboBox ComboBox(int col) => cols[col].combo ?? (cols[col].combo = new GridComboBox());
 
+		/// <summary>Puts count empty rows in at row; the rows from there move down.</summary>
+		public void InsertRow(int row, int count)
+		{
+			for (int i = 0; i < count; i++) { Row r = new Row(this); foreach (Column c in cols) r.cells.Add(new CellData()); rows.Insert(row, r); }
+			Relayout();
+		}
+
 		/// <summary>Removes a row and the cells in it; the rows below move up.</summary>
 		protected void RemoveRow(int row)
 		{
