@@ -99,13 +99,14 @@ public sealed class EquipmentUsagePanel : UserControl
 				dataRow["manuf"] = usageQuery.GetString("manuf");
 				dataRow["category"] = usageQuery.GetString("category");
 				SQLQuery partQuery = new SQLQuery(false);
-				partQuery.Execute("SELECT * FROM part_master WHERE (part_id = " + usageId + ") AND (part_desc = " + usageQuery.GetInt32("usage_id") + ") AND comp_id = " + UserProfile.compid);
+				partQuery.Execute("SELECT * FROM part_master WHERE (part_id = '" + EscapeSql(usageQuery.GetString("part_no")) + "') AND (part_desc = '" + EscapeSql(usageQuery.GetString("item_desc")) + "') AND comp_id = " + UserProfile.compid);
 				SQLQuery equipmentQuery = new SQLQuery(false);
-				equipmentQuery.Execute("SELECT * FROM equipment WHERE (part_id = " + usageQuery.GetInt32("usage_id") + ") AND comp_id = " + UserProfile.compid);
-				qtyQuery.Execute("SELECT qty FROM veq_timecard_usage WHERE (part_id = '" + EscapeSql(usageQuery.GetString("uom")) + "') AND (manuf = '" + EscapeSql(usageQuery.GetString("usage_id")) + "') AND (job_usageid = " + usageId + ") AND comp_id = " + UserProfile.compid);
+				equipmentQuery.Execute("SELECT * FROM equipment WHERE (part_id = '" + EscapeSql(usageQuery.GetString("part_no")) + "') AND comp_id = " + UserProfile.compid);
+				qtyQuery.Execute("SELECT qty FROM veq_timecard_usage WHERE (part_id = '" + EscapeSql(usageQuery.GetString("part_no")) + "') AND (manuf = '" + EscapeSql(usageQuery.GetString("manuf")) + "') AND (job_usageid = " + usageId + ") AND comp_id = " + UserProfile.compid);
 				qty = qtyQuery.GetDouble("qty");
 				dataRow["qty"] = qtyQuery.GetDouble("qty");
 				usageGrid.Cell(i + 1, "qty").Text = qty.ToString();
+				listPrice = 0.0;
 				if (partQuery.Count > 0)
 				{
 					listPrice = partQuery.GetDouble("list_price");
