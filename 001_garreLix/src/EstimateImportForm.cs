@@ -183,10 +183,10 @@ public sealed class EstimateImportForm : ImportForm
 					}
 					DateTime openDate;
 					DateTime closeDate;
-					if (DateTime.TryParse(value, new CultureInfo("en-US"), DateTimeStyles.None, out openDate) || DateTime.TryParse(nextValue, new CultureInfo("en-US"), DateTimeStyles.None, out closeDate))
+					if (DateTime.TryParse(value, new CultureInfo("en-US"), DateTimeStyles.None, out openDate) && DateTime.TryParse(nextValue, new CultureInfo("en-US"), DateTimeStyles.None, out closeDate))
 					{
-						openDate = Convert.ToDateTime(dataGrid.Cell(j, k).Text);
-						closeDate = Convert.ToDateTime(dataGrid.Cell(j, k + 1).Text);
+						openDate = Convert.ToDateTime(dataGrid.Cell(j, k).Text, new CultureInfo("en-US"));
+						closeDate = Convert.ToDateTime(dataGrid.Cell(j, k + 1).Text, new CultureInfo("en-US"));
 						// Equal dates pass. Only a close date earlier than the open date is
 						// rejected.
 						if (closeDate < openDate)
@@ -291,19 +291,19 @@ public sealed class EstimateImportForm : ImportForm
 					string header = dataGrid.Cell(1, j).Text;
 					string nextHeader = string.Empty;
 					string nextCellText = string.Empty;
-					// Bid Amount is taken as the last column, so no neighbour is read for it.
-					if (header != "Bid Amount")
+					// The last column has no right neighbour, so no neighbour is read for it.
+					if (j != dataGrid.Cols - 1)
 					{
 						nextHeader = dataGrid.Cell(1, j + 1).Text;
 						nextCellText = dataGrid.Cell(i, j + 1).Text;
 					}
 					if (header == "Open Date")
 					{
-						estimates.bidopendate = Convert.ToDateTime(hc(cellText, 50));
+						estimates.bidopendate = Convert.ToDateTime(hc(cellText, 50), new CultureInfo("en-US"));
 					}
 					else if (header == "Close Date")
 					{
-						estimates.bidclosedate = Convert.ToDateTime(hc(cellText, 50));
+						estimates.bidclosedate = Convert.ToDateTime(hc(cellText, 50), new CultureInfo("en-US"));
 					}
 					else if (header == "Federal")
 					{
@@ -352,13 +352,13 @@ public sealed class EstimateImportForm : ImportForm
 					{
 						estimates.siteaddr = hc(cellText, 150);
 					}
-					else if (header == "Est Code" && nextHeader == "Est Name")
+					else if (header == "Est Name" && nextHeader == "Est Code")
 					{
-						if (!phases.Open("SELECT * FROM Phases WHERE (phasecode = '" + EscapeSql(cellText) + "') AND (phasedesc = '" + EscapeSql(nextCellText) + "')"))
+						if (!phases.Open("SELECT * FROM Phases WHERE (phasecode = '" + EscapeSql(nextCellText) + "') AND (phasedesc = '" + EscapeSql(cellText) + "')"))
 						{
 							phases.New();
-							phases.phasecode = cellText;
-							phases.phasedesc = nextCellText;
+							phases.phasecode = nextCellText;
+							phases.phasedesc = cellText;
 							phases.compid = UserProfile.compid;
 							phases.Save(UserProfile.userid);
 							phaseId = phases.ID;
@@ -367,9 +367,9 @@ public sealed class EstimateImportForm : ImportForm
 						{
 							phaseId = phases.ID;
 						}
-						estimatePhases.phasecode = hc(cellText, 15);
+						estimatePhases.phasecode = hc(nextCellText, 15);
 						estimatePhases.phaseid = phaseId;
-						estimatePhases.phasedesc = hc(nextCellText, 150);
+						estimatePhases.phasedesc = hc(cellText, 150);
 					}
 					else if (header == "Ph Code" && nextHeader == "Ph Desc" && dataGrid.Cell(1, j + 2).Text == "Cos Type Code")
 					{
@@ -387,10 +387,10 @@ public sealed class EstimateImportForm : ImportForm
 						{
 							costTypeId = costType.ID;
 						}
-						// phaseId comes from the Est Code column handled earlier in the same row.
-						// The Est Code column must therefore come before Ph Code, or the link is
+						// phaseId comes from the Est Name / Est Code columns handled earlier in the
+						// same row. Those columns must therefore come before Ph Code, or the link is
 						// made with phase id zero.
-						if (!phaseCostTypes.Open("SELECT * FROM phasecosttypes WHERE (phaseid = " + phaseId + ") AND (ctid = " + costTypeId + ") AND (ctdesc = '" + EscapeSql(cellText) + "') AND (ctdesc ='" + EscapeSql(nextCellText) + "') AND (ctcatname='" + EscapeSql(dataGrid.Cell(i, j + 2).Text) + "')"))
+						if (!phaseCostTypes.Open("SELECT * FROM phasecosttypes WHERE (phaseid = " + phaseId + ") AND (ctid = " + costTypeId + ")"))
 						{
 							phaseCostTypes.New();
 							phaseCostTypes.phaseid = phaseId;
