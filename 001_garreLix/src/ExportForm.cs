@@ -56,7 +56,7 @@ public sealed class ExportForm : Form
             // Both the detail query and this record's file name come from the same column value.
             // Two records with the same value write to the same path, and the later one replaces
             // the earlier file.
-            DataTable isourceDt = garreLix.SQLQuery.GetTable(StringTable.elf(1330931972) + dt.Rows[i][StringTable.elf(1330932143)] + StringTable.elf(1331049907));        StreamWriter sw = new StreamWriter(garreLix.UserProfile.documentpath + dt.Rows[i][StringTable.elf(1330932143)] + StringTable.elf(1330932158));
+            DataTable isourceDt = garreLix.SQLQuery.GetTable(StringTable.elf(1330931972) + Convert.ToString(dt.Rows[i][StringTable.elf(1330932143)]).Replace("'", "''") + StringTable.elf(1331049907));        StreamWriter sw = new StreamWriter(garreLix.UserProfile.documentpath + dt.Rows[i][StringTable.elf(1330932143)] + StringTable.elf(1330932158));
             string bod = StringTable.elf(1330933727);
             bod = bod + StringTable.elf(1330932146);
             bod = bod + StringTable.elf(1330932197);
