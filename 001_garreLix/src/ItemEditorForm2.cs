@@ -305,7 +305,7 @@ public sealed class ItemEditorForm2 : BaseForm
 	/// </summary>
 	public bool AfterValidata()
 	{
-		if((iMode == actNew) || (iMode == actMod))
+		if(iMode == actNew)
 		{
 			int i=0;string s="";
 			if(Document.IsAuto("應收計劃類型"))
