@@ -213,6 +213,7 @@ public sealed class ItemImportForm : ImportForm
 			// Data starts at row 2, under the header row.
 			for (int i = 2; i < (dataGrid.Rows - 1); i++)
 			{
+				bool addEquip = false;
 				tItem.New(string.Empty);
 				tItem.status = StringTable.elf(1331082244);
 				tItem.compid = UserProfile.compid;
@@ -305,11 +306,7 @@ public sealed class ItemImportForm : ImportForm
 						string catType = GetValue(cellText, 15);
 						if (catType == StringTable.elf(1331072017))
 						{
-							tEquip.New(string.Empty);
-							tEquip.manufdate = Convert.ToDateTime("1/1/2000");
-							tEquip.itemid = tItem.ID;
-							tEquip.compid = UserProfile.compid;
-							tEquip.Save(0);
+							addEquip = true;
 						}
 					}
 				}
@@ -318,6 +315,14 @@ public sealed class ItemImportForm : ImportForm
 				{
 					tItem.Save(UserProfile.userid);
 					saved = saved + 1;
+					if (addEquip)
+					{
+						tEquip.New(string.Empty);
+						tEquip.manufdate = Convert.ToDateTime("1/1/2000");
+						tEquip.itemid = tItem.ID;
+						tEquip.compid = UserProfile.compid;
+						tEquip.Save(0);
+					}
 				}
 			}
 		}
