@@ -109,7 +109,7 @@ public sealed class ItemPickerDialog : System.Windows.Forms.Form
     private void OnLoad(object sender, System.EventArgs e)
     {
         this.BackColor = UserProfile.backcolor;
-        if (this.ItemCombo.SelectedIndex == -1) return;
+        if (this.ItemCombo.SelectedIndex != -1 || this.ItemCombo.Items.Count == 0) return;
         this.ItemCombo.SelectedIndex = 0;
     }
 
