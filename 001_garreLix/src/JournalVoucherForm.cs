@@ -352,9 +352,9 @@ public sealed class JournalVoucherForm : BaseForm
             return false;
         }
 
-        // A voucher must balance: both totals must be non-zero and exactly equal. For example,
+        // A voucher must balance: both totals must be non-zero and equal as decimals. For example,
         // debits 150.00 against credits 100.00 + 50.00 pass, but 0 against 0 is rejected.
-        if (totDebit == 0 || totCredit == 0 || totDebit != totCredit)
+        if (totDebit == 0 || totCredit == 0 || (decimal)totDebit != (decimal)totCredit)
         {
             Msg.Warning(StringTable.elf(1331057257));
             return false;
