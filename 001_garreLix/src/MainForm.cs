@@ -3225,7 +3225,7 @@ public sealed class MainForm : Form
 			int userGroupAccessRight = UserRight.GetUserGroupAccessRight(24, "VIEW", userGroupId, "TabGroup");
 			if (userGroupAccessRight == 0)
 			{
-				reportDesignerMenuItem.Enabled = true;
+				reportDesignerMenuItem.Enabled = false;
 				glAdjButton.Visible = false;
 			}
 		}
@@ -3239,7 +3239,7 @@ public sealed class MainForm : Form
 			int userGroupAccessRight2 = UserRight.GetUserGroupAccessRight(21, "VIEW", userGroupId, "TabGroup");
 			if (userGroupAccessRight2 == 0)
 			{
-				settingsMenuItem.Enabled = true;
+				settingsMenuItem.Enabled = false;
 				supplierButton.Visible = false;
 			}
 		}
