@@ -123,7 +123,7 @@ public sealed class PaymentVoucherForm : BaseForm
         // to open the account and read its balance.
         lblEmpID.Text = ((BaseTable)account).ID.ToString();
 
-        int row = 0;
+        int row = 1;
         if (this.gridDetail.Cell(this.gridDetail.ActiveCell.Row, "Doc Type").Text != string.Empty)
             row = 1;
 
