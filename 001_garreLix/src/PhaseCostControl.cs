@@ -369,13 +369,12 @@ public sealed class PhaseCostControl : System.Windows.Forms.UserControl
 				garreLix.SQLQuery mcpfas = new garreLix.SQLQuery(false);
 				// Only iStatus = 0 rows enter the percentage, while Facturado above counts every
 				// status, so the two columns can cover different rows. Example: 250 invoiced on
-				// 1000 cost gives 25. This is double division, so a zero cost sum gives Infinity,
-				// or NaN when both sums are zero.
+				// 1000 cost gives 25. A zero cost sum shows 0.
 				mcpfas.Execute("SELECT SUM(mCosto) AS ToCosto, SUM(mInvoice) AS ToInvoice FROM mCostBill WHERE (iComp=" 
 					+ garreLix.UserProfile.compid 
 					+ ") AND (iPhase=" + lphase.GetInt32("iPhase") + ") AND (iProj=" + pxiproj + ") AND (iYear="
 					+ garreLix.UserProfile.yearid + ") AND (iStatus = 0)");
-				if (mcpfas.Count > 0) {
+				if (mcpfas.Count > 0 && mcpfas.GetDouble("ToCosto") != 0) {
 					flxPhase.Cell(i, "Porcentaje").Text = ((mcpfas.GetDouble("ToInvoice")/mcpfas.GetDouble("ToCosto"))*100).ToString();
 				} else {
 					flxPhase.Cell(i, "Porcentaje").Text ="0";
@@ -474,7 +473,7 @@ public sealed class PhaseCostControl : System.Windows.Forms.UserControl
 					+ garreLix.UserProfile.yearid + ") AND (iType = " + dSQ.GetInt32("iTipo") + ")";
 			}
 			dcpf.Execute(sqltxt);
-			if (dcpf.Count > 0) {
+			if (dcpf.Count > 0 && dcpf.GetDouble("ToCosto") != 0) {
 				if (dSQ.GetString("Tipo") == "Materiales"){
 					dr["Porcentaje"] = dcpf.GetDouble("ToInvoice")/dcpf.GetDouble("ToCosto")*100;
 				}else{
