@@ -7,6 +7,7 @@ using garlaTecBiz;
 using System.Drawing;
 using teldeVex;
 using System.Data.OleDb;
+using System.Globalization;
 
 /// <summary>
 /// Screen for one production order: a header with finished item, BOM and quantity, plus a grid of
@@ -918,6 +919,7 @@ public sealed class ProductionOrderForm : BaseForm
                 SQLQuery sqlrows = new SQLQuery("SELECT PD.*, I.TID AS ID, I.ITEMCODE FROM TCQ_PRODORDERD PD INNER JOIN ITEMMAST I ON PD.MTID = I.TID WHERE PD.DTID=" + slNo.ToString() + " AND LOCATION=" + sqllocs.GetInt32("LOCATION"), false);
                 if (sqlrows.Count > 0)
                 {
+                    costsum = 0;
                     conHeader.New(string.Empty);
                     string sqlstr = "INSERT INTO TCQ_ITEMCONH (TID,DOCNO,DOCDATE,ENTERBY,USERID,DOCID,PRODDTID,COMPANYID,YEARID,TOTALAMT,POSTED,CANCELLED) VALUES ("
                         + conHeader.ID.ToString()
@@ -956,8 +958,8 @@ public sealed class ProductionOrderForm : BaseForm
                             + "','" + SqlText(sqlrows.GetString("ITEMNAME"))
                             + "'," + sqlrows.GetDouble("FREEQTY").ToString().Replace(',', '.')
                             + ",'" + SqlText(sqlrows.GetString("QTY"))
-                            + "'," + item.unitrate
-                            + "," + amount
+                            + "'," + item.unitrate.ToString(CultureInfo.InvariantCulture)
+                            + "," + amount.ToString(CultureInfo.InvariantCulture)
                             + ",'" + SqlText(sqllocs.GetString("DOCNO"))
                             + "'," + sqlrows.GetInt32("LOCATION")
                             + "," + srno.ToString()
@@ -968,6 +970,7 @@ public sealed class ProductionOrderForm : BaseForm
                         srno++;
                         sqlrows.Next();
                     }
+                    sqlexec.Execute("UPDATE TCQ_ITEMCONH SET TOTALAMT=? WHERE TID=?", new OleDbParameter("TOTALAMT", costsum), new OleDbParameter("TID", headerid));
                 }
                 sqllocs.Next();
             }
@@ -983,7 +986,7 @@ public sealed class ProductionOrderForm : BaseForm
 
     /// <summary>
     /// Writes one TCQ_PRODENTH header and one TCQ_PRODENTD row per order detail line. The row's QTY
-    /// is FREEQTY read as an integer.
+    /// is FREEQTY.
     /// </summary>
     private bool PostProductionEntry(int slNo)
     {
@@ -1015,7 +1018,7 @@ public sealed class ProductionOrderForm : BaseForm
                     + ",'" + SqlText(sqlrows.GetString("MATERIAL"))
                     + "','" + SqlText(sqlrows.GetString("ITEMNAME"))
                     + "','" + SqlText(sqlrows.GetString("RATE"))
-                    + "'," + sqlrows.GetInt32("FREEQTY")
+                    + "'," + sqlrows.GetDouble("FREEQTY").ToString(CultureInfo.InvariantCulture)
                     + ",'" + SqlText(mtType)
                     + "'," + sqlrows.GetInt32("MTID")
                     + "," + sqlrows.GetInt32("LOCATION")
