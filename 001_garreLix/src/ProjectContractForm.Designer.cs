@@ -251,6 +251,12 @@ public sealed class ProjectContractForm : garreLix.BaseForm {
                 lblProjectId.Text = row[StringTable.elf(1331046918)].ToString();
                 txtProjectDetail.Text = row[StringTable.elf(1331037826)].ToString();
                 lblProjectRef.Text = row[StringTable.elf(1331044124)].ToString();
+                cboPayTerm.Text = row[StringTable.elf(1331071988)].ToString();
+                txtPayTermDesc.Text = row[StringTable.elf(1331071927)].ToString();
+                lblPayTermId.Text = row[StringTable.elf(1331071962)].ToString();
+                if (row[StringTable.elf(1331046515)] != DBNull.Value) {
+                    projectAmount = Convert.ToDouble(row[StringTable.elf(1331046515)].ToString());
+                }
             } else {
                 Msg.Warning(StringTable.elf(1331144559));
                 cboProject.Text = string.Empty;
@@ -269,7 +275,7 @@ public sealed class ProjectContractForm : garreLix.BaseForm {
                 cboTax.Text = row[StringTable.elf(1331070041)].ToString();
                 txtTaxDesc.Text = row[StringTable.elf(1331101122)].ToString();
                 lblTaxId.Text = row[StringTable.elf(1331070063)].ToString();
-
+                defaultTaxRate = Convert.ToDouble(row[StringTable.elf(1331101136)].ToString());
             } else {
                 Msg.Warning(StringTable.elf(1331163805));
                 cboTax.Text = string.Empty;
@@ -563,7 +569,7 @@ public sealed class ProjectContractForm : garreLix.BaseForm {
                 DateTime itemStart;
                 itemStart = new DateTime();
                 DateTime.TryParse(grdItems.Cell(row, StringTable.elf(1331047076)).Text, out itemStart);
-                if (itemStart.Date < dtpStartDate.Value) {
+                if (itemStart.Date < dtpStartDate.Value.Date) {
                     Msg.Warning(StringTable.elf(1331166708));
                     grdItems.Cell(row, StringTable.elf(1331047076)).SetFocus();
                     return false;
