@@ -465,7 +465,8 @@ public sealed class ProjectEntryForm : BaseForm
         {
             tbTaxRate.Text = StringTable.elf(1331048286);
             lblTaxId.Text = StringTable.elf(1331048286);
-            CalcTax();
+            CalcNetAmount();
+            CalcRetainage();
         }
     }
 
@@ -1391,15 +1392,8 @@ public sealed class ProjectEntryForm : BaseForm
         {
             int phaseId = gridCostTypes.Cell(gridCostTypes.ActiveCell.Row, StringTable.elf(1331071401)).IntegerValue;
             int ctid = gridCostTypes.Cell(gridCostTypes.ActiveCell.Row, StringTable.elf(1331037908)).IntegerValue;
-            // The row's old entry is removed from dtCostTypes before the list opens.
+            // The row's old entry is removed from dtCostTypes once a new cost type is accepted.
             DataRow[] oldRows = dtCostTypes.Select(StringTable.elf(1331112449) + phaseId + StringTable.elf(1331112470) + ctid);
-            if (oldRows.Length > 0)
-            {
-                for (int i = 0; i < oldRows.Length; i++)
-                {
-                    dtCostTypes.Rows.Remove(oldRows[i]);
-                }
-            }
             Rectangle bounds = gridCostTypes.Cell(e.Row, e.Col).Bounds;
             Point pt = bounds.Location;
             DataRow[] rows = CostType.ShowList(gridCostTypes, pt);
@@ -1412,6 +1406,13 @@ public sealed class ProjectEntryForm : BaseForm
                 {
                     Msg.Warning(StringTable.elf(1331144756));
                     return;
+                }
+                if (oldRows.Length > 0)
+                {
+                    for (int i = 0; i < oldRows.Length; i++)
+                    {
+                        dtCostTypes.Rows.Remove(oldRows[i]);
+                    }
                 }
                 gridCostTypes.Cell(row, StringTable.elf(1331037908)).Text = rows[0][StringTable.elf(1331037908)].ToString();
                 gridCostTypes.Cell(row, StringTable.elf(1331071436)).Text = rows[0][StringTable.elf(1331071436)].ToString();
