@@ -1495,8 +1495,8 @@ public sealed class ProjectEntryForm2 : BaseForm
 
     /// <summary>
     /// Scans dt in row order. A row with the special unit code and a cleared cost fails. A row with
-    /// cleared completed units fails unless it has that unit code, in which case the scan ends with
-    /// success and later rows are not checked.
+    /// cleared completed units fails unless it has that unit code, in which case the scan moves on
+    /// to the next row.
     /// </summary>
     private bool VALIDTPERCENT()
     {
@@ -1507,7 +1507,7 @@ public sealed class ProjectEntryForm2 : BaseForm
             if (dr[StringTable.elf(1331152760)].ToString() == StringTable.elf(1331048286))
             {
                 if (dr[StringTable.elf(1331053999)].ToString() == StringTable.elf(1331070020))
-                { return true; }
+                { continue; }
                 else
                 { Msg.Warning(StringTable.elf(1331151485)); return false; }
             }
