@@ -588,7 +588,7 @@ public sealed class PunLiEntryForm : BaseForm
                     // exactly. The time is then dropped, so only the calendar day is compared.
                     dt = DateTime.ParseExact(strDate, UserProfile.datefmt, null);
                     dt = Convert.ToDateTime(dt).Date;
-                    if (dt < this.txtdocument_date.Value)
+                    if (dt < this.txtdocument_date.Value.Date)
                     {
                         Msg.Warning(StringTable.elf(1330921319));
                         return false;
