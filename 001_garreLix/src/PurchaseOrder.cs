@@ -290,6 +290,7 @@ PurchaseOrderForm
 					Msg.Warning( StringTable.elf(1330929371) );
 					return false;
 				}
+				sql.Next();
 			}
 		}
 
@@ -300,7 +301,7 @@ PurchaseOrderForm
 		{
 			if( ItemGrid.Cell( r ,StringTable.elf(1331131768)).Text == string.Empty ||
 				ItemGrid.Cell( r ,StringTable.elf(1331046509)).Text == string.Empty)
-				return true;
+				continue;
 
 
 			int poDetailID = ItemGrid.Cell( r ,StringTable.elf(1331144681) ).IntegerValue;
