@@ -624,6 +624,11 @@ public sealed class RecurringInvoiceForm : BaseForm
         DataTable invTable = new DataTable();
         invTable = SQLQuery.GetTable("select top 1 * from dt_SalesHeader where recurrsalesid = " + recurrId
             + " and statuscode = 'POSTED' order by salesno", null);
+        if (invTable.Rows.Count == 0)
+        {
+            Msg.Warning("No recurrence history avaliable.");
+            return;
+        }
         //Invoice Amount
         invTable.Columns.Add("inv_amt", Type.GetType("System.String"));
         //Debit Account
