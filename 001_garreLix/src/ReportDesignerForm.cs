@@ -320,9 +320,8 @@ public sealed class ReportDesignerForm : Form {
 			Report report = new Report();
 			garreLix.SQLQuery reportQuery = new garreLix.SQLQuery(true);
 			string reportpath = garreLix.UserProfile.reportpath;
-			// This query uses currentReportId, which is set when a report node is clicked or a
-			// report is created.
-			reportQuery.Execute(StringTable.Get(1330913254) + currentReportId, null);
+			// This query uses the report ID stored in the selected node's Tag.
+			reportQuery.Execute(StringTable.Get(1330913254) + Convert.ToInt32(selectedNode.Tag), null);
 			reportQuery.Read();
 			string fileName = reportQuery.GetString(StringTable.Get(1330913028));
 			// The overwrite and reload happen only when the source file exists. Otherwise nothing
@@ -373,7 +372,7 @@ public sealed class ReportDesignerForm : Form {
 			{
 				Report report = new Report();
 				string reportpath = garreLix.UserProfile.reportpath;
-				if (System.IO.File.Exists(reportpath + StringTable.Get(1331052302) + dialog.CodeBox.Text + StringTable.Get(1331083018)))
+				if (System.IO.File.Exists(text + dialog.CodeBox.Text + StringTable.Get(1331083018)))
 				{
 					// Answering No leaves flag false, so nothing is copied or saved and the dialog
 					// is closed.
