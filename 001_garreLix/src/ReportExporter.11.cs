@@ -73,18 +73,8 @@ public sealed partial class ReportExporter
                     }
                     //Assign Row First or for first Product Code
                     DataRow r = null;
-                    // The row count against k decides whether this master gets a new row or reuses
-                    // row 0. For the first master the table is empty, so a new row is always
-                    // added. For later masters the count left by earlier detail lines decides:
-                    // when it equals k, these values are written over row 0 and no row is added.
-                    if (dt.Rows.Count != k)
-                    {
-                        r = dt.NewRow();
-                    }
-                    else
-                    {
-                        r = dt.Rows[0];
-                    }
+                    // Each master gets a new row of its own.
+                    r = dt.NewRow();
 
                     //Assign Db Value to Report Table
                     r["cust_code"] = _query.GetString("cust_code");
@@ -104,10 +94,7 @@ public sealed partial class ReportExporter
                     r["unit_price"] = _query.GetDouble("unit_price");
                     r["gross"] = _query.GetDouble("gross");
                     r["amount"] = _query.GetDouble("amount");
-                    if (dt.Rows.Count != k)
-                    {
-                        dt.Rows.Add(r);
-                    }
+                    dt.Rows.Add(r);
 
                     //Query to select second item for particular product code
                     string _sql2 = "SELECT * FROM ar_order_dtl WHERE";
@@ -251,16 +238,8 @@ public sealed partial class ReportExporter
                     }
                     //Assign Row First or for first Product Code
                     DataRow r = null;
-                    // Same row-reuse rule as the sales order slip: a new row unless the count
-                    // equals k, then row 0 is overwritten.
-                    if (dt.Rows.Count != k)
-                    {
-                        r = dt.NewRow();
-                    }
-                    else
-                    {
-                        r = dt.Rows[0];
-                    }
+                    // As in the sales order slip, each master gets a new row of its own.
+                    r = dt.NewRow();
 
                     //Assign Db Value to Report Table
                     r["cust_code"] = _query.GetString("cust_code");
@@ -277,13 +256,10 @@ public sealed partial class ReportExporter
                     r["unit_price"] = _query.GetDouble("unit_price");
                     r["gross"] = _query.GetDouble("gross");
                     r["amount"] = _query.GetDouble("amount");
-                    if (dt.Rows.Count != k)
-                    {
-                        dt.Rows.Add(r);
-                    }
+                    dt.Rows.Add(r);
 
                     //Query to select second item for particular product code
-                    string _sql2 = "SELECT * FROM ar_order_dtl WHERE";
+                    string _sql2 = "SELECT * FROM ap_order_dtl WHERE";
                     _sql2 += " order_no =";
                     _sql2 += f.SubcontractCodeLabel.IntegerValue;
                     _sql2 += " AND prod_code='";
@@ -515,7 +491,7 @@ public sealed partial class ReportExporter
                 string _sql2 = "SELECT s.comp_id, s.vo_no, s.bill_no, s.bill_amt, s.sdate ";
                 _sql2 += "FROM sal_trans_bill_dtl AS s";
                 _sql2 += " WHERE s.sdate BETWEEN #" + m_from.ToString("MM/dd/yyyy") + "# AND #" + m_to.ToString("MM/dd/yyyy") + "#";
-                _sql2 += " AND s.vo_no = " + f.ProjectIdLabel.IntegerValue;
+                _sql2 += " AND s.vo_no = " + f.ProjectIdLabel.IntegerValue + " AND s.comp_id = " + UserProfile.compid;
                 _sql2 += " ORDER BY s.bill_no";
                 dt2 = SQLQuery.GetTable(_sql2, null);
 
@@ -542,7 +518,7 @@ public sealed partial class ReportExporter
                 // Both start and end must fall in the period, so items that started before it or
                 // end after it are left out.
                 _sql3 += " AND s.edate BETWEEN #" + m_from.ToString("MM/dd/yyyy") + "# AND #" + m_to.ToString("MM/dd/yyyy") + "#";
-                _sql3 += " AND s.vo_no = " + f.ProjectIdLabel.IntegerValue + " ORDER BY s.sdate";
+                _sql3 += " AND s.vo_no = " + f.ProjectIdLabel.IntegerValue + " AND s.comp_id = " + UserProfile.compid + " ORDER BY s.sdate";
                 dt3 = SQLQuery.GetTable(_sql3, null);
 
                 if (f.PriorityCombo.Text == "Expenditure")
