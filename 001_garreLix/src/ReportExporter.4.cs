@@ -90,7 +90,7 @@ public sealed partial class ReportExporter
             // Only a positive party ID adds the filter. Zero or negative returns every party.
             if (partyID > 0)
             {
-                sql += " and PartyDocMast.PartyID=" + partyID;
+                sql += " and PartyID=" + partyID;
             }
             sql += StringTable.elf(1330947117);
             DataTable dt = SQLQuery.GetTable(sql, null);
@@ -401,7 +401,7 @@ public sealed partial class ReportExporter
         if (objF.ShowDialog() == DialogResult.OK)
         {
             DataTable dt = new DataTable();
-            string sql = StringTable.elf(1331002720) + objF.SelectedStartDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1331069468) + "'" + objF.SelectedEndDate.ToString(StringTable.elf(1331050240)) + "' and YearID=" + UserProfile.compid;
+            string sql = StringTable.elf(1331002720) + objF.SelectedStartDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1331069468) + "'" + objF.SelectedEndDate.ToString(StringTable.elf(1331050240)) + "' and YearID=" + UserProfile.yearid;
             if (objF.BomCodeLabel.IntegerValue != 0)
             {
                 sql = sql + StringTable.elf(1331054421) + objF.BomCodeLabel.IntegerValue;
@@ -432,7 +432,7 @@ public sealed partial class ReportExporter
         if (objF.ShowDialog() == DialogResult.OK)
         {
             DataTable dt = new DataTable();
-            string sql = "Select * From Qry_DailyStatus Where Date='" + objF.SelectedStartDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1331069468) + StringTable.elf(1330971762) + objF.SelectedEndDate.ToString(StringTable.elf(1331050240)) + "' and YearID=" + UserProfile.compid;
+            string sql = "Select * From Qry_DailyStatus Where Date='" + objF.SelectedStartDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1331069468) + StringTable.elf(1330971762) + objF.SelectedEndDate.ToString(StringTable.elf(1331050240)) + "' and YearID=" + UserProfile.yearid;
             if (objF.ItemCodeLabel.IntegerValue != 0)
             {
                 sql = sql + StringTable.elf(1331047803) + objF.ItemCodeLabel.IntegerValue;
