@@ -39,7 +39,7 @@ public sealed partial class ReportExporter	{
 			int nCategoryID = frm.ItemCodeLabel.IntegerValue;
 			int ntypeid = frm.StockLocationNameLabel.IntegerValue;
 			
-			// strsort stays empty when no sort entry is selected.
+			// strsort stays empty when no sort entry is selected, unless the list holds one sort value.
 			string strsort = string.Empty;
 			if(frm.ObjectCombo.SelectedIndex != -1) {
 				ObjStruct objsort = (ObjStruct)frm.ObjectCombo.Items[frm.ObjectCombo.SelectedIndex];
@@ -68,6 +68,10 @@ public sealed partial class ReportExporter	{
 			// ConfigQuery.
 			if(frm.ObjectCombo.Text == string.Empty){
 				nsort = QueryCache.ConfigQuery.Count;
+				if(nsort == 1){
+					QueryCache.ConfigQuery.First();
+					strsort = QueryCache.ConfigQuery.GetString(StringTable.elf(1331131768));
+				}
 			} else {
 				nsort = 1;
 			}
@@ -86,7 +90,7 @@ public sealed partial class ReportExporter	{
 			// is chosen. For example, 2 locations and 3 sort values give 6 lookups, all added into
 			// qtyinit.
 			for (int k=0;k<nloop;k++){									   //k = Loop Type
-				if(nloop != 1){
+				if(frm.StockLocationNameLabel.IntegerValue == 0){
 					ntypeid = QueryCache.CompanyQuery.GetInt32(StringTable.elf(1331099576));
 				}
 				if(nsort != 1){
@@ -300,9 +304,9 @@ public sealed partial class ReportExporter	{
 				if(nsort == 1){
 					strsortname = strsort;
 				} else {
-					strsortname = string.Empty;
+					strsortname = sq2.GetString(StringTable.elf(1331131768));
 				}
-				rows[StringTable.elf(1331131768)] = strsort;
+				rows[StringTable.elf(1331131768)] = strsortname;
 				tab.Rows.Add(rows);
 				sq2.Next();
 			}
