@@ -174,7 +174,7 @@ public sealed partial class ReportExporter
                     strtran1 += StringTable.elf(1330995591) + dinc + dozaimae.SelectedStartDate.ToString(StringTable.elf(1331050240)) + dinc
                         + StringTable.elf(1331048450) + dinc + dozaimae.SelectedEndDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1331130144) + dinc;
                     SQLQuery dtran1 = new SQLQuery(strtran1, false);
-                    if (dtran.Count > 0)
+                    if (dtran1.Count > 0)
                     {
                         // The amount is added onto dbqtyp so the received columns show the
                         // combined quantity. Closing gains only this added amount.
@@ -251,7 +251,7 @@ public sealed partial class ReportExporter
             if (opbal > 0)
                 debit = opbal;
             else
-                credit = opbal;
+                credit = -opbal;
             balance += debit;
             balance -= credit;
 
@@ -288,19 +288,21 @@ public sealed partial class ReportExporter
                     drow = dtcus.NewRow();
                     drow[StringTable.elf(1331047916)] = dtquery[StringTable.elf(1331047916)];
                     drow[StringTable.elf(1331084653)] = dtquery[StringTable.elf(1331084653)];
-                    drow[StringTable.elf(1331057520)] = fromdate;
+                    drow[StringTable.elf(1331057520)] = dtquery[StringTable.elf(1331057520)];
                     drow[StringTable.elf(1331049168)] = dtquery[StringTable.elf(1331049168)];
                     drow[StringTable.elf(1331057543)] = dtquery[StringTable.elf(1331057543)];
                     drow[StringTable.elf(1331057563)] = dtquery[StringTable.elf(1331057563)];
                     drow[StringTable.elf(1331057585)] = dtquery[StringTable.elf(1331057585)];
+                    debit = 0;
+                    credit = 0;
                     if (dtquery[StringTable.elf(1331057577)] != DBNull.Value)
                         debit = Convert.ToDouble(dtquery[StringTable.elf(1331057577)]);
                     if (dtquery[StringTable.elf(1331057597)] != DBNull.Value)
                         credit = Convert.ToDouble(dtquery[StringTable.elf(1331057597)]);
                     // The balance runs across rows in the order the query returns them, so that
                     // ordering decides each running figure.
-                    balance += credit;
-                    balance -= debit;
+                    balance += debit;
+                    balance -= credit;
                     drow[StringTable.elf(1331057577)] = debit;
                     drow[StringTable.elf(1331057597)] = credit;
                     drow[StringTable.elf(1330983532)] = balance;
@@ -361,7 +363,7 @@ public sealed partial class ReportExporter
             if (opbal > 0)
                 debit = opbal;
             else
-                credit = opbal;
+                credit = -opbal;
             // The opening balance follows the same rule as the account statement: positive goes to
             // debit, otherwise to credit.
             balance += debit;
@@ -395,18 +397,20 @@ public sealed partial class ReportExporter
                     drow = dtcash.NewRow();
                     drow[StringTable.elf(1331047916)] = dtquery[StringTable.elf(1331047916)];
                     drow[StringTable.elf(1331084653)] = dtquery[StringTable.elf(1331084653)];
-                    drow[StringTable.elf(1331057520)] = fromdate;
+                    drow[StringTable.elf(1331057520)] = dtquery[StringTable.elf(1331057520)];
                     drow[StringTable.elf(1331049168)] = dtquery[StringTable.elf(1331049168)];
                     drow[StringTable.elf(1331057543)] = dtquery[StringTable.elf(1331057543)];
                     drow[StringTable.elf(1331057563)] = dtquery[StringTable.elf(1331057563)];
                     drow[StringTable.elf(1331057585)] = dtquery[StringTable.elf(1331057585)];
+                    debit = 0;
+                    credit = 0;
                     if (dtquery[StringTable.elf(1331057577)] != DBNull.Value)
                         debit = Convert.ToDouble(dtquery[StringTable.elf(1331057577)]);
                     if (dtquery[StringTable.elf(1331057597)] != DBNull.Value)
                         credit = Convert.ToDouble(dtquery[StringTable.elf(1331057597)]);
                     // The balance runs across rows in query order.
-                    balance += credit;
-                    balance -= debit;
+                    balance += debit;
+                    balance -= credit;
                     drow[StringTable.elf(1331057577)] = debit;
                     drow[StringTable.elf(1331057597)] = credit;
                     drow[StringTable.elf(1330983532)] = balance;
