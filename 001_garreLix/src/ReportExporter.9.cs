@@ -476,8 +476,8 @@ public sealed partial class ReportExporter
             row["會計日期"]=query.GetDateTime("會計日期");
             row["廠商/客戶"]=query.GetString("廠商/客戶");
             row["科目"]=query.GetString("科目");
-            row["單據金額"]=query.GetDouble("單據金額");
-            row["沖帳金額"]=query.GetDouble("沖帳金額");
+            row["單據金額"]=0;
+            row["沖帳金額"]=query.GetDouble("PAYAMT");
             row["BILLAMT"]=query.GetDouble("BILLAMT");
             row["DIFF"]=query.GetDouble("BILLAMT")-query.GetDouble("TOTAMT");
             row["傳票金額"]=query.GetDouble("傳票金額");
@@ -515,7 +515,7 @@ public sealed partial class ReportExporter
             // columns are fixed at 0. DIFF uses PLANAMT rather than BILLAMT.
             row["單據金額"]=0;
             row["沖帳金額"]=0;
-            row["BILLAMT"]=query.GetDouble("BILLAMT");
+            row["BILLAMT"]=query.GetDouble("PLANAMT");
             row["DIFF"]=query.GetDouble("PLANAMT")-query.GetDouble("TOTAMT");
             row["傳票金額"]=0;
             row["備註"]=query.GetString("備註");
