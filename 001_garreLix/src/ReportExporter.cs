@@ -342,7 +342,7 @@ public sealed partial class ReportExporter
     }
     /// <summary>
     /// Prepares the report, exports it to PDF and sends it through the stored account. Returns
-    /// false for an empty template name, missing mail settings, or a cancelled dialog.
+    /// false for an empty template name, missing mail settings, a cancelled dialog, or an error.
     /// </summary>
     public static bool EmailReport(string toS, DataTable dt, string dsName, string RPTname, string[] parameterName, string[] parameterValue)
     {
@@ -459,12 +459,14 @@ public sealed partial class ReportExporter
         {
             garreLix.Msg.WriteLog(e.Message.ToString() + "\r\n" + e.StackTrace.ToString());
             System.Windows.Forms.MessageBox.Show(e.Message.ToString(), e.TargetSite.ToString());
+            return false;
         }
 
         catch (System.SystemException exc)
         {
             garreLix.Msg.WriteLog(exc.Message.ToString() + "\r\n" + exc.StackTrace.ToString());
             System.Windows.Forms.MessageBox.Show(exc.Message.ToString(), exc.TargetSite.ToString());
+            return false;
         }
         return true;
     }
