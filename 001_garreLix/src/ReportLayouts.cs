@@ -26,7 +26,7 @@ public static class ReportLayouts
                     { "Remaining Unit Cost", "RESOURCE_REMAIN_UNIT_COST", "DOUBLE" },
                     { "Budgeted Total Cost", "RESOURCE_BUDGET_TOTAL_COST", "DOUBLE" },
                     { "Actual This Period", "RESOURCE_PERIOD_DIRECTACT", "DOUBLE" },
-                    { "Actual Total Cost", "RESOURCE_ACTUAL_TOTAL_COST", "DATETIME" },
+                    { "Actual Total Cost", "RESOURCE_ACTUAL_TOTAL_COST", "DOUBLE" },
                     { "RESOURCE_REMAIN_TOTAL_COST", "RESOURCE_REMAIN_TOTAL_COST", "0" },
                     { "RESOURCE_ATCOMP_TOTAL_COST", "RESOURCE_ATCOMP_TOTAL_COST", "0" }
                 };
