@@ -688,8 +688,8 @@ public sealed class RequisitionForm : BaseForm
 			curtab.SetValue("reqdocno", 0);
 		}
 		
-		lblrequser.Text = UserProfile.userid.ToString();
-		txtuser.Text = UserProfile.username;
+		txtuser.Text = UserProfile.userid.ToString();
+		lblrequser.Text = UserProfile.username;
 		// Index 0 of cboamend is "Initialized".
 		cboamend.SelectedIndex = 0;
 		txtstatus.Text = "Initialized";
