@@ -357,7 +357,7 @@ public sealed class RetainInvoiceForm : BaseForm
         ((System.Windows.Forms.Control)BtnProj).Size = new System.Drawing.Size(75, 27);
         ((System.Windows.Forms.Control)BtnProj).TabIndex = 4;
         ((System.Windows.Forms.Control)BtnProj).TabStop = false;
-        ((System.Windows.Forms.Control)BtnProj).Text = "Export";
+        ((System.Windows.Forms.Control)BtnProj).Text = "Delete";
         ((System.Windows.Forms.Control)BtnProj).Click += new System.EventHandler(Grid_KeyDown);
         detailGrid.AutoAddCheckCols = StringTable.elf(1331149070);
         detailGrid.AutoAddRow = true;
