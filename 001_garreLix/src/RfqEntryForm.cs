@@ -426,7 +426,11 @@ public sealed class RfqEntryForm : BaseForm
             int i = gRFQItem.ActiveCell.Row;
 
             gRFQItem.Cell(i, StringTable.elf(1331053999)).Text = obj.unitcode;
-            gRFQItem.Cell(i, StringTable.elf(1331132057)).Text = obj.unitqty.ToString();
+            // InitUnit does not load a unit quantity, so the quantity cell is kept unless one is set.
+            if (obj.unitqty != 0)
+            {
+                gRFQItem.Cell(i, StringTable.elf(1331132057)).Text = obj.unitqty.ToString();
+            }
         }
     }
     /// <summary>
