@@ -100,7 +100,8 @@ public sealed class SendEmailForm : Form
 			mail.Credentials = new NetworkCredential(form.emailuserid, "<smtp-password>");
 			MailMessage msg = new MailMessage();
 			msg.From = new MailAddress(form.emailuserid);
-			msg.To.Add(new MailAddress(tbemailcc.Text));
+			msg.To.Add(new MailAddress(tbemailuserid.Text));
+			msg.CC.Add(new MailAddress(tbemailcc.Text));
 			msg.Subject = tbemailsubject.Text;
 			// The body goes out as HTML, so plain line breaks typed in the box do not show as
 			// breaks.
@@ -115,6 +116,10 @@ public sealed class SendEmailForm : Form
 		catch (SmtpException excep)
 		{
 			Msg.WriteLog("EMAIL CREATE FORM SEND BUTTON,  " + excep.Message.ToString() + " " + excep.StackTrace.ToString());
+			Msg.Warning(excep.Message.ToString());
+		}
+		catch (FormatException excep)
+		{
 			Msg.Warning(excep.Message.ToString());
 		}
 	}
