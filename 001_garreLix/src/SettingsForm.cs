@@ -1603,7 +1603,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
 			array = Encoding.ASCII.GetBytes(string.Empty);
 			// Appending zero bytes creates the probe file if it is missing and leaves an existing
 			// one unchanged. Any failure to open it is logged and counts as not writable.
-			FileStream fileStream = new FileStream(p + "ThisFileShouldNotExist.txt", FileMode.Append);
+			FileStream fileStream = new FileStream(Path.Combine(p, "ThisFileShouldNotExist.txt"), FileMode.Append);
 			fileStream.Write(array, 0, array.Length);
 			fileStream.Close();
 		}
@@ -1614,9 +1614,9 @@ public sealed class SettingsForm : System.Windows.Forms.Form
 			return result;
 		}
 		// The probe file is deleted whether or not this call created it.
-		if (System.IO.File.Exists(p + "ThisFileShouldNotExist.txt"))
+		if (System.IO.File.Exists(Path.Combine(p, "ThisFileShouldNotExist.txt")))
 		{
-			System.IO.File.Delete(p + "ThisFileShouldNotExist.txt");
+			System.IO.File.Delete(Path.Combine(p, "ThisFileShouldNotExist.txt"));
 		}
 		result = true;
 		return result;
@@ -1918,10 +1918,10 @@ public sealed class SettingsForm : System.Windows.Forms.Form
 		sQLQuery.Execute("SELECT * FROM EmailSetting where compid=" + UserProfile.compid + " ORDER BY ID", null);
         for (int i = 0; i < sQLQuery.Count; i++)
         {
-            ListViewItem listViewItem = new ListViewItem(sQLQuery.GetString("objid"));
-            listViewItem.SubItems.Add(sQLQuery.GetString("emailserv"));
+            ListViewItem listViewItem = new ListViewItem(sQLQuery.GetString("emailserv"));
             listViewItem.SubItems.Add(sQLQuery.GetString("emailhost"));
             listViewItem.SubItems.Add(sQLQuery.GetString("emailuser"));
+            listViewItem.SubItems.Add(sQLQuery.GetString("emailuserid"));
             listViewItem.SubItems.Add(sQLQuery.GetString("emailpass"));
             listViewItem.SubItems.Add(sQLQuery.GetString("emailfullname"));
             listViewItem.SubItems.Add(sQLQuery.GetString("emailport"));
