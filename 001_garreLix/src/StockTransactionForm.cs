@@ -1664,7 +1664,7 @@ public sealed class StockTransactionForm : BaseForm
         // sequence stored on the header.
         if (iMode == 0)
         {
-            string docNo = string.Empty;
+            string docNo = edocno.Text;
             int docSeq = 0;
             if (Document.IsAuto(StringTable.elf(1331131509)))
             {
