@@ -1144,6 +1144,8 @@ public sealed class SubcontractForm : BaseForm
                 phasegrid.Cell(rowindex, StringTable.elf(1331046515)).Text = rows[0][StringTable.elf(1331046515)].ToString();
             }
 
+            if (rows == null) return;
+
             // Any stored cost lines for the phase id now in the row are deleted from the database
             // and from profitboard. The project's default cost types for that phase are then
             // loaded. Tax fields start blank, so tax must be chosen again.
@@ -1542,6 +1544,7 @@ public sealed class SubcontractForm : BaseForm
         }
 
         if (profitboard.Rows.Count > 0) ShowCostTypes();
+        this.checkstate = true;
     }
 
     /// <summary>
@@ -1608,7 +1611,7 @@ public sealed class SubcontractForm : BaseForm
             return;
         }
 
-        docno.ReadOnly = true;
+        docno.ReadOnly = false;
         curtab.SetValue(StringTable.elf(1331063847), 0);
     }
 
@@ -1772,7 +1775,7 @@ public sealed class SubcontractForm : BaseForm
 
                         if (UserProfile.isauditable == 1)
                         {
-                            Hashtable ht_prow2 = costtypegrid.GetAuditData(j, null);
+                            Hashtable ht_prow2 = costtypegrid.GetAuditData(j, row);
                             if (ht_prow2 != null)
                                 prow2.SaveAuditLog(StringTable.elf(1331068319), UserProfile.userid, ht_prow2, prow2.ID, curtab.ID);
                         }
