@@ -105,7 +105,7 @@ public sealed partial class SubmittalForm : BaseForm
     public bool BeforeDelete()
     {
         int itemid = this.lvTest.GetSelItemId();
-        string docid = this.Text;	// 获取主编号
+        string docid = this.txtDocId.Text;	// 获取主编号
 
         DataTable dt = new DataTable();
 
