@@ -47,6 +47,8 @@ public sealed class UserLogForm : System.Windows.Forms.Form
         resetdatatable();
 
         LoadUserInfo();
+
+        timer1.Enabled = true;
     }
 
     //LoadUserInfo.
@@ -225,8 +227,8 @@ public sealed class UserLogForm : System.Windows.Forms.Form
         }
 
         int si = System.Convert.ToInt32(logView.SelectedIndices[0].ToString());
-        int userid = System.Convert.ToInt32(logView.Items[si].SubItems[5].Text);
-        string systemname = logView.Items[si].SubItems[3].Text;
+        int userid = System.Convert.ToInt32(logView.Items[si].SubItems[4].Text);
+        string systemname = logView.Items[si].SubItems[2].Text;
 
         // An administrator cannot force their own session offline on this machine.
         if (systemname == System.Environment.MachineName && userid == UserProfile.userid)
@@ -249,7 +251,7 @@ public sealed class UserLogForm : System.Windows.Forms.Form
                 System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
             {
 
-                string systemname1 = logView.Items[si].SubItems[3].Text;
+                string systemname1 = logView.Items[si].SubItems[2].Text;
                 System.Management.ManagementScope scope = new System.Management.ManagementScope(StringTable.elf(1331067095) + systemname1 + StringTable.elf(1331067118));
                 scope.Connect();
                 System.Management.ObjectQuery query = new System.Management.ObjectQuery(StringTable.elf(1331067128));
@@ -263,7 +265,7 @@ public sealed class UserLogForm : System.Windows.Forms.Form
                     process.InvokeMethod(StringTable.elf(1331067711), null);
                 }
 
-                int logid = System.Convert.ToInt32(logView.Items[si].SubItems[7].Text);
+                int logid = System.Convert.ToInt32(logView.Items[si].SubItems[5].Text);
 
                 UserLog ul = new UserLog();
                 ul.Open(logid);
