@@ -419,7 +419,7 @@ public sealed class UserManagementForm : System.Windows.Forms.Form
         this.btnSaveGroup.TabIndex = 22;
         this.btnSaveGroup.TabStop = false;
         this.btnSaveGroup.Tag = "Global_save";
-        this.btnSaveGroup.Text = "Save";
+        this.btnSaveGroup.Text = "Delete";
         this.btnSaveGroup.Click += new System.EventHandler(this.btnDeleteObject_Click);
         // 
         // btnCancelGroup
@@ -432,7 +432,7 @@ public sealed class UserManagementForm : System.Windows.Forms.Form
         this.btnCancelGroup.TabIndex = 21;
         this.btnCancelGroup.TabStop = false;
         this.btnCancelGroup.Tag = "Global_cancel";
-        this.btnCancelGroup.Text = "Cancel";
+        this.btnCancelGroup.Text = "Delete";
         this.btnCancelGroup.Click += new System.EventHandler(this.btnDeleteScreenPart_Click);
         // 
         // btnDeleteScreen
@@ -914,7 +914,14 @@ public sealed class UserManagementForm : System.Windows.Forms.Form
 			return;
 		}
 		Users user = new Users();
-		if (user.Exists(StringTable.Get(1331129707)+txtUsername.Text.Trim().Replace("'", "''")+StringTable.Get(1331049907)))
+		bool renamed = true;
+		if (UserIdLabel.Text != string.Empty)
+		{
+			Users current = new Users();
+			current.Open(UserIdLabel.IntegerValue);
+			renamed = !string.Equals((current.username ?? string.Empty).Trim(), txtUsername.Text.Trim(), StringComparison.OrdinalIgnoreCase);
+		}
+		if (renamed && user.Exists(StringTable.Get(1331129707)+txtUsername.Text.Trim().Replace("'", "''")+StringTable.Get(1331049907)))
 		{
 			Msg.Warning(StringTable.Get(1330967363));
 			return;
@@ -1451,8 +1458,8 @@ public sealed class UserManagementForm : System.Windows.Forms.Form
             if (p == 1)
 			{
 				SQLQuery qr = new SQLQuery(StringTable.Get(1330968749), false);
-				grdUserPermissionLevel3.Rows = qr.Count;
-				for(int p_row = 1; p_row < qr.Count ; p_row++)
+				grdUserPermissionLevel3.Rows = qr.Count + 1;
+				for(int p_row = 1; p_row <= qr.Count ; p_row++)
 				{
 					grdUserPermissionLevel3.Cell(p_row, StringTable.Get(1331123380)).Text		= qr.GetString(StringTable.Get(1331062867));
 					grdUserPermissionLevel3.Cell(p_row, StringTable.Get(1331123367)).Text		= qr.GetString(StringTable.Get(1331063194));
@@ -1472,8 +1479,8 @@ public sealed class UserManagementForm : System.Windows.Forms.Form
 					grdUserPermissionLevel3.Cell(p_row, StringTable.Get(1330969678)).Locked		= true;
 				}
 				qr = new SQLQuery(StringTable.Get(1330968831), false);
-				grdUserPermissionLevel2.Rows = qr.Count;
-				for(int p_row = 1; p_row < qr.Count ; p_row++)
+				grdUserPermissionLevel2.Rows = qr.Count + 1;
+				for(int p_row = 1; p_row <= qr.Count ; p_row++)
 				{
 					grdUserPermissionLevel2.Cell(p_row, StringTable.Get(1331123380)).Text		= qr.GetString(StringTable.Get(1331090244));
 					grdUserPermissionLevel2.Cell(p_row, StringTable.Get(1331123367)).Text		= qr.GetString(StringTable.Get(1331090263));
