@@ -145,7 +145,7 @@ public sealed class WorkActivityForm2 : BaseForm
 		WorkActivity header = new WorkActivity();
 		header.Open(curtab.ID);
 
-		header.logid = this.tCompanyID.IntegerValue;
+		header.logid = this.tLogid.IntegerValue;
 		header.Update(UserProfile.userid);
 	}
 
