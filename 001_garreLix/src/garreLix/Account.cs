@@ -180,6 +180,7 @@ namespace garreLix
             {
                 debit = 0;
                 credit = 0;
+                return 0;
             }
            
             double deb = 0;
