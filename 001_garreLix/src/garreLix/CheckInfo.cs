@@ -44,8 +44,9 @@ namespace garreLix
                     tchno = "1001";
                 string qry;
 
-                qry = "select max(checkno) as checkno from chequelist where jrno<>'' and bankid=" + bankid
-                    + " and checkinfoid=" + q.GetInt32("checkinfoid");
+                qry = "select top 1 checkno from chequelist where jrno<>'' and bankid=" + bankid
+                    + " and checkinfoid=" + q.GetInt32("checkinfoid")
+                    + " order by len(checkno) desc, checkno desc";
                 
                 SQLQuery dr = new SQLQuery(qry, false);
                 if (dr.Count > 0)
