@@ -1581,14 +1581,6 @@ namespace garreLix
 
 			int phaseId = gridCostTypes.Cell(gridCostTypes.ActiveCell.Row, StringTable.elf(1331071401)).IntegerValue;
 			int costTypeId = gridCostTypes.Cell(gridCostTypes.ActiveCell.Row, StringTable.elf(1331037908)).IntegerValue;
-			// The buffer row for this phase and cost type is removed before the list opens. It
-			// stays removed even if nothing is chosen or the pick is refused as a duplicate.
-			DataRow[] rows = costTypeTable.Select(StringTable.elf(1331112449) + phaseId + StringTable.elf(1331112470) + costTypeId);
-			for (int i = 0; i < rows.Length; i++)
-			{
-				costTypeTable.Rows.Remove(rows[i]);
-			}
-
 			Point location = gridCostTypes.Cell(e.Row, e.Col).Bounds.Location;
 			DataRow[] selected = CostType.ShowList(gridCostTypes, location);
 			if (selected != null)
@@ -1600,6 +1592,13 @@ namespace garreLix
 				{
 					Msg.Warning(StringTable.elf(1331144756));
 					return;
+				}
+				// The buffer row for this phase and cost type is removed only once a new cost type
+				// is accepted.
+				DataRow[] rows = costTypeTable.Select(StringTable.elf(1331112449) + phaseId + StringTable.elf(1331112470) + costTypeId);
+				for (int i = 0; i < rows.Length; i++)
+				{
+					costTypeTable.Rows.Remove(rows[i]);
 				}
 				gridCostTypes.Cell(row, StringTable.elf(1331037908)).Text = selected[0][StringTable.elf(1331037908)].ToString();
 				gridCostTypes.Cell(row, StringTable.elf(1331071470)).Text = selected[0][StringTable.elf(1331071470)].ToString();
@@ -1740,7 +1739,10 @@ namespace garreLix
 		{
 			// Only the header row means there are no phases, so there are no items to show.
 			if (gridPhases.Rows == 1)
+			{
+				costTypeTable.Clear();
 				return;
+			}
 
 			// Focusing row 1 makes it the active phase, so ShowPhaseCostTypes below shows the
 			// first phase's items.
@@ -2037,12 +2039,13 @@ namespace garreLix
 				return;
 
 			DataRow row = SQLQuery.GetRow(StringTable.elf(1331157637) + SqlText(cmbTax.Text) + StringTable.elf(1331037742) + UserProfile.compid, null);
-			// A match sets rate and id but, unlike the drop-down, does not recalculate totals.
+			// A match sets rate and id and, like the drop-down, recalculates totals.
 			if (row != null)
 			{
 				cmbTax.Text = row[StringTable.elf(1331070041)].ToString();
 				tbTaxRate.Text = row[StringTable.elf(1331101136)].ToString();
 				lblTaxId.Text = row[StringTable.elf(1331070063)].ToString();
+				CalculateTotal();
 				return;
 			}
 			Msg.Warning(StringTable.elf(1331163805));
@@ -2111,7 +2114,7 @@ namespace garreLix
 								phaseIds = phaseIds + recordId.ToString() + StringTable.elf(1331063599);
 							// Rows of the first table are the header itself and get no header id.
 							if (tableNo > 1)
-								log.hrecordid = curtab.ID;
+								log.hrecordid = p_id;
 							log.recordid = recordId;
 							log.tablename = table;
 							log.columnname = column.ToString();
@@ -2144,7 +2147,7 @@ namespace garreLix
 							log.New(string.Empty);
 							if (costTypes.Columns.IndexOf(column) == 0)
 								recordId = Convert.ToInt32(row[column]);
-							log.hrecordid = curtab.ID;
+							log.hrecordid = p_id;
 							log.recordid = recordId;
 							log.tablename = StringTable.elf(1331152138);
 							log.columnname = column.ToString();
