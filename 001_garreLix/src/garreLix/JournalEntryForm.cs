@@ -211,8 +211,8 @@ namespace garreLix
             double totalCredit = this.grdDetail.GetTotal(StringTable.elf(1331057597));
             // Both totals must be non-zero and equal. A grid with no amounts fails, and so does
             // 100 debit against 0 credit. 100 against 100 passes. The two currency columns are
-            // compared with == and no tolerance.
-            if (totalDebit == 0d || totalCredit == 0d || totalDebit != totalCredit)
+            // compared as decimal values.
+            if (totalDebit == 0d || totalCredit == 0d || (decimal)totalDebit != (decimal)totalCredit)
             {
                 Msg.Warning(StringTable.elf(1331057257));
                 return false;
