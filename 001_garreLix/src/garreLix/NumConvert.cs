@@ -669,7 +669,7 @@ namespace garreLix
                 string part1 = string.Empty;
                 string part2 = string.Empty;
                 part1 = s.Substring(0, decpos);
-                part2 = s.Substring(decpos + 1, s.Length - decpos - 1);
+                part2 = s.Substring(decpos + 1, s.Length - decpos - 1).PadRight(2, '0');
                 long ptt2 = 0;
                 long.TryParse(part1, out ptt2);
                 part1 = NumToWord(ptt2);
