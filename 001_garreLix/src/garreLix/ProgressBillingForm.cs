@@ -1122,8 +1122,8 @@ namespace garreLix
 
 					if (lborigbalance.IntegerValue != 0)
 					{
-                        // This uses docdate as last captured. It stays at today's date until one
-                        // of the other lookups has copied dtContDate into it.
+                        // This uses the current contract date, as the other lookups do.
+                        docdate = dtContDate.Value;
                         dtDate.Value = Payterm.CalcDuePeriod(docdate, lborigbalance.IntegerValue);
 						dtDate.Enabled = false;
 					}
