@@ -325,7 +325,7 @@ namespace garreLix
                                 SaveRecurInv(_rid, _sortid, _invno, _prefix, _firstno, _counterlen);
                             }
                         }
-                        else if (_noenddate == 1)
+                        else if (_noenddate == 1 && _invdate == DateTime.Today)
                         {
                             SaveRecurInv(_rid, _sortid, _invno, _prefix, _firstno, _counterlen);
                         }
