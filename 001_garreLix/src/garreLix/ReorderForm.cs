@@ -86,7 +86,7 @@ namespace garreLix
 			btnClose.Size = new Size(75, 27);
 			btnClose.TabIndex = 3;
 			btnClose.Text = "Close";
-			btnClose.Click += btnClose_Click;
+			btnClose.Click += (s, a) => Close();
 
 			AutoScaleDimensions = new SizeF(6F, 14F);
 			AutoScaleMode = AutoScaleMode.Font;
@@ -203,6 +203,9 @@ namespace garreLix
 					gridReorder.Cell(i, "suppname").Text = reorderRows[i - 1]["suppname"].ToString();
 					gridReorder.Cell(i, "suppid").Text = reorderRows[i - 1]["suppid"].ToString();
 					gridReorder.Cell(i, "itemid").Text = reorderRows[i - 1]["itemid"].ToString();
+					gridReorder.Cell(i, "shiploc").Text = reorderRows[i - 1]["shiploc"].ToString();
+					gridReorder.Cell(i, "shipaddress").Text = reorderRows[i - 1]["shipaddress"].ToString();
+					gridReorder.Cell(i, "shipaddrid").Text = reorderRows[i - 1]["shipaddrid"].ToString();
 				}
 			}
 		}
@@ -256,6 +259,7 @@ namespace garreLix
 			SQLQuery query = new SQLQuery("select max(poid) as maxid from tmppos", false);
 
 			tmppos tmppos = new tmppos();		
+			tmppos.Delete("1 = 1");
 			for (int i = 1; i < gridReorder.Rows; i++)
 			{
 				// Only lines with a positive quantity, a chosen supplier and a chosen delivery
@@ -356,15 +360,15 @@ namespace garreLix
 				poheader.delivdate = poheader.podate;
 				poheader.status = "Open";
 				poheader.type = "Material Requisition";
-				poheader.shipdesc = tmppos.shiploc;
-				poheader.shipaddress = tmppos.shipaddress;
-				poheader.shipaddrid = tmppos.shipaddrid;
+				poheader.shipdesc = tmpItem.Rows[0]["shiploc"].ToString();
+				poheader.shipaddress = tmpItem.Rows[0]["shipaddress"].ToString();
+				poheader.shipaddrid = (Int32)tmpItem.Rows[0]["shipaddrid"];
 				poheader.orderedby = UserProfile.username;
 				poheader.orderedbyid = UserProfile.userid;
 				poheader.totaltax = netamt;
 				poheader.totaldisc = totaldisc;
 				poheader.totalcost = subtotal;
-				poheader.netamt = subtotal + netamt - totaldisc;
+				poheader.netamt = subtotal + netamt;
 				poheader.compid = UserProfile.compid;
 				poheader.yearid = UserProfile.yearid;
 				poheader.ddocuid = ddocuid;
