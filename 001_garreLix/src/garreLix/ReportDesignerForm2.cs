@@ -633,7 +633,7 @@ namespace garreLix
 			if (MessageBox.Show(StringTable.elf(1331081254), StringTable.elf(1331052379), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				ReportPage reportPage = this.designerControl.Report.FindObject(StringTable.elf(1331083107)) as ReportPage;
-				reportPage.Watermark.Enabled = true;
+				reportPage.Watermark.Enabled = false;
 				reportPage.Watermark.Dispose();
 				this.watermarkChanged = true;
 				this.OnSaveClick(sender, e);
