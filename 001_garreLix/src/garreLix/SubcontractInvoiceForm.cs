@@ -399,14 +399,14 @@ namespace garreLix
         }
         
         /// <summary>
-        /// Locks supplier, sub-order and date once the selected list row shows Fully Paid, or
-        /// Pending with paystatus validated. The test reads the list row, not the opened record.
+        /// Locks supplier, sub-order and date once the selected list row shows paystatus Fully Paid,
+        /// or status validated with paystatus Pending. The test reads the list row, not the opened record.
         /// </summary>
         public void AfterEdit() 
         {
              DataRow mdr = listViewBase1.GetSelRow();
           
-             if (mdr["jrstatus"].ToString() == "Fully Paid" || (mdr["jrstatus"].ToString() == "Pending" && mdr["paystatus"].ToString() == "validated"))
+             if (mdr["paystatus"].ToString() == "Fully Paid" || (mdr["paystatus"].ToString() == "Pending" && mdr["jrstatus"].ToString() == "validated"))
              {
                  this.refCombo.Enabled = false;     // cannot update supplier once created
                  this.customComboBox1.Enabled = false;
@@ -430,13 +430,13 @@ namespace garreLix
              
              if (mid > 0)
              {            
-                 garreLix.SQLQuery q1 = new garreLix.SQLQuery("select count(*) from SubConAccount where entryid=" + mid + "", false);                                               
+                 garreLix.SQLQuery q1 = new garreLix.SQLQuery("select entryid from SubConAccount where entryid=" + mid + "", false);
                  if (q1.Count > 0)
                  {
                      cnt += 1;
                      result += "Journal,";
                  }
-                 garreLix.SQLQuery q2 = new garreLix.SQLQuery("select count(*) from subcontractinvoice where typeno=" + mid + "", false);                                               
+                 garreLix.SQLQuery q2 = new garreLix.SQLQuery("select entryid from subcontractinvoice where typeno=" + mid + "", false);
                  if (q2.Count > 0)
                  {
                      cnt += 1;
@@ -524,8 +524,9 @@ namespace garreLix
         
         /// <summary>
         /// Posts the saved invoice as SubConAccount lines. Box 6 debits subconac, box 5 debits
-        /// subcontaxac, box 10 debits subconretainac, and the total in box 12 is credited to the
-        /// supplier's account. An amount of zero or less removes that line instead. Example: 6 =
+        /// subcontaxac, box 10 is credited to subconretainac, and the total in box 12 less that
+        /// retention is credited to the supplier's account. An amount of zero or less removes that
+        /// line instead. Example: 6 =
         /// 1000 and 5 = 60 post debits of 1000 and 60 and a supplier credit of 1060.
         /// </summary>
         private void UpdJournal()
@@ -555,7 +556,7 @@ namespace garreLix
             
             if (this.valrarixTextBox10.DoubleValue > 0)
             {
-                UpdJournal(QueryCache.CurrentAccountSettings.subconretainac, this.valrarixTextBox10.DoubleValue, 0);
+                UpdJournal(QueryCache.CurrentAccountSettings.subconretainac, 0, this.valrarixTextBox10.DoubleValue);
             }
             else 
             {
@@ -564,7 +565,7 @@ namespace garreLix
             
             if (this.valrarixTextBox12.DoubleValue > 0)
             {
-                UpdJournal(msupp.accid, 0, this.valrarixTextBox12.DoubleValue);
+                UpdJournal(msupp.accid, 0, this.valrarixTextBox12.DoubleValue - this.valrarixTextBox10.DoubleValue);
             }
             else 
             {
@@ -676,6 +677,11 @@ namespace garreLix
             // Only vouchers of the same company and year not marked X are taken.
             mdt = SQLQuery.GetTable(@"select SubContractInvoice.jrstatus, voucher.jrdate,voucher.jrno, voucher.jramount,SubContractInvoice.suppid,sp.emailuser as Email               
                                         from SubContractInvoice (nolock),voucher (nolock) , supplier (nolock) sp where voucher.entryid=SubContractInvoice.entryid and sp.suplid = SubContractInvoice.suppid and voucher.yearid=SubContractInvoice.yearid and voucher.compid=SubContractInvoice.compid and SubContractInvoice.entryid=" + mid + " and (voucher.status is null or voucher.status <> 'X')", null);
+            if (mdt.Rows.Count == 0)
+            {
+                garreLix.Msg.Warning("No voucher found for this invoice.");
+                return;
+            }
             mdt.Columns.Add("HTMLDefaultGroup", System.Type.GetType("System.String"));
             mdt.Columns.Add("HTMLDefaultEmail", System.Type.GetType("System.String"));
             // Only the first row receives values in the two added columns.
@@ -696,9 +702,9 @@ namespace garreLix
                 string[] to;                
                 string subject = ts.subject;
                 
-                string email = q.GetString("Email");
+                string email = mdt.Rows[0]["Email"].ToString();
                
-                if (q.Count > 0)
+                if (mdt.Rows.Count > 0)
                 {
                     string[] mto1 = {email};                   
                     to = mto1;       
