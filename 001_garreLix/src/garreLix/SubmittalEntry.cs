@@ -72,7 +72,7 @@ namespace garreLix
             PopupForm p = new PopupForm();
             DataRow[] s = null;
             p.Titles = "ENTRY-NO/DATE/CUST/PROJ-NAME/TYPE";
-            p.Columns = "entryno,ddocuno,entrydate,custname,projname,subtype";
+            p.Columns = "entryno,ddocuno,entrydate,empname,projname,subtype";
             // The customer name comes back under the alias empname. username is joined from users
             // through createdbyid.
             if (p.Show("Select sub.*,projcode,projname,username,custname as empname," + StringTable.elf(1330953437) + " from submittalentry sub " +
