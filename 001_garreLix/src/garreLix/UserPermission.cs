@@ -66,8 +66,8 @@ namespace garreLix
 			// If AccessType is not numeric, TryParse leaves accessid at 0 and the query runs with
 			// perid = 0.
 			int.TryParse(AccessType, out accessid);
-			string strsql = "select permcode from userpermission where objectid = " + UserGroupId;
-			strsql += " and perid = " + accessid + " and usergroupid = " + ScreenId;
+			string strsql = "select permcode from userpermission where objectid = " + ScreenId;
+			strsql += " and perid = " + accessid + " and usergroupid = " + UserGroupId;
 			SQLQuery dtrow = new SQLQuery(false);
 			dtrow.Execute(strsql,null);
 			// Any matching row grants access; the permcode value itself is not read.
