@@ -1,7 +1,7 @@
 // Stand-in for the commercial WinForms grid library FlexCell (namespace FlexCell), written from its
 // callers only: a plainly drawn cell grid that holds rows, columns, cell text, locks, combo lists
 // and the active cell, edits cells with a text box or a drop-down list, and raises the events the
-// callers handle (CellChange, ButtonClick, ComboClick, KeyDown, Click, LeaveCell, and the
+// callers handle (CellChange, ButtonClick, ComboClick, KeyDown, Click, LeaveCell, SelChange, and the
 // virtual-mode GetCellText/SetCellText).
 using System;
 using System.Collections;
@@ -94,6 +94,7 @@ namespace FlexCell
 		public event SetCellTextEventHandler SetCellText;
 		public new event KeyDownEventHandler KeyDown;
 		public new event ClickEventHandler Click;
+		public event EventHandler SelChange;
 
 		internal sealed class CellData { public string Text = ""; public bool Locked, WrapText; public Color BackColor = Color.Empty; public object Tag; }
 
@@ -219,6 +220,7 @@ namespace FlexCell
 			activeRow = row;
 			activeCol = col;
 			Redraw();
+			SelChange?.Invoke(this, EventArgs.Empty);
 		}
 
 		private void ClampActive()

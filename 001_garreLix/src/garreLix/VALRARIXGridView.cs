@@ -266,12 +266,12 @@ namespace garreLix
 				return false;
 			}
 			this.fgrdBrowse.Cols = parts.Length / 2 + 1;
-			for (int i = 0; i < this.fgrdBrowse.Cols; i += 2)
+			for (int i = 0; i < parts.Length - 1; i += 2)
 			{
 				int width;
-				this.fgrdBrowse.Cell(0, i + 1).Text = parts[i];
+				this.fgrdBrowse.Cell(0, i / 2 + 1).Text = parts[i];
 				int.TryParse(parts[i + 1], out width);
-				this.fgrdBrowse.Column(i + 1).Width = (short)width;
+				this.fgrdBrowse.Column(i / 2 + 1).Width = (short)width;
 			}
 			return true;
 		}
@@ -888,6 +888,8 @@ namespace garreLix
 			this.fgrdBrowse.UncheckedImage = (System.Drawing.Bitmap)resources.GetObject(StringTable.elf(1330960407));
 			this.fgrdBrowse.GetCellText += new Grid.GetCellTextEventHandler(this.fgrdBrowse_GetCellText);
 			this.fgrdBrowse.SetCellText += new Grid.SetCellTextEventHandler(this.fgrdBrowse_SetCellText);
+			this.fgrdBrowse.SelChange += delegate { this.VALRARIXGridView_TextChanged(this.fgrdBrowse, EventArgs.Empty); };
+			this.fgrdBrowse.DoubleClick += new EventHandler(this.List_DoubleClick);
 			// 
 			// VALRARIXGridView
 			// 
