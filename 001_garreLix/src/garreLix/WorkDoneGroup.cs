@@ -35,7 +35,7 @@ namespace garreLix
             PopupForm fm = new PopupForm();
             fm.Titles = "Group Name";
             fm.Columns = "wdgroupname";
-            if (fm.Show("Work Done Group", string.Empty, "wdname", x, null, string.Empty, string.Empty) == true)
+            if (fm.Show("Work Done Group", string.Empty, "wdgroupname", x, null, string.Empty, string.Empty) == true)
                 selrows = fm.selrows;
             return selrows;
         }
