@@ -99,7 +99,7 @@ namespace garreLix
                 }
             if (projectid > 0)
                 {
-                wsql = _app.sa(19) + UserProfile.compid + _app.sa(20);
+                wsql = _app.sa(19) + projectid + _app.sa(20);
                 }
             if (frm.Show(_app.sa(21), //"Supplier JJ searchdonly:Y multisel:Y orderby:sa.suppname,p.projname;",
                 _app.sa(22) + UserProfile.compid + _app.sa(23) + jsql + wsql, _app.sa(24), x, p))
