@@ -156,6 +156,12 @@ namespace garreLix
                           // filter and never reset.
                           if(autogen == "DAILY")
                           {
+                              if(datefieldname == string.Empty)
+                              {
+                                  // Daily reset needs a date column to filter on, so "0" is
+                                  // returned instead of a number.
+                                  return "0";
+                              }
                               nextnum = " and " + datefieldname + " = '" + DateTime.Today.ToString("yyyy-MM-dd") + "'";
                           }
                           else if(autogen == "MONTHLY")
@@ -210,11 +216,11 @@ namespace garreLix
                               if (UserProfile.sqlcastfunc == "CAST")
                               {
 
-                                  // A padding of 1 means variable width, so the whole rest after
-                                  // the prefix is read. Other values read exactly padding
+                                  // A padding of 0 or 1 means variable width, so the whole rest
+                                  // after the prefix is read. Larger values read exactly padding
                                   // characters: with prefix "INV/" and padding 5, "INV/00042"
                                   // yields "00042".
-                                  if (padding != 1)
+                                  if (padding > 1)
                                   {
                                       sSQL = "select SUBSTRING(" +
                                       docsub + "," + (prefix.Length + 1) + "," + (padding) + ") as docno ";
@@ -229,7 +235,7 @@ namespace garreLix
                               }
                               else if (UserProfile.sqlcastfunc == "CONVERT")
                               {
-                                  if (padding != 1)
+                                  if (padding > 1)
                                   {
                                       sSQL = "select " + UserProfile.sqlcastfunc + "(" + UserProfile.substrkey + "(" +
                                       docsub + "," + (prefix.Length + 1) + "," + (padding) + "), signed) as docno ";
@@ -252,6 +258,10 @@ namespace garreLix
 
 
                               }
+                              else
+                              {
+                                  sSQL += " where 1 = 1" + nextnum;
+                              }
                               // A date prefix also narrows the rows to numbers that start with
                               // today's prefix, so a new date starts again from startno.
                               if (isdateusedfrefix)
@@ -261,15 +271,25 @@ namespace garreLix
 
                           }
                        
-                          // usecompid decides whether a where clause is already open, so this
-                          // joins with "and" or starts with "where".
-                          if (usecompid)
+                          // A where clause is already open when usecompid is on or a prefix is
+                          // used, so this joins with "and" or starts with "where".
+                          if (usecompid || prefix != string.Empty)
                           {
                               sSQL += " and docuid = " + q.GetInt32("docuid");
                           }
                           else
                           {
                               sSQL += " where docuid = " + q.GetInt32("docuid");
+                          }
+
+                          // Only the highest counter is wanted, so the rows are ordered to put it first.
+                          if (UserProfile.sqlcastfunc == "CAST")
+                          {
+                              sSQL = "select top 1 docno from (" + sSQL + ") t order by LEN(docno) desc, docno desc";
+                          }
+                          else if (UserProfile.sqlcastfunc == "CONVERT")
+                          {
+                              sSQL = "select docno from (" + sSQL + ") t order by docno desc limit 1";
                           }
 
                           SQLQuery lastdoc = new SQLQuery(false);
@@ -554,7 +574,7 @@ namespace garreLix
                 }
             }else
             {
-                sSQL += UserProfile.compid;
+                sSQL += documentname == "USER" ? "0" : UserProfile.compid.ToString();
                 sSQL += " and yearid=" + UserProfile.yearid;
             }
 
