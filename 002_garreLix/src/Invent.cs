@@ -50,7 +50,7 @@ namespace garreLix
             }
         }
         /// <summary>
-        /// Like UpdateStock, but for transfers. On Access, both locations in a row are rebuilt: the
+        /// Like UpdateStock, but for transfers. Both locations in a row are rebuilt: the
         /// loccatid column and the locatid column.
         /// </summary>
         public static void UpdateStockTrans(System.Data.DataTable dt, DateTime stkdate)
@@ -84,8 +84,10 @@ namespace garreLix
                             }
                             else
                             {
-                                // This branch rebuilds only the locatid location.
+                                // This branch rebuilds both the loccatid and the locatid locations.
+                                SQLUtils.UpdateStock(Convert.ToInt32(dr["itemid"]), Convert.ToInt32(dr["loccatid"]), stkdate);
                                 SQLUtils.UpdateStock(Convert.ToInt32(dr["itemid"]), Convert.ToInt32(dr["locatid"]), stkdate);
+                                SQLUtils.UpdateTypeStock(Convert.ToInt32(dr["itemid"]), Convert.ToInt32(dr["loccatid"]), stkdate, dr["voutype"].ToString());
                                 SQLUtils.UpdateTypeStock(Convert.ToInt32(dr["itemid"]), Convert.ToInt32(dr["locatid"]), stkdate, dr["voutype"].ToString());
                             }
                         }
