@@ -147,6 +147,7 @@ namespace garreLix
         {
         	// cboFileType.Text is used directly as a table name ("customer", "product" or
         	// "supplier"). The query runs before the mode check.
+        	if (cboFileType.SelectedIndex == -1) return;
         	SQLQuery g = new SQLQuery(false);
             g.Execute("select name,remarks from " + cboFileType.Text + " order by ordinalposition", null);
             
@@ -271,7 +272,7 @@ namespace garreLix
 
             // Lists only the fields of the stored file type that are not already mapped. This
             // keeps each field in exactly one of the two lists.
-            sql = "select name,remarks from " + obj.importfiletype + " where name not in ( select fieldname from imptmpcolumns " +
+            sql = "select name,remarks from " + obj.importfiletype + " where name not in ( select columnname from imptmpcolumns " +
                 "where templateid = " + tb.Rows[0]["templateid"] + ") order by ordinalposition";
             tb1 = SQLQuery.GetTable(sql, null);
 
