@@ -12,13 +12,17 @@ public sealed class EmptyHost
     public static bool fo(string server, string userName, string database, string password)
     {
         System.Data.OleDb.OleDbConnection con = new System.Data.OleDb.OleDbConnection();
-        con.ConnectionString = "SERVER = " + server + "; DATABASE = " + database + "; UID = " + userName + "; PWD = " + password + "; Connect Timeout=5";
         try
         {
+            con.ConnectionString = "SERVER = " + server + "; DATABASE = " + database + "; UID = " + userName + "; PWD = " + password + "; Connect Timeout=5";
             con.Open();
             return true;
         }
         catch (System.Data.OleDb.OleDbException)
+        {
+            return false;
+        }
+        catch (System.ArgumentException)
         {
             return false;
         }
