@@ -1465,7 +1465,7 @@ namespace garreLix
                     if (DeleteTitles != string.Empty)
                     {
                         if (arr1.Length == 1)
-                            Titles += arr1[i];
+                            Titles = arr1[0];
                         else
                         {
                             if (!Titles.Contains(arr1[i]))
