@@ -1405,7 +1405,7 @@ namespace garreLix
                     {
                         if (titles.Length == 1)
                         {
-                            msg += titles[i];
+                            msg = titles[0];
                         }
                         else
                         {
