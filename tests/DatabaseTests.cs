@@ -26,6 +26,15 @@ namespace tests
 			Assert.AreEqual(1, QueryCache.CompanyQuery.Count);
 		}
 
+		// The company's date format (MM/dd/yyyy in the seed) keeps its slash in the dates shown.
+		[Test]
+		public void StartupDatesKeepTheSeparatorOfTheCompanyFormat()
+		{
+			UserProfile.compid = 1;
+			Assert.IsTrue(AppStartup.LoadCompanySettings());
+			Assert.AreEqual("03/01/2024", new DateTime(2024, 3, 1).ToString("d", System.Windows.Forms.Application.CurrentCulture));
+		}
+
 		[Test]
 		public void UpdateStockRewritesTheStockOfTheLocation()
 		{
