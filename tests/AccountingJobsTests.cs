@@ -46,14 +46,14 @@ namespace tests
 		}
 
 		// Default accounts (81): the cash and sales accounts picked through their lookups, each listing
-		// the accounts of its group (the cash account's lists no sales account), are saved as the
-		// company's settings (the bank grid, with no default bank row, is then refused with its
-		// warning) and shown when it opens again.
+		// the accounts of its group (the cash account's lists no sales account), are not saved while
+		// the bank grid has no default bank row (its warning); with a bank account picked as the
+		// default, they are saved as the company's settings and shown when it opens again.
 		[Test]
 		public void DefaultAccountsPickedAndSaved()
 		{
-			Harness.Sql("insert into accountgroup (groupid, groupname, compid, nature, grouptype) values (7300, 'Cash and bank', 1, 'DEBIT', 'type=DC'), (7301, 'Income', 1, 'CREDIT', 'type=JH')",
-				"insert into account (accid, accname, acccode, nature, compid, groupid, allowpost) values (7300, 'Cash 7300', 'A7300', 'DEBIT', 1, 7300, 1), (7301, 'Sales 7301', 'A7301', 'CREDIT', 1, 7301, 1)");
+			Harness.Sql("insert into accountgroup (groupid, groupname, compid, nature, grouptype) values (7300, 'Cash and bank', 1, 'DEBIT', 'type=DC'), (7301, 'Income', 1, 'CREDIT', 'type=JH'), (7850, 'Banks', 1, 'DEBIT', 'type=BK')",
+				"insert into account (accid, accname, acccode, nature, compid, groupid, allowpost) values (7300, 'Cash 7300', 'A7300', 'DEBIT', 1, 7300, 1), (7301, 'Sales 7301', 'A7301', 'CREDIT', 1, 7301, 1), (7850, 'Bank 7850', 'A7850', 'DEBIT', 1, 7850, 1)");
 			Form f = Job(81);
 			Assert.IsNull(stop, stop?.ToString());
 			Action<string, string> pick = (box, text) => { Harness.Picks.Enqueue(text); Harness.Call(Harness.Field<Control>(f, box), "OnKeyDown", new KeyEventArgs(Keys.F4)); };
@@ -66,12 +66,18 @@ namespace tests
 			CollectionAssert.AreEqual(new[] { "lookup without Sales 7301: A7300|Cash 7300||7300|7300|7300|" }, Harness.Messages);
 			Harness.Messages.Clear();
 			Harness.Call(f, "saveButton_Click", null, EventArgs.Empty);
-			f.Close();
 			CollectionAssert.AreEqual(new[] { "Warning: OK " }, Harness.Messages);
+			Assert.AreNotEqual(7300, SQLQuery.GetRow("select cashac from accountsettings where compid = 1")[0]);
+			var banks = Harness.Field<RSFlexGrid>(f, "bankGrid");
+			Harness.Picks.Enqueue("Bank 7850");
+			Harness.Call(banks, "RaiseButtonClick", 1, banks.IndexOf("accname"));
+			banks.Cell(1, "order").Text = "1";
+			Harness.Call(f, "saveButton_Click", null, EventArgs.Empty);
+			f.Close();
 			DataRow saved = SQLQuery.GetRow("select cashac, salesac from accountsettings where compid = 1");
 			Assert.AreEqual(new object[] { 7300, 7301 }, saved.ItemArray);
 			f = Job(81);
-			Harness.Sql("update accountsettings set cashac = 0, salesac = 0 where compid = 1");
+			Harness.Sql("update accountsettings set cashac = 0, salesac = 0 where compid = 1", "delete from bankaccounts where accid = 7850");
 			Assert.AreEqual("Cash 7300", Harness.Field<Control>(f, "cashAccountCombo").Text);
 			f.Close();
 		}
@@ -226,7 +232,7 @@ namespace tests
 		}
 
 		// A new period (F06, 55's New Period button): the dialog refuses dates other than the company
-		// period's (valrarix_company) end and start a year on, as its from and to, and an empty name;
+		// period's (valrarix_company) start and end a year on, as its from and to, and an empty name;
 		// answered right, the period is saved through the grid and listed again, and the new
 		// period's document numbers (InsertDocSerial) stop at hidden SQL.
 		[Test]
