@@ -240,7 +240,7 @@ namespace tests
 		{
 			Harness.Sql("insert into valrarix_company (id, comp_parent, comp_fpstart, comp_fpend, comp_del_mk) values (1, 0, '2024-01-01', '2024-12-31', 0)");
 			DateTime jan = new DateTime(2025, 1, 1), dec = new DateTime(2025, 12, 31);
-			var answers = new System.Collections.Generic.Queue<object[]>(new[] { new object[] { "2025", jan, dec }, new object[] { "", dec, jan }, new object[] { "2025", dec, jan } });
+			var answers = new System.Collections.Generic.Queue<object[]>(new[] { new object[] { "2025", dec, jan }, new object[] { "", jan, dec }, new object[] { "2025", jan, dec } });
 			var seen = new System.Collections.Generic.List<string>();
 			var f = (FiscalYearForm)Job(55);
 			bool busy = false;
@@ -275,7 +275,7 @@ namespace tests
 			finally { hand.Stop(); Harness.Closer.Start(); }
 			DataTable t = SQLQuery.GetTable("select periodname, fromdate, todate, status, compid from finyear where yearid = 2", null);
 			Harness.Sql("delete from valrarix_company", "delete from finyear where yearid = 2");
-			Assert.AreEqual(new object[] { "2025", dec, jan, "No", 1 }, t.Rows[0].ItemArray);
+			Assert.AreEqual(new object[] { "2025", jan, dec, "No", 1 }, t.Rows[0].ItemArray);
 			Assert.AreEqual("2025", Harness.Field<RSFlexGrid>(f, "grid").Cell(2, "periodname").Text);
 			Assert.AreEqual(new[] { "2 Warning", "1 Warning", "0 Error Report" }, seen);
 			f.Close();
