@@ -41,6 +41,25 @@ namespace tests
 			form.Close();
 		}
 
+		// Database setup (105): its Test button says it could not connect only when the settings
+		// typed fail to connect (the test database's own connect).
+		[Test]
+		public void DatabaseSetupTestWarnsOnlyWhenTheConnectionFails()
+		{
+			var form = (DatabaseSetupForm)Harness.Open(main, "OpenForm", 105);
+			form.serverBox.Text = ConnectionInfo.ServerName;
+			form.userNameBox.Text = ConnectionInfo.Username;
+			form.passwordBox.Text = ConnectionInfo.Password == string.Empty ? "x" : ConnectionInfo.Password;
+			foreach (string db in new[] { ConnectionInfo.DatabaseName, "nodb7850" })
+			{
+				form.databaseBox.Text = db;
+				Harness.Messages.Clear();
+				Harness.Call(form, "btnSave_Click", null, EventArgs.Empty);
+				Assert.AreEqual(db == ConnectionInfo.DatabaseName ? 0 : 1, Harness.Messages.Count, db + ": " + string.Join("|", Harness.Messages));
+			}
+			form.Close();
+		}
+
 		static int Count(string sql) { return SQLQuery.GetTable(sql, null).Rows.Count; }
 
 		// The setup lists (cities, countries, company groups, departments, designations): two
