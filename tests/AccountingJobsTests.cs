@@ -192,6 +192,28 @@ namespace tests
 			f.Close();
 		}
 
+		// Debits of 0.10 and 0.20 against a credit of 0.30 balance, though their double sum is not
+		// exactly 0.30.
+		[Test]
+		public void JournalVoucherAcceptsBalancedCents()
+		{
+			var f = (JournalVoucherForm)Job(80);
+			var grid = Harness.Field<RSFlexGrid>(f, "dsgCentre");
+			Harness.Call(f, "InitGridColumns");
+			grid.Rows = 4;
+			for (int r = 1; r < 4; r++)
+			{
+				grid.Cell(r, StringTable.elf(1331049737)).Text = "1";
+				grid.Cell(r, StringTable.elf(1331049168)).Text = "Cash";
+			}
+			grid.Cell(1, StringTable.elf(1331057577)).Text = "0.1";
+			grid.Cell(2, StringTable.elf(1331057577)).Text = "0.2";
+			grid.Cell(3, StringTable.elf(1331057597)).Text = "0.3";
+			Harness.Messages.Clear();
+			Assert.IsTrue(f.AfterValidata(), string.Join("|", Harness.Messages));
+			f.Close();
+		}
+
 		// The next date of a recurring invoice by its frequency (the code's own frequency codes):
 		// months clamp to the month's end, and an unknown frequency gives no next date.
 		[Test]
