@@ -428,7 +428,7 @@ public sealed class PaymentVoucherForm : BaseForm
         double credit = this.gridDetail.GetTotal("Description");
         // A zero total on either side is rejected as well as unequal totals, so a voucher without
         // amounts cannot be saved.
-        if (debit == 0 || credit == 0 || debit != credit)
+        if (debit == 0 || credit == 0 || (decimal)debit != (decimal)credit)
         {
             Msg.Warning(StringTable.elf(1331057257));
             return false;
