@@ -209,14 +209,14 @@ namespace garreLix
 		}
 
         /// <summary>
-        /// Both totals must be nonzero and exactly equal. An entry with no amounts on either side
+        /// Both totals must be nonzero and equal as decimals. An entry with no amounts on either side
         /// never passes.
         /// </summary>
         protected bool ValidateTotals()
         {
             double totDebit = zGrid.GetTotal(StringTable.elf(1331057577));
             double totCredit = zGrid.GetTotal(StringTable.elf(1331057597));
-            if (totDebit == 0 || totCredit == 0 || totDebit != totCredit)
+            if (totDebit == 0 || totCredit == 0 || (decimal)totDebit != (decimal)totCredit)
             {
                 Msg.Warning(StringTable.elf(1331057257));
                 return false;
