@@ -386,7 +386,7 @@ create view vw_tminvmat as select t.*, t.tmconitemid as invcol_grp_item_keyno, t
 -- still owing, invamt what is owed; v_supp: every entry by its journal (GL) date with what was paid;
 -- v_supp_his: the payments by their voucher date. suppliers: a supplier's code by its id (Supplier's
 -- key is hidden). Nothing holds a supplier invoice's due date (v_supp_dd, 61), a purchase order slip
--- (ap_order_mast, 96, its lines ar_order_dtl by order_no) nor the bills, receipts and vouchers of
+-- (ap_order_mast, 96, its lines ap_order_dtl) nor the bills, receipts and vouchers of
 -- tb, cb and ARB (62, 65-67), so those are tables. acct_details (104, 105): the BV and CV voucher
 -- lines, dockey the line's key, posit its side.
 create table suppliers (suppid integer, code text);
@@ -403,7 +403,8 @@ create view v_supp_his as select j.suppid, h.compid, h.jrdate as datepaid, d.dba
 create table v_supp_dd (compid integer, glduedate timestamp, invamt double precision, payamt double precision);
 create table ap_order_mast (order_no integer, activestatus integer, order_postbyid integer, prod_code text, prod_qty2 integer, cust_code text, cust_name text,
   g_no2 text, g_add1 text, a_code text, a_name text, order_date timestamp, unit_price double precision, gross double precision, amount double precision);
-alter table ar_order_dtl add column order_no integer;
+create table ap_order_dtl (order_no integer, prod_code text, item_no integer, sln_code text, sln_name text, rbh_code text, rbh_name text, amount1 double precision,
+  amount2 double precision, amount3 double precision, amount4 double precision, amount5 double precision, amount6 double precision);
 create table tb (companyid integer, companyname text, objid integer, objcode text, serno integer, billno text, billdate timestamp, billamt double precision,
   payamt double precision, totamt double precision, udf01 text, "會計日期" timestamp, "廠商/客戶" text, "科目" text, "傳票金額" double precision, "備註" text,
   "傳票型態" integer, "傳票摘要" text);

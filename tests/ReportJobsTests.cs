@@ -117,7 +117,7 @@ namespace tests
 		{
 			Harness.Sql("delete from purchasejournal where journalid = 2501; delete from cvheader where entryid = 2501; delete from cvdetail where slno in (2501, 2502)",
 				"delete from bvheader where jrid = 2501; delete from bvdetail where bvid in (2501, 2502); delete from suppliers; delete from v_supp_dd; delete from tb; delete from cb; delete from arb",
-				"delete from ap_order_mast; delete from ar_order_dtl where order_no = 2501");
+				"delete from ap_order_mast; delete from ap_order_dtl where order_no = 2501");
 			Harness.Sql("insert into purchasejournal (journalid, journalno, journaldate, suppid, invno, invdate, payableamt, compid, projectid) values (2501, 'PJ-2501', '2029-03-05', 2501, 'INV-2501', '2029-03-05', 1000, 1, 2501)",
 				"insert into cvheader (entryid, jrno, jrdate, jramount, compid) values (2501, 'CV-2501', '2029-03-10', 400, 1)",
 				"insert into cvdetail (slno, entryid, accid, dbamt, cramt, refid, refno) values (2501, 2501, 2502, 0, 400, null, null), (2502, 2501, 2501, 400, 0, 2501, 'INV-2501')",
@@ -129,7 +129,7 @@ namespace tests
 				"insert into cb (companyid, objid, cbno, cbdate, billdate, planamt, totamt) values (1, 2501, 'CB-1', '2029-03-06', '2029-03-06', 900, 300)",
 				"insert into arb (companyid, objid, billdate, billamt, totamt) values (1, 2501, '2029-03-07', 800, 200)",
 				"insert into ap_order_mast (order_no, activestatus, order_postbyid, prod_code, prod_qty2, order_date, unit_price, gross, amount) values (2501, 1, 1, '7', 3, '2029-03-01', 10, 30, 30)",
-				"insert into ar_order_dtl (order_no, prod_code, item_no, sln_code, amount1) values (2501, '7', 1, 'S1', 5), (2501, '7', 2, 'S2', 6)");
+				"insert into ap_order_dtl (order_no, prod_code, item_no, sln_code, amount1) values (2501, '7', 1, 'S1', 5), (2501, '7', 2, 'S2', 6)");
 		}
 
 		// The filter dialog answered for March 2029 (April for the due dates), supplier, account,
