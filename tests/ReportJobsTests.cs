@@ -86,6 +86,21 @@ namespace tests
 			preview.Close();
 		}
 
+		// Two products of one order, two detail lines each: each line keeps its own product.
+		[Test]
+		public void SalesOrderSlipKeepsEveryProductOfTheOrder()
+		{
+			Harness.Sql("delete from ar_order_mast where or_no = 7950; delete from ar_order_dtl where or_no = 7950",
+				"insert into ar_order_mast (or_no, or_activestatus, or_postbyid, prod_code, prod_qty, cust_code, cust_name, sdate, edate, unit_price, gross, amount) values (7950, 1, 1, '7', 3, 'C1', 'Acme', '2024-01-02', '2024-01-31', 10, 30, 30),"
+				+ " (7950, 1, 1, '8', 2, 'C1', 'Acme', '2024-01-02', '2024-01-31', 5, 10, 10)",
+				"insert into ar_order_dtl (or_no, prod_code, item_no, sln_code, amount1) values (7950, '7', 1, 'S1', 5), (7950, '7', 2, 'S2', 6), (7950, '8', 1, 'T1', 7), (7950, '8', 2, 'T2', 8)");
+			Form preview = Report(95, f => Order(f, 7950));
+			Assert.IsInstanceOf<PreviewForm>(preview, string.Join(" / ", Harness.Messages));
+			DataTable t = (DataTable)((DataGridView)((PreviewForm)preview).Preview.Controls[0]).DataSource;
+			preview.Close();
+			Assert.AreEqual(new[] { "7 S1", "7 S2", "8 T1", "8 T2" }, t.Rows.Cast<DataRow>().Select(r => r["prod_code"] + " " + r["sln_code"]).ToArray());
+		}
+
 		[Test]
 		public void SalesOrderSlipOfAnOrderWithoutRowsSaysNoTransactions()
 		{
@@ -177,6 +192,20 @@ namespace tests
 			// 104, 105: the journal date is looked up by columns BVDetail and CVDetail lack
 			if (id >= 104)
 				StringAssert.Contains("\"dockey\" does not exist", string.Join(" / ", Harness.Messages));
+		}
+
+		// The three kinds together (67): the payable bill's paid 400 as settled, the cross-month
+		// receipt's planned 900 as its bill amount (with ARB's 800 and tb's 1000).
+		[Test]
+		public void PayablesTogetherShowThePaidAndPlannedAmounts()
+		{
+			EnterPayables();
+			Form preview = Report(67, Payables(67));
+			Assert.IsInstanceOf<PreviewForm>(preview, string.Join(" / ", Harness.Messages));
+			DataTable table = (DataTable)((DataGridView)((PreviewForm)preview).Preview.Controls[0]).DataSource;
+			preview.Close();
+			Assert.AreEqual(400, Convert.ToDouble(table.Compute("sum([沖帳金額])", "")));
+			Assert.AreEqual(2700, Convert.ToDouble(table.Compute("sum(BILLAMT)", "")));
 		}
 
 		// With neither amount limit given, the high/low statement asks for negative amounts only.
