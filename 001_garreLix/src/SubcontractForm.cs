@@ -1324,7 +1324,7 @@ public sealed class SubcontractForm : BaseForm
     }
 
     /// <summary>
-    /// Copies the chosen combo item into the row: for a unit, its code and quantity; for a tax, its
+    /// Copies the chosen combo item into the row: for a unit, its code; for a tax, its
     /// id, code and rate. SelectedIndex -1 means nothing was chosen and the row is left as it is.
     /// </summary>
     void CheckColCat(object p, FlexCell.Grid.ComboClickEventArgs args)
@@ -1339,7 +1339,6 @@ public sealed class SubcontractForm : BaseForm
             var obj = (ObjStructUnits)costtypegrid.ComboBox(StringTable.elf(1331053999)).Items[costtypegrid.ComboBox(StringTable.elf(1331053999)).SelectedIndex];
             var rowidx = costtypegrid.ActiveCell.Row;
             costtypegrid.Cell(rowidx, StringTable.elf(1331053999)).Text = obj.unitcode;
-            costtypegrid.Cell(rowidx, StringTable.elf(1331072446)).Text = obj.unitqty.ToString();
         }
 
         if (costtypegrid.ActiveCell.Col == costtypegrid.IndexOf(StringTable.elf(1331070041)))
