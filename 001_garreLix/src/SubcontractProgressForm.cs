@@ -180,7 +180,7 @@ public sealed class SubcontractProgressForm : BaseForm
 
 	/// <summary>
 	/// Loads only units with utypeid 100001 into the Unit combo. unitqty is left at its default
-	/// here, so OnCostTypeComboClick writes that default into Total Qty.
+	/// here, so OnCostTypeComboClick copies only the unit code.
 	/// </summary>
 	private void LoadUnits()
 	{
@@ -373,7 +373,6 @@ public sealed class SubcontractProgressForm : BaseForm
 			ObjStructUnits objStructUnits = (ObjStructUnits)this.costTypeGrid.ComboBox("unitname").Items[this.costTypeGrid.ComboBox("unitname").SelectedIndex];
 			int row = this.costTypeGrid.ActiveCell.Row;
 			this.costTypeGrid.Cell(row, "unitname").Text = objStructUnits.unitcode;
-			this.costTypeGrid.Cell(row, "unitqty").Text = objStructUnits.unitqty.ToString();
 		}
 	}
 
