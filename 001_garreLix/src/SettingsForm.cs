@@ -2204,8 +2204,8 @@ public sealed class SettingsForm : System.Windows.Forms.Form
             // Uses the plain text from the password box, not the encrypted list value.
             smtpClient.Credentials = new NetworkCredential(this.userBox.Text, this.passwordBox.Text);
             MailMessage mailMessage = new MailMessage();
-            // Only a missing "@" is caught here. Only SmtpException is caught below, so a
-            // FormatException from MailAddress reaches the caller.
+            // Only a missing "@" is caught here. A FormatException from MailAddress is caught
+            // below.
             if (this.emailAddressBox.Text.Contains("@"))
             {
                 mailMessage.From = new MailAddress(this.emailAddressBox.Text);
@@ -2229,6 +2229,10 @@ public sealed class SettingsForm : System.Windows.Forms.Form
             Msg.WriteLog("error" + ex.Message.ToString() + " StackTrace:" + ex.StackTrace.ToString());   
             Msg.Warning(ex.Message.ToString());
         }   
+        catch (FormatException ex)
+        {
+            Msg.Warning(ex.Message.ToString());
+        }
     }
 	private void CurrencyCodeCombo_CustomDropDown(object p)
 	{
