@@ -119,6 +119,25 @@ namespace tests
 			form.Close();
 		}
 
+		// Subcontract progress (84): a unit picked for a cost line keeps the line's Total Qty (the
+		// unit list carries no quantity).
+		[Test]
+		public void SubcontractProgressUnitPickKeepsTheTotalQty()
+		{
+			Exception failure;
+			var form = (BaseForm)Open(84, typeof(SubcontractProgressForm), out failure);
+			Assert.IsNull(failure, failure?.ToString());
+			var grid = Harness.Field<RSFlexGrid>(form, "costTypeGrid");
+			grid.Rows = 2;
+			grid.Cell(1, "unitqty").Text = "12";
+			grid.ComboBox("unitname").Items.Add(new ObjStructUnits { unitid = 8000, unitcode = "m3" });
+			grid.Cell(1, "unitname").SetFocus();
+			grid.ComboBox("unitname").SelectedIndex = grid.ComboBox("unitname").Items.Count - 1;
+			Harness.Call(form, "OnCostTypeComboClick", grid, new FlexCell.Grid.ComboClickEventArgs());
+			Assert.AreEqual("m3 12", grid.Cell(1, "unitname").Text + " " + grid.Cell(1, "unitqty").Text);
+			form.Close();
+		}
+
 		// Progress billing (75): a bill of a project's contract is entered on the screen, its project,
 		// contract (with its customer) and lines (an item's amount, retention and VAT rates) picked from
 		// their lookups. Each line's percentage complete gives its amount, retention and VAT, and the
