@@ -178,7 +178,7 @@ namespace tests
 		// closing quantities sum above zero, and then Buy opens the auto-reorder. That lists only
 		// the item below its minimum stock, at the rate and discount of its supplier's last PO
 		// line, and Create All POs makes a PO of the reorder quantity: a line of 10 at 4 less 25 %
-		// = 30, a header of 30 with the discount 10 taken off once more (net 20). The supplier is
+		// = 30, a header of 30 (net 30: the discount 10 is in it already). The supplier is
 		// not opened (Supplier's key column is a hidden string), so the PO has no supplier.
 		[Test]
 		public void StockOnHandListAndReorderBelowMinimum()
@@ -210,7 +210,7 @@ namespace tests
 			Harness.Messages.Clear();
 			Harness.Call(reorder, "btnPO_Click", null, EventArgs.Empty);
 			Assert.IsNull(stop, stop?.ToString());
-			Assert.AreEqual("10 30 30 10 20", Dump(SQLQuery.GetTable("select d.unitqty, d.totalcost, h.totalcost, h.totaldisc, h.netamt from podetail d join poheader h on h.poid = d.poid where h.poid <> 900", null)).TrimEnd('|'), string.Join("|", Harness.Messages));
+			Assert.AreEqual("10 30 30 10 30", Dump(SQLQuery.GetTable("select d.unitqty, d.totalcost, h.totalcost, h.totaldisc, h.netamt from podetail d join poheader h on h.poid = d.poid where h.poid <> 900", null)).TrimEnd('|'), string.Join("|", Harness.Messages));
 			reorder.Close();
 			f.Close();
 		}
