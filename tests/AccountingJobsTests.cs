@@ -305,7 +305,8 @@ namespace tests
 
 		// Recurring invoices' generation (F14), as MainForm's timer runs it with the company's setting
 		// on: a due template without an end date is picked by the literal SQL, and each step stops at
-		// hidden SQL (the last invoice, SaveRecurInv's template, the catch-up's invoices): none is saved.
+		// hidden SQL (the last invoice, the catch-up's invoices): none is saved. Its next date, a month
+		// after the last invoice (not read), is not today, so SaveRecurInv is not reached.
 		[Test]
 		public void RecurringGenerationStopsAtHiddenSql()
 		{
@@ -315,8 +316,8 @@ namespace tests
 			try { Harness.Call(main, "recurringTimer_Tick", null, EventArgs.Empty); }
 			finally { UserProfile.autogenrecurinv = setting; Harness.Sql("delete from finrecurinvht"); }
 			Assert.AreEqual(0, SQLQuery.GetTable("select * from recurrinv", null).Rows.Count);
-			Assert.AreEqual(3, Harness.Messages.Count - messages);
-			StringAssert.Contains("1330981027", Harness.Messages[messages + 1]);
+			Assert.AreEqual(2, Harness.Messages.Count - messages);
+			StringAssert.DoesNotContain("1330981027", Harness.Messages[messages + 1]);
 		}
 
 		// Sending an e-mail (28): the account saved as the program's e-mail settings (103) points at
