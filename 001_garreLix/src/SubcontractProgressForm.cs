@@ -1084,7 +1084,7 @@ public sealed class SubcontractProgressForm : BaseForm
 						// Only rows of tables after the first carry the entry ID as hrecordid.
 						if (tableIndex > 1)
 						{
-							auditLogDelete.hrecordid = this.curtab.ID;
+							auditLogDelete.hrecordid = id;
 						}
                         auditLogDelete.recordid = recordId;
 						auditLogDelete.tablename = tableName;
@@ -1121,7 +1121,7 @@ public sealed class SubcontractProgressForm : BaseForm
 						{
 							recordId = Convert.ToInt32(costRow[costColumn]);
 						}
-						costLogDelete.hrecordid = this.curtab.ID;
+						costLogDelete.hrecordid = id;
 						costLogDelete.recordid = recordId;
 						costLogDelete.tablename = "subcontractprogcost";
 						costLogDelete.columnname = costColumn.ToString();
