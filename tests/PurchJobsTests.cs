@@ -166,6 +166,28 @@ namespace tests
 			Assert.AreEqual(0, SQLUtils.GetCurrStock(77, 901, new DateTime(2024, 1, 1)).Rows.Count);
 		}
 
+		// A transfer of 3 from 8101 to 8102 rebuilds the stock at both locations: the source
+		// location drops from 10 to 7.
+		[Test]
+		public void TransferRebuildsTheSourceLocationToo()
+		{
+			Harness.Sql("insert into locations values (8101, 1), (8102, 1)");
+			Harness.Sql("insert into purchase (psid, locid, transdate, compid, yearid) values (8101, 8101, '2024-01-02', 1, 1)");
+			Harness.Sql("insert into purchasetrans values (8101, 8100, 10, 'M')");
+			var rows = new DataTable();
+			foreach (string c in new[] { "itemid", "locatid", "loccatid", "voutype" })
+				rows.Columns.Add(c);
+			rows.Rows.Add("8100", "8101", "0", "M");
+			Invent.UpdateStock(rows, new DateTime(2024, 1, 5));
+			Harness.Sql("insert into transferitem values (8101, 8101, 8102, '2024-01-03', 1, 1)");
+			Harness.Sql("insert into transferitemtrans values (8101, 8100, 3, 'M')");
+			rows.Rows[0]["locatid"] = "8102";
+			rows.Rows[0]["loccatid"] = "8101";
+			Invent.UpdateStockTrans(rows, new DateTime(2024, 1, 5));
+			DataTable stock = SQLQuery.GetTable("select locid, itemtype, curr_stk from stocks where itemid = 8100 order by locid, itemtype");
+			Assert.AreEqual("8101 M 7|8101  7|8102 M 3|8102  3|", Dump(stock));
+		}
+
 		static string Dump(DataTable t)
 		{
 			string s = "";
