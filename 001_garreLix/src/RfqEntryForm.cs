@@ -1124,10 +1124,10 @@ public sealed class RfqEntryForm : BaseForm
                             strings = strings + recordId.ToString() + StringTable.elf(1331063599);
                         }
                         // Rows from the first table in the list are logged without a header id.
-                        // Rows from every later table are tied to the current record.
+                        // Rows from every later table are tied to the deleted record.
                         if (row > 1)
                         {
-                            aud.hrecordid = curtab.ID;
+                            aud.hrecordid = id;
                         }
                         aud.recordid = recordId;
                         aud.tablename = table;
@@ -1167,7 +1167,7 @@ public sealed class RfqEntryForm : BaseForm
                             {
                                 recordId = Convert.ToInt32(dr[dc]);
                             }
-                            aud.hrecordid = curtab.ID;
+                            aud.hrecordid = id;
                             aud.recordid = recordId;
                             // The child rows are all logged under one fixed table name and tied to
                             // the current record.
