@@ -2112,7 +2112,7 @@ public sealed class SubcontractForm : BaseForm
                         }
                         if (level > 1)
                         {
-                            log.hrecordid = curtab.ID;
+                            log.hrecordid = id;
                         }
 
                         log.recordid = recordid;
@@ -2151,7 +2151,7 @@ public sealed class SubcontractForm : BaseForm
                             recordid = Convert.ToInt32(row[column]);
                         }
 
-                        log.hrecordid = curtab.ID;
+                        log.hrecordid = id;
                         log.recordid = recordid;
                         log.tablename = StringTable.elf(1330923915);
                         log.columnname = column.ToString();
