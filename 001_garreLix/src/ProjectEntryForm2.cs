@@ -1643,7 +1643,7 @@ public sealed class ProjectEntryForm2 : BaseForm
                             strDeletedRID = strDeletedRID + pinRecordID.ToString() + StringTable.elf(1331063599);
 
                         if (ohKeyID > 1)
-                            objLogDelete.hrecordid = this.curtab.ID;
+                            objLogDelete.hrecordid = pinKey;
                         objLogDelete.recordid = pinRecordID;
                         objLogDelete.tablename = tbName;
                         objLogDelete.columnname = dc.ToString();
@@ -1684,7 +1684,7 @@ public sealed class ProjectEntryForm2 : BaseForm
                         {
                             pinRecordID = Convert.ToInt32(drRow[dc]);
                         }
-                        objLogDelete.hrecordid = this.curtab.ID;
+                        objLogDelete.hrecordid = pinKey;
                         objLogDelete.recordid = pinRecordID;
                         objLogDelete.tablename = StringTable.elf(1331154304);
                         objLogDelete.columnname = dc.ToString();
