@@ -1196,7 +1196,7 @@ public sealed class ProjectEntryForm : BaseForm
                         // hrecordid; rows of the first table are logged without it.
                         if (ks > 1)
                         {
-                            doc.hrecordid = curtab.ID;
+                            doc.hrecordid = hrecid;
                         }
                         doc.recordid = fieldunchkid;
                         doc.tablename = td;
@@ -1234,7 +1234,7 @@ public sealed class ProjectEntryForm : BaseForm
                         {
                             fieldunchkid = Convert.ToInt32(qRow[drCol]);
                         }
-                        rce.hrecordid = curtab.ID;
+                        rce.hrecordid = hrecid;
                         rce.recordid = fieldunchkid;
                         rce.tablename = StringTable.elf(1331161984);
                         rce.columnname = drCol.ToString();
