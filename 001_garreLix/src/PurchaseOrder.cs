@@ -609,7 +609,9 @@ PurchaseOrderForm
 			 ObjStructUnits objstr;
 			         objstr = (ObjStructUnits)ItemGrid.ComboBox( StringTable.elf(1331053999)).Items[ItemGrid.ComboBox( StringTable.elf(1331053999)).SelectedIndex];
 			ItemGrid.Cell( row ,StringTable.elf(1331053999)).Text = objstr.unitcode;
-			ItemGrid.Cell( row ,StringTable.elf(1331142714)).Text = objstr.unitqty.ToString();
+			// BindCurrency loads no unit quantity, so the cell is kept unless one is set.
+			if( objstr.unitqty != 0 )
+				ItemGrid.Cell( row ,StringTable.elf(1331142714)).Text = objstr.unitqty.ToString();
 		}
 		if( ItemGrid.ActiveCell.Col == ItemGrid.IndexOf( StringTable.elf(1331099596)))
 		{
