@@ -417,8 +417,9 @@ create view acct_details as
   select entryid, bvid as dockey, accid as acctid, case when dbamt > 0 then dbamt else cramt end as tprice, acctype as accttype, case when dbamt > 0 then 'DEBIT' else 'CREDIT' end as posit from bvdetail
   union all select entryid, slno, accid, case when dbamt > 0 then dbamt else cramt end, acctype, case when dbamt > 0 then 'DEBIT' else 'CREDIT' end from cvdetail;
 -- Reports in the code's Access SQL: what they read that the program's own tables don't hold, with the
--- columns the code names (ReportExporter.2.cs: delivery orders and what goes with them; .3.cs: time keeping;
--- .11.cs: sales enquiries). tktransactions and tsassignment take no Position or FullN: the reports add those.
+-- columns the code names (ReportExporter.DeliveryOrders.cs: delivery orders and what goes with them;
+-- ReportExporter.Timekeeping.cs: time keeping; ReportExporter.SlipsAndContracts.cs: sales enquiries).
+-- tktransactions and tsassignment take no Position or FullN: the reports add those.
 create table deliveryorder (doid integer primary key, dono text, dodate timestamp, dekati integer, keterangan text, inputby text, sjno text, custid integer, ckecked integer, suratjalantext text, kedana integer, compid integer, nopol text, shipname text, bargename text, qtylt double precision);
 create table deliveryorderd (doid integer, notaid integer, sjdpcuno text);
 create table nota (notaid integer primary key, notano text);
