@@ -10,13 +10,6 @@ public sealed partial class DateRangeFilterForm : Form
 	public DateTime SelectedEndDate;
 	public Hashtable Selections;
 	public string SelectedPeriod;
-	// Other names the report builders use for controls of the filter panels.
-	public Elegant.Ui.Panel all { get { return this.ProjectPanel; } }
-	public teldeVex.VALRARIXCustComboBox anf { get { return this.ProjectCombo; } }
-	public teldeVex.VALRARIXLabel ang { get { return this.ItemDescriptionLabel; } }
-	public Elegant.Ui.Panel CustomerFilterPanel { get { return this.CustomerPanel; } }
-	public teldeVex.VALRARIXCustComboBox CustomerFilterInput { get { return this.CustomerCombo; } }
-	public teldeVex.VALRARIXLabel DesignationCodeLabel { get { return this.DesignationIdLabel; } }
 	public DateRangeFilterForm()
 	{
 		this.InitializeComponent();

@@ -17,7 +17,7 @@ public sealed partial class ReportExporter
     public static void ShowLedgerReport()
     {
         DateRangeFilterForm em = new DateRangeFilterForm();//Date Range
-        em.CustomerFilterPanel.Visible = true;
+        em.CustomerPanel.Visible = true;
         em.Text = "Delivery Order per Customer (Date Range)";
         if (em.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
@@ -69,7 +69,7 @@ public sealed partial class ReportExporter
     {
         DateRangeFilterForm em = new DateRangeFilterForm();//Date Range
         em.PeriodPanel.Visible = true;
-        em.CustomerFilterPanel.Visible = true;
+        em.CustomerPanel.Visible = true;
         em.Text = "Delivery Order per Customer (Period)";
         if (em.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
@@ -144,7 +144,7 @@ public sealed partial class ReportExporter
     {
         DateRangeFilterForm em = new DateRangeFilterForm();//Date Range
         em.PeriodPanel.Visible = true;
-        em.CustomerFilterPanel.Visible = true;
+        em.CustomerPanel.Visible = true;
         em.Text = "Delivery Order per Customer (Period)";
         if (em.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
@@ -184,8 +184,8 @@ public sealed partial class ReportExporter
     {
         DateRangeFilterForm em = new DateRangeFilterForm();//Date Range
         em.PeriodPanel.Visible = true;
-        em.CustomerFilterPanel.Visible = true;
-        em.CustomerFilterInput.Mandatory = true;
+        em.CustomerPanel.Visible = true;
+        em.CustomerCombo.Mandatory = true;
         em.Text = "DEliver-Retur";
         if (em.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
@@ -266,8 +266,8 @@ public sealed partial class ReportExporter
     public static void BuildAccountStatement()
     {
         DateRangeFilterForm em = new DateRangeFilterForm();//Date Range
-        em.CustomerFilterPanel.Visible = true;
-        em.CustomerFilterInput.Mandatory = true;
+        em.CustomerPanel.Visible = true;
+        em.CustomerCombo.Mandatory = true;
         em.PeriodPanel.Visible = true;
         em.Text = "Retur per Loading";
         DataTable dt = new DataTable();

@@ -109,8 +109,8 @@ public sealed partial class ReportExporter
     {
         DateRangeFilterForm objF = new DateRangeFilterForm();
         objF.PeriodPanel.Visible = false;
-        objF.all.Visible = true;
-        objF.anf.Mandatory = true;
+        objF.ProjectPanel.Visible = true;
+        objF.ProjectCombo.Mandatory = true;
         objF.Text = "Stock Statement";
         DataTable dt = new DataTable();
         // The table schema is built before the dialog is shown, so rows below can be added
@@ -224,7 +224,7 @@ public sealed partial class ReportExporter
         objF.PeriodPanel.Visible = false;
         objF.ItemPanel.Visible = true;
         objF.ItemCombo.Mandatory = true;
-        objF.all.Visible = true;
+        objF.ProjectPanel.Visible = true;
         objF.Text = "Profitability Statement";
         if (objF.ShowDialog() == DialogResult.OK)
         {

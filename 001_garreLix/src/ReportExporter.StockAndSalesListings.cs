@@ -20,7 +20,7 @@ public sealed partial class ReportExporter
 
     // The period panel is hidden, so no date range applies here. The dialog only supplies the
     // optional project filter read below.
-    frmReportParamsSelect.all.Visible = true;
+    frmReportParamsSelect.ProjectPanel.Visible = true;
     frmReportParamsSelect.PeriodPanel.Visible = false;
     frmReportParamsSelect.Text = StringTable.elf(1330992064);
 

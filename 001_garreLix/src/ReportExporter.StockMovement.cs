@@ -145,7 +145,7 @@ public sealed partial class ReportExporter	{
 			rows = tab.NewRow();
 			rows[StringTable.elf(1331040629)] = UserProfile.compname;
 			rows[StringTable.elf(1331053922)] = frm.ItemCodeLabel.Text;
-			rows[StringTable.elf(1331046509)] = frm.ang.Text;
+			rows[StringTable.elf(1331046509)] = frm.ItemDescriptionLabel.Text;
 			rows[StringTable.elf(1331053855)] = frm.ItemCombo.Text;
 			rows[StringTable.elf(1331002535)] = string.Empty;
 			rows[StringTable.elf(1331002549)] = dtfrom;
@@ -203,7 +203,7 @@ public sealed partial class ReportExporter	{
 				total +=sq.GetDouble(StringTable.elf(1331144674));
 				rows[StringTable.elf(1331040629)] = UserProfile.compname;
 				rows[StringTable.elf(1331053922)] = frm.ItemCodeLabel.Text;
-				rows[StringTable.elf(1331046509)] = frm.ang.Text;
+				rows[StringTable.elf(1331046509)] = frm.ItemDescriptionLabel.Text;
 				rows[StringTable.elf(1331053855)] = frm.ItemCombo.Text;
 				rows[StringTable.elf(1331002535)] = sq.GetString(StringTable.elf(1331058081));
 				rows[StringTable.elf(1331002549)] = sq.GetDateTime(StringTable.elf(1331058250));
@@ -249,7 +249,7 @@ public sealed partial class ReportExporter	{
 				total +=sq1.GetDouble(StringTable.elf(1331132057));
 				rows[StringTable.elf(1331040629)] = UserProfile.compname;
 				rows[StringTable.elf(1331053922)] = frm.ItemCodeLabel.Text;
-				rows[StringTable.elf(1331046509)] = frm.ang.Text;
+				rows[StringTable.elf(1331046509)] = frm.ItemDescriptionLabel.Text;
 				rows[StringTable.elf(1331053855)] = frm.ItemCombo.Text;
 				rows[StringTable.elf(1331002535)] = sq1.GetString(StringTable.elf(1331102858));
 				rows[StringTable.elf(1331002549)] = sq1.GetDateTime(StringTable.elf(1331102842));
@@ -292,7 +292,7 @@ public sealed partial class ReportExporter	{
 				rows = tab.NewRow();
 				rows[StringTable.elf(1331040629)] = UserProfile.compname;
 				rows[StringTable.elf(1331053922)] = frm.ItemCodeLabel.Text;
-				rows[StringTable.elf(1331046509)] = frm.ang.Text;
+				rows[StringTable.elf(1331046509)] = frm.ItemDescriptionLabel.Text;
 				rows[StringTable.elf(1331053855)] = frm.ItemCombo.Text;
 				rows[StringTable.elf(1331002535)] = sq2.GetString(StringTable.elf(1331138125));
 				rows[StringTable.elf(1331002549)] = sq2.GetDateTime(StringTable.elf(1331138253));
@@ -338,7 +338,7 @@ public sealed partial class ReportExporter	{
 				total -=sq3.GetDouble(StringTable.elf(1331072446));
 				rows[StringTable.elf(1331040629)] = UserProfile.compname;
 				rows[StringTable.elf(1331053922)] = frm.ItemCodeLabel.Text;
-				rows[StringTable.elf(1331046509)] = frm.ang.Text;
+				rows[StringTable.elf(1331046509)] = frm.ItemDescriptionLabel.Text;
 				rows[StringTable.elf(1331053855)] = frm.ItemCombo.Text;
 				rows[StringTable.elf(1331002535)] = sq3.GetString(StringTable.elf(1331102858));
 				rows[StringTable.elf(1331002549)] = sq3.GetDateTime(StringTable.elf(1331102842));
@@ -383,7 +383,7 @@ public sealed partial class ReportExporter	{
 				total -=sq4.GetDouble(StringTable.elf(1331132057));
 				rows[StringTable.elf(1331040629)] = UserProfile.compname;
 				rows[StringTable.elf(1331053922)] = frm.ItemCodeLabel.Text;
-				rows[StringTable.elf(1331046509)] = frm.ang.Text;
+				rows[StringTable.elf(1331046509)] = frm.ItemDescriptionLabel.Text;
 				rows[StringTable.elf(1331053855)] = frm.ItemCombo.Text;
 				rows[StringTable.elf(1331002535)] = sq4.GetString(StringTable.elf(1331102858));
 				rows[StringTable.elf(1331002549)] = sq4.GetDateTime(StringTable.elf(1331102842));
@@ -405,7 +405,7 @@ public sealed partial class ReportExporter	{
 			rows = tab.NewRow();
 			rows[StringTable.elf(1331040629)] = UserProfile.compname;
 			rows[StringTable.elf(1331053922)] = frm.ItemCodeLabel.Text;
-			rows[StringTable.elf(1331046509)] = frm.ang.Text;
+			rows[StringTable.elf(1331046509)] = frm.ItemDescriptionLabel.Text;
 			rows[StringTable.elf(1331053855)] = frm.ItemCombo.Text;
 			rows[StringTable.elf(1331002535)] = string.Empty;
 			rows[StringTable.elf(1331002549)] = dto;

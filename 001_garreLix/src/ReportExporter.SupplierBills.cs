@@ -17,7 +17,7 @@ public sealed partial class ReportExporter
         System.Data.DataTable table;
 
         dialog = new DateRangeFilterForm();
-        dialog.all.Visible = true;
+        dialog.ProjectPanel.Visible = true;
         dialog.Text = "供貨廠商未付款明細表";
         table = new DataTable();
         if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -115,7 +115,7 @@ public sealed partial class ReportExporter
         System.Data.DataTable table;
 
         dialog = new DateRangeFilterForm();
-        dialog.all.Visible = true;
+        dialog.ProjectPanel.Visible = true;
         dialog.Text = "供貨廠商未付款明細表";
         table = new DataTable();
         if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)

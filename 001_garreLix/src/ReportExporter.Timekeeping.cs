@@ -20,14 +20,14 @@ public sealed partial class ReportExporter
     {
         DateRangeFilterForm rgt = new DateRangeFilterForm();
         rgt.EmployeePanel.Visible = true;
-        rgt.all.Visible = true;
+        rgt.ProjectPanel.Visible = true;
         rgt.Text = "Monthly Timesheet Report";
 
         DateTime forpay2 = new DateTime();
         DateTime forpay3 = new DateTime();
 
         rgt.EmployeeCombo.Mandatory = true;
-        rgt.anf.Mandatory = true;
+        rgt.ProjectCombo.Mandatory = true;
 
         #region columns
         DataTable dt = new DataTable();
@@ -377,7 +377,7 @@ public sealed partial class ReportExporter
         // length.
         PreviewReportFile(dt, "timeloglabor.flx", "timesheetmonthlyreport.frx",
             new string[] { "CompName", "DateRange", "Employee", "FullN", "Position" },
-            new string[] { UserProfile.compname, rgt.SelectedPeriod.ToString(), rgt.EmployeeCombo.Text, rgt.anf.Text, rgt.ProjectNameTextBox.Text },
+            new string[] { UserProfile.compname, rgt.SelectedPeriod.ToString(), rgt.EmployeeCombo.Text, rgt.ProjectCombo.Text, rgt.ProjectNameTextBox.Text },
             "monthlyts");
 
         #endregion
@@ -396,8 +396,8 @@ public sealed partial class ReportExporter
         #region dates
 
         rgt.PeriodPanel.Visible = true;
-        rgt.anf.Mandatory = true;
-        rgt.all.Visible = true;
+        rgt.ProjectCombo.Mandatory = true;
+        rgt.ProjectPanel.Visible = true;
         rgt.Text = "Weekly Timesheet Report";
 
         #endregion
@@ -545,7 +545,7 @@ public sealed partial class ReportExporter
     {
         DataTable dt = new DataTable();
         DateRangeFilterForm rgt = new DateRangeFilterForm();
-        rgt.all.Visible = true;
+        rgt.ProjectPanel.Visible = true;
         rgt.Text = "Shift Analysis";
 
         if (rgt.ShowDialog() == DialogResult.OK)
@@ -632,7 +632,7 @@ public sealed partial class ReportExporter
     public static void PrintDateRangeListing()
     {
         DateRangeFilterForm rgt = new DateRangeFilterForm();
-        rgt.all.Visible = true;
+        rgt.ProjectPanel.Visible = true;
         rgt.Text = "Attendance Daily Report";
         DataTable dt = new DataTable();
 
@@ -679,7 +679,7 @@ public sealed partial class ReportExporter
     public static void PrintDateRangeSummary2()
     {
         DateRangeFilterForm rgt = new DateRangeFilterForm();
-        rgt.all.Visible = true;
+        rgt.ProjectPanel.Visible = true;
         rgt.Text = "Project Summary Report";
         DataTable dt = new DataTable();
 

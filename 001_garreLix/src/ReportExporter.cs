@@ -567,7 +567,7 @@ public sealed partial class ReportExporter
         if (popFilter.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
             dt = garreLix.SQLQuery.GetTable(StringTable.Get(1330978000) + garreLix.UserProfile.compid.ToString()
-                + StringTable.Get(1330978608) + popFilter.DesignationCodeLabel.IntegerValue
+                + StringTable.Get(1330978608) + popFilter.DesignationIdLabel.IntegerValue
                 + StringTable.Get(1331098377), null);
             if (dt.Rows.Count == 0)
             {
