@@ -45,87 +45,87 @@ public sealed class CustomerImportForm : ImportForm
                     string str2 = base.dataGrid.Cell(1, j).Text;
                     if (str2 == StringTable.elf(1331094181))
                     {
-                        table.custcode = hc(text, 15);
+                        table.custcode = GetValue(text, 15);
                     }
                     else if (str2 == StringTable.elf(1331061021))
                     {
-                        table.custname = hc(text, 50);
+                        table.custname = GetValue(text, 50);
                     }
                     else if (str2 == StringTable.elf(1331094193))
                     {
-                        table.displayname = hc(text, 30);
+                        table.displayname = GetValue(text, 30);
                     }
                     else if (str2 == StringTable.elf(1331093614))
                     {
-                        table.offaddr = hc(text, 150);
+                        table.offaddr = GetValue(text, 150);
                     }
                     else if (str2 == StringTable.elf(1331094429))
                     {
-                        table.billaddr = hc(text, 150);
+                        table.billaddr = GetValue(text, 150);
                     }
                     else if (str2 == StringTable.elf(1331116191))
                     {
-                        table.offcity = hc(text, 40);
+                        table.offcity = GetValue(text, 40);
                     }
                     else if (str2 == StringTable.elf(1331116820))
                     {
-                        table.billcity = hc(text, 40);
+                        table.billcity = GetValue(text, 40);
                     }
                     else if (str2 == StringTable.elf(1331116201))
                     {
-                        table.offzipcode = hc(text, 10);
+                        table.offzipcode = GetValue(text, 10);
                     }
                     else if (str2 == StringTable.elf(1331110129))
                     {
-                        table.billzipcode = hc(text, 10);
+                        table.billzipcode = GetValue(text, 10);
                     }
                     else if (str2 == StringTable.elf(1331116215))
                     {
-                        table.offstate = hc(text, 40);
+                        table.offstate = GetValue(text, 40);
                     }
                     else if (str2 == StringTable.elf(1331116878))
                     {
-                        table.billstate = hc(text, 40);
+                        table.billstate = GetValue(text, 40);
                     }
                     else if (str2 == StringTable.elf(1331116224))
                     {
-                        table.offcountry = hc(text, 40);
+                        table.offcountry = GetValue(text, 40);
                     }
                     else if (str2 == StringTable.elf(1331116890))
                     {
-                        table.billcountry = hc(text, 40);
+                        table.billcountry = GetValue(text, 40);
                     }
                     else if (str2 == StringTable.elf(1331116811))
                     {
-                        table.offphone = hc(text, 40);
+                        table.offphone = GetValue(text, 40);
                     }
                     else if (str2 == StringTable.elf(1331116896))
                     {
-                        table.billphone = hc(text, 40);
+                        table.billphone = GetValue(text, 40);
                     }
                     else if (str2 == StringTable.elf(1331116271))
                     {
-                        table.offemail = hc(text, 80);
+                        table.offemail = GetValue(text, 80);
                     }
                     else if (str2 == StringTable.elf(1331116940))
                     {
-                        table.billemail = hc(text, 80);
+                        table.billemail = GetValue(text, 80);
                     }
                     else if (str2 == StringTable.elf(1331116280))
                     {
-                        table.offfax = hc(text, 40);
+                        table.offfax = GetValue(text, 40);
                     }
                     else if (str2 == StringTable.elf(1331116952))
                     {
-                        table.billfax = hc(text, 40);
+                        table.billfax = GetValue(text, 40);
                     }
                     else if (str2 == StringTable.elf(1331093974))
                     {
-                        table.taxno = hc(text, 40);
+                        table.taxno = GetValue(text, 40);
                     }
                     else if (str2 == StringTable.elf(1331060855))
                     {
-                        table.notes = hc(text, 500);
+                        table.notes = GetValue(text, 500);
                     }
                     else if (str2 == StringTable.elf(1331110686))
                     {
@@ -159,7 +159,7 @@ public sealed class CustomerImportForm : ImportForm
                     }
                     else if (str2 == StringTable.elf(1331048113))
                     {
-                        table.status = hc(text, 10);
+                        table.status = GetValue(text, 10);
                     }
                 }
                 // The company id is set again after the column loop, just before the duplicate
@@ -513,8 +513,8 @@ public sealed class CustomerImportForm : ImportForm
 
     private void btnimport_Click(object sender, EventArgs e)
     {
-        // The import runs only when gjq returns true.
-        if (gjq())
+        // The import runs only when CheckFields returns true.
+        if (CheckFields())
         {
             bool flag = false;
             int storesave = 0;

@@ -207,12 +207,12 @@ public sealed class EstimateImportForm : ImportForm
 	}
 
 	/// <summary>
-	/// The import runs only when gjq returns true. On success, title, category and grid are cleared
-	/// for the next import.
+	/// The import runs only when CheckFields returns true. On success, title, category and grid are
+	/// cleared for the next import.
 	/// </summary>
 	private void ImportButton_Click(object sender, EventArgs e)
 	{
-		if (!gjq())
+		if (!CheckFields())
 		{
 			return;
 		}
@@ -299,19 +299,19 @@ public sealed class EstimateImportForm : ImportForm
 					}
 					if (header == "Open Date")
 					{
-						estimates.bidopendate = Convert.ToDateTime(hc(cellText, 50), new CultureInfo("en-US"));
+						estimates.bidopendate = Convert.ToDateTime(GetValue(cellText, 50), new CultureInfo("en-US"));
 					}
 					else if (header == "Close Date")
 					{
-						estimates.bidclosedate = Convert.ToDateTime(hc(cellText, 50), new CultureInfo("en-US"));
+						estimates.bidclosedate = Convert.ToDateTime(GetValue(cellText, 50), new CultureInfo("en-US"));
 					}
 					else if (header == "Federal")
 					{
-						estimates.workloc = hc(cellText, 40);
+						estimates.workloc = GetValue(cellText, 40);
 					}
 					else if (header == "Job Dsc")
 					{
-						estimates.jobdesc = hc(cellText, 250);
+						estimates.jobdesc = GetValue(cellText, 250);
 					}
 					else if (header == "Estimator")
 					{
@@ -326,7 +326,7 @@ public sealed class EstimateImportForm : ImportForm
 							employee.Save(UserProfile.userid);
 						}
 						estimates.estid = employee.ID;
-						estimates.estimator = hc(cellText, 50);
+						estimates.estimator = GetValue(cellText, 50);
 					}
 					else if (header == "Customer")
 					{
@@ -338,19 +338,19 @@ public sealed class EstimateImportForm : ImportForm
 							customer.Save(UserProfile.userid);
 						}
 						estimates.custid = customer.ID;
-						estimates.custname = hc(cellText, 50);
+						estimates.custname = GetValue(cellText, 50);
 					}
 					else if (header == "Address")
 					{
-						estimates.address = hc(cellText, 150);
+						estimates.address = GetValue(cellText, 150);
 					}
 					else if (header == "City")
 					{
-						estimates.city = hc(cellText, 40);
+						estimates.city = GetValue(cellText, 40);
 					}
 					else if (header == "Site Addr")
 					{
-						estimates.siteaddr = hc(cellText, 150);
+						estimates.siteaddr = GetValue(cellText, 150);
 					}
 					else if (header == "Est Name" && nextHeader == "Est Code")
 					{
@@ -367,9 +367,9 @@ public sealed class EstimateImportForm : ImportForm
 						{
 							phaseId = phases.ID;
 						}
-						estimatePhases.phasecode = hc(nextCellText, 15);
+						estimatePhases.phasecode = GetValue(nextCellText, 15);
 						estimatePhases.phaseid = phaseId;
-						estimatePhases.phasedesc = hc(cellText, 150);
+						estimatePhases.phasedesc = GetValue(cellText, 150);
 					}
 					else if (header == "Ph Code" && nextHeader == "Ph Desc" && dataGrid.Cell(1, j + 2).Text == "Cos Type Code")
 					{
@@ -398,26 +398,26 @@ public sealed class EstimateImportForm : ImportForm
 							phaseCostTypes.compid = UserProfile.compid;
 							phaseCostTypes.Save(UserProfile.userid);
 						}
-						estimateCostTypes.ctcode = hc(cellText, 15);
-						estimateCostTypes.ctdesc = hc(nextCellText, 150);
-						estimateCostTypes.ctcatname = hc(dataGrid.Cell(i, j + 2).Text, 50);
+						estimateCostTypes.ctcode = GetValue(cellText, 15);
+						estimateCostTypes.ctdesc = GetValue(nextCellText, 150);
+						estimateCostTypes.ctcatname = GetValue(dataGrid.Cell(i, j + 2).Text, 50);
 						estimateCostTypes.phaseid = phaseId;
 						estimateCostTypes.compid = UserProfile.compid;
 						estimateCostTypes.ctid = costTypeId;
 					}
 					else if (header == "Unit Qty")
 					{
-						estimateCostTypes.unitqty = Convert.ToDouble(hc(cellText, 10));
+						estimateCostTypes.unitqty = Convert.ToDouble(GetValue(cellText, 10));
 					}
 					else if (header == "Unit")
 					{
-						estimateCostTypes.unitcode = hc(cellText, 10);
+						estimateCostTypes.unitcode = GetValue(cellText, 10);
 					}
 					else if (header == "Bid Amount")
 					{
 						// The same amount feeds the estimate bid and the cost type total.
-						estimates.bidamt = Convert.ToDouble(hc(cellText, 10));
-						estimateCostTypes.totalcost = Convert.ToDouble(hc(cellText, 10));
+						estimates.bidamt = Convert.ToDouble(GetValue(cellText, 10));
+						estimateCostTypes.totalcost = Convert.ToDouble(GetValue(cellText, 10));
 					}
 				}
 				estimates.compid = UserProfile.compid;

@@ -58,13 +58,9 @@ public partial class ImportForm : System.Windows.Forms.Form
     /// <summary>
     /// The cell text cut to the length of the column it goes into.
     /// </summary>
-    protected string hc(string text, int maxLen)
-    {
-        return text.Length > maxLen ? text.Substring(0, maxLen) : text;
-    }
     protected string GetValue(string text, int maxLen)
     {
-        return hc(text, maxLen);
+        return text.Length > maxLen ? text.Substring(0, maxLen) : text;
     }
     /// <summary>
     /// Runs the derived form's check of the grid's header row (its bool Validate... method) before
@@ -78,10 +74,6 @@ public partial class ImportForm : System.Windows.Forms.Form
                 return (bool)m.Invoke(this, null);
         }
         return true;
-    }
-    protected bool gjq()
-    {
-        return CheckFields();
     }
     /// <summary>
     /// components is null unless the designer created it; when disposing is false (finalizer path)
