@@ -161,7 +161,7 @@ public sealed class DatabaseSetupForm : System.Windows.Forms.Form
 		if(!Validation())
 		   return;
 
-		if(!EmptyHost.fo(this.serverBox.Text.Trim(),this.userNameBox.Text.Trim(),this.databaseBox.Text.Trim(),this.passwordBox.Text.Trim()))
+		if(!EmptyHost.TestConnection(this.serverBox.Text.Trim(),this.userNameBox.Text.Trim(),this.databaseBox.Text.Trim(),this.passwordBox.Text.Trim()))
 			MessageBox.Show("Could not connect to database.Check database settings.","iDel-Pi POS", MessageBoxButtons.OK, MessageBoxIcon.Information);
 	}
 
@@ -209,7 +209,7 @@ public sealed class DatabaseSetupForm : System.Windows.Forms.Form
 		if(!Validation())
 			return;
 
-		if(!EmptyHost.fo(this.serverBox.Text.Trim(),this.userNameBox.Text.Trim(),this.databaseBox.Text.Trim(),this.passwordBox.Text.Trim()))
+		if(!EmptyHost.TestConnection(this.serverBox.Text.Trim(),this.userNameBox.Text.Trim(),this.databaseBox.Text.Trim(),this.passwordBox.Text.Trim()))
 			return;
 
 		if (CreateDBFile() )

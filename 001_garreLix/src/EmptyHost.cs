@@ -9,7 +9,7 @@ public sealed class EmptyHost
     /// <summary>
     /// Tries the database settings given in the setup form: true when a connection opens.
     /// </summary>
-    public static bool fo(string server, string userName, string database, string password)
+    public static bool TestConnection(string server, string userName, string database, string password)
     {
         System.Data.OleDb.OleDbConnection con = new System.Data.OleDb.OleDbConnection();
         try
