@@ -1304,10 +1304,10 @@ public sealed class MainForm : Form
 			ReportExporter.ShowYearlyReport();
 			break;
 		case 114:
-			ReportExporter.BuildWeeklyTimesheet();
+			ReportExporter.PrintMonthlyTimesheet();
 			break;
 		case 117:
-			ReportExporter.PrintLaborCostReport();
+			ReportExporter.PrintWeeklyTimesheet();
 			break;
 		case 5:
 			ReportPrinter.PrintCompanyDetailReport();
@@ -1316,16 +1316,16 @@ public sealed class MainForm : Form
 			ReportPrinter.PrintCompanyExpenseReport();
 			break;
 		case 42:
-			ReportExporter.PrintEmployeeReport();
+			ReportExporter.PrintShiftAnalysis();
 			break;
 		case 43:
-			ReportExporter.PrintPeriodReport2();
+			ReportExporter.PrintAttendanceSummary();
 			break;
 		case 58:
-			ReportExporter.PrintDateRangeListing();
+			ReportExporter.PrintAttendanceDaily();
 			break;
 		case 59:
-			ReportExporter.PrintDateRangeSummary2();
+			ReportExporter.PrintProjectSummary();
 			break;
 		case 60:
 			ReportExporter.ShowDateRangeReport();

@@ -16,7 +16,7 @@ public sealed partial class ReportExporter
     /// has leave entries in the range. Each leave day's hours are split into regular and overtime
     /// at the company's daily work hours.
     /// </summary>
-    public static void BuildWeeklyTimesheet()
+    public static void PrintMonthlyTimesheet()
     {
         DateRangeFilterForm rgt = new DateRangeFilterForm();
         rgt.EmployeePanel.Visible = true;
@@ -387,7 +387,7 @@ public sealed partial class ReportExporter
     /// Lists transactions in the range and adds per row the hours above the daily break point,
     /// capped regular hours, an amount that includes overtime, and employee name and position.
     /// </summary>
-    public static void PrintLaborCostReport()
+    public static void PrintWeeklyTimesheet()
 
     {
         DateRangeFilterForm rgt = new DateRangeFilterForm();
@@ -541,7 +541,7 @@ public sealed partial class ReportExporter
     /// Shift analysis: lists assignments in the range ordered by IND, with employee name and
     /// position added to each row.
     /// </summary>
-    public static void PrintEmployeeReport()
+    public static void PrintShiftAnalysis()
     {
         DataTable dt = new DataTable();
         DateRangeFilterForm rgt = new DateRangeFilterForm();
@@ -597,7 +597,7 @@ public sealed partial class ReportExporter
     /// Attendance summary: all company transactions in the range, ordered by labor number, passed
     /// to the report unchanged.
     /// </summary>
-    public static void PrintPeriodReport2()
+    public static void PrintAttendanceSummary()
     {
         DateRangeFilterForm rgt = new DateRangeFilterForm();
         rgt.Text = "Attendance Summary";
@@ -629,7 +629,7 @@ public sealed partial class ReportExporter
     /// Daily attendance listing. When start is after end, no query runs and the empty table leads
     /// to "No record found."
     /// </summary>
-    public static void PrintDateRangeListing()
+    public static void PrintAttendanceDaily()
     {
         DateRangeFilterForm rgt = new DateRangeFilterForm();
         rgt.ProjectPanel.Visible = true;
@@ -676,7 +676,7 @@ public sealed partial class ReportExporter
     /// Project summary: transactions in the range whose work group matches a Repository code whose
     /// Reposit contains "Project".
     /// </summary>
-    public static void PrintDateRangeSummary2()
+    public static void PrintProjectSummary()
     {
         DateRangeFilterForm rgt = new DateRangeFilterForm();
         rgt.ProjectPanel.Visible = true;
