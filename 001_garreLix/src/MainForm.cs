@@ -1367,16 +1367,16 @@ public sealed class MainForm : Form
 			ReportExporter.ExportCompanyRecords();
 			break;
 		case 95:
-			ReportExporter.ShowDetailedReport();
+			ReportExporter.ShowSalesOrderSlip();
 			break;
 		case 96:
-			ReportExporter.ShowSummaryReport2();
+			ReportExporter.ShowPurchaseOrderSlip();
 			break;
 		case 98:
-			ReportExporter.ShowDateRangeReport2();
+			ReportExporter.ShowCustomerEnquiry();
 			break;
 		case 113:
-			ReportExporter.ShowMultiTableReport();
+			ReportExporter.ShowContractStatus();
 			break;
 		case 15:
 			ReportPrinter.PrintCompanyStockReport();

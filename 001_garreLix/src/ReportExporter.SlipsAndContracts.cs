@@ -11,7 +11,7 @@ public sealed partial class ReportExporter
     /// <summary>
     /// Sales Order Slip
     /// </summary>
-    public static void ShowDetailedReport()
+    public static void ShowSalesOrderSlip()
     {
         DateRangeFilterForm f = new DateRangeFilterForm();
         // The slip is chosen by the project id alone, used as or_no, so no date range is asked.
@@ -180,7 +180,7 @@ public sealed partial class ReportExporter
     /// <summary>
     /// Purchase Order Slip
     /// </summary>
-    public static void ShowSummaryReport2()
+    public static void ShowPurchaseOrderSlip()
     {
         DateRangeFilterForm f = new DateRangeFilterForm();
         f.PeriodPanel.Visible = false;
@@ -335,7 +335,7 @@ public sealed partial class ReportExporter
     /// <summary>
     /// Customer Enquiry Report
     /// </summary>
-    public static void ShowDateRangeReport2()
+    public static void ShowCustomerEnquiry()
     {
         DateRangeFilterForm f = new DateRangeFilterForm();
         f.PeriodPanel.Visible = true;
@@ -414,7 +414,7 @@ public sealed partial class ReportExporter
     /// <summary>
     /// Contract Status
     /// </summary>
-    public static void ShowMultiTableReport()
+    public static void ShowContractStatus()
     {
         DateRangeFilterForm f = new DateRangeFilterForm();
         f.ProjectPanel.Visible = true;
