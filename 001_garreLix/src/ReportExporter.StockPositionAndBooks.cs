@@ -12,13 +12,13 @@ public sealed partial class ReportExporter
     /// </summary>
     public static void StockValuation()
     {
-        DateRangeFilterForm dozaimae = new DateRangeFilterForm();
-        dozaimae.StockLocationPanel.Visible = true;
-        dozaimae.Text = "Stock Position Report";
-        DataTable dtoreport = new DataTable();
-        if (dozaimae.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+        DateRangeFilterForm filterDialog = new DateRangeFilterForm();
+        filterDialog.StockLocationPanel.Visible = true;
+        filterDialog.Text = "Stock Position Report";
+        DataTable stockTable = new DataTable();
+        if (filterDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
-            dtoreport = SQLQuery.GetTable("SELECT *  FROM Stock Where compid=" + UserProfile.compid + " ORDER BY stockid", null);
+            stockTable = SQLQuery.GetTable("SELECT *  FROM Stock Where compid=" + UserProfile.compid + " ORDER BY stockid", null);
 
             DataTable dtrep = new DataTable();
             dtrep.Columns.Add("stdesc1", Type.GetType("System.String"));
@@ -37,15 +37,15 @@ public sealed partial class ReportExporter
             // The opening balance is taken as at the day before the start date, so movements dated
             // on the start date fall into the period columns and are not counted twice. For
             // example, a start of 1 March reads the balance at the end of 28 or 29 February.
-            DateTime today = dozaimae.SelectedStartDate.AddDays(-1);
+            DateTime today = filterDialog.SelectedStartDate.AddDays(-1);
             int storeid = 0;
-            storeid = dozaimae.StockLocationNameLabel.IntegerValue;
+            storeid = filterDialog.StockLocationNameLabel.IntegerValue;
             string dinc = UserProfile.dateinc;
             DataRow drow;
             double dbqtybal, dbqtyp, dbqtytaken, qtyclose, cvclose, stockprice;
             OleDbParameter strDate, strLastDate, strDateTo, strDateFrom, strDateToToday, balp;
             DataTable dtexec;
-            foreach (DataRow stockrow in dtoreport.Rows)
+            foreach (DataRow stockrow in stockTable.Rows)
             {
                 drow = dtrep.NewRow();
                 drow["stdesc1"] = stockrow["stdesc1"];
@@ -101,43 +101,43 @@ public sealed partial class ReportExporter
                 // positive id.
                 if (storeid > 0)
                 {
-                    strtrans += StringTable.elf(1330997014) + stockrow["stockid"] + StringTable.elf(1330997048) + dozaimae.StockLocationNameLabel.IntegerValue;
+                    strtrans += StringTable.elf(1330997014) + stockrow["stockid"] + StringTable.elf(1330997048) + filterDialog.StockLocationNameLabel.IntegerValue;
                 }
                 else
                 {
                     strtrans += StringTable.elf(1330997014) + stockrow["stockid"];
                 }
                 strtrans += StringTable.elf(1330997057) + UserProfile.compid + StringTable.elf(1330997097) + UserProfile.yearid;
-                strtrans += StringTable.elf(1330997105) + dozaimae.SelectedStartDate.ToString(StringTable.elf(1331050240))
-                    + StringTable.elf(1331067336) + dozaimae.SelectedEndDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1330974532);
-                SQLQuery dtiq = new SQLQuery(strtrans, false);
-                if (dtiq.Count > 0)
+                strtrans += StringTable.elf(1330997105) + filterDialog.SelectedStartDate.ToString(StringTable.elf(1331050240))
+                    + StringTable.elf(1331067336) + filterDialog.SelectedEndDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1330974532);
+                SQLQuery receivedQuery = new SQLQuery(strtrans, false);
+                if (receivedQuery.Count > 0)
                 {
-                    dbqtyp = dtiq.GetDouble(StringTable.elf(1331144674));
+                    dbqtyp = receivedQuery.GetDouble(StringTable.elf(1331144674));
                     drow[StringTable.elf(1331144674)] = dbqtyp;
                     drow[StringTable.elf(1331043361)] = dbqtyp * stockprice;
                     qtyclose += dbqtyp;
                     cvclose += dbqtyp * stockprice;
                 }
 
-                string stative = StringTable.elf(1330997139);
+                string issuedSql = StringTable.elf(1330997139);
                 if (storeid > 0)
                 {
-                    stative += StringTable.elf(1330996752) + stockrow["stockid"] + StringTable.elf(1330996789) + dozaimae.StockLocationNameLabel.IntegerValue;
+                    issuedSql += StringTable.elf(1330996752) + stockrow["stockid"] + StringTable.elf(1330996789) + filterDialog.StockLocationNameLabel.IntegerValue;
                 }
                 else
                 {
-                    stative += StringTable.elf(1330996752) + stockrow["stockid"];
+                    issuedSql += StringTable.elf(1330996752) + stockrow["stockid"];
                 }
-                stative += StringTable.elf(1330996829) + UserProfile.compid + StringTable.elf(1330996836) + UserProfile.yearid;
+                issuedSql += StringTable.elf(1330996829) + UserProfile.compid + StringTable.elf(1330996836) + UserProfile.yearid;
                 // dinc is placed on both sides of each formatted date, so the delimiter around
                 // date literals comes from UserProfile.dateinc.
-                stative += StringTable.elf(1330996879) + dinc + dozaimae.SelectedStartDate.ToString(StringTable.elf(1331050240)) + dinc
-                    + StringTable.elf(1331048450) + dinc + dozaimae.SelectedEndDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1331130144) + dinc;
-                SQLQuery dstative = new SQLQuery(stative, false);
-                if (dstative.Count > 0)
+                issuedSql += StringTable.elf(1330996879) + dinc + filterDialog.SelectedStartDate.ToString(StringTable.elf(1331050240)) + dinc
+                    + StringTable.elf(1331048450) + dinc + filterDialog.SelectedEndDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1331130144) + dinc;
+                SQLQuery issuedQuery = new SQLQuery(issuedSql, false);
+                if (issuedQuery.Count > 0)
                 {
-                    dbqtytaken = dstative.GetDouble(StringTable.elf(1330996907));
+                    dbqtytaken = issuedQuery.GetDouble(StringTable.elf(1330996907));
                     drow[StringTable.elf(1330996309)] = dbqtytaken;
                     drow[StringTable.elf(1330996330)] = dbqtytaken * stockprice;
                     // Issued quantity reduces both the closing quantity and the closing value.
@@ -151,10 +151,10 @@ public sealed partial class ReportExporter
                 if (storeid > 0)
                 {
                     string strtran = StringTable.elf(1330996926);
-                    strtran += StringTable.elf(1330995489) + drow["stockid"] + StringTable.elf(1330995528) + dozaimae.StockLocationNameLabel.IntegerValue;
+                    strtran += StringTable.elf(1330995489) + drow["stockid"] + StringTable.elf(1330995528) + filterDialog.StockLocationNameLabel.IntegerValue;
                     strtran += StringTable.elf(1330995537) + UserProfile.compid + StringTable.elf(1330995582) + UserProfile.yearid;
-                    strtran += StringTable.elf(1330995591) + dinc + dozaimae.SelectedStartDate.ToString(StringTable.elf(1331050240)) + dinc
-                        + StringTable.elf(1331048450) + dinc + dozaimae.SelectedEndDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1331130144) + dinc;
+                    strtran += StringTable.elf(1330995591) + dinc + filterDialog.SelectedStartDate.ToString(StringTable.elf(1331050240)) + dinc
+                        + StringTable.elf(1331048450) + dinc + filterDialog.SelectedEndDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1331130144) + dinc;
                     SQLQuery dtran = new SQLQuery(strtran, false);
                     if (dtran.Count > 0)
                     {
@@ -169,10 +169,10 @@ public sealed partial class ReportExporter
                     }
 
                     string strtran1 = StringTable.elf(1330995633);
-                    strtran1 += StringTable.elf(1330995489) + drow["stockid"] + StringTable.elf(1330995256) + dozaimae.StockLocationNameLabel.IntegerValue;
+                    strtran1 += StringTable.elf(1330995489) + drow["stockid"] + StringTable.elf(1330995256) + filterDialog.StockLocationNameLabel.IntegerValue;
                     strtran1 += StringTable.elf(1330995537) + UserProfile.compid + StringTable.elf(1330995582) + UserProfile.yearid;
-                    strtran1 += StringTable.elf(1330995591) + dinc + dozaimae.SelectedStartDate.ToString(StringTable.elf(1331050240)) + dinc
-                        + StringTable.elf(1331048450) + dinc + dozaimae.SelectedEndDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1331130144) + dinc;
+                    strtran1 += StringTable.elf(1330995591) + dinc + filterDialog.SelectedStartDate.ToString(StringTable.elf(1331050240)) + dinc
+                        + StringTable.elf(1331048450) + dinc + filterDialog.SelectedEndDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1331130144) + dinc;
                     SQLQuery dtran1 = new SQLQuery(strtran1, false);
                     if (dtran1.Count > 0)
                     {
@@ -198,13 +198,13 @@ public sealed partial class ReportExporter
             else
             {
                 // The location header reads "All" unless a specific location was chosen.
-                string emptor = "All";
-                if (storeid > 0) emptor = dozaimae.StockLocationCombo.Text;
+                string locationText = "All";
+                if (storeid > 0) locationText = filterDialog.StockLocationCombo.Text;
                 // These values pair by position with the parameter names passed to
                 // PreviewReportFile.
-                string[] verb1 = { UserProfile.compname, emptor, dozaimae.SelectedPeriod.ToString() };
+                string[] parameterValues = { UserProfile.compname, locationText, filterDialog.SelectedPeriod.ToString() };
                 PreviewReportFile(dtrep, StringTable.elf(1331040579), StringTable.elf(1330995281),
-                    new string[] { StringTable.elf(1331040629), StringTable.elf(1331099596), StringTable.elf(1330976842) }, verb1, StringTable.elf(1330995320));
+                    new string[] { StringTable.elf(1331040629), StringTable.elf(1331099596), StringTable.elf(1330976842) }, parameterValues, StringTable.elf(1330995320));
             }
         }
 
@@ -214,14 +214,14 @@ public sealed partial class ReportExporter
     /// </summary>
     public static void AccountStatement()
     {
-        DateRangeFilterForm dozaimae = new DateRangeFilterForm();
-        dozaimae.PeriodPanel.Visible = true;
-        dozaimae.BankAccountPanel.Visible = true;
+        DateRangeFilterForm filterDialog = new DateRangeFilterForm();
+        filterDialog.PeriodPanel.Visible = true;
+        filterDialog.BankAccountPanel.Visible = true;
         // The account combo is mandatory, so an account id is chosen before the balance and
         // transactions are read.
-        dozaimae.BankAccountCombo.Mandatory = true;
-        dozaimae.Text = "Statement Of Account";
-        if (dozaimae.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+        filterDialog.BankAccountCombo.Mandatory = true;
+        filterDialog.Text = "Statement Of Account";
+        if (filterDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
             DataTable dtcus = new DataTable(StringTable.elf(1330995365));
             dtcus.Columns.Add(StringTable.elf(1331047916), Type.GetType("System.Int32"));
@@ -240,11 +240,11 @@ public sealed partial class ReportExporter
             double credit = 0;
             double balance = 0;
             Account dtacc = new Account();
-            dtacc.Open(dozaimae.BankAccountIdLabel.IntegerValue);
+            dtacc.Open(filterDialog.BankAccountIdLabel.IntegerValue);
             string accname = dtacc.accname;
             // The opening balance is taken as at the day before the period starts, so transactions
             // on the start date appear as lines.
-            double opbal = Account.GetBalance(dozaimae.BankAccountIdLabel.IntegerValue, dozaimae.SelectedStartDate.AddDays(-1));
+            double opbal = Account.GetBalance(filterDialog.BankAccountIdLabel.IntegerValue, filterDialog.SelectedStartDate.AddDays(-1));
             // A positive opening balance goes to the debit column, and zero or below goes to the
             // credit column. For example, an opbal of 100 gives debit 100 and an opening balance
             // of 100.
@@ -271,15 +271,15 @@ public sealed partial class ReportExporter
             drow[StringTable.elf(1330995387)] = accname;
             dtcus.Rows.Add(drow);
 
-            DateTime fromdate = dozaimae.SelectedStartDate;
-            DateTime todate = dozaimae.SelectedEndDate;
+            DateTime fromdate = filterDialog.SelectedStartDate;
+            DateTime todate = filterDialog.SelectedEndDate;
             // When the start date is after the end date, only the opening row is listed.
             if (fromdate <= todate)
             {
-                string strquery = StringTable.elf(1330995414) + dozaimae.BankAccountIdLabel.IntegerValue + StringTable.elf(1331049146) + UserProfile.compid + StringTable.elf(1330995968);
-                strquery += StringTable.elf(1331057898) + dozaimae.SelectedStartDate.ToString(StringTable.elf(1331050240))
-                    + StringTable.elf(1331067336) + dozaimae.SelectedEndDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1330976987);
-                strquery += StringTable.elf(1330996013) + dozaimae.BankAccountIdLabel.IntegerValue + StringTable.elf(1330972995);
+                string strquery = StringTable.elf(1330995414) + filterDialog.BankAccountIdLabel.IntegerValue + StringTable.elf(1331049146) + UserProfile.compid + StringTable.elf(1330995968);
+                strquery += StringTable.elf(1331057898) + filterDialog.SelectedStartDate.ToString(StringTable.elf(1331050240))
+                    + StringTable.elf(1331067336) + filterDialog.SelectedEndDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1330976987);
+                strquery += StringTable.elf(1330996013) + filterDialog.BankAccountIdLabel.IntegerValue + StringTable.elf(1330972995);
                 SQLQuery dtquery = new SQLQuery(strquery, false);
                 // dtquery works as a cursor: the indexer reads the current row and Next advances
                 // it. The loop runs Count times starting from 1.
@@ -317,7 +317,7 @@ public sealed partial class ReportExporter
                 // Header values pair by position with the parameter names.
                 PreviewReportFile(dtcus, StringTable.elf(1331040579), StringTable.elf(1330996030),
                     new string[] { StringTable.elf(1331040629), StringTable.elf(1331074251), StringTable.elf(1330996043) },
-                    new string[] { UserProfile.compname, dozaimae.SelectedPeriod.ToString(), dozaimae.BankAccountCombo.Text },
+                    new string[] { UserProfile.compname, filterDialog.SelectedPeriod.ToString(), filterDialog.BankAccountCombo.Text },
                     StringTable.elf(1330996056));
             }
             else
@@ -331,11 +331,11 @@ public sealed partial class ReportExporter
     /// </summary>
     public static void CashBookReport()
     {
-        DateRangeFilterForm dozaimae = new DateRangeFilterForm();
+        DateRangeFilterForm filterDialog = new DateRangeFilterForm();
         // Only the period is asked for, because the account comes from the cash account setting.
-        dozaimae.PeriodPanel.Visible = true;
-        dozaimae.Text = StringTable.elf(1330996074);
-        if (dozaimae.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+        filterDialog.PeriodPanel.Visible = true;
+        filterDialog.Text = StringTable.elf(1330996074);
+        if (filterDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
             DataTable dtcash = new DataTable(StringTable.elf(1330995365));
             dtcash.Columns.Add(StringTable.elf(1331047916), Type.GetType("System.Int32"));
@@ -359,7 +359,7 @@ public sealed partial class ReportExporter
             dtacc.Open(StringTable.elf(1331049127) + QueryCache.CurrentAccountSettings.cashac);
             string accname = dtacc.accname;
             // dtacc.ID is used, so Open must run before this call.
-            double opbal = Account.GetBalance(dtacc.ID, dozaimae.SelectedStartDate.AddDays(-1));
+            double opbal = Account.GetBalance(dtacc.ID, filterDialog.SelectedStartDate.AddDays(-1));
             if (opbal > 0)
                 debit = opbal;
             else
@@ -383,14 +383,14 @@ public sealed partial class ReportExporter
             drow[StringTable.elf(1330995387)] = accname;
             dtcash.Rows.Add(drow);
 
-            DateTime fromdate = dozaimae.SelectedStartDate;
-            DateTime todate = dozaimae.SelectedEndDate;
+            DateTime fromdate = filterDialog.SelectedStartDate;
+            DateTime todate = filterDialog.SelectedEndDate;
             // When the start date is after the end date, only the opening row is listed.
             if (fromdate <= todate)
             {
                 string strquery = StringTable.elf(1330996105) + dtacc.ID + StringTable.elf(1331049146) + UserProfile.compid + StringTable.elf(1330996154);
-                strquery += StringTable.elf(1330971762) + dozaimae.SelectedStartDate.ToString(StringTable.elf(1331050240))
-                    + StringTable.elf(1331067336) + dozaimae.SelectedEndDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1331082408);
+                strquery += StringTable.elf(1330971762) + filterDialog.SelectedStartDate.ToString(StringTable.elf(1331050240))
+                    + StringTable.elf(1331067336) + filterDialog.SelectedEndDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1331082408);
                 SQLQuery dtquery = new SQLQuery(strquery, false);
                 for (int linecount = 1; linecount <= dtquery.Count; linecount++)
                 {
@@ -425,7 +425,7 @@ public sealed partial class ReportExporter
                 // Header values pair by position with the parameter names.
                 PreviewReportFile(dtcash, StringTable.elf(1331040579), StringTable.elf(1330996191),
                     new string[] { StringTable.elf(1331040629), StringTable.elf(1331074251) },
-                    new string[] { UserProfile.compname, dozaimae.SelectedPeriod.ToString() },
+                    new string[] { UserProfile.compname, filterDialog.SelectedPeriod.ToString() },
                     StringTable.elf(1330996200));
             }
             else
@@ -439,21 +439,21 @@ public sealed partial class ReportExporter
     /// </summary>
     public static void TransactionListing()
     {
-        DateRangeFilterForm dozaimae = new DateRangeFilterForm();
-        dozaimae.PeriodPanel.Visible = true;
-        dozaimae.Text = StringTable.elf(1330996218);
-        if (dozaimae.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+        DateRangeFilterForm filterDialog = new DateRangeFilterForm();
+        filterDialog.PeriodPanel.Visible = true;
+        filterDialog.Text = StringTable.elf(1330996218);
+        if (filterDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
             // Query results go straight to the template, so the template's field names depend on
             // the columns this query returns.
             DataTable dttran = SQLQuery.GetTable(StringTable.elf(1330995734) + UserProfile.compid + StringTable.elf(1330995779)
-                + dozaimae.SelectedStartDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1331067336)
-                + dozaimae.SelectedEndDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1331082408), null);
+                + filterDialog.SelectedStartDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1331067336)
+                + filterDialog.SelectedEndDate.ToString(StringTable.elf(1331050240)) + StringTable.elf(1331082408), null);
             if (dttran.Rows.Count > 0)
             {
                 PreviewReportFile(dttran, StringTable.elf(1331040579), StringTable.elf(1330995815),
                     new string[] { StringTable.elf(1331040629), StringTable.elf(1331074251) },
-                    new string[] { UserProfile.compname, dozaimae.SelectedPeriod.ToString() },
+                    new string[] { UserProfile.compname, filterDialog.SelectedPeriod.ToString() },
                     StringTable.elf(1331146921));
             }
             else
@@ -467,16 +467,16 @@ public sealed partial class ReportExporter
     /// </summary>
     public static void MonthlyGeneralLedger()
     {
-        DateRangeFilterForm dozaimae = new DateRangeFilterForm();
-        dozaimae.PeriodPanel.Visible = true;
-        dozaimae.AccountPanel.Visible = true;
-        dozaimae.Text = StringTable.elf(1330995849);
+        DateRangeFilterForm filterDialog = new DateRangeFilterForm();
+        filterDialog.PeriodPanel.Visible = true;
+        filterDialog.AccountPanel.Visible = true;
+        filterDialog.Text = StringTable.elf(1330995849);
         DataTable dtledger = new DataTable();
-        if (dozaimae.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+        if (filterDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
-            int accountid = dozaimae.AccountIdLabel.IntegerValue;
-            DateTime fromdate = dozaimae.SelectedStartDate;
-            DateTime todate = dozaimae.SelectedEndDate;
+            int accountid = filterDialog.AccountIdLabel.IntegerValue;
+            DateTime fromdate = filterDialog.SelectedStartDate;
+            DateTime todate = filterDialog.SelectedEndDate;
             // The opening date is the day before the start, so balances brought forward exclude
             // the start date.
             DateTime opendate = fromdate.AddDays(-1);
@@ -513,7 +513,7 @@ public sealed partial class ReportExporter
             {
                 PreviewReportFile(dtledger, StringTable.elf(1331040579), StringTable.elf(1330995927),
                     new string[] { StringTable.elf(1331040629), StringTable.elf(1331074251) },
-                    new string[] { UserProfile.compname, dozaimae.SelectedPeriod.ToString() },
+                    new string[] { UserProfile.compname, filterDialog.SelectedPeriod.ToString() },
                     StringTable.elf(1331118715));
             }
             else
