@@ -23,8 +23,8 @@ public sealed partial class ReportExporter
         rgt.ProjectPanel.Visible = true;
         rgt.Text = "Monthly Timesheet Report";
 
-        DateTime forpay2 = new DateTime();
-        DateTime forpay3 = new DateTime();
+        DateTime startDate = new DateTime();
+        DateTime endDate = new DateTime();
 
         rgt.EmployeeCombo.Mandatory = true;
         rgt.ProjectCombo.Mandatory = true;
@@ -72,8 +72,8 @@ public sealed partial class ReportExporter
 
         if (rgt.ShowDialog() == DialogResult.OK)
         {
-            forpay2 = rgt.SelectedStartDate.Date;
-            forpay3 = rgt.SelectedEndDate.Date;
+            startDate = rgt.SelectedStartDate.Date;
+            endDate = rgt.SelectedEndDate.Date;
 
             // Only "Monthly" and "Weekly" are accepted. Any other period text stops here, before
             // any query runs.
@@ -85,7 +85,7 @@ public sealed partial class ReportExporter
 
             if (rgt.PeriodCombo.Text == "Weekly")
             {
-                TimeSpan startOffset = forpay3.Date - forpay2.Date;
+                TimeSpan startOffset = endDate.Date - startDate.Date;
 
                 // End minus start must be exactly 6 days, so a weekly range covers seven calendar
                 // days inclusive (e.g. the 1st to the 7th).
@@ -105,7 +105,7 @@ public sealed partial class ReportExporter
                 " and compid=" + UserProfile.compid +
                 " and costid IN (SELECT costid from Employee where  Labornum=" + UserProfile.yearid;
 
-            sql += "))) AND (ModDate between #" + forpay2.ToString("yyyy-MM-dd") + "# and #" + forpay3.ToString("yyyy-MM-dd") + "# " +
+            sql += "))) AND (ModDate between #" + startDate.ToString("yyyy-MM-dd") + "# and #" + endDate.ToString("yyyy-MM-dd") + "# " +
                 ") AND compid=" + rgt.ProjectIdLabel.IntegerValue;
 
             tbl1 = SQLQuery.GetTable(sql, null);
@@ -170,7 +170,7 @@ public sealed partial class ReportExporter
                 string sql5 = "SELECT * from tkholiday where Labornum=" + rgt.EmployeeNameLabel.IntegerValue +
                     " and CoMpID=" + UserProfile.compid +
                     " and TabNum=" + UserProfile.yearid +
-                    " and (LeaveDate between #" + forpay2.ToString("yyyy-MM-dd") + "# and #" + forpay3.ToString("yyyy-MM-dd") + "#)" +
+                    " and (LeaveDate between #" + startDate.ToString("yyyy-MM-dd") + "# and #" + endDate.ToString("yyyy-MM-dd") + "#)" +
                     " and LaborRateID=" + rgt.ProjectIdLabel.IntegerValue;
 
                 SQLQuery qry2 = new SQLQuery(sql5, false);
@@ -183,7 +183,7 @@ public sealed partial class ReportExporter
                     // the start date's own weekday name, which is not necessarily Sunday.
                     for (int n = 0; n <= 6; n++)
                     {
-                        DateTime dt1 = forpay2.AddDays(n);
+                        DateTime dt1 = startDate.AddDays(n);
 
                         //set dates
 
