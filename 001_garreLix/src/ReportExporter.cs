@@ -15,13 +15,13 @@ public sealed partial class ReportExporter
     }
 
     /// <summary>
-    /// Builds a table report from the dynamic template. handlerDataSource holds comma-separated
-    /// header texts and cxtmpHD holds matching widths. Entry i pairs with width i and with dt
+    /// Builds a table report from the dynamic template. headerTexts holds comma-separated
+    /// header texts and columnWidths holds matching widths. Entry i pairs with width i and with dt
     /// column i by position, not by name. For example, "Name,Qty" with "120,40" gives a 120-wide
     /// and a 40-wide column. A shorter width list or too few columns throws
     /// IndexOutOfRangeException, which the SystemException handler logs and shows.
     /// </summary>
-    public static void PrintReport(DataTable dt, string handlerDataSource, string title, string cxtmpHD)
+    public static void PrintReport(DataTable dt, string headerTexts, string title, string columnWidths)
     {
         try
         {
@@ -31,11 +31,11 @@ public sealed partial class ReportExporter
             report.Load(Template);
             report.RegisterData(dt,Global.myDataSource);
 
-            string[] handlerDS = handlerDataSource.Split(',');
-            string[] widthLS = cxtmpHD.Split(',');
+            string[] headers = headerTexts.Split(',');
+            string[] widthLS = columnWidths.Split(',');
             float width = 0;
 
-            for (int i = 0; i < handlerDS.Length; i++)
+            for (int i = 0; i < headers.Length; i++)
             {
                 // ChildBand1 must exist in the template. Otherwise cb is null, and the
                 // NullReferenceException lands in the SystemException handler.
@@ -43,7 +43,7 @@ public sealed partial class ReportExporter
                 cb.Height = 20;
 
                 TextObject txt = new TextObject();
-                txt.Text = handlerDS[i];
+                txt.Text = headers[i];
 
                 // TryParse uses the current culture and leaves width at 0 when the text does not
                 // parse, so a bad entry gives a zero-width column.
@@ -62,7 +62,7 @@ public sealed partial class ReportExporter
 
             }
 
-            for (int i = 0; i < handlerDS.Length; i++)
+            for (int i = 0; i < headers.Length; i++)
             {
                 DataBand db = report.FindObject("DataBand1") as DataBand;
 
@@ -406,7 +406,7 @@ public sealed partial class ReportExporter
             // the previous one.
             rp.Export(pdfexport, UserProfile.reportpath + @"\temp.pdf");
             EmailSetting ee = new EmailSetting();
-            RSSEncrypt2 enpw = new RSSEncrypt2();
+            RSSEncrypt2 encryptor = new RSSEncrypt2();
             EmailExport email = new EmailExport();
             // The settings row is selected by the current company id. A false result means nothing
             // is stored for it.
@@ -420,7 +420,7 @@ public sealed partial class ReportExporter
                 email.Account.Address = ee.emailuserid;
                 // The password is stored encrypted and is decrypted with the salt key only here,
                 // when sending.
-                email.Account.Password = enpw.Decrypt(ee.emailpass, garreLix.UserProfile.SaltKeyEmailPwd);
+                email.Account.Password = encryptor.Decrypt(ee.emailpass, garreLix.UserProfile.SaltKeyEmailPwd);
                 email.Account.Name = ee.emailfullname;
                 // Any positive enablessl turns SSL on; zero or a negative value leaves it off.
                 email.Account.EnableSSL = (ee.enablessl > 0 ? true : false);
