@@ -614,8 +614,8 @@ public sealed class MenuForm65 : BaseForm
         tabControl1.SelectFirstTab();
         ShowPrintBtn = false;
         ShowActionButton = true;
-        Elegant.Ui.Button _tmp = AddActionMenu("查看其他公司");
-        ((Control)_tmp).Click += new EventHandler(this.OptionClick);
+        Elegant.Ui.Button optionButton = AddActionMenu("查看其他公司");
+        ((Control)optionButton).Click += new EventHandler(this.OptionClick);
     }
 
     private void cmbcustomer_CustomDropDown(object p)
@@ -626,22 +626,22 @@ public sealed class MenuForm65 : BaseForm
             txtname.ResetColor();
         }
 
-        SQLQuery _tmp = new SQLQuery(StringTable.elf(1330908669) + lblstaffname.IntegerValue, false);
-        if (_tmp.Count > 0)
+        SQLQuery lookupQuery = new SQLQuery(StringTable.elf(1330908669) + lblstaffname.IntegerValue, false);
+        if (lookupQuery.Count > 0)
         {
             // When no row is found, the previous text stays.
-            lbldesc.Text = _tmp.GetString("code");
+            lbldesc.Text = lookupQuery.GetString("code");
         }
     }
 
     public void AfterNew()
     {
-        int _tmp = 0;
+        int newId = 0;
         if (garreLix.Document.IsAuto("版单资料输入"))
         {
             // Automatic numbering fills the sheet number and locks the box so it cannot be edited.
-            txt_styleno.Text = garreLix.Document.NewID("版单资料输入", ref _tmp, string.Empty, true);
-            curtab.SetValue(StringTable.elf(1331063847), _tmp);
+            txt_styleno.Text = garreLix.Document.NewID("版单资料输入", ref newId, string.Empty, true);
+            curtab.SetValue(StringTable.elf(1331063847), newId);
             txt_styleno.ReadOnly = true;
         }
         else {
@@ -666,18 +666,18 @@ public sealed class MenuForm65 : BaseForm
 
         if (iMode == AppMode.AddNew)
         {
-            string _tmp = "";
+            string newNumber = "";
             int id = 0;
             if (garreLix.Document.IsAuto("版单资料输入"))
             {
                 // A new number is requested again at save time. It can differ from the one shown
                 // by AfterNew, and the saved number always wins.
-                _tmp = garreLix.Document.NewID("版单资料输入", ref id, string.Empty, true);
+                newNumber = garreLix.Document.NewID("版单资料输入", ref id, string.Empty, true);
                 curtab.SetValue(StringTable.elf(1331063847), id);
 
-                if (txt_styleno.Text != _tmp)
+                if (txt_styleno.Text != newNumber)
                 {
-                    txt_styleno.Text = _tmp;
+                    txt_styleno.Text = newNumber;
                 }
             }
         }
@@ -687,13 +687,13 @@ public sealed class MenuForm65 : BaseForm
 
     public bool BeforeDelete()
     {
-        int _tmp = pnlListView.GetSelItemId();
+        int selectedId = pnlListView.GetSelItemId();
         string dsname = this.Text;
-        DataTable tbla = new DataTable();
+        DataTable processRows = new DataTable();
         // The form caption is matched against sm_ver, with single quotes doubled. Any matching
         // process row blocks the delete.
-        tbla = SQLQuery.GetTable(StringTable.elf(1331103213) + _tmp + " and sm_ver = '" + (dsname ?? string.Empty).Replace("'", "''") + "'", (OleDbTransaction)null);
-        if (tbla.Rows.Count > 0)
+        processRows = SQLQuery.GetTable(StringTable.elf(1331103213) + selectedId + " and sm_ver = '" + (dsname ?? string.Empty).Replace("'", "''") + "'", (OleDbTransaction)null);
+        if (processRows.Rows.Count > 0)
         {
             Msg.Warning("该版单程序已经维护到工序资料\n请先到工序资料删除后再来删除此记录。");
             return false;
@@ -709,7 +709,7 @@ public sealed class MenuForm65 : BaseForm
     #region Document Attach
     private void OptionClick(object p, EventArgs e)
     {
-        DataRow _tmp = pnlListView.GetSelRow();
+        DataRow selectedRow = pnlListView.GetSelRow();
         int id = pnlListView.GetSelItemId();
         int attachid = Convert.ToInt32(pnlListView.GetRowValue("attachid"));
         // Zero or less means no row is selected, so the transmittal form is not opened.
@@ -720,8 +720,8 @@ public sealed class MenuForm65 : BaseForm
         }
 
         string tableName = this.Text;
-        string attachCode = _tmp["customer"].ToString();
-        DateTime bususedate = Convert.ToDateTime(_tmp["usedate"]);
+        string attachCode = selectedRow["customer"].ToString();
+        DateTime bususedate = Convert.ToDateTime(selectedRow["usedate"]);
         TransmittalForm f = new TransmittalForm();
         // This assumes the grandparent control is the MDI container form. The cast throws if it is
         // not a Form.
@@ -735,53 +735,53 @@ public sealed class MenuForm65 : BaseForm
     #region Picture
     private void ShowLViewImg()
     {
-        SQLQuery _tmp = new SQLQuery(false);
+        SQLQuery imageQuery = new SQLQuery(false);
         // Only images for this record and the current company are listed, in attachid order.
-        _tmp.Execute(StringTable.elf(1330908208) + curtab.ID + " AND unit_id = '" + UserProfile.compid + "' ORDER BY attachid", (OleDbTransaction)null);
+        imageQuery.Execute(StringTable.elf(1330908208) + curtab.ID + " AND unit_id = '" + UserProfile.compid + "' ORDER BY attachid", (OleDbTransaction)null);
         lvImg.Items.Clear();
 
-        for (int i = 0; i < _tmp.Count; i++)
+        for (int i = 0; i < imageQuery.Count; i++)
         {
-            System.Windows.Forms.ListViewItem _tmpaa = new System.Windows.Forms.ListViewItem();
-            _tmpaa.Text = _tmp.GetString("imgname");
-            _tmpaa.SubItems.Add(_tmp.GetString("imgon"));
-            _tmpaa.SubItems.Add(_tmp.GetInt32("attachid").ToString());
-            lvImg.Items.Add(_tmpaa);
-            _tmp.Next();
+            System.Windows.Forms.ListViewItem imageItem = new System.Windows.Forms.ListViewItem();
+            imageItem.Text = imageQuery.GetString("imgname");
+            imageItem.SubItems.Add(imageQuery.GetString("imgon"));
+            imageItem.SubItems.Add(imageQuery.GetInt32("attachid").ToString());
+            lvImg.Items.Add(imageItem);
+            imageQuery.Next();
         }
     }
 
     private void lvImg_DoubleClick(object p, EventArgs e)
     {
-        int _tmpaa = 0;
+        int attachId = 0;
         // The third column has zero width and holds the attachid. This needs a selected row,
         // because SelectedItems[0] throws when none is selected.
-        _tmpaa = Convert.ToInt32(lvImg.SelectedItems[0].SubItems[2].Text);
-        SQLQuery _tmp = new SQLQuery(true);
-        _tmp.Execute(StringTable.elf(1330908397) + _tmpaa, (OleDbTransaction)null);
-        _tmp.Read();
-        byte[] _tmpa = _tmp.GetBytes("img");
-        string _tmpab = _tmp.GetString("imgon");
+        attachId = Convert.ToInt32(lvImg.SelectedItems[0].SubItems[2].Text);
+        SQLQuery imageQuery = new SQLQuery(true);
+        imageQuery.Execute(StringTable.elf(1330908397) + attachId, (OleDbTransaction)null);
+        imageQuery.Read();
+        byte[] imageBytes = imageQuery.GetBytes("img");
+        string imageFileName = imageQuery.GetString("imgon");
         // With no stored bytes, the image is opened from the shared document folder under its
         // stored name instead.
-        if (_tmpa != null)
+        if (imageBytes != null)
         {
             // Only the file name of the stored path is kept, so the copy always lands directly in
             // the temp folder.
-            string picPath = Path.Combine(Path.GetTempPath(), Path.GetFileName(_tmpab));
+            string picPath = Path.Combine(Path.GetTempPath(), Path.GetFileName(imageFileName));
             if (File.Exists(picPath))
                 File.Delete(picPath);
 
             // CreateNew throws if the file already exists, which is why any earlier copy is
             // deleted first.
-            FileStream _tmpac = new FileStream(picPath, System.IO.FileMode.CreateNew);
-            _tmpac.Write(_tmpa, 0, _tmpa.Length);
-            _tmpac.Close();
+            FileStream fileStream = new FileStream(picPath, System.IO.FileMode.CreateNew);
+            fileStream.Write(imageBytes, 0, imageBytes.Length);
+            fileStream.Close();
             System.Diagnostics.Process.Start(picPath);
             return;
         }
 
-        System.Diagnostics.Process.Start(UserProfile.documentpath + "\\" + _tmpab);
+        System.Diagnostics.Process.Start(UserProfile.documentpath + "\\" + imageFileName);
     }
     #endregion
 }
