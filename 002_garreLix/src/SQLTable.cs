@@ -576,10 +576,10 @@ namespace garreLix
                             }
                             else if (type == "System.Double")
                             {
-                                object ana = prop.GetValue(this, null);
-                                string sana = ana.ToString();
-                                sana = sana.Replace("'", "''");
-                                sql += "'" + sana + "',";
+                                object value = prop.GetValue(this, null);
+                                string valueText = value.ToString();
+                                valueText = valueText.Replace("'", "''");
+                                sql += "'" + valueText + "',";
                             }
                             else
                             {
@@ -1457,9 +1457,9 @@ namespace garreLix
             SQLQuery sq = new SQLQuery(true);
             for (int i = 0; i < arr.Length; i++)
             {
-                DataTable bugdesk = SQLQuery.GetTable("select * from " + arr[i] + " where " + KeyID + "=" + rowid.ToString(), null);
+                DataTable dependentRows = SQLQuery.GetTable("select * from " + arr[i] + " where " + KeyID + "=" + rowid.ToString(), null);
 
-                if (bugdesk.Rows.Count > 0)
+                if (dependentRows.Rows.Count > 0)
                 {
                     count++;
                     if (DeleteTitles != string.Empty)
