@@ -1044,9 +1044,9 @@ public sealed class ProjectEntryForm2 : BaseForm
             if (fg.Cell(e.Row, StringTable.elf(1331053999)).Text == StringTable.elf(1331070020))
             {
                 if (ctcost > totctcost) { Msg.Warning(StringTable.elf(1331150956)); fg.Cell(fg.ActiveCell.Row, StringTable.elf(1331152590)).Text = StringTable.elf(1331048286); return; }
-                double haha = 0;
-                haha = (ctcost / totctcost) * 100;
-                fg.Cell(row, StringTable.elf(1331137123)).Text = haha.ToString();
+                double costPercent = 0;
+                costPercent = (ctcost / totctcost) * 100;
+                fg.Cell(row, StringTable.elf(1331137123)).Text = costPercent.ToString();
             }
         }
 
@@ -1617,7 +1617,7 @@ public sealed class ProjectEntryForm2 : BaseForm
             pstrDeleteRID = StringTable.elf(1331154213);
 
             String[] arrDelTable = pstrDeleteRID.Split(',');
-            string pinKeyy = curtab.KeyID; int ohKeyID = 0;
+            string keyColumn = curtab.KeyID; int ohKeyID = 0;
             int pinRecordID = 0; String strDeletedRID = String.Empty;
 
             foreach (String tbName in arrDelTable)
@@ -1626,7 +1626,7 @@ public sealed class ProjectEntryForm2 : BaseForm
                 // first get hrecordid, and only the second table's first-column ids are collected.
                 ohKeyID++;
 
-                DataTable dtAuditLog = SQLQuery.GetTable(StringTable.elf(1331161934) + tbName + StringTable.elf(1331058021) + pinKeyy + StringTable.elf(1331058226) + pinKey, null);
+                DataTable dtAuditLog = SQLQuery.GetTable(StringTable.elf(1331161934) + tbName + StringTable.elf(1331058021) + keyColumn + StringTable.elf(1331058226) + pinKey, null);
                 foreach (DataRow drRow in dtAuditLog.Rows)
                 {
                     foreach (DataColumn dc in dtAuditLog.Columns)
