@@ -383,11 +383,11 @@ namespace garreLix
                         ao.accid = acs.profitac;
                         ao.accname = acc.accname;
                         ao.compid = compid;
-                        double ogop = 0;
-                        ogop = Account.GetBalance(acs.profitac, fyr.todate);
+                        double profitBalance = 0;
+                        profitBalance = Account.GetBalance(acs.profitac, fyr.todate);
                         // Example: crtamt 1000, dbtamt 400 and a profit balance of 50 give othamt
                         // 650. That is posted as cramt 650 and dbamt 0.
-                        othamt += ogop;
+                        othamt += profitBalance;
                         if (othamt > 0)
                         {
                             ao.dbamt = 0;
