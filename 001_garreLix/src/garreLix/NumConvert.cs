@@ -22,7 +22,7 @@ namespace garreLix
             // 21 upward.
             DArray = new string[] { "&Ten&", "&Eleven&", "&Twelve&", "&Thirteen&", "&Fourteen&", "&Fifteen&", "&Sixteen&", "&Seventeen&", "&Eighteen&", "&Nineteen&", "&Twenty&" };
             // Index is the tens digit minus 2; entry 0 is for the twenties.
-            TeesArray = new string[] { "&Twenty&", "&Thirty&", "&Forty&", "&Fifty&", "&Sixty&", "&Seventy&", "&Eighty&", "&Ninety&" };
+            TensArray = new string[] { "&Twenty&", "&Thirty&", "&Forty&", "&Fifty&", "&Sixty&", "&Seventy&", "&Eighty&", "&Ninety&" };
             BigArray = new string[] { "", "&Hundred&", "&Thousand&", "&Lakhs&", "&Crores&", "&Arab&" };
             BigArrayUS = new string[] { "", "&Hundred&", "&Thousand&", "&Crores&", "&Arab&" };
         }
@@ -35,7 +35,7 @@ namespace garreLix
         private string[] BigArrayUS;
         private string[] DArray;
         private string[] SArray;
-        private string[] TeesArray;
+        private string[] TensArray;
 
         #endregion Fields
 
@@ -78,7 +78,7 @@ namespace garreLix
                 long ln = 0;
                 ln = Convert.ToInt64(strNum.Substring(0, 1));
                 ln = ln - 2;
-                string ts = TeesArray[ln];
+                string ts = TensArray[ln];
                 ln = Convert.ToInt64(strNum.Substring(1, 1));
                 String strNum1 = string.Empty;
                 if (ln > 0)
@@ -689,15 +689,15 @@ namespace garreLix
             else
             {
                 {
-                    string wars = string.Empty;
+                    string words = string.Empty;
                     long l = 0;
                     // Here val is whole, so its default string parses as a long; a failed parse
                     // leaves 0, which gives no words.
                     long.TryParse(val.ToString(), out l);
-                    wars = NumToWord(l);
-                    if (wars.Trim() != String.Empty)
+                    words = NumToWord(l);
+                    if (words.Trim() != String.Empty)
                     {
-                        return wars;
+                        return words;
                     }
                 }
             }
