@@ -8,7 +8,7 @@ using teldeVex;
 
 public sealed class UserManagementForm : System.Windows.Forms.Form
 {
-    private IContainer Komponenten = null;
+    private IContainer components = null;
 	private Elegant.Ui.Button btnChPwd;
     private Elegant.Ui.Button btnClose;
 	private RSFlexGrid grdUserPermissionLevel1;
@@ -71,8 +71,8 @@ public sealed class UserManagementForm : System.Windows.Forms.Form
 	{
 		if( disposing )
 		{
-			if(Komponenten != null)
-				Komponenten.Dispose();
+			if(components != null)
+				components.Dispose();
 		}
 		base.Dispose( disposing );
 	}
@@ -82,15 +82,15 @@ public sealed class UserManagementForm : System.Windows.Forms.Form
     /// </summary>
     private void InitializeComponent()
     {
-        this.Komponenten = new System.ComponentModel.Container();
-        this.ctxGroup = new System.Windows.Forms.ContextMenuStrip(this.Komponenten);
+        this.components = new System.ComponentModel.Container();
+        this.ctxGroup = new System.Windows.Forms.ContextMenuStrip(this.components);
         this.mnuChangeGroupName = new System.Windows.Forms.ToolStripMenuItem();
         this.btnChPwd = new Elegant.Ui.Button();
         this.btnClose = new Elegant.Ui.Button();
         this.lblGP = new Elegant.Ui.Label();
         this.lblScreensPart = new Elegant.Ui.Label();
         this.lblScreens = new Elegant.Ui.Label();
-        this.UsersListView = new teldeVex.TALRIDEXView(this.Komponenten);
+        this.UsersListView = new teldeVex.TALRIDEXView(this.components);
         this.colUserName = new System.Windows.Forms.ColumnHeader();
         this.colFullName = new System.Windows.Forms.ColumnHeader();
         this.colEmpName = new System.Windows.Forms.ColumnHeader();
@@ -100,12 +100,12 @@ public sealed class UserManagementForm : System.Windows.Forms.Form
         this.tabControl = new Elegant.Ui.TabControl();
         this.tabPage1 = new Elegant.Ui.TabPage();
         this.lblGroups = new Elegant.Ui.Label();
-        this.GroupMembersListView = new teldeVex.TALRIDEXView(this.Komponenten);
+        this.GroupMembersListView = new teldeVex.TALRIDEXView(this.components);
         this.colMemberName = new System.Windows.Forms.ColumnHeader();
         this.colMemberGroupID = new System.Windows.Forms.ColumnHeader();
         this.colMemberUserID = new System.Windows.Forms.ColumnHeader();
         this.lblGroupName = new Elegant.Ui.Label();
-        this.lstGroups = new teldeVex.TALRIDEXView(this.Komponenten);
+        this.lstGroups = new teldeVex.TALRIDEXView(this.components);
         this.colGroupListName = new System.Windows.Forms.ColumnHeader();
         this.colGroupListID = new System.Windows.Forms.ColumnHeader();
         this.btnAddGroup = new Elegant.Ui.Button();
@@ -124,7 +124,7 @@ public sealed class UserManagementForm : System.Windows.Forms.Form
         this.lblUGID = new Elegant.Ui.Label();
         this.PasswordTextBox = new teldeVex.VALRARIXTextBox();
         this.label2 = new Elegant.Ui.Label();
-        this.lstUserGroups = new teldeVex.TALRIDEXView(this.Komponenten);
+        this.lstUserGroups = new teldeVex.TALRIDEXView(this.components);
         this.colGroupName = new System.Windows.Forms.ColumnHeader();
         this.colGroupID = new System.Windows.Forms.ColumnHeader();
         this.txtUsername = new teldeVex.VALRARIXTextBox();
