@@ -283,14 +283,14 @@ public sealed class WorkActivityForm2 : BaseForm
             this.txtCustName.Text = q.GetString(StringTable.Load(1331089042));
             this.iContract.Text = q.GetString(StringTable.Load(1331047419));
 
-			Employee l_empolyee = new Employee();
+			Employee l_employee = new Employee();
 			LaborRates l_Rates = new LaborRates();
 			LaborTemplate l_laborT = new LaborTemplate();
 			string l_CatName = string.Empty;
 			double result = 0;
 			
-			l_empolyee.Open(iLaborID.IntegerValue);
-			l_CatName = l_empolyee.laborcatname;
+			l_employee.Open(iLaborID.IntegerValue);
+			l_CatName = l_employee.laborcatname;
 			// The category name is concatenated into query text, so single quotes are doubled.
 			string l_SafeCatName = (l_CatName ?? string.Empty).Replace("'", "''");
 			if(iLaborID.IntegerValue != 0)
