@@ -64,7 +64,7 @@ public sealed class SupplierForm : BaseForm
         }
     }
 
-    private void Esitate_Pressed(object p)
+    private void cbCity_Pressed(object p)
     {
         DataRow[] t = City.ShowList(cbCity);
         if (t != null)
@@ -806,7 +806,7 @@ public sealed class SupplierForm : BaseForm
         this.cbCity.Size = new Size(74, 22);
         this.cbCity.TabIndex = 1;
         this.cbCity.SelectByEnter += new VALRARIXCustComboBox.selectenter(this.City_PressEnter);
-        this.cbCity.CustomDropDown += new VALRARIXCustComboBox.CustomDropDownHandler(this.Esitate_Pressed);
+        this.cbCity.CustomDropDown += new VALRARIXCustComboBox.CustomDropDownHandler(this.cbCity_Pressed);
         // 
         // lblCity
         // 
