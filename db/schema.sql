@@ -312,7 +312,7 @@ create function prcjobprojecon_getpartialcontract(p_proj integer, p_contract int
   'select itemcode, itemname, coalesce(regrate, 0), unitcode, itemid, equipmentrateid from prcjobprojecon where contractid = p_contract and contractitemid = p_item and compid = p_comp';
 create function prcjobprojmcon_getpartialcontract(p_proj integer, p_contract integer, p_item integer, p_comp integer) returns table (itemcode text, itemname text, rate double precision, unitcode text, itemid integer, matrateid integer) language sql stable as
   'select itemcode, itemname, coalesce(regrate, 0), unitcode, itemid, matrateid from prcjobprojmcon where contractid = p_contract and contractitemid = p_item and compid = p_comp';
--- Reports (report jobs): the sales-order tables of the sales order slip, the filter dialog's project lookup by number
+-- Reports: the sales-order tables of the sales order slip, the filter dialog's project lookup by number
 create table ar_order_mast (or_no integer, or_activestatus integer, or_postbyid integer, prod_code text, prod_qty integer, cust_code text, cust_name text, g_no text, g_add1 text, a_code text, a_name text, sdate timestamp, edate timestamp, unit_price double precision, gross double precision, amount double precision);
 create table ar_order_dtl (or_no integer, prod_code text, item_no integer, sln_code text, sln_name text, rbh_code text, rbh_name text, amount1 double precision, amount2 double precision, amount3 double precision, amount4 double precision, amount5 double precision, amount6 double precision);
 alter table projects add column projectno text, add column companyid integer;
@@ -338,7 +338,7 @@ create table tcq_prodorderh (tid integer primary key, docno text, docdate timest
 create table tcq_bomh (tid integer primary key, bomno text, bomdate timestamp);
 create table itemmast (tid integer primary key, itemcode text, itemname text);
 
--- Accounting & Documents (acctjobs): the tables and views the literal SQL of these jobs names
+-- Accounting & Documents: the tables and views the literal SQL of these jobs names
 -- The account lookup (Account.ShowList) filters by the group's type and its callers read the id as
 -- acc_id (the default accounts screen) and accountid (the report filter dialog).
 create view accounts as select a.*, a.accid as acc_id, a.accid as accountid, g.grouptype from account a left join accountgroup g on g.groupid = a.groupid;
@@ -353,12 +353,12 @@ create view vw_findates as select periodname as sno, fromdate as fd, todate as t
 create view comp as select compid, compname as name from company;
 create view comp_document as select compid, periodname as name, fromdate as datefrom, todate as dateto, yearid, status as closed from finyear;
 
--- Reports (wave 3): the documents of the purchase journal report (ReportPurchaseJournal): each supplier invoice ('INV P') and subcontract invoice ('INV SC') by id.
+-- Reports: the documents of the purchase journal report (ReportPurchaseJournal): each supplier invoice ('INV P') and subcontract invoice ('INV SC') by id.
 create view v_emp as select suppid as supp, journalid as doc, 'INV P'::text as flag, compid from purchasejournal union all select suppid, id, 'INV SC', compid from subcontractinvoice;
--- Projects & contracts (projjobs): a contract's items as ProjContractItem.ShowList lists them and TmInvoiceForm picks one
+-- Projects & contracts: a contract's items as ProjContractItem.ShowList lists them and TmInvoiceForm picks one
 -- (voamt, the variation amount, none since no variation is held).
 create view vw_projcontractitem as select *, 0::double precision as voamt from projcontractitem;
--- Accounting & Documents (w3acct): recurring invoices' list tables, the submittal list, the e-mail template
+-- Accounting & Documents: recurring invoices' list tables, the submittal list, the e-mail template
 -- list and the sender's template columns, frmAttachment's attachment list
 create table dt_recurrinvheader (recurinvid integer primary key, recurrednum integer, recurrnum integer, recurrstart timestamp, custname text, recurramt double precision, status text, lastruncal timestamp, compid integer, yearid integer);
 create table dt_recurrinvdetail (recurinvid integer);
@@ -370,10 +370,10 @@ create view attachments as select *, screenid as atscreenid, case when attachdat
 -- Setup / system utilities: the lookup lists ItemCategory.ShowList and ItemGroup.ShowList read.
 create view lkpitemcategory as select icid, iccode, icname, compid, issystem from itemcategory;
 create view lkpitemgroup as select igid, igcode, igname, compid from itemgroup;
--- Accounting (w4acct): the company periods DateRangeDialog checks a new period against; recurring invoice templates the generation picks.
+-- Accounting: the company periods DateRangeDialog checks a new period against; recurring invoice templates the generation picks.
 create table valrarix_company (id integer primary key, comp_parent integer, comp_fpstart timestamp, comp_fpend timestamp, comp_del_mk integer);
 create table finrecurinvht (recurinvid integer primary key, invno text, prefix text, firstno integer, counterlen integer, frequency text, startdate timestamp, enddate timestamp, noenddate integer, sortid integer, hasddt integer, compid integer, yearid integer);
--- Printouts (w4reports): a T&M invoice's items and their labour, equipment and material lines by item
+-- Printouts: a T&M invoice's items and their labour, equipment and material lines by item
 -- (TmInvoiceForm.Print).
 create view vw_tminvitem as select t.*, t.id as invcol_grp_item_keyno from tmconitem t;
 create view vw_tminvlab as select t.*, t.tmconitemid as invcol_grp_item_keyno, t.tmlabcostid as invlab_keyno from tmlabcost t;
