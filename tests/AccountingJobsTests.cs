@@ -253,7 +253,7 @@ namespace tests
 			finally { Harness.Sql("delete from finyear where yearid in (8, 9)"); }
 		}
 
-		// A new period (F06, 55's New Period button): the dialog refuses dates other than the company
+		// A new period (55's New Period button): the dialog refuses dates other than the company
 		// period's (valrarix_company) start and end a year on, as its from and to, and an empty name;
 		// answered right, the period is saved through the grid and listed again, and the new
 		// period's document numbers (InsertDocSerial) stop at hidden SQL.
@@ -303,7 +303,7 @@ namespace tests
 			f.Close();
 		}
 
-		// Recurring invoices' generation (F14), as MainForm's timer runs it with the company's setting
+		// Recurring invoices' generation, as MainForm's timer runs it with the company's setting
 		// on: a due template without an end date is picked by the literal SQL, and each step stops at
 		// hidden SQL (the last invoice, the catch-up's invoices): none is saved. Its next date, a month
 		// after the last invoice (not read), is not today, so SaveRecurInv is not reached.
@@ -391,7 +391,7 @@ namespace tests
 			finally { System.Diagnostics.Process.Start("kill", smtp.Id.ToString()).WaitForExit(); smtp.WaitForExit(5000); Harness.Sql("delete from emailtemplates where emailtid = 8000", "delete from emailsetting where esid = 8000"); }
 		}
 
-		// Attachments (D08, D09) from a screen's attachment button (the company screen, 4, on its
+		// Attachments from a screen's attachment button (the company screen, 4, on its
 		// record): a file is stored in the database, a scanned image (frmScanImg, from the dialog's
 		// Scan button) too, and the dialog opened again lists both for the record.
 		[Test]

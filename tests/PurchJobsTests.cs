@@ -6,7 +6,7 @@ using NUnit.Framework;
 
 namespace tests
 {
-	// Purchasing and Inventory & Production jobs (jobs.md §2 U01-U13, I01-I13).
+	// Purchasing and Inventory & Production jobs.
 	public class PurchJobsTests
 	{
 		static MainForm main;

@@ -6,7 +6,7 @@ using NUnit.Framework;
 namespace tests
 {
 	// The entity screens open from MainForm's dispatch, save a new record through BaseForm.Save
-	// and open it again from the browse list through BaseForm.Edit, as a user does. The lead's
+	// and open it again from the browse list through BaseForm.Edit, as a user does. The Harness
 	// fixture has set up the test database connection and UserProfile as a login does.
 	public class ScreensTests
 	{

@@ -7,8 +7,8 @@ using NUnit.Framework;
 
 namespace tests
 {
-	// The setup, import/export and system-utility jobs (jobs.md §2 A, X, Y), opened from MainForm's
-	// own dispatch on the test database that the lead's fixture logged into.
+	// The setup, import/export and system-utility jobs, opened from MainForm's own dispatch on
+	// the test database that the Harness fixture logged into.
 	public class SetupJobsTests
 	{
 		static MainForm main;
@@ -213,8 +213,8 @@ namespace tests
 			try { run(); } finally { Application.Idle -= idle; closer.Start(); }
 		}
 
-		// Login (Y07): the company list's SQL sits in hidden strings, so the load shows the database
-		// error in the error dialog (Y16) and leaves the list empty; OK without a user name only
+		// Login: the company list's SQL sits in hidden strings, so the load shows the database
+		// error in the error dialog and leaves the list empty; OK without a user name only
 		// warns, and with one the password check (hidden SQL as well) refuses the login.
 		[Test]
 		public void LoginStopsAtItsHiddenCompanyList()
@@ -237,7 +237,7 @@ namespace tests
 			Harness.LogIn();
 		}
 
-		// Period selection (Y08) at start-up: without a saved year the dialog lists the company's
+		// Period selection at start-up: without a saved year the dialog lists the company's
 		// years and OK takes the selected one; with a saved year of this company no dialog shows.
 		[Test]
 		public void StartupPeriodComesFromTheDialogOrTheSavedYear()
@@ -254,9 +254,9 @@ namespace tests
 			Harness.LogIn();
 		}
 
-		// Favourites (Y11): Add saves the right-clicked leaf even though its duplicate check and the
+		// Favourites: Add saves the right-clicked leaf even though its duplicate check and the
 		// pane's reload stop at hidden SQL; Remove deletes the clicked favourite's S00008 row.
-		// Forced log-off (Y13): the poll kills the garlaTecBiz processes only once a 'Force Log Off'
+		// Forced log-off: the poll kills the garlaTecBiz processes only once a 'Force Log Off'
 		// row names this user.
 		[Test]
 		public void FavouritesAndForcedLogOff()
@@ -279,7 +279,7 @@ namespace tests
 			Assert.IsTrue(biz.WaitForExit(3000));
 		}
 
-		// Exit (Y18): closing the main window stamps the session's logout time and its length, and
+		// Exit: closing the main window stamps the session's logout time and its length, and
 		// saves the panel layout; dropping the session from the encrypted list fails on an empty
 		// Enctxt and is reported, without stopping the close.
 		[Test]
