@@ -6,7 +6,7 @@
 // Connection string: SERVER (or Data Source; "host,port" gives the port), DATABASE (Initial Catalog),
 // UID (User ID), PWD (Password) and Connect Timeout become Npgsql's; Provider and other keys are dropped.
 //
-// SQL rewriting: only the SQL Server syntax of the code's literal SQL (shared notes db.md §1.7, §5, §6.1),
+// SQL rewriting: only the SQL Server syntax of the code's literal SQL,
 // and outside string literals:
 //   convert(date,x[,n])                 -> CAST(x AS date)
 //   convert(n?varchar[(n)],x,101|106)   -> to_char(x,'MM/DD/YYYY'|'DD Mon YYYY')
