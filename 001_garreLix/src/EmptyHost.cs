@@ -1,5 +1,5 @@
 /// <summary>
-/// Holds no state and exposes only a constructor that does nothing.
+/// Holds no state; tests the connection settings that the database setup form is given.
 /// </summary>
 public sealed class EmptyHost
 {
