@@ -321,7 +321,8 @@ namespace tests
 		}
 
 		// Sending an e-mail (28): the account saved as the program's e-mail settings (103) points at
-		// an SMTP server on this machine; the template picked fills the message, which arrives there.
+		// an SMTP server on this machine; the template picked fills the message, which arrives there
+		// for the template's To address with the CC address as a copy; a CC without its @ is warned of.
 		[Test]
 		public void SendEmailFromTemplateReachesTheMailServer()
 		{
@@ -346,49 +347,20 @@ namespace tests
 				var f = (SendEmailForm)Job(28);
 				var templates = Harness.Field<ComboBox>(f, "tbtemplatename");
 				templates.SelectedIndex = templates.Items.Count - 1;
-				Harness.Field<Control>(f, "tbemailcc").Text = "office@localhost";
-				Harness.Call(f, "sendbtn_Click", null, EventArgs.Empty);
-				for (int i = 0; i < 50 && !output.ToString().Contains("Slab 3"); i++)
-					smtp.WaitForExit(100);
-				StringAssert.Contains("Subject: Pour on Monday", output.ToString());
-				StringAssert.Contains("office@localhost", output.ToString());
-				f.Close();
-			}
-			finally { System.Diagnostics.Process.Start("kill", smtp.Id.ToString()).WaitForExit(); smtp.WaitForExit(5000); Harness.Sql("delete from emailtemplates where emailtid = 9001"); }
-		}
-
-		// The e-mail (28) goes to the To address (filled from the template) with the CC address as
-		// a copy; a CC typed without its @ is warned of.
-		[Test]
-		public void SendEmailGoesToTheToAddressWithTheCcCopied()
-		{
-			var smtp = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("timeout", "60 python3 -u -m smtpd -n -c DebuggingServer 127.0.0.1:8025") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-			var output = new System.Text.StringBuilder();
-			smtp.OutputDataReceived += (o, e) => { lock (output) output.AppendLine(e.Data); };
-			smtp.BeginOutputReadLine();
-			try
-			{
-				Harness.Sql("insert into emailsetting (esid, emailhost, emailport, emailuserid, enablessl, compid) values (8000, '127.0.0.1', 8025, 'erp@localhost', 0, 1)",
-					"insert into emailtemplates (emailtid, templatename, subject, msgbody, compid, emailuser, esid) values (8000, 'Pour notice', 'Pour on Friday', 'Slab 4 is poured on Friday.', 1, 'site@localhost', 8000)");
-				for (int i = 0; i < 50; i++)
-					try { if (new System.Net.Sockets.TcpClient().ConnectAsync("127.0.0.1", 8025).Wait(100)) break; }
-					catch (AggregateException) { System.Threading.Thread.Sleep(100); }
-				var f = (SendEmailForm)Job(28);
-				var templates = Harness.Field<ComboBox>(f, "tbtemplatename");
-				templates.SelectedIndex = templates.Items.Cast<object>().Select(t => t.ToString()).ToList().IndexOf("Pour notice");
 				Harness.Field<Control>(f, "tbemailcc").Text = "office.localhost";
 				Harness.Messages.Clear();
 				Harness.Call(f, "sendbtn_Click", null, EventArgs.Empty);
 				StringAssert.StartsWith("Warning", Harness.Messages.Single());
 				Harness.Field<Control>(f, "tbemailcc").Text = "office@localhost";
 				Harness.Call(f, "sendbtn_Click", null, EventArgs.Empty);
-				for (int i = 0; i < 50 && !output.ToString().Contains("Slab 4"); i++)
+				for (int i = 0; i < 50 && !output.ToString().Contains("Slab 3"); i++)
 					smtp.WaitForExit(100);
+				StringAssert.Contains("Subject: Pour on Monday", output.ToString());
 				StringAssert.Contains("To: site@localhost", output.ToString());
 				StringAssert.Contains("Cc: office@localhost", output.ToString());
 				f.Close();
 			}
-			finally { System.Diagnostics.Process.Start("kill", smtp.Id.ToString()).WaitForExit(); smtp.WaitForExit(5000); Harness.Sql("delete from emailtemplates where emailtid = 8000", "delete from emailsetting where esid = 8000"); }
+			finally { System.Diagnostics.Process.Start("kill", smtp.Id.ToString()).WaitForExit(); smtp.WaitForExit(5000); Harness.Sql("delete from emailtemplates where emailtid = 9001"); }
 		}
 
 		// Attachments from a screen's attachment button (the company screen, 4, on its
