@@ -165,7 +165,8 @@ namespace tests
 		}
 
 		// A journal voucher is refused unless its debits and credits are equal and non-zero, and a
-		// line may not carry both a debit and a credit (the grid's column keys are the code's own).
+		// line may not carry both a debit and a credit (the grid's column keys are the code's own);
+		// balanced amounts in cents pass.
 		[Test]
 		public void JournalVoucherRefusesUnbalancedLines()
 		{
@@ -189,25 +190,14 @@ namespace tests
 			Harness.Messages.Clear();
 			Assert.IsFalse(f.AfterValidata());
 			CollectionAssert.Contains(Harness.Messages, "Warning: OK ");
-			f.Close();
-		}
-
-		// Debits of 0.10 and 0.20 against a credit of 0.30 balance, though their double sum is not
-		// exactly 0.30.
-		[Test]
-		public void JournalVoucherAcceptsBalancedCents()
-		{
-			var f = (JournalVoucherForm)Job(80);
-			var grid = Harness.Field<RSFlexGrid>(f, "dsgCentre");
-			Harness.Call(f, "InitGridColumns");
+			// Debits of 0.10 and 0.20 against a credit of 0.30 balance, though their double sum is
+			// not exactly 0.30.
 			grid.Rows = 4;
-			for (int r = 1; r < 4; r++)
-			{
-				grid.Cell(r, StringTable.elf(1331049737)).Text = "1";
-				grid.Cell(r, StringTable.elf(1331049168)).Text = "Cash";
-			}
+			grid.Cell(3, StringTable.elf(1331049737)).Text = "1";
+			grid.Cell(3, StringTable.elf(1331049168)).Text = "Cash";
 			grid.Cell(1, StringTable.elf(1331057577)).Text = "0.1";
 			grid.Cell(2, StringTable.elf(1331057577)).Text = "0.2";
+			grid.Cell(2, StringTable.elf(1331057597)).Text = "";
 			grid.Cell(3, StringTable.elf(1331057597)).Text = "0.3";
 			Harness.Messages.Clear();
 			Assert.IsTrue(f.AfterValidata(), string.Join("|", Harness.Messages));

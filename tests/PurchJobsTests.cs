@@ -141,15 +141,14 @@ namespace tests
 
 		// Stock after a receipt of 10 at location 901, a transfer of 4 to 902 and an issue
 		// (purchase return) of 1 at 901, rebuilt by the program's C# fallback (POSTGRES is no
-		// ACCESS database, so Invent does not call the stored procedures).
+		// ACCESS database, so Invent does not call the stored procedures); the transfer, entered
+		// after the receipt's rebuild, rebuilds both its locations.
 		[Test]
 		public void StockAfterReceiptTransferAndIssue()
 		{
 			Harness.Sql("insert into locations values (901, 1), (902, 1)");
 			Harness.Sql("insert into purchase (psid, locid, transdate, compid, yearid) values (901, 901, '2024-01-02', 1, 1)");
 			Harness.Sql("insert into purchasetrans values (901, 77, 10, 'M')");
-			Harness.Sql("insert into transferitem values (901, 901, 902, '2024-01-03', 1, 1)");
-			Harness.Sql("insert into transferitemtrans values (901, 77, 4, 'M')");
 			Harness.Sql("insert into purchasereturn values (901, 901, '2024-01-04', 1, 1)");
 			Harness.Sql("insert into prtrans values (901, 77, 1, 'M')");
 			var rows = new DataTable();
@@ -157,6 +156,8 @@ namespace tests
 				rows.Columns.Add(c);
 			rows.Rows.Add("77", "901", "0", "M");
 			Invent.UpdateStock(rows, new DateTime(2024, 1, 5));
+			Harness.Sql("insert into transferitem values (901, 901, 902, '2024-01-03', 1, 1)");
+			Harness.Sql("insert into transferitemtrans values (901, 77, 4, 'M')");
 			rows.Rows[0]["locatid"] = "902";
 			rows.Rows[0]["loccatid"] = "901";
 			Invent.UpdateStockTrans(rows, new DateTime(2024, 1, 5));
@@ -164,28 +165,6 @@ namespace tests
 			Assert.AreEqual("901 M 5|901  5|902 M 4|902  4|", Dump(stock));
 			// Before the receipt's date nothing is in stock yet.
 			Assert.AreEqual(0, SQLUtils.GetCurrStock(77, 901, new DateTime(2024, 1, 1)).Rows.Count);
-		}
-
-		// A transfer of 3 from 8101 to 8102 rebuilds the stock at both locations: the source
-		// location drops from 10 to 7.
-		[Test]
-		public void TransferRebuildsTheSourceLocationToo()
-		{
-			Harness.Sql("insert into locations values (8101, 1), (8102, 1)");
-			Harness.Sql("insert into purchase (psid, locid, transdate, compid, yearid) values (8101, 8101, '2024-01-02', 1, 1)");
-			Harness.Sql("insert into purchasetrans values (8101, 8100, 10, 'M')");
-			var rows = new DataTable();
-			foreach (string c in new[] { "itemid", "locatid", "loccatid", "voutype" })
-				rows.Columns.Add(c);
-			rows.Rows.Add("8100", "8101", "0", "M");
-			Invent.UpdateStock(rows, new DateTime(2024, 1, 5));
-			Harness.Sql("insert into transferitem values (8101, 8101, 8102, '2024-01-03', 1, 1)");
-			Harness.Sql("insert into transferitemtrans values (8101, 8100, 3, 'M')");
-			rows.Rows[0]["locatid"] = "8102";
-			rows.Rows[0]["loccatid"] = "8101";
-			Invent.UpdateStockTrans(rows, new DateTime(2024, 1, 5));
-			DataTable stock = SQLQuery.GetTable("select locid, itemtype, curr_stk from stocks where itemid = 8100 order by locid, itemtype");
-			Assert.AreEqual("8101 M 7|8101  7|8102 M 3|8102  3|", Dump(stock));
 		}
 
 		static string Dump(DataTable t)

@@ -192,20 +192,13 @@ namespace tests
 			// 104, 105: the journal date is looked up by columns BVDetail and CVDetail lack
 			if (id >= 104)
 				StringAssert.Contains("\"dockey\" does not exist", string.Join(" / ", Harness.Messages));
-		}
-
-		// The three kinds together (67): the payable bill's paid 400 as settled, the cross-month
-		// receipt's planned 900 as its bill amount (with ARB's 800 and tb's 1000).
-		[Test]
-		public void PayablesTogetherShowThePaidAndPlannedAmounts()
-		{
-			EnterPayables();
-			Form preview = Report(67, Payables(67));
-			Assert.IsInstanceOf<PreviewForm>(preview, string.Join(" / ", Harness.Messages));
-			DataTable table = (DataTable)((DataGridView)((PreviewForm)preview).Preview.Controls[0]).DataSource;
-			preview.Close();
-			Assert.AreEqual(400, Convert.ToDouble(table.Compute("sum([沖帳金額])", "")));
-			Assert.AreEqual(2700, Convert.ToDouble(table.Compute("sum(BILLAMT)", "")));
+			// 67, the three kinds together: the payable bill's paid 400 as settled, the cross-month
+			// receipt's planned 900 as its bill amount (with ARB's 800 and tb's 1000).
+			if (id == 67)
+			{
+				Assert.AreEqual(400, Convert.ToDouble(table.Compute("sum([沖帳金額])", "")));
+				Assert.AreEqual(2700, Convert.ToDouble(table.Compute("sum(BILLAMT)", "")));
+			}
 		}
 
 		// With neither amount limit given, the high/low statement asks for negative amounts only.
