@@ -269,6 +269,12 @@ namespace tests
 			DataTable t = Previewed(102, "rptdo_07", f => f.ProjectIdLabel.Text = "9001");
 			Assert.AreEqual(new[] { "DO-1 Delivery Ship A 100 SJ1", "RT-1 Retur Ship A 10 SJ1", "TR-1 Transfer S1\nS2 20 SJ1", "AD-1 Adjustment Ship A 5 SJ1" },
 				t.Rows.Cast<DataRow>().Select(r => r["dono"] + " " + r["transtype"] + " " + r["ship_name"] + " " + r["qtylt"] + " " + r["sjno"]).ToArray());
+			// An order with two adjustments in the period lists both.
+			Harness.Sql("delete from adjustmentorder where doid = 8401",
+				"insert into adjustmentorder (doid, dono, dodate, shipname, bargename, qtylt, compid) values (8401, 'AD-8401', '2024-03-09', 'Ship A', 'Barge A', 5, 1), (8401, 'AD-8402', '2024-03-12', 'Ship B', 'Barge B', 7, 1)");
+			t = Previewed(102, "rptdo_07", f => f.ProjectIdLabel.Text = "8401");
+			CollectionAssert.AreEquivalent(new[] { "AD-8401 Adjustment Ship A 5", "AD-8402 Adjustment Ship B 7" },
+				t.Rows.Cast<DataRow>().Select(r => r["dono"] + " " + r["transtype"] + " " + r["ship_name"] + " " + r["qtylt"]).ToArray());
 		}
 
 		[Test]
