@@ -34,7 +34,7 @@ public sealed partial class ReportExporter
         //Columns settings
         dt.Columns.Add("Labornum", System.Type.GetType("System.String"));
         dt.Columns.Add("Cardno", System.Type.GetType("System.String"));
-        dt.Columns.Add("Position", System.Type.GetType("System.Double"));
+        dt.Columns.Add("Position", System.Type.GetType("System.String"));
         dt.Columns.Add("sun1dayname", System.Type.GetType("System.String"));
         dt.Columns.Add("mon1dayname", System.Type.GetType("System.String"));
         dt.Columns.Add("tue1dayname", System.Type.GetType("System.String"));
