@@ -81,7 +81,7 @@ using garlaTecBiz;
 
         public void Print()
         {
-			ReportPrinter.PrintCompanyTaxReport();
+			ReportPrinter.PrintBudgetCodeReport();
         }
         #endregion
 }

@@ -1223,7 +1223,7 @@ public sealed class MainForm : Form
 			ReportPrinter.PrintCompanyPurchaseReport();
 			break;
 		case 21:
-			ReportPrinter.PrintCompanyTaxReport();
+			ReportPrinter.PrintBudgetCodeReport();
 			break;
 		case 22:
 			ReportPrinter.PrintCompanyCustomerReport();

@@ -503,7 +503,7 @@ public sealed class ReportPrinter
         }
     }
 
-    public static void PrintCompanyTaxReport()
+    public static void PrintBudgetCodeReport()
     {
         DataTable Trans = garreLix.SQLQuery.GetTable(StringTable.Get(1330965076) + garreLix.UserProfile.compid + StringTable.Get(1330965143), null);
 
