@@ -320,6 +320,6 @@ public sealed class DocumentForm : garreLix.BaseForm
 
 	public void Print()
 	{
-		ReportPrinter.PrintCompanyCustomerReport();
+		ReportPrinter.PrintDepartmentReport();
 	}
 }

@@ -1226,7 +1226,7 @@ public sealed class MainForm : Form
 			ReportPrinter.PrintBudgetCodeReport();
 			break;
 		case 22:
-			ReportPrinter.PrintCompanyCustomerReport();
+			ReportPrinter.PrintDepartmentReport();
 			break;
 		case 23:
 			ReportPrinter.PrintRegisterReport();

@@ -519,7 +519,7 @@ public sealed class ReportPrinter
         }
     }
 
-    public static void PrintCompanyCustomerReport()
+    public static void PrintDepartmentReport()
     {
         DataTable Trans = garreLix.SQLQuery.GetTable(StringTable.Get(1330959625) + garreLix.UserProfile.compid.ToString() + StringTable.Get(1330959692), null);
 
