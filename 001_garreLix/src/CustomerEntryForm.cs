@@ -1217,7 +1217,7 @@ public sealed class CustomerEntryForm : BaseForm
 
     public void Print()
     {
-        ReportPrinter.PrintCompanyStockReport();
+        ReportPrinter.PrintCustomerReport();
     }
 
     private void SameAddressChanged(object p, EventArgs x)

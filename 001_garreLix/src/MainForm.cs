@@ -1379,7 +1379,7 @@ public sealed class MainForm : Form
 			ReportExporter.ShowContractStatus();
 			break;
 		case 15:
-			ReportPrinter.PrintCompanyStockReport();
+			ReportPrinter.PrintCustomerReport();
 			break;
 		case 61:
 			ReportExporter.ReportNetMovementSummary();

@@ -419,7 +419,7 @@ public sealed class ReportPrinter
         }
     }
 
-    public static void PrintCompanyStockReport()
+    public static void PrintCustomerReport()
     {
         DataTable Trans = garreLix.SQLQuery.GetTable(StringTable.Get(1330966107) + garreLix.UserProfile.compid + StringTable.Get(1330966195), null);
 
