@@ -61,7 +61,7 @@ public sealed class DeliveryTermsForm : garreLix.BaseForm
     }
     public void Print()
     {
-        ReportPrinter.PrintCompanyBudgetReport();
+        ReportPrinter.PrintDeliveryTermsReport();
     }
     protected override void Dispose(bool disposing)
     {

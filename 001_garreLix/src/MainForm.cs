@@ -1247,7 +1247,7 @@ public sealed class MainForm : Form
 			ReportPrinter.PrintCompanyCashReport();
 			break;
 		case 74:
-			ReportPrinter.PrintCompanyBudgetReport();
+			ReportPrinter.PrintDeliveryTermsReport();
 			break;
 		case 93:
 			ReportExporter.PrintCompanyReport();

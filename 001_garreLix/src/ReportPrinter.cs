@@ -603,7 +603,7 @@ public sealed class ReportPrinter
         }
     }
 
-    public static void PrintCompanyBudgetReport()
+    public static void PrintDeliveryTermsReport()
     {
         DataTable Trans = garreLix.SQLQuery.GetTable(StringTable.Get(1330960096) + garreLix.UserProfile.compid.ToString() + StringTable.Get(1331100864), null);
 
