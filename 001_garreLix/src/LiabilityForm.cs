@@ -352,6 +352,6 @@ public sealed class LiabilityForm : BaseForm
 	}
 	public void Print()
 	{
-		ReportPrinter.PrintCompanyEmployeeReport();
+		ReportPrinter.PrintLiabilityReport();
 	}
 }

@@ -1235,7 +1235,7 @@ public sealed class MainForm : Form
 			ReportPrinter.PrintCompanyVendorReport();
 			break;
 		case 25:
-			ReportPrinter.PrintCompanyEmployeeReport();
+			ReportPrinter.PrintLiabilityReport();
 			break;
 		case 26:
 			ReportPrinter.PrintCompanyProductReport();

@@ -561,7 +561,7 @@ public sealed class ReportPrinter
         }
     }
 
-    public static void PrintCompanyEmployeeReport()
+    public static void PrintLiabilityReport()
     {
         DataTable Trans = garreLix.SQLQuery.GetTable(StringTable.Get(1330959596) + garreLix.UserProfile.compid.ToString() + StringTable.Get(1331100959), null);
 
