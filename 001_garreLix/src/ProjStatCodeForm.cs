@@ -44,7 +44,7 @@ private void OnFormLoad(object sender,EventArgs e){
 
 public void Print()
 {
-	ReportPrinter.PrintCompanyInventoryReport();
+	ReportPrinter.PrintProjStatCodeReport();
 }
 
 /// <summary>

@@ -645,7 +645,7 @@ public sealed class ReportPrinter
         }
     }
 
-    public static void PrintCompanyInventoryReport()
+    public static void PrintProjStatCodeReport()
     {
         DataTable Trans = garreLix.SQLQuery.GetTable(StringTable.Get(1330958563) + garreLix.UserProfile.compid.ToString() + StringTable.Get(1330959165), null);
 
