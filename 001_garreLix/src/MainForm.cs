@@ -1313,7 +1313,7 @@ public sealed class MainForm : Form
 			ReportPrinter.PrintCompanyDetailReport();
 			break;
 		case 28:
-			ReportPrinter.PrintCompanyExpenseReport();
+			ReportPrinter.PrintShipAddrReport();
 			break;
 		case 42:
 			ReportExporter.PrintShiftAnalysis();

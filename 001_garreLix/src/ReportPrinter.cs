@@ -617,7 +617,7 @@ public sealed class ReportPrinter
         }
     }
 
-    public static void PrintCompanyExpenseReport()
+    public static void PrintShipAddrReport()
     {
         DataTable Trans = garreLix.SQLQuery.GetTable(StringTable.Get(1330958705) + garreLix.UserProfile.compid.ToString() + StringTable.Get(1330958789), null);
 

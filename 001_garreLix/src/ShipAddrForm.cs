@@ -34,7 +34,7 @@ public sealed partial class ShipAddrForm : BaseForm
 
     public void Print()
     {
-        ReportPrinter.PrintCompanyExpenseReport();
+        ReportPrinter.PrintShipAddrReport();
     }
 
     #region 界面事件绑定
