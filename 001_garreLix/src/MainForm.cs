@@ -1262,7 +1262,7 @@ public sealed class MainForm : Form
 			ReportPrinter.PrintCompanyIncomeReport();
 			break;
 		case 32:
-			ReportPrinter.PrintCompanyBankReport();
+			ReportPrinter.PrintWorkActivityReport();
 			break;
 		case 33:
 			ReportPrinter.PrintCompanyAssetReport();

@@ -673,7 +673,7 @@ public sealed class ReportPrinter
         }
     }
 
-    public static void PrintCompanyBankReport()
+    public static void PrintWorkActivityReport()
     {
         DataTable Trans = garreLix.SQLQuery.GetTable(StringTable.Get(1330958924) + garreLix.UserProfile.compid.ToString() + StringTable.Get(1330958983), null);
 

@@ -218,6 +218,6 @@ public sealed class WorkActMasterForm : BaseForm
 
 	public void Print()
 	{
-		ReportPrinter.PrintCompanyBankReport();
+		ReportPrinter.PrintWorkActivityReport();
 	}
 }
