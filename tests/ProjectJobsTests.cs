@@ -120,7 +120,8 @@ namespace tests
 		}
 
 		// Subcontract progress (84): a unit picked for a cost line keeps the line's Total Qty (the
-		// unit list carries no quantity).
+		// unit list carries no quantity); a current quantity typed on the line shows its to-date
+		// quantity (last plus current) in the To date column.
 		[Test]
 		public void SubcontractProgressUnitPickKeepsTheTotalQty()
 		{
@@ -135,6 +136,11 @@ namespace tests
 			grid.ComboBox("unitname").SelectedIndex = grid.ComboBox("unitname").Items.Count - 1;
 			Harness.Call(form, "OnCostTypeComboClick", grid, new FlexCell.Grid.ComboClickEventArgs());
 			Assert.AreEqual("m3 12", grid.Cell(1, "unitname").Text + " " + grid.Cell(1, "unitqty").Text);
+			grid.Cell(1, "ctid").Text = "8500";
+			grid.Cell(1, "lastcompleteunits").Text = "3";
+			grid.Cell(1, "currcompletecost").SetFocus();
+			grid.Cell(1, "currcompletecost").Text = "4";
+			Assert.AreEqual("7", grid.Cell(1, grid.IndexOf("To date ")).Text);
 			form.Close();
 		}
 

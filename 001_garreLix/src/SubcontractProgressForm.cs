@@ -137,7 +137,7 @@ public sealed class SubcontractProgressForm : BaseForm
 		this.costTypeGrid.AddColumn("Budget Amount ", "totalcost", RSGColType.currencyCol, 70, 10, false, true);
 		this.costTypeGrid.AddColumn("Last completed qty", "lastcompleteunits", RSGColType.decimalCol, 70, 10, false, true);
 		this.costTypeGrid.AddColumn("Current completed cost", "currcompletecost", RSGColType.decimalCol, 70, 10, false, false);
-		this.costTypeGrid.AddColumn("To date ", "completecost", RSGColType.decimalCol, 70, 10, false, true);
+		this.costTypeGrid.AddColumn("To date ", "currcompostr", RSGColType.decimalCol, 70, 10, false, true);
 		this.costTypeGrid.AddColumn("% Complete", "percomplete", RSGColType.intCol, 70, 10, true, true);
 		this.costTypeGrid.AddColumn("Current Complete", "completedcost", RSGColType.currencyCol, 70, 10, true, false);
 		this.costTypeGrid.AddColumn("ctid", "ctid", 0, 10, false, CellTypeEnum.Label, MaskEnum.Normal, 2, AlignmentEnum.TopLeft, string.Empty, false);
@@ -148,7 +148,7 @@ public sealed class SubcontractProgressForm : BaseForm
 		this.costTypeGrid.Cell(0, "currcompletecost").WrapText = true;
 		this.costTypeGrid.Cell(0, "percomplete").WrapText = true;
 		this.costTypeGrid.Cell(0, "lastcompleteunits").WrapText = true;
-		this.costTypeGrid.Cell(0, "completecost").WrapText = true;
+		this.costTypeGrid.Cell(0, "currcompostr").WrapText = true;
 		this.costTypeGrid.Cell(0, "completedcost").WrapText = true;
 		this.costTypeGrid.Row(0).Height = 45;
 	}
