@@ -144,6 +144,31 @@ namespace tests
 			form.Close();
 		}
 
+		// Project contracts (35): the load stops at the list's hidden SQL, before the item grid is
+		// set up, so the test sets it up as the load would (its columns are named by hidden strings:
+		// the unit 1331053868, the quantity 1331072446). A unit picked for an item line keeps the
+		// line's quantity (the unit list carries no quantity).
+		[Test]
+		public void ProjectContractUnitPickKeepsTheQuantity()
+		{
+			Exception failure;
+			var form = (BaseForm)Open(35, typeof(ProjectContractForm), out failure);
+			StringAssert.Contains("1331164092", failure?.Message);
+			var grid = Harness.Field<RSFlexGrid>(form, "grdItems");
+			Harness.Call(form, "InitGridColumns");
+			grid.Rows = 2;
+			grid.Cell(1, "1331072446").Text = "12";
+			grid.ComboBox("1331053868").Items.Add(new ObjStructUnits { unitid = 8500, unitcode = "m" });
+			grid.ComboBox("1331053868").Items.Add(new ObjStructUnits { unitid = 8501, unitcode = "m2" });
+			grid.Cell(1, "1331053868").SetFocus();
+			grid.ComboBox("1331053868").SelectedIndex = 1;
+			var pick = new FlexCell.Grid.ComboClickEventArgs();
+			typeof(FlexCell.Grid.ComboClickEventArgs).GetProperty("Index").SetValue(pick, 1);
+			Harness.Call(form, "grdItems_ComboClick", grid, pick);
+			Assert.AreEqual("m2 12", grid.Cell(1, "1331053868").Text + " " + grid.Cell(1, "1331072446").Text);
+			form.Close();
+		}
+
 		// Progress billing (75): a bill of a project's contract is entered on the screen, its project,
 		// contract (with its customer) and lines (an item's amount, retention and VAT rates) picked from
 		// their lookups. Each line's percentage complete gives its amount, retention and VAT, and the

@@ -381,7 +381,6 @@ public sealed class ProjectContractForm : garreLix.BaseForm {
 
             int row = grdItems.ActiveCell.Row;
             grdItems.Cell(row, StringTable.elf(1331053868)).Text = unit.unitcode;
-            grdItems.Cell(row, StringTable.elf(1331072446)).Text = unit.unitqty.ToString();
         }
     }
 
