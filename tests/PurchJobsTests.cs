@@ -54,7 +54,8 @@ namespace tests
 		}
 
 		// Production entry (59): an entry of product 951, picked through the grid's item lookup, at
-		// location 951 (typed: the location lookup orders by a hidden string) is saved, listed and
+		// location 951 (typed: F4 on the location cell opens the location lookup, which stops at its
+		// hidden order column with the lookup's warning) is saved, listed and
 		// opened again with its line, and its save recomputes the product's stock there through
 		// SP_UPDATE_PROD and SP_UPDATE_TYPE (a STOCKS row each).
 		[Test]
@@ -68,6 +69,11 @@ namespace tests
 			Harness.Picks.Enqueue("Bolt");
 			Harness.Call(grid, "RaiseButtonClick", 1, grid.IndexOf("PROD_NAME"));
 			Assert.AreEqual("F B1 PC 951", grid.Cell(1, "PROD_CATCODE").Text + " " + grid.Cell(1, "PROD_CODE").Text + " " + grid.Cell(1, "STUNIT_CODE").Text + " " + grid.Cell(1, "PROD_ID").Text);
+			Harness.Messages.Clear();
+			grid.Cell(1, "LOCATION_NAME").SetFocus();
+			Harness.Call(grid, "OnGridKeyDown", new KeyEventArgs(Keys.F4));
+			Application.DoEvents();
+			CollectionAssert.AreEqual(new[] { "Warning: OK " }, Harness.Messages);
 			string[] cells = { "ENT_QTY", "3", "LOCATION_NAME", "Main", "LOCATION_ID", "951" };
 			for (int i = 0; i < cells.Length; i += 2)
 				grid.Cell(1, cells[i]).Text = cells[i + 1];

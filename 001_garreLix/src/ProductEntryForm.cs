@@ -59,7 +59,7 @@ public sealed class ProductEntryForm : BaseForm
 		flexGrid.AddColumn("PROD_NAME","itemname",RSGColType.BUTTON,150,15,true,true);
 		flexGrid.AddColumn("STUNIT_CODE","unitcode",RSGColType.STRING,60,15,true,false);
 		flexGrid.AddColumn("ENT_QTY","quantity",RSGColType.INTEGER,60,15,true,false);
-		flexGrid.AddColumn("LOCATION_NAME","locname",RSGColType.NUMBER,150,15,true,false);
+		flexGrid.AddColumn("LOCATION_NAME","locname",RSGColType.BUTTON,150,15,true,false);
 		// Hidden zero-width columns hold the keys. They are read by column name, so column order
 		// can change.
 		flexGrid.AddColumn("PRODENT_DTLID","prodentdetailid",RSGColType.NONE,0,15,false,false);
