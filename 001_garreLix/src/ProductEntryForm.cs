@@ -295,7 +295,7 @@ public sealed class ProductEntryForm : BaseForm
 		// NOMOR numbers the detail lines of each document from 1. The report uses the document
 		// selected in the list, not the one being edited.
 		string sql = "select * from XPRODENTHEAD, (SELECT ROW_NUMBER() OVER (PARTITION BY PRODENT_HDRID ORDER BY PRODENT_HDRID ASC) AS NOMOR,* FROM XPRODENTDET) B"
-					+ " WHERE COMPID = " + UserProfile.compid.ToString() + " AND PRODENT_HDRID = " + docid
+					+ " WHERE XPRODENTHEAD.PRODENT_HDRID = B.PRODENT_HDRID AND XPRODENTHEAD.COMPID = " + UserProfile.compid.ToString() + " AND XPRODENTHEAD.PRODENT_HDRID = " + docid
 					;
 		custom = SQLQuery.GetTable(sql,null);
 		// An empty result opens no preview.
