@@ -358,7 +358,7 @@ namespace tests
 		// item's material and labour lines from the contract, whose quantity and hours typed give their
 		// amounts. Saved, the invoice keeps project, contract, customer, the term (its due date 30 days
 		// on), totals (retention: the item's) and both lines. Opened again from its list, its header and totals come back and
-		// the material line with its key; saved again with a posted receipt of 50 recorded against it, it
+		// the material line with its key, the labour line with its key and category; saved again with a posted receipt of 50 recorded against it, it
 		// shows no error, its balance is net less received (424 - 50) and it keeps its material and labour lines.
 		[Test]
 		public void TmInvoiceMadeByPickingProjectContractAndItemIsSaved()
@@ -421,6 +421,8 @@ namespace tests
 			// The item's row does not come back (its grid orders by TMConItem's hidden KeyID), so the line is held, not shown.
 			DataRow back = Harness.Field<DataTable>(form, "matTable").Rows[0];
 			Assert.AreEqual("M1 10 200 " + line["tmmatcostid"], string.Join(" ", new[] { "itemcode", "quantity", "totalcost", "invmat_keyno" }.Select(c => back[c])));
+			DataRow labBack = Harness.Field<DataTable>(form, "laborTable").Rows[0];
+			Assert.AreEqual("Mason 5 200 7600 " + labline["tmlabcostid"], string.Join(" ", new[] { "category", "tothours", "totalcost", "labid", "invlab_keyno" }.Select(c => labBack[c])));
 			// A receipt of 50 against the invoice, posted (its payment row's post = 1).
 			Harness.Sql("insert into payrecheader (precid, precno, precdate, custid, invtype, refno, compid, yearid) values (7400, 'RC-7400', '2024-02-01', 7600, 'TM', 'CHQ-7400', 1, 1)",
 				"insert into payrecdetail (preid, invno, invid, invamt, recamt, precid) values (7400, 'TM-7600', " + inv["tminvid"] + ", 424, 50, 7400)",
