@@ -360,6 +360,7 @@ namespace tests
 		// on), totals (retention: the item's) and both lines. Opened again from its list, its header and totals come back and
 		// the material line with its key, the labour line with its key and category; saved again with a posted receipt of 50 recorded against it, it
 		// shows no error, its balance is net less received (424 - 50) and it keeps its material and labour lines.
+		// On a new invoice for the same item, its labour line deleted leaves the labour table and total.
 		[Test]
 		public void TmInvoiceMadeByPickingProjectContractAndItemIsSaved()
 		{
@@ -434,6 +435,20 @@ namespace tests
 			Assert.AreEqual(374.0, SQLQuery.GetRow("select dueamt from tminvoice where tminvid = " + inv["tminvid"], null)["dueamt"]);
 			Assert.AreEqual("M1 10 200|Mason 5 200|", string.Concat(SQLQuery.GetTable("select itemcode, quantity, totalcost from tmmatcost where tminvid = " + inv["tminvid"]
 				+ " union all select category, tothours, totalcost from tmlabcost where tminvid = " + inv["tminvid"], null).Select().Select(m => m[0] + " " + m[1] + " " + m[2] + "|")));
+			// A new invoice for the same item, its labour line's hours typed, then the line deleted.
+			Harness.Call(form, "btnNew_Click", null, EventArgs.Empty);
+			foreach (string pick in new[] { "Project_CustomDropDown:P-7600", "Contract_CustomDropDown:C-7600" })
+			{
+				Harness.Picks.Enqueue(pick.Split(':')[1]);
+				Harness.Call(form, pick.Split(':')[0], (object)null);
+			}
+			Harness.Picks.Enqueue("TI1");
+			Harness.Call(items, "RaiseButtonClick", 1, items.IndexOf("itemcode"));
+			lab.Cell(1, "tothours").Text = "5";
+			lab.Cell(1, 1).SetFocus();
+			Assert.AreEqual(1, Harness.Field<DataTable>(form, "laborTable").Rows.Count);
+			Harness.Call(form, "DeleteLabor_Click", null, EventArgs.Empty);
+			Assert.AreEqual("0 0", Harness.Field<DataTable>(form, "laborTable").Rows.Count + " " + Harness.Field<Control>(form, "laborTotalTextBox").Text);
 			form.Close();
 		}
 	}

@@ -623,7 +623,7 @@ public sealed class TmInvoiceForm : BaseForm
 			// SelectedIndex -1 means nothing was chosen.
 			if (laborGrid.ComboBox("category").SelectedIndex == -1) return;
 			ObjStruct obs = (ObjStruct)laborGrid.ComboBox("category").Items[laborGrid.ComboBox("category").SelectedIndex];
-			DataRow[] ldr = laborTable.Select("invlab_item_keyno = " + ci01 + " and contractitemid = " + ci02);
+			DataRow[] ldr = laborTable.Select("labid = " + ci01 + " and contractitemid = " + ci02);
 			if (ldr.Length > 0)
 			{
 				for (int i = 0; i < ldr.Length; i++)
@@ -1620,7 +1620,7 @@ public sealed class TmInvoiceForm : BaseForm
 		}
 		int i1 = laborGrid.Cell(laborGrid.ActiveCell.Row, "labid").IntegerValue;
 		int i2 = itemGrid.Cell(itemGrid.ActiveCell.Row, "contractitemid").IntegerValue;
-		DataRow[] ldr = laborTable.Select("invlab_item_keyno = " + i1 + " and contractitemid = " + i2);
+		DataRow[] ldr = laborTable.Select("labid = " + i1 + " and contractitemid = " + i2);
 		if (ldr.Length > 0)
 		{
 			for (int i = 0; i < ldr.Length; i++)
