@@ -358,11 +358,11 @@ create view v_emp as select suppid as supp, journalid as doc, 'INV P'::text as f
 -- Projects & contracts: a contract's items as ProjContractItem.ShowList lists them and TmInvoiceForm picks one
 -- (voamt, the variation amount, none since no variation is held).
 create view vw_projcontractitem as select *, 0::double precision as voamt from projcontractitem;
--- Accounting & Documents: recurring invoices' list tables, the submittal list, the e-mail template
--- list and the sender's template columns, frmAttachment's attachment list
+-- Accounting & Documents: recurring invoices' list tables, the submittal list (by company and year),
+-- the e-mail template list and the sender's template columns, frmAttachment's attachment list
 create table dt_recurrinvheader (recurinvid integer primary key, recurrednum integer, recurrnum integer, recurrstart timestamp, custname text, recurramt double precision, status text, lastruncal timestamp, compid integer, yearid integer);
 create table dt_recurrinvdetail (recurinvid integer);
-create table pur_submittal (pur_submittalid integer, sy_yearid integer, otherexpensesid integer, fieldexp text);
+create table pur_submittal (pur_submittalid integer, compid integer, sy_yearid integer, otherexpensesid integer, fieldexp text);
 alter table emailtemplates add column et_id integer generated always as (emailtid) stored, add column et_templatename text generated always as (templatename) stored,
   add column emailtemplate text generated always as (templatename) stored, add column cmpid integer generated always as (compid) stored;
 create view emailtemplate as select emailtid as emailtemplateid, templatename as emailtemplate, esid as mailagentid, compid as cmpid from emailtemplates;

@@ -39,9 +39,17 @@ namespace tests
 		[TestCase(27, typeof(EmailTemplateForm), null)]
 		public void OpensFromDispatch(int id, Type form, string stopsOn)
 		{
+			// The submittal screen (67) lists the company's quotes of the year, whatever their ids.
+			if (id == 67)
+				Harness.Sql("insert into pur_submittal (pur_submittalid, compid, sy_yearid, otherexpensesid, fieldexp) values (8600, 1, 1, 1, 'Q-8600'), (8601, 1, 1, 2, 'Q-8601'), (8602, 2, 1, 3, 'Q-8602')");
 			Form f = Job(id);
 			Assert.IsInstanceOf(form, f);
 			Assert.AreEqual(stopsOn, stop == null ? null : stop.GetType().Name);
+			if (id == 67)
+			{
+				Harness.Sql("delete from pur_submittal where pur_submittalid between 8600 and 8602");
+				Assert.AreEqual("Q-8600 Q-8601", string.Join(" ", Harness.Field<VALRARIXListView>(f, "lvTest").GetTable().Select().Select(r => r["fieldexp"])));
+			}
 			f.Close();
 		}
 

@@ -42,7 +42,7 @@ public sealed partial class SubmittalForm : BaseForm
         this.lvTest.Titles = "Fieldtitles,100";
         this.lvTest.Columns = "FieldExp";
         this.lvTest.ColSeq = "Fieldsqe";
-        this.lvTest.Init("Pur_Submittal", "pur_submittalId="+UserProfile.compid.ToString()+ " and sy_yearId="+UserProfile.yearid.ToString(), "otherExpensesid");
+        this.lvTest.Init("Pur_Submittal", "compid="+UserProfile.compid.ToString()+ " and sy_yearId="+UserProfile.yearid.ToString(), "otherExpensesid");
         this.focusctrl = this.txtDocId;
 
         this.New();			// 窗体初始化
