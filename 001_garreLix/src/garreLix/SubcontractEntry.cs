@@ -106,8 +106,8 @@ namespace garreLix
         }
 
         /// <summary>
-        /// Lists the current company's subcontracts. The where text begins with the company filter
-        /// and cond is appended after it.
+        /// Lists the current company's subcontracts. The supplier join follows the other joins; the
+        /// where text begins with the company filter and cond is appended after it.
         /// </summary>
         public static DataRow[] ShowList(Control x, int suppid = 0, Point? p = null, int projectid = 0)
         {
@@ -116,9 +116,10 @@ namespace garreLix
             f.Titles = "CONTRACT NO/DATE/PROJECT CODE/PROJECT NAME/COST/TAX/TOT.AMT/STATUS";
             f.Columns = "contractno,contractdate,projcode,projname,totalcost,totaltax,totamt,status";
             string cond = string.Empty;
-            if (suppid != 0) {  cond ="left join subcontractsups_id as idtest on idtest.id=subcontractsups.suppid and idtest.suppid = " + suppid +
+            string join = string.Empty;
+            if (suppid != 0) {  join =" left join subcontractsups_id as idtest on idtest.id=subcontractsups.suppid and idtest.suppid = " + suppid +
                 " and idtest.compid = " + UserProfile.compid + StringTable.elf(1331135143); }
-            else { cond = " left join subcontractsups_id on subcontractsups_id.id=subcontractsups.suppid"; }
+            else { join = " left join subcontractsups_id on subcontractsups_id.id=subcontractsups.suppid"; }
             // Only a projectid above zero narrows by project. Zero or a negative value lists every
             // project.
             if (projectid > 0) {  cond = cond + " and subcontractentry.projectid= " + projectid; }
@@ -126,7 +127,7 @@ namespace garreLix
                 "from subcontractentry" +
                 " left join subcontractsups_id on subcontractsups_id.id=subcontractentry.suppid" +
                 " left join pmprojmast on pmprojmast.projectid=subcontractentry.projectid" +
-                " left join pmprojstaff on pmprojstaff.staffid=subcontractentry.contactid",
+                " left join pmprojstaff on pmprojstaff.staffid=subcontractentry.contactid" + join,
                 " where compid=" + UserProfile.compid + cond, StringTable.elf(1330911022), x, p))
                 s = f.selrows;
             f.Close();
