@@ -360,7 +360,8 @@ namespace tests
 		// on), totals (retention: the item's) and both lines. Opened again from its list, its header and totals come back and
 		// the material line with its key, the labour line with its key and category; saved again with a posted receipt of 50 recorded against it, it
 		// shows no error, its balance is net less received (424 - 50) and it keeps its material and labour lines.
-		// On a new invoice for the same item, its labour line deleted leaves the labour table and total.
+		// On a new invoice for the same item, its labour line given another category is replaced, and deleted
+		// leaves the labour table and total.
 		[Test]
 		public void TmInvoiceMadeByPickingProjectContractAndItemIsSaved()
 		{
@@ -373,7 +374,8 @@ namespace tests
 				"insert into prcjobprojmcon (compid, contractid, contractitemid, itemcode, itemname, itemid, matrateid, regrate, unitcode) values (1, 7600, 7600, 'M1', 'Cement', 7600, 7600, 20, 'Bag')",
 				"insert into materialrates (rateid, itemcode, itemname, rate, unitcode, itemid, contractitemid) values (7600, 'M1', 'Cement', 20, 'Bag', 7600, 7600)",
 				"insert into prcjobprojlcon (compid, contractid, contractitemid, category, labid, laborrateid, regrate) values (1, 7600, 7600, 'Mason', 7600, 7600, 40)",
-				"insert into laborrates (id, category, regrate, laborid, contractitemid) values (7600, 'Mason', 40, 7600, 7600)");
+				"insert into laborrates (id, category, regrate, laborid, contractitemid) values (7600, 'Mason', 40, 7600, 7600)",
+				"insert into laborcategory (id, laborcatname) values (8600, 'Helper')");
 			Exception failure;
 			var form = (TmInvoiceForm)Open(79, typeof(TmInvoiceForm), out failure);
 			var items = Harness.Field<RSFlexGrid>(form, "itemGrid");
@@ -435,7 +437,7 @@ namespace tests
 			Assert.AreEqual(374.0, SQLQuery.GetRow("select dueamt from tminvoice where tminvid = " + inv["tminvid"], null)["dueamt"]);
 			Assert.AreEqual("M1 10 200|Mason 5 200|", string.Concat(SQLQuery.GetTable("select itemcode, quantity, totalcost from tmmatcost where tminvid = " + inv["tminvid"]
 				+ " union all select category, tothours, totalcost from tmlabcost where tminvid = " + inv["tminvid"], null).Select().Select(m => m[0] + " " + m[1] + " " + m[2] + "|")));
-			// A new invoice for the same item, its labour line's hours typed, then the line deleted.
+			// A new invoice for the same item, its labour line's hours typed.
 			Harness.Call(form, "btnNew_Click", null, EventArgs.Empty);
 			foreach (string pick in new[] { "Project_CustomDropDown:P-7600", "Contract_CustomDropDown:C-7600" })
 			{
@@ -447,6 +449,16 @@ namespace tests
 			lab.Cell(1, "tothours").Text = "5";
 			lab.Cell(1, 1).SetFocus();
 			Assert.AreEqual(1, Harness.Field<DataTable>(form, "laborTable").Rows.Count);
+			// Another category chosen for the line replaces it in the labour table, and the old line's delete from the
+			// database names no missing column; the contract rate's query stops at its item condition (the project
+			// and contract ids joined by a comma).
+			Harness.Messages.Clear();
+			lab.Cell(1, "category").SetFocus();
+			lab.ComboBox("category").SelectedIndex = lab.ComboBox("category").Items.Count - 1;
+			Harness.Call(form, "LaborGrid_ComboClick", lab, new FlexCell.Grid.ComboClickEventArgs());
+			Assert.AreEqual("Helper 8600", string.Join(" ", Harness.Field<DataTable>(form, "laborTable").Select().Select(r => r["category"] + " " + r["labid"])));
+			Assert.That(Harness.Messages, Has.None.Contains("does not exist"));
+			// The line deleted.
 			Harness.Call(form, "DeleteLabor_Click", null, EventArgs.Empty);
 			Assert.AreEqual("0 0", Harness.Field<DataTable>(form, "laborTable").Rows.Count + " " + Harness.Field<Control>(form, "laborTotalTextBox").Text);
 			form.Close();

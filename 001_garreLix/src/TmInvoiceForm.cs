@@ -634,7 +634,7 @@ public sealed class TmInvoiceForm : BaseForm
 						i01 = Convert.ToInt32(ldr[i]["invlab_keyno"]);
 					}
 					TMLabCost TMLab01 = new TMLabCost();
-					TMLab01.Delete("invlab_keyno = " + i01 + " and contractitemid = " + ci02 + " and labid = " + ci01);
+					TMLab01.Delete("tmlabcostid = " + i01 + " and contractitemid = " + ci02 + " and laborid = " + ci01);
 					laborTable.Rows.Remove(ldr[i]);
 				}
 			}
