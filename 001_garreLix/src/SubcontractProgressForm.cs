@@ -233,7 +233,7 @@ public sealed class SubcontractProgressForm : BaseForm
 					// Every match writes the same cell, so the last matching record wins.
 					for (int j = 1; j <= lastQuery.Count; j++)
 					{
-						this.phaseGrid.Cell(i, "lastcompletecost").Text = lastQuery.GetString("lastcompletecost");
+						this.phaseGrid.Cell(i, "lastcompletecost").Text = lastQuery.GetString("completedcost");
 						lastQuery.Next();
 					}
 				}
