@@ -86,6 +86,21 @@ namespace tests
 			Assert.IsTrue(form.Edit());
 			for (int i = 0; i < fields.Length; i++)
 				Assert.AreEqual("A" + i, form.Controls.Find(fields[i], true)[0].Text);
+			// A user other than the administrator, whose group gives no modify right, changes the
+			// record through the Ctrl+E and Ctrl+S shortcuts: it is refused and stays as it was.
+			UserProfile.IsAdmin = 0;
+			UserProfile.userid = 8300;
+			try
+			{
+				Harness.Call(form, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.E));
+				form.Controls.Find(fields[0], true)[0].Text = "C0";
+				Harness.Call(form, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.S));
+			}
+			finally { Harness.LogIn(); }
+			list.UpdateList();
+			Assert.AreEqual(listed + 2, list.List.VirtualListSize);
+			foreach (System.Data.DataRow r in list.GetTable().Rows)
+				Assert.AreNotEqual("C0", r[0].ToString());
 			Assert.IsNull(stop);
 			form.Close();
 		}

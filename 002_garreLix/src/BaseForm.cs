@@ -1106,14 +1106,14 @@ namespace garreLix
         {
             bool bFlag = false;
 
-            if (UserProfile.IsAdmin != 1 && iMode == 0)
+            if (UserProfile.IsAdmin != 1)
             {
                 int groupid = UserRight.GetUserGroupId(screenid, "addaccess");
                 int accright = UserRight.GetUserGroupAccessRight(screenid, "modify", groupid, "addaccess");
 
                 if (accright == 0)
                 {
-                    Msg.Warning("You don't have rights to add new record(s) in this screen");
+                    Msg.Warning(iMode == 0 ? "You don't have rights to add new record(s) in this screen" : "You don't have rights to modify record(s) in this screen");
                     return false;
                 }
             }
