@@ -57,6 +57,16 @@ namespace tests
 			new SQLQuery(false).ExecuteNonQuery("insert into holdcodes (holdid, holdcode, compid) values (9005, 'C', 77)");
 			table.New("compid = 77");
 			Assert.AreEqual(9006, table.ID);
+
+			// Another user saves a record under the key that New gave before this one is saved: the
+			// database refuses the insert, and Save says so.
+			new SQLQuery(false).ExecuteNonQuery("insert into holdcodes (holdid, holdcode, compid) values (8300, 'D', 77)");
+			table.New("compid = 77 and holdid < 8400");
+			new SQLQuery(false).ExecuteNonQuery("insert into holdcodes (holdid, holdcode, compid) values (8301, 'E', 77)");
+			table.holdcode = "F";
+			table.compid = 77;
+			Assert.AreEqual(8301, table.ID);
+			Assert.IsFalse(table.Save());
 		}
 
 		[Test]

@@ -594,11 +594,9 @@ namespace garreLix
                 sql += ID.ToString() + ")";
 
                 if (p == null)
-                    Execute(sql);
+                    return Execute(sql);
                 else
-                    Execute(sql, p);
-
-                return true;
+                    return Execute(sql, p);
             }
             catch (OleDbException exp)
             {
@@ -707,11 +705,9 @@ namespace garreLix
                     sql += " where " + KeyID + "=" + ID.ToString();
 
                     if (p == null)
-                        Execute(sql);
+                        return Execute(sql);
                     else
-                        Execute(sql, p);
-
-                    return true;
+                        return Execute(sql, p);
                 }
             }
             catch (OleDbException exp)
