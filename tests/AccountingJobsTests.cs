@@ -226,7 +226,9 @@ namespace tests
 		}
 
 		// Closing a period (55): the active period and the last one are refused, a period followed
-		// by an open one closes in the grid and in fin_year, and a closed one is refused again.
+		// by an open one closes in the grid and in fin_year, and a closed one is refused again; a
+		// period renamed in the grid keeps its new name unless another period has it; a close that
+		// would leave two periods open besides the current one is refused.
 		[Test]
 		public void FiscalYearClosesOnlyAPeriodFollowedByAnOpenOne()
 		{
@@ -246,9 +248,33 @@ namespace tests
 				Assert.AreEqual(new object[] { "Open", "Closed", "No" }, SQLQuery.GetTable("select status from finyear where compid = 1 order by yearid", null).AsEnumerable().Select(r => r[0]).ToArray());
 				Assert.AreEqual("Closed", grid.Cell(2, "status").Text);
 				Assert.AreEqual(messages + 3, Harness.Messages.Count);
+				// The open period's name typed anew in the grid is saved; the name of another period
+				// is refused with a warning.
+				messages = Harness.Messages.Count;
+				grid.Cell(3, "periodname").Text = "2026a";
+				grid.Cell(3, "periodname").Text = "2024";
+				Assert.AreEqual("2026a", SQLQuery.GetTable("select periodname from finyear where yearid = 9", null).Rows[0][0]);
+				Assert.AreEqual(messages + 1, Harness.Messages.Count);
 				f.Close();
 			}
 			finally { Harness.Sql("delete from finyear where yearid in (8, 9)"); }
+			// With two more periods open besides the current one and the one closed, the close is
+			// refused: only one may be left open.
+			Harness.Sql("insert into finyear (yearid, fromdate, todate, periodname, compid, status, inuse) values (8300, '2025-01-01', '2025-12-31', '2025', 1, 'No', 0), (8301, '2026-01-01', '2026-12-31', '2026', 1, 'No', 0), (8302, '2027-01-01', '2027-12-31', '2027', 1, 'No', 0)");
+			try
+			{
+				var f = (FiscalYearForm)Job(55);
+				var grid = Harness.Field<RSFlexGrid>(f, "grid");
+				Assert.AreEqual("2025", grid.Cell(2, "periodname").Text);
+				int messages = Harness.Messages.Count;
+				grid.Cell(2, 1).SetFocus();
+				Harness.Call(f, "btnClosePeriod_Click", null, EventArgs.Empty);
+				Application.DoEvents();
+				Assert.AreEqual("No", SQLQuery.GetTable("select status from finyear where yearid = 8300", null).Rows[0][0]);
+				Assert.AreEqual(messages + 1, Harness.Messages.Count);
+				f.Close();
+			}
+			finally { Harness.Sql("delete from finyear where yearid in (8300, 8301, 8302)"); }
 		}
 
 		// A new period (55's New Period button): the dialog refuses dates other than the company

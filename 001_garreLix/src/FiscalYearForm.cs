@@ -232,11 +232,10 @@ public sealed class FiscalYearForm : System.Windows.Forms.Form
         FinYear period = new FinYear();
         if (e.Col == grid.IndexOf("periodname"))
         {
-            if (period.Open("select * from fin_year where yearid=" + yearId
-                + " and sno='" + grid.Cell(e.Row, "periodname").Text.Replace("'", "''") + "'"))
+            if (period.Open("select * from fin_year where yearid=" + yearId))
             {
-                if (!period.Exists("select * from fin_year where sno='" + grid.Cell(e.Row, "periodname").Text.Replace("'", "''")
-                    + "'"))
+                if (!period.Exists("periodname='" + grid.Cell(e.Row, "periodname").Text.Replace("'", "''")
+                    + "' and yearid<>" + yearId))
                 {
                     period.periodname = grid.Cell(e.Row, "periodname").Text;
                     period.Update(UserProfile.userid);
@@ -383,13 +382,13 @@ public sealed class FiscalYearForm : System.Windows.Forms.Form
                 Msg.Warning("No Open Financial Date available.");
                 return;
             }
-            int i, openCount;
+            // Counts the periods that stay open besides the current one and the one being closed.
+            int i, openCount = 0;
             for (i = 1; i < grid.Rows; i++)
             {
-                openCount = 0;
-                if (i + 1 != grid.Rows)
+                if (i + 1 != grid.Rows && i + 1 != grid.ActiveCell.Row)
                 {
-                    if (grid.Cell(i + 1, "status").Text == "No")
+                    if (grid.Cell(i + 1, "status").Text == "No" && grid.Cell(i + 1, "inuse").IntegerValue != 1)
                         openCount++;
                 }
                 if (openCount > 1)
