@@ -390,23 +390,20 @@ public sealed partial class ReportExporter
                 SQLQuery rstAdjustment = new SQLQuery("SELECT dono,dodate,shipname,bargename,qtylt FROM adjustmentorder WHERE compid = " + UserProfile.compid +
                                                       " AND dodate BETWEEN " + startDate.ToString("#MM-dd-yyyy#") + " AND " + endDate.ToString("#MM-dd-yyyy#") +
                                                       " AND doid = " + em.ProjectIdLabel.IntegerValue, false);
-                if (rstAdjustment.Count > 0)
+                for (int i = 0; i < rstAdjustment.Count; i++)
                 {
-                    for (int i = 0; i < rstAdjustment.Count; i++)
-                    {
-                        DataRow r = dt.NewRow();
-                        r["dono"] = rstAdjustment.GetString("dono");
-                        r["dodate"] = rstAdjustment.GetString("dodate");
-                        r["transtype"] = "Adjustment";
-                        r["ship_name"] = rstAdjustment.GetString("shipname");
-                        r["barge"] = rstAdjustment.GetString("bargename");
-                        r["qtylt"] = rstAdjustment.GetDouble("qtylt");
-                        r["sjno"] = sjno;
-                        r["nopol"] = nopol;
-                        r["custid"] = em.ProjectIdLabel.IntegerValue;
-                        dt.Rows.Add(r);
-                        rstAdjustment.Next();
-                    }
+                    DataRow r = dt.NewRow();
+                    r["dono"] = rstAdjustment.GetString("dono");
+                    r["dodate"] = rstAdjustment.GetString("dodate");
+                    r["transtype"] = "Adjustment";
+                    r["ship_name"] = rstAdjustment.GetString("shipname");
+                    r["barge"] = rstAdjustment.GetString("bargename");
+                    r["qtylt"] = rstAdjustment.GetDouble("qtylt");
+                    r["sjno"] = sjno;
+                    r["nopol"] = nopol;
+                    r["custid"] = em.ProjectIdLabel.IntegerValue;
+                    dt.Rows.Add(r);
+                    rstAdjustment.Next();
                 }
 
                 // One warning covers the case where all four sources came back empty.
