@@ -854,7 +854,6 @@ public sealed class ProjectEntryForm2 : BaseForm
             int row = fg.ActiveCell.Row;
 
             fg.Cell(row, StringTable.elf(1331053999)).Text = p.unitcode;
-            fg.Cell(row, StringTable.elf(1331152411)).Text = p.unitqty.ToString();
         }
     }
 
