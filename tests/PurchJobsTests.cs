@@ -53,6 +53,28 @@ namespace tests
 			f.Close();
 		}
 
+		// A unit picked from a line's unit combo keeps the line's quantity (the unit list carries no
+		// quantity): requisitions (51, its grid set up before the load stops) and stock
+		// transactions (60, whose load stops before InitGrid, so the test runs it; the unit column
+		// is 1331053999, the quantity 1331072446).
+		[TestCase(51, null, "Cell1", "unitcode", "poqty", "ItemAction")]
+		[TestCase(60, "InitGrid", "Grid", "1331053999", "1331072446", "Grid_ComboClick")]
+		public void UnitPickKeepsTheLineQuantity(int id, string init, string name, string unit, string qty, string pick)
+		{
+			Form f = OpenJob(id);
+			if (init != null)
+				Harness.Call(f, init);
+			var grid = Harness.Field<RSFlexGrid>(f, name);
+			grid.Rows = 2;
+			grid.Cell(1, qty).Text = "12";
+			grid.ComboBox(unit).Items.Add(new ObjStructUnits { unitid = 9101, unitcode = "m2" });
+			grid.Cell(1, unit).SetFocus();
+			grid.ComboBox(unit).SelectedIndex = grid.ComboBox(unit).Items.Count - 1;
+			Harness.Call(f, pick, grid, new FlexCell.Grid.ComboClickEventArgs());
+			Assert.AreEqual("m2 12", grid.Cell(1, unit).Text + " " + grid.Cell(1, qty).Text);
+			f.Close();
+		}
+
 		// Production entry (59): an entry of product 951, picked through the grid's item lookup, at
 		// location 951 (typed: F4 on the location cell opens the location lookup, which stops at its
 		// hidden order column with the lookup's warning) is saved, listed and

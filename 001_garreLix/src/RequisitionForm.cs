@@ -328,8 +328,6 @@ public sealed class RequisitionForm : BaseForm
 			}
 			ObjStructUnits su = (ObjStructUnits)Cell1.ComboBox("unitcode").Items[Cell1.ComboBox("unitcode").SelectedIndex];
 			Cell1.Cell(xrow, "unitcode").Text = su.unitcode;
-			// Picking a unit sets the quantity to that unit's unitqty.
-			Cell1.Cell(xrow, "poqty").Text = su.unitqty.ToString();
 		}
 		if (Cell1.ActiveCell.Col == Cell1.IndexOf("itemcode")) {
 			if (Cell1.ComboBox("itemcode").SelectedIndex == -1) {

@@ -1189,7 +1189,6 @@ public sealed class StockTransactionForm : BaseForm
             ObjStructUnits unit = (ObjStructUnits)Grid.ComboBox(StringTable.elf(1331053999)).Items[Grid.ComboBox(StringTable.elf(1331053999)).SelectedIndex];
             int row = Grid.ActiveCell.Row;
             Grid.Cell(row, StringTable.elf(1331053999)).Text = unit.unitcode;
-            Grid.Cell(row, StringTable.elf(1331072446)).Text = unit.unitqty.ToString();
         }
         if (Grid.ActiveCell.Col == Grid.IndexOf(StringTable.elf(1331131768)))
         {
