@@ -352,7 +352,7 @@ public sealed class SubcontractProgressForm : BaseForm
 			this.startDatePicker.Value = Convert.ToDateTime(selected[0]["Start"]);
 			this.finishDatePicker.Value = Convert.ToDateTime(selected[0]["Finish"]);
 			SQLQuery subcontractQuery = new SQLQuery(false);
-			subcontractQuery.Execute("select name,address from subcontract where subcontractid = " + this.subcontractIdLabel.IntegerValue, null);
+			subcontractQuery.Execute("select name,address,descr,taxgid from subcontract where subcontractid = " + this.subcontractIdLabel.IntegerValue, null);
 			this.nameTextBox.Text = subcontractQuery.GetString("name");
 			this.addressTextBox.Text = subcontractQuery.GetString("address");
 			this.descriptionTextBox.Text = subcontractQuery.GetString("descr");
