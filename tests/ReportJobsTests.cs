@@ -201,13 +201,17 @@ namespace tests
 			}
 		}
 
-		// With neither amount limit given, the high/low statement asks for negative amounts only.
-		[Test]
-		public void PayablesStatementWithoutLimitsHasNoRows()
+		// With neither amount limit given ("" or NIL), the high/low statement lists what is owed
+		// without an amount condition, for the supplier (2501) and for all suppliers ("").
+		[TestCase("2501", ""), TestCase("", "NIL")]
+		public void PayablesStatementWithoutLimitsListsWhatIsOwed(string supplier, string limit)
 		{
 			EnterPayables();
-			Assert.IsNull(Report(57, f => { Payables(57)(f); f.StatusCombo.Text = f.TypeCombo.Text = ""; }));
-			CollectionAssert.AreEqual(new[] { "Warning: OK " }, Harness.Messages);
+			Form preview = Report(57, f => { Payables(57)(f); f.SupplierNameLabel.Text = supplier; f.StatusCombo.Text = f.TypeCombo.Text = limit; });
+			Assert.IsInstanceOf<PreviewForm>(preview, string.Join(" / ", Harness.Messages));
+			DataTable table = (DataTable)((DataGridView)((PreviewForm)preview).Preview.Controls[0]).DataSource;
+			preview.Close();
+			Assert.AreEqual(500, Convert.ToDouble(table.Compute("sum(invamt)", "")));
 		}
 
 		// The reports in the code's Access SQL (#date# literals, the alias DO), on March 2024: rows of

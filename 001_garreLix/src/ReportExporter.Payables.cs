@@ -54,8 +54,6 @@ public sealed partial class ReportExporter
                             stQuery += " and a.invamt >= " + SqlAmount(frm.StatusCombo.Text);
                         else if ((frm.TypeCombo.Text != string.Empty && frm.TypeCombo.Text != "NIL") && (frm.StatusCombo.Text == string.Empty || frm.StatusCombo.Text == "NIL"))
                             stQuery += " and a.invamt <= " + SqlAmount(frm.TypeCombo.Text);
-                        else if ((frm.StatusCombo.Text == string.Empty || frm.StatusCombo.Text == "NIL") && (frm.TypeCombo.Text == string.Empty || frm.TypeCombo.Text == "NIL"))
-                            stQuery += " and a.invamt < 0";
                     }
                     // The query runs only after all amount conditions are appended, so the
                     // branches above must only ever add "and" clauses.
@@ -86,8 +84,6 @@ public sealed partial class ReportExporter
                             stQuery += " and a.invamt <= " + SqlAmount(frm.TypeCombo.Text);
                         else if ((frm.TypeCombo.Text == string.Empty || frm.TypeCombo.Text == "NIL") && (frm.StatusCombo.Text != string.Empty && frm.StatusCombo.Text != "NIL"))
                             stQuery += " and a.invamt >= " + SqlAmount(frm.StatusCombo.Text);
-                        else if ((frm.StatusCombo.Text == string.Empty || frm.StatusCombo.Text == "NIL") && (frm.TypeCombo.Text == string.Empty || frm.TypeCombo.Text == "NIL"))
-                            stQuery += " and a.invamt < 0";
                     }
                     dtResult = garreLix.SQLQuery.GetTable(stQuery, null);
                 }
