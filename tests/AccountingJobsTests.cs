@@ -170,6 +170,11 @@ namespace tests
 			Assert.AreEqual(2, t.Rows.Count);
 			Assert.AreEqual(new object[] { 9003, 70.0, 0.0 }, t.Rows[0].ItemArray);
 			Assert.AreEqual(new object[] { 9004, 0.0, 200.0 }, t.Rows[1].ItemArray);
+			// The stock's old-year opening corrected to 80 and carried again: the new year's row
+			// follows it (its own carried 70 is not read as the old year's opening).
+			Harness.Sql("update accountopening set dbamt = 80 where accopid = 9003");
+			Account.CarryforwardBalance(1, 1, 2);
+			Assert.AreEqual(80.0, SQLQuery.GetTable("select dbamt from accountopening where accid = 9003 and yearid = 2").Rows[0][0]);
 		}
 
 		// A journal voucher is refused unless its debits and credits are equal and non-zero, and a

@@ -88,7 +88,9 @@ namespace garreLix
           double deb = 0;
           double cre = 0;
 
-          DataRow op = SQLQuery.GetRow("select dbamt,cramt from accountopening where accid=" + accid.ToString() ,null);
+          // The sums below run from the first entry, so the opening is the account's first year's;
+          // a later year's opening is a carried-forward balance that already holds those entries.
+          DataRow op = SQLQuery.GetRow("select dbamt,cramt from accountopening where accid=" + accid.ToString() + " order by yearid" ,null);
 
           //sales invoice
           DataRow slh=SQLQuery .GetRow ("select sum(netamount) as dbamt,0 as cramt from invoiceheader where custid=" + accid.ToString() 
