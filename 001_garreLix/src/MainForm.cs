@@ -1205,7 +1205,7 @@ public sealed class MainForm : Form
 			ReportPrinter.PrintCompanyAccountReport();
 			break;
 		case 12:
-			ReportPrinter.PrintCompanyLedgerReport();
+			ReportPrinter.PrintComplianceCodeReport();
 			break;
 		case 16:
 			ReportPrinter.PrintCompanyPaymentReport();

@@ -377,7 +377,7 @@ public sealed class ReportPrinter
         }
     }
 
-    public static void PrintCompanyLedgerReport()
+    public static void PrintComplianceCodeReport()
     {
         DataTable Trans = garreLix.SQLQuery.GetTable(StringTable.Get(1330965627) + garreLix.UserProfile.compid + StringTable.Get(1331098514), null);
 

@@ -137,7 +137,7 @@ namespace garreLix
         #region Print
         public void Print()
         {
-            ReportPrinter.PrintCompanyLedgerReport();
+            ReportPrinter.PrintComplianceCodeReport();
         } 
         #endregion
     }
