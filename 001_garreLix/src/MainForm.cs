@@ -1238,7 +1238,7 @@ public sealed class MainForm : Form
 			ReportPrinter.PrintLiabilityReport();
 			break;
 		case 26:
-			ReportPrinter.PrintCompanyProductReport();
+			ReportPrinter.PrintTaxMasterReport();
 			break;
 		case 27:
 			ReportPrinter.PrintCompanyCostReport();

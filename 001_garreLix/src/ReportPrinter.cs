@@ -575,7 +575,7 @@ public sealed class ReportPrinter
         }
     }
 
-    public static void PrintCompanyProductReport()
+    public static void PrintTaxMasterReport()
     {
         DataTable Trans = garreLix.SQLQuery.GetTable(StringTable.Get(1330960222) + garreLix.UserProfile.compid.ToString() + StringTable.Get(1331101108), null);
 

@@ -83,7 +83,7 @@ namespace garreLix
 
         public void Print()
         {
-            ReportPrinter.PrintCompanyProductReport();
+            ReportPrinter.PrintTaxMasterReport();
         }
 
         /// <summary>
