@@ -1265,7 +1265,7 @@ public sealed class MainForm : Form
 			ReportPrinter.PrintWorkActivityReport();
 			break;
 		case 33:
-			ReportPrinter.PrintCompanyAssetReport();
+			ReportPrinter.PrintProjectForemanReport();
 			break;
 		case 34:
 			ReportExporter.PrintDateRangeReport();

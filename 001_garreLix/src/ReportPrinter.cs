@@ -659,7 +659,7 @@ public sealed class ReportPrinter
         }
     }
 
-    public static void PrintCompanyAssetReport()
+    public static void PrintProjectForemanReport()
     {
         DataTable Trans = garreLix.SQLQuery.GetTable(StringTable.Get(1330959251) + garreLix.UserProfile.compid.ToString() + StringTable.Get(1330959313), null);
 

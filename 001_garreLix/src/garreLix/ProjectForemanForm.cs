@@ -187,7 +187,7 @@ namespace garreLix
 		
 		public void Print()
 		{
-			ReportPrinter.PrintCompanyAssetReport() ;
+			ReportPrinter.PrintProjectForemanReport() ;
 		}
 		
 		#endregion
