@@ -123,8 +123,8 @@ namespace garreLix
                " from subcjr_x" +
                " left join subcontractsups on subcontractsups.suppid=subcjr_x.suppid" +
                " left join pmprojmast on pmprojmast.projectid=subcjr_x.projectid" +
-               " left join finddocum on finddocum.ddocuid=subcjr_x.ddocuid",
-               " where compid=" + UserProfile.compid + conds, StringTable.elf(1331060478), x, p, formname: frmname))
+               " left join finddocum on finddocum.ddocuid=subcjr_x.ddocuid" + conds,
+               " where compid=" + UserProfile.compid, StringTable.elf(1331060478), x, p, formname: frmname))
                 s = f.selrows;
             f.Close();
             f.Dispose();
