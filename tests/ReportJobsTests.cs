@@ -239,7 +239,7 @@ namespace tests
 		{
 			Harness.Sql("delete from customer where custid in (9001, 9002); delete from deliveryorder where doid between 9001 and 9003; delete from deliveryorderd where doid = 9001; delete from nota where notaid = 9001",
 				"delete from deliveryreturorder where doid = 9001; delete from transferorder where doid = 9001; delete from transferorderd where transferid = 9001; delete from adjustmentorder where doid = 9001",
-				"insert into customer (custid, custname, custaddress, custabbr, catid, compid) values (9001, 'Acme', 'Street 1', 'AC', 7, 1), (9002, 'Near', 'Street 2', 'NR', 8, 1)",
+				"insert into customer (custid, custcode, custname, custaddress, custabbr, catid, compid) values (9001, 'C9001', 'Acme', 'Street 1', 'AC', 7, 1), (9002, 'C9002', 'Near', 'Street 2', 'NR', 8, 1)",
 				"insert into deliveryorder (doid, dono, dodate, custid, dekati, kedana, compid, sjno, nopol, shipname, bargename, qtylt) values (9001, 'DO-1', '2024-03-05', 9001, 9002, 1, 1, 'SJ1', 'B 1', 'Ship A', 'Barge A', 100),"
 				+ " (9002, 'DO-2', '2024-04-01', 9001, 9002, 1, 1, 'SJ2', 'B 2', 'Ship B', 'Barge B', 50), (9003, 'DO-3', '2024-03-06', 9002, 9002, 1, 1, 'SJ3', 'B 3', 'Ship C', 'Barge C', 70)",
 				"insert into nota (notaid, notano) values (9001, 'N-1'); insert into deliveryorderd (doid, notaid, sjdpcuno) values (9001, 9001, 'P1'), (9001, 9001, 'P2')",
@@ -270,14 +270,17 @@ namespace tests
 		public void ReturnPerLoadingListsDeliveryReturnTransferAndAdjustment()
 		{
 			DeliveryOrders();
-			DataTable t = Previewed(102, "rptdo_07", f => f.ProjectIdLabel.Text = "9001");
+			// The customer picked from the lookup: its orders' rows, not the other customer's DO-3.
+			DataTable t = Previewed(102, "rptdo_07", f => Pick(f, "ShowCustomerList", f.CustomerCombo, "C9001"));
 			Assert.AreEqual(new[] { "DO-1 Delivery Ship A 100 SJ1", "RT-1 Retur Ship A 10 SJ1", "TR-1 Transfer S1\nS2 20 SJ1", "AD-1 Adjustment Ship A 5 SJ1" },
 				t.Rows.Cast<DataRow>().Select(r => r["dono"] + " " + r["transtype"] + " " + r["ship_name"] + " " + r["qtylt"] + " " + r["sjno"]).ToArray());
 			// An order with two adjustments in the period lists both.
-			Harness.Sql("delete from adjustmentorder where doid = 8401",
-				"insert into adjustmentorder (doid, dono, dodate, shipname, bargename, qtylt, compid) values (8401, 'AD-8401', '2024-03-09', 'Ship A', 'Barge A', 5, 1), (8401, 'AD-8402', '2024-03-12', 'Ship B', 'Barge B', 7, 1)");
-			t = Previewed(102, "rptdo_07", f => f.ProjectIdLabel.Text = "8401");
-			CollectionAssert.AreEquivalent(new[] { "AD-8401 Adjustment Ship A 5", "AD-8402 Adjustment Ship B 7" },
+			Harness.Sql("delete from customer where custid = 9201; delete from deliveryorder where doid = 9202; delete from adjustmentorder where doid = 9202",
+				"insert into customer (custid, custcode, custname, compid) values (9201, 'C9201', 'Cust 9201', 1)",
+				"insert into deliveryorder (doid, dono, dodate, custid, compid) values (9202, 'DO-9202', '2024-02-01', 9201, 1)",
+				"insert into adjustmentorder (doid, dono, dodate, shipname, bargename, qtylt, compid) values (9202, 'AD-9201', '2024-03-09', 'Ship A', 'Barge A', 5, 1), (9202, 'AD-9202', '2024-03-12', 'Ship B', 'Barge B', 7, 1)");
+			t = Previewed(102, "rptdo_07", f => Pick(f, "ShowCustomerList", f.CustomerCombo, "C9201"));
+			CollectionAssert.AreEquivalent(new[] { "AD-9201 Adjustment Ship A 5", "AD-9202 Adjustment Ship B 7" },
 				t.Rows.Cast<DataRow>().Select(r => r["dono"] + " " + r["transtype"] + " " + r["ship_name"] + " " + r["qtylt"]).ToArray());
 		}
 

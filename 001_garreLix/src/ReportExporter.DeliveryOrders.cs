@@ -259,7 +259,7 @@ public sealed partial class ReportExporter
     }
 
     /// <summary>
-    /// Collects delivery, return, transfer and adjustment rows for the entered id into one table
+    /// Collects delivery, return, transfer and adjustment rows for the customer into one table
     /// for rptdo_07. Rows keep that order, because each block appends after the previous one and
     /// nothing sorts them.
     /// </summary>
@@ -293,7 +293,7 @@ public sealed partial class ReportExporter
                 string nopol = string.Empty;
                 /*****************************do******************************/
                 SQLQuery rstDOPC = new SQLQuery("SELECT doid,sjno,nopol FROM deliveryorder " +
-                                                "WHERE doid=" + em.ProjectIdLabel.IntegerValue + " AND compid = " + UserProfile.compid, false);
+                                                "WHERE custid=" + em.CustomerNameLabel.IntegerValue + " AND compid = " + UserProfile.compid, false);
                 // Only the first matching row is read.
                 if (rstDOPC.Count > 0)
                 {
@@ -303,7 +303,7 @@ public sealed partial class ReportExporter
 
                 SQLQuery rstDO = new SQLQuery("SELECT dono,dodate,shipname,bargename,qtylt FROM deliveryorder WHERE compid = " + UserProfile.compid +
                                               " AND dodate BETWEEN " + startDate.ToString("#MM-dd-yyyy#") + " AND " + endDate.ToString("#MM-dd-yyyy#") +
-                                              " AND doid = " + em.ProjectIdLabel.IntegerValue, false);
+                                              " AND custid = " + em.CustomerNameLabel.IntegerValue, false);
                 // The loop moves through the result with Next, so each GetString reads the current
                 // row.
                 if (rstDO.Count > 0)
@@ -319,7 +319,7 @@ public sealed partial class ReportExporter
                         r["qtylt"] = rstDO.GetDouble("qtylt");
                         r["sjno"] = sjno;
                         r["nopol"] = nopol;
-                        r["custid"] = em.ProjectIdLabel.IntegerValue;
+                        r["custid"] = em.CustomerNameLabel.IntegerValue;
                         dt.Rows.Add(r);
                         rstDO.Next();
                     }
@@ -328,7 +328,7 @@ public sealed partial class ReportExporter
                 /*****************************Retur******************************/
                 SQLQuery rstRetur = new SQLQuery("SELECT dono,dodate,shipname,bargename,qtylt FROM deliveryreturorder WHERE compid = " + UserProfile.compid +
                                                  " AND dodate BETWEEN " + startDate.ToString("#MM-dd-yyyy#") + " AND " + endDate.ToString("#MM-dd-yyyy#") +
-                                                 " AND doid = " + em.ProjectIdLabel.IntegerValue, false);
+                                                 " AND doid IN (SELECT doid FROM deliveryorder WHERE custid = " + em.CustomerNameLabel.IntegerValue + ")", false);
                 if (rstRetur.Count > 0)
                 {
                     for (int i = 0; i < rstRetur.Count; i++)
@@ -342,7 +342,7 @@ public sealed partial class ReportExporter
                         r["qtylt"] = rstRetur.GetDouble("qtylt");
                         r["sjno"] = sjno;
                         r["nopol"] = nopol;
-                        r["custid"] = em.ProjectIdLabel.IntegerValue;
+                        r["custid"] = em.CustomerNameLabel.IntegerValue;
                         dt.Rows.Add(r);
                         rstRetur.Next();
                     }
@@ -350,7 +350,7 @@ public sealed partial class ReportExporter
 
                 SQLQuery rstTransfer = new SQLQuery("SELECT transferid,dono,dodate,bargename,qtylt FROM transferorder WHERE compid = " + UserProfile.compid +
                                                     " AND dodate BETWEEN " + startDate.ToString("#MM-dd-yyyy#") + " AND " + endDate.ToString("#MM-dd-yyyy#") +
-                                                    " AND doid = " + em.ProjectIdLabel.IntegerValue, false);
+                                                    " AND doid IN (SELECT doid FROM deliveryorder WHERE custid = " + em.CustomerNameLabel.IntegerValue + ")", false);
                 if (rstTransfer.Count > 0)
                 {
                     for (int i = 0; i < rstTransfer.Count; i++)
@@ -381,7 +381,7 @@ public sealed partial class ReportExporter
                         r["qtylt"] = rstTransfer.GetDouble("qtylt");
                         r["sjno"] = sjno;
                         r["nopol"] = nopol;
-                        r["custid"] = em.ProjectIdLabel.IntegerValue;
+                        r["custid"] = em.CustomerNameLabel.IntegerValue;
                         dt.Rows.Add(r);
                         rstTransfer.Next();
                     }
@@ -389,7 +389,7 @@ public sealed partial class ReportExporter
 
                 SQLQuery rstAdjustment = new SQLQuery("SELECT dono,dodate,shipname,bargename,qtylt FROM adjustmentorder WHERE compid = " + UserProfile.compid +
                                                       " AND dodate BETWEEN " + startDate.ToString("#MM-dd-yyyy#") + " AND " + endDate.ToString("#MM-dd-yyyy#") +
-                                                      " AND doid = " + em.ProjectIdLabel.IntegerValue, false);
+                                                      " AND doid IN (SELECT doid FROM deliveryorder WHERE custid = " + em.CustomerNameLabel.IntegerValue + ")", false);
                 for (int i = 0; i < rstAdjustment.Count; i++)
                 {
                     DataRow r = dt.NewRow();
@@ -401,7 +401,7 @@ public sealed partial class ReportExporter
                     r["qtylt"] = rstAdjustment.GetDouble("qtylt");
                     r["sjno"] = sjno;
                     r["nopol"] = nopol;
-                    r["custid"] = em.ProjectIdLabel.IntegerValue;
+                    r["custid"] = em.CustomerNameLabel.IntegerValue;
                     dt.Rows.Add(r);
                     rstAdjustment.Next();
                 }
