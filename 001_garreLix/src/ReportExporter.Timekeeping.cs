@@ -106,7 +106,7 @@ public sealed partial class ReportExporter
                 " and costid IN (SELECT costid from Employee where  Labornum=" + UserProfile.yearid;
 
             sql += "))) AND (ModDate between #" + startDate.ToString("yyyy-MM-dd") + "# and #" + endDate.ToString("yyyy-MM-dd") + "# " +
-                ") AND compid=" + rgt.ProjectIdLabel.IntegerValue;
+                ") AND compid=" + UserProfile.compid;
 
             tbl1 = SQLQuery.GetTable(sql, null);
             #endregion
