@@ -18,7 +18,7 @@ public static class ReportLayouts
                     { "At Complete Amount", "RESOURCE_BUDGET_ATCOMP", "DOUBLE" },  
                     { "At Complete Unit", "RESOURCE_ATCOMP_UNIT_ID", "DOUBLE" },                          
                     { "Budget Unit", "RESOURCE_BUDGET_UNIT_ID", "DOUBLE" },
-                    { "Planned Start", "RES_BUDGET_START", "DOUBLE" },
+                    { "Planned Start", "RES_BUDGET_START", "DATETIME" },
                     { "Estimated At Complete", "RESOURCE_ESTIMATED_UNIT_ID", "DOUBLE" },
                     { "Actual To Date", "RESOURCE_ACTUAL_UNIT_ID", "INTEGER" },
                     { "Budget Unit Cost", "RES_BUDGET_UNIT_COST", "DOUBLE" },
