@@ -248,12 +248,12 @@ namespace tests
 				"insert into adjustmentorder (doid, dono, dodate, shipname, bargename, qtylt, compid) values (9001, 'AD-1', '2024-03-09', 'Ship A', 'Barge A', 5, 1)");
 		}
 
-		// 41, 46, 72 filter the customer (the dialog's id label), 49 the customer's category.
+		// 41, 46, 72 filter the customer (picked from its lookup), 49 the customer's category.
 		[TestCase(41, "rptdo_02"), TestCase(46, "rptdo_03"), TestCase(49, "rptdo_04"), TestCase(72, "rptdo_05")]
 		public void DeliveryOrdersOfTheCustomerInThePeriod(int id, string title)
 		{
 			DeliveryOrders();
-			DataTable t = Previewed(id, title, f => { f.ProjectIdLabel.Text = "9001"; f.ItemFilterNameLabel.Text = "7"; });
+			DataTable t = Previewed(id, title, f => { Pick(f, "ShowCustomerList", f.CustomerCombo, "C9001"); f.ItemFilterNameLabel.Text = "7"; });
 			Assert.AreEqual(new[] { "DO-1 Acme Street 1 NR" }, t.Rows.Cast<DataRow>().Select(r => r["dono"] + " " + r["custname"] + " " + r["custaddress"] + " " + r["custabbr"]).ToArray());
 		}
 
@@ -261,7 +261,7 @@ namespace tests
 		public void DeliverReturnStatementJoinsTheOrdersDetailLines()
 		{
 			DeliveryOrders();
-			DataTable t = Previewed(73, "rptdpuch_06", f => f.ProjectIdLabel.Text = "9001");
+			DataTable t = Previewed(73, "rptdpuch_06", f => Pick(f, "ShowCustomerList", f.CustomerCombo, "C9001"));
 			Assert.AreEqual(new[] { "DO-1 N-1 SJ1 B 1" }, t.Rows.Cast<DataRow>().Select(r => r["dono"] + " " + r["nonota"] + " " + r["sjno"] + " " + r["nopol"]).ToArray());
 			CollectionAssert.AreEquivalent(new[] { "P1", "P2" }, t.Rows[0]["sjdpcuno"].ToString().Split('\n'));
 		}

@@ -37,9 +37,9 @@ public sealed partial class ReportExporter
             // month-day-year order.
             SqlData += " < 10  AND DO.dodate >= " + em.SelectedStartDate.ToString("#MM-dd-yyyy#") + " AND DO.dodate <= " + em.SelectedEndDate.ToString("#MM-dd-yyyy#") + @" AND DO.compid = " + UserProfile.compid;
             // Zero means no customer was picked, and then every customer is included.
-            if (em.ProjectIdLabel.IntegerValue != 0)
+            if (em.CustomerNameLabel.IntegerValue != 0)
             {
-                SqlData += " AND DO.custid = " + em.ProjectIdLabel.IntegerValue;
+                SqlData += " AND DO.custid = " + em.CustomerNameLabel.IntegerValue;
             }
             SqlData += " ORDER BY DO.dodate DESC";
 
@@ -78,9 +78,9 @@ public sealed partial class ReportExporter
                             DO.suratjalantext, c1.custabbr, c.custname  FROM deliveryorder AS DO 
                             INNER JOIN customer AS c ON DO.custid = c.custid  INNER JOIN customer AS c1 ON DO.dekati = c1.custid WHERE DO.dodate BETWEEN " + em.SelectedStartDate.ToString("#MM-dd-yyyy#");
             SqlData += " AND " + em.SelectedEndDate.ToString("#MM-dd-yyyy#") + " AND DO.compid = " + UserProfile.compid;
-            if (em.ProjectIdLabel.IntegerValue != 0)
+            if (em.CustomerNameLabel.IntegerValue != 0)
             {
-                SqlData += " AND DO.custid = " + em.ProjectIdLabel.IntegerValue;
+                SqlData += " AND DO.custid = " + em.CustomerNameLabel.IntegerValue;
             }
             SqlData += " ORDER BY DO.dodate DESC";
 
@@ -155,9 +155,9 @@ public sealed partial class ReportExporter
                             INNER JOIN customer AS c ON DO.custid = c.custid  INNER JOIN customer AS c1 ON DO.dekati = c1.custid WHERE DO.dodate BETWEEN 
                         " + em.SelectedStartDate.ToString("#MM-dd-yyyy#") + " AND " + em.SelectedEndDate.ToString("#MM-dd-yyyy#");
             SqlData += @" AND DO.compid = " + UserProfile.compid + " ";
-            if (em.ProjectIdLabel.IntegerValue != 0)
+            if (em.CustomerNameLabel.IntegerValue != 0)
             {
-                SqlData += " AND DO.custid = " + em.ProjectIdLabel.IntegerValue + " ";
+                SqlData += " AND DO.custid = " + em.CustomerNameLabel.IntegerValue + " ";
             }
             SqlData += " ORDER BY DO.dodate DESC";
 
@@ -200,7 +200,7 @@ public sealed partial class ReportExporter
             CommandDODRPerCustomer += " AND " + em.EndDatePicker.Value.Date.ToString("#MM-dd-yyyy#") + ") AND compid = " + UserProfile.compid;
             // The customer filter is always applied here, unlike the optional filters in the other
             // reports.
-            CommandDODRPerCustomer += " AND (custid = " + em.ProjectIdLabel.IntegerValue + ") ORDER BY dodate";
+            CommandDODRPerCustomer += " AND (custid = " + em.CustomerNameLabel.IntegerValue + ") ORDER BY dodate";
 
             tbl_01 = SQLQuery.GetTable(CommandDODRPerCustomer);
 
@@ -223,7 +223,7 @@ public sealed partial class ReportExporter
                                                 FROM (deliveryorderd
                                                 INNER JOIN nota ON deliveryorderd.notaid = nota.notaid)
                                                 INNER JOIN deliveryorder ON deliveryorderd.doid = deliveryorder.doid
-                                                WHERE deliveryorderd.doid=" + tbl_01.Rows[i]["doid"] + " AND deliveryorder.custid = " + em.ProjectIdLabel.IntegerValue);
+                                                WHERE deliveryorderd.doid=" + tbl_01.Rows[i]["doid"] + " AND deliveryorder.custid = " + em.CustomerNameLabel.IntegerValue);
                     // Separators go only between values, so three entries give "A\nB\nC" with no
                     // newline at the end.
                     for (int j = 0; j < tblSJdp.Rows.Count; j++)
