@@ -210,7 +210,8 @@ create table "user" (userid integer, caption text, folder text, minmax integer);
 create table t00007 (ugmemberid integer, usergroupid integer, status text);
 create table s00010 (usergroupid integer, ugmemberid integer, status text);
 create table s00008 (accessid integer, accessname text, ugname text, ugmemberid integer);
-create table usergroupright (groupid integer, screenid integer);
+-- A user group's rights on a screen (0 = refused): add, modify, delete, print, attach.
+create table usergroupright (groupid integer, screenid integer, addaccess integer, modify integer, deleteaccess integer, printaccess integer, attachaccess integer);
 create table docformat (docuid integer, docuname text, compid integer, yearid integer, prefix text, suffix text, startno integer, padding integer, autogen text, docno text, tablename text, autogenno integer);
 create table locations (locid integer primary key, compid integer);
 create table stocks (slno integer primary key, itemid integer, locid integer, curr_stk double precision, compid integer, yearid integer, itemtype text);

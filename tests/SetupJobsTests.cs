@@ -103,6 +103,19 @@ namespace tests
 				Assert.AreNotEqual("C0", r[0].ToString());
 			Assert.IsNull(stop);
 			form.Close();
+			// A user whose group may add records on the screen but not change them finds New
+			// enabled and Edit not (the group found for the user is 0: that lookup's SQL is hidden).
+			Harness.Sql("insert into usergroupright (groupid, screenid, addaccess, modify, deleteaccess, printaccess, attachaccess) values (0, " + form.screenid + ", 1, 0, 1, 1, 1)");
+			UserProfile.IsAdmin = 0;
+			UserProfile.userid = 9400;
+			try
+			{
+				form = (BaseForm)Harness.Open(main, "OpenForm", id);
+				Assert.IsTrue(Harness.Field<Control>(form, "btnNew").Enabled);
+				Assert.IsFalse(Harness.Field<Control>(form, "btnEdit").Enabled);
+				form.Close();
+			}
+			finally { Harness.LogIn(); Harness.Sql("delete from usergroupright"); }
 		}
 
 		// Delete from the departments' list (10), as the Delete button does: a department that

@@ -1804,7 +1804,7 @@ namespace garreLix
 
             if (qry.Count > 0)
             {
-                if (qry.GetInt32("modify") == 0)
+                if (qry.GetInt32("addaccess") == 0)
                     rights = "0,";
                 else
                     rights = "1,";
