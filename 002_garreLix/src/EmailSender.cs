@@ -188,7 +188,7 @@ namespace garreLix
                                     }
                                     else if (datatype == "System.DateTime")
                                     {
-                                        n = n.Replace(bodywords[x], UserProfile.datefmt + dtsrc.Rows[0][col].ToString());
+                                        n = n.Replace(bodywords[x], string.Format("{0:" + UserProfile.datefmt + "}", dtsrc.Rows[0][col]));
                                     }
                                     else
                                     {
