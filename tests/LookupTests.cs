@@ -101,5 +101,60 @@ namespace tests
 			Assert.IsNotNull(rows, string.Join(" / ", Harness.Messages));
 			Assert.AreEqual(value.ToString(), rows[0][column].ToString());
 		}
+
+		// The city lookup's Add New page (the lookup opens once a city is listed): a city typed with
+		// a state already stored is saved under the company, listed in the lookup, and picked from
+		// it (the state's id is not read here: States names its key column in a hidden string, so
+		// opening the state shows an error).
+		[Test]
+		public void AddsACityOfAStoredStateAndPicksIt()
+		{
+			Harness.Sql("insert into states (id, statename, compid) values (9400, 'Statia', 1)", "insert into city (cityid, cityname, compid) values (9400, 'Oldtown', 1)");
+			var harness = Harness.Closer;
+			int ticks = 0;
+			bool made = false;
+			var hand = new Timer { Interval = 20 };
+			hand.Tick += delegate
+			{
+				// Bounded: past 10 s the harness closes whatever is left, and the test fails.
+				if (++ticks > 500)
+					harness.Start();
+				foreach (Form d in new System.Collections.Generic.List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+				{
+					if (d.Modal && !(d is PopupForm))
+					{
+						Harness.Messages.Add(d.Text);
+						d.DialogResult = DialogResult.Cancel;
+						d.Close();
+					}
+					else if (d is PopupForm && d.Visible && !made)
+					{
+						made = true;
+						d.Controls.Find("tbxcityname", true)[0].Text = "Newtown";
+						d.Controls.Find("tbxzipcode", true)[0].Text = "9400";
+						d.Controls.Find("tbxstatename", true)[0].Text = "Statia";
+						d.BeginInvoke((Action)(() =>
+						{
+							Harness.Call(d, "btncreate_Click", null, EventArgs.Empty);
+							Harness.Picks.Enqueue("Newtown");
+							harness.Start();
+						}));
+					}
+				}
+			};
+			Harness.Messages.Clear();
+			harness.Stop();
+			hand.Start();
+			try
+			{
+				DataRow[] rows = City.ShowList(box);
+				Assert.IsNotNull(rows, string.Join(" / ", Harness.Messages));
+				DataRow saved = SQLQuery.GetRow("select * from city where cityname = 'Newtown'");
+				// The refreshed list keeps its first row selected too, so the pick returns both.
+				Assert.AreEqual(saved["cityid"].ToString(), Array.Find(rows, r => r["cityname"].ToString() == "Newtown")["cityid"].ToString());
+				Assert.AreEqual(1, saved["compid"]);
+			}
+			finally { hand.Dispose(); harness.Start(); Harness.Sql("delete from city where cityid = 9400 or cityname = 'Newtown'", "delete from states where id = 9400"); }
+		}
 	}
 }

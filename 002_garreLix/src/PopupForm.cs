@@ -1229,25 +1229,28 @@ namespace garreLix
                         City city = new City();
                         city.New(string.Empty);
                         city.AssignValues(this);
+                        city.compid = UserProfile.compid;
                         city.Save(UserProfile.userid);
 
                         States s = new States();
                         if (s.Exists("statename='" + (city.statename ?? string.Empty).Replace("'", "''") + "'"))
                         {
-                            return;
+                            s.Open("statename='" + (city.statename ?? string.Empty).Replace("'", "''") + "'");
                         }
-                        s.New(string.Empty);
-                        s.statename = city.statename;
-                        s.Save(UserProfile.userid);
+                        else
+                        {
+                            s.New(string.Empty);
+                            s.statename = city.statename;
+                            s.Save(UserProfile.userid);
+                        }
                         city.stateid = s.ID;
                         city.statename = s.statename;
-                        city.compid = UserProfile.compid;
                         city.Update(UserProfile.userid);
                         dr = mDataTab.NewRow();
-                        dr["ID"] = city.ID;
-                        dr["City"] = city.cityname;
-                        dr["PinCode"] = city.zipcode;
-                        dr["State"] = city.statename;
+                        dr["cityid"] = city.ID;
+                        dr["cityname"] = city.cityname;
+                        dr["zipcode"] = city.zipcode;
+                        dr["statename"] = city.statename;
                         mDataTab.Rows.Add(dr);
                         break;
 
