@@ -35,6 +35,15 @@ namespace tests
 			Assert.IsTrue(form.Edit());
 			Assert.AreEqual("Test " + code, F(form, name).Text);
 			Assert.AreEqual(extraValue, F(form, extra).Text);
+			// The list searched by the extra field's column, where it has one (the contract item's
+			// unit cost, a number), shows the record.
+			foreach (ColumnField c in list.cbFields.Items)
+				if (c.column == extra.Substring(3))
+				{
+					list.cbFields.SelectedItem = c;
+					list.txtSearch.Text = extraValue;
+					Assert.IsTrue(System.Linq.Enumerable.Any(System.Linq.Enumerable.Range(0, list.List.VirtualListSize), i => list.List.Items[i].Text == code));
+				}
 			form.Close();
 		}
 	}

@@ -564,7 +564,7 @@ namespace garreLix
                 }
             }
             else
-                q = colf.column + " like '%" + search + "%'";
+                q = "Convert(" + colf.column + ", 'System.String') like '%" + search + "%'";
 
             if (q != String.Empty) {
                 SearchData(q);
