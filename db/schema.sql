@@ -236,6 +236,8 @@ create table jtransdetails (jvid integer, slno integer, acid integer, debit doub
 create table prcjobprojlcon (category text, compid integer, contractid integer, contractitemid integer, labid integer, laborrateid integer, regrate double precision, tminvid integer, totalcost double precision, tothours double precision);
 create table prcjobprojecon (compid integer, contractid integer, contractitemid integer, equipmentrateid integer, itemcode text, itemid integer, itemname text, rate double precision, regrate double precision, tminvid integer, totalcost double precision, unitcode text);
 create table prcjobprojmcon (compid integer, contractid integer, contractitemid integer, itemcode text, itemid integer, itemname text, matrateid integer, rate double precision, regrate double precision, tminvid integer, unitcode text);
+-- The e-mail templates' placeholders (%WORD) and the column of the document each is filled from.
+create table docparams (docheader text, dprintcol text);
 
 -- Views that forms open through EditDataSource, with the classes' read-only properties.
 create view vw_tminvoice as select t.*, p.projcode, p.projname, pt.paytermcode, pt.paytermdesc, c.contractno, c.contractdesc, c.contractdate,

@@ -388,8 +388,16 @@ namespace tests
 				StringAssert.Contains("To: site@localhost", output.ToString());
 				StringAssert.Contains("Cc: office@localhost", output.ToString());
 				f.Close();
+				// The SALES template's placeholder of a date column is filled with the date in the
+				// company's date format.
+				Harness.Sql("insert into emailtemplates (emailtid, templatename, msgbody, compid) values (9400, 'SALES', 'Invoice of %INVDATE.', 1)", "insert into docparams (docheader, dprintcol) values ('%INVDATE', 'invdate')");
+				var invoice = new System.Data.DataTable();
+				invoice.Columns.Add("invdate", typeof(DateTime));
+				invoice.Rows.Add(new DateTime(2024, 3, 5));
+				Harness.Messages.Clear();
+				Assert.AreEqual("Invoice of 03/05/2024.", EmailSender.PreProcessData(invoice), string.Join("|", Harness.Messages));
 			}
-			finally { System.Diagnostics.Process.Start("kill", smtp.Id.ToString()).WaitForExit(); smtp.WaitForExit(5000); Harness.Sql("delete from emailtemplates where emailtid = 9001"); }
+			finally { System.Diagnostics.Process.Start("kill", smtp.Id.ToString()).WaitForExit(); smtp.WaitForExit(5000); Harness.Sql("delete from emailtemplates where emailtid in (9001, 9400)", "delete from docparams"); }
 		}
 
 		// Attachments from a screen's attachment button (the company screen, 4, on its

@@ -156,7 +156,7 @@ namespace garreLix
         {
             EmailTemplates templ = new EmailTemplates();
             SQLQuery qry = new SQLQuery(false);
-            if(templ.Open("SALES"))
+            if(templ.Open("templatename = 'SALES'"))
             {
                 string body = templ.msgbody;
                 string[] bodywords;
