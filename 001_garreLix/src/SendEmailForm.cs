@@ -169,6 +169,8 @@ public sealed class SendEmailForm : Form
 
 	private void tbemailtemplate_SelectedIndexChanged(object sender, EventArgs e)
 	{
+		if (tbtemplatename.SelectedIndex == -1)
+		{ return; }
 		ObjStruct structure = (ObjStruct)tbtemplatename.Items[tbtemplatename.SelectedIndex];
 		tbtemplatename.Text = structure.objname;
 		// The hidden objid label carries the chosen ID, and IntegerValue reads it back on the next

@@ -1109,7 +1109,7 @@ namespace garreLix
             if (UserProfile.IsAdmin != 1)
             {
                 int groupid = UserRight.GetUserGroupId(screenid, "addaccess");
-                int accright = UserRight.GetUserGroupAccessRight(screenid, "modify", groupid, "addaccess");
+                int accright = UserRight.GetUserGroupAccessRight(screenid, iMode == 0 ? "addaccess" : "modify", groupid, "addaccess");
 
                 if (accright == 0)
                 {
