@@ -169,29 +169,6 @@ namespace tests
 			form.Close();
 		}
 
-		// Project progress entry (72): the load stops at the list's hidden SQL, before the grids are
-		// set up, so the test sets them up as the load would (the cost grid's unit column is
-		// 1331053999, its total units 1331152411). A unit picked for a cost line keeps the line's
-		// total units (the unit list carries no quantity).
-		[Test]
-		public void ProjectEntryUnitPickKeepsTheTotalUnits()
-		{
-			Exception failure;
-			var form = (BaseForm)Open(72, typeof(ProjectEntryForm2), out failure);
-			StringAssert.Contains("1331152146", failure?.Message);
-			var grid = Harness.Field<RSFlexGrid>(form, "fg");
-			Harness.Call(form, "INITFG1COLS");
-			Harness.Call(form, "INITFG2COLS");
-			grid.Rows = 2;
-			grid.Cell(1, "1331152411").Text = "12";
-			grid.ComboBox("1331053999").Items.Add(new ObjStructUnits { unitid = 9100, unitcode = "m2" });
-			grid.Cell(1, "1331053999").SetFocus();
-			grid.ComboBox("1331053999").SelectedIndex = grid.ComboBox("1331053999").Items.Count - 1;
-			Harness.Call(form, "fg_ComboClick", grid, new FlexCell.Grid.ComboClickEventArgs());
-			Assert.AreEqual("m2 12", grid.Cell(1, "1331053999").Text + " " + grid.Cell(1, "1331152411").Text);
-			form.Close();
-		}
-
 		// Progress billing (75): a bill of a project's contract is entered on the screen, its project,
 		// contract (with its customer) and lines (an item's amount, retention and VAT rates) picked from
 		// their lookups. Each line's percentage complete gives its amount, retention and VAT, and the

@@ -54,11 +54,13 @@ namespace tests
 		}
 
 		// A unit picked from a line's unit combo keeps the line's quantity (the unit list carries no
-		// quantity): requisitions (51, its grid set up before the load stops) and stock
+		// quantity): requisitions (51, its grid set up before the load stops), stock
 		// transactions (60, whose load stops before InitGrid, so the test runs it; the unit column
-		// is 1331053999, the quantity 1331072446).
+		// is 1331053999, the quantity 1331072446) and project progress entries (72, the same for
+		// INITFG2COLS; the cost grid's total units are 1331152411).
 		[TestCase(51, null, "Cell1", "unitcode", "poqty", "ItemAction")]
 		[TestCase(60, "InitGrid", "Grid", "1331053999", "1331072446", "Grid_ComboClick")]
+		[TestCase(72, "INITFG2COLS", "fg", "1331053999", "1331152411", "fg_ComboClick")]
 		public void UnitPickKeepsTheLineQuantity(int id, string init, string name, string unit, string qty, string pick)
 		{
 			Form f = OpenJob(id);
