@@ -6,15 +6,15 @@ using NUnit.Framework;
 
 namespace tests
 {
-	// The program's recordset (SQLQuery), SQLTable.New's next key and the popup's quick-add
-	// AssignValues(Form), on the test database.
+	// The program's recordset (SQLQuery), SQLTable's loading and navigation, its New's next key and
+	// the popup's quick-add AssignValues(Form), on the test database.
 	[TestFixture]
 	public class CoreTests
 	{
 		[TearDown]
 		public void CleanUp()
 		{
-			new SQLQuery(false).ExecuteNonQuery("delete from holdcodes where compid = 77");
+			new SQLQuery(false).ExecuteNonQuery("delete from holdcodes where compid = 77; delete from tminvoice where tminvid in (9600, 9601); delete from projcontract where projcontractid = 9600");
 		}
 
 		[Test]
@@ -64,9 +64,23 @@ namespace tests
 			table.New("compid = 77 and holdid < 8400");
 			new SQLQuery(false).ExecuteNonQuery("insert into holdcodes (holdid, holdcode, compid) values (8301, 'E', 77)");
 			table.holdcode = "F";
-			table.compid = 77;
 			Assert.AreEqual(8301, table.ID);
 			Assert.IsFalse(table.Save());
+		}
+
+		// A record opened from its view takes the view's read-only date, and Prev walks back to the
+		// first row.
+		[Test]
+		public void OpenTakesTheViewsReadOnlyDateAndPrevReturnsToTheFirstRow()
+		{
+			new SQLQuery(false).ExecuteNonQuery("insert into projcontract (projcontractid, contractno, contractdate, compid) values (9600, 'C-9600', '2023-05-02', 1); insert into tminvoice (tminvid, tminvno, projcontractid, compid) values (9600, 'T-9600', 9600, 1), (9601, 'T-9601', 9600, 1)");
+			var invoice = new TMInvoice();
+			Assert.IsTrue(invoice.Open("select * from vw_tminvoice where tminvid in (9600, 9601) order by tminvid"));
+			Assert.AreEqual(new DateTime(2023, 5, 2), invoice.contractdate);
+			invoice.Next();
+			Assert.AreEqual(9601, invoice.ID);
+			invoice.Prev();
+			Assert.AreEqual(9600, invoice.ID);
 		}
 
 		[Test]

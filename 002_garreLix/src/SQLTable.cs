@@ -165,7 +165,7 @@ namespace garreLix
                                 if (prop.CanWrite)
                                     prop.SetValue(this, dr[prop.Name], null);
                                 else
-                                    SetPropValue(prop.Name, DateTime.Today);
+                                    SetPropValue(prop.Name, dr[prop.Name]);
                             }                            
                             else if (type == "System.Byte[]")
                             {                                
@@ -451,7 +451,7 @@ namespace garreLix
                     return;
                 if (datatable.Rows.Count == 0)
                     return;
-                if (currentrow > 2)
+                if (currentrow > 1)
                     currentrow--;
                 AssignProperties(datatable.Rows[currentrow - 1]);
             }
