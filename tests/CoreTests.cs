@@ -64,6 +64,7 @@ namespace tests
 			table.New("compid = 77 and holdid < 8400");
 			new SQLQuery(false).ExecuteNonQuery("insert into holdcodes (holdid, holdcode, compid) values (8301, 'E', 77)");
 			table.holdcode = "F";
+			table.compid = 77;
 			Assert.AreEqual(8301, table.ID);
 			Assert.IsFalse(table.Save());
 		}
@@ -89,8 +90,10 @@ namespace tests
 			var form = new Form();
 			form.Controls.Add(new TextBox { Name = "tbxholdcode", Text = "H1" });
 			var table = new HoldCodes();
+			table.compid = 77;
 			table.AssignValues(form);
 			Assert.AreEqual("H1", table.holdcode);
+			Assert.AreEqual(77, table.compid);
 		}
 	}
 }

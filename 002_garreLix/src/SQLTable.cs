@@ -1087,12 +1087,12 @@ namespace garreLix
                 {
                     if (prop.Name == "compid")
                     {
-                        if (compid != 0)
+                        if (compid > 0)
                             prop.SetValue(this, compid, null);
                     }
                     else if (prop.Name == "yearid")
                     {
-                        if (yearid != 0)
+                        if (yearid > 0)
                             prop.SetValue(this, yearid, null);
                     }
                     if (prop.Name == "EntryDate")
