@@ -89,9 +89,9 @@ namespace garreLix
                             if (prop.PropertyType.ToString() == "System.Int32" || prop.PropertyType.ToString() == "System.Double" || prop.PropertyType.ToString() == "System.Int16")
                             {
                                 if (prop.CanWrite)
-                                    prop.SetValue(this, 0, null);
+                                    prop.SetValue(this, Convert.ChangeType(0, prop.PropertyType), null);
                                 else
-                                    SetPropValue(prop.Name, 0);
+                                    SetPropValue(prop.Name, Convert.ChangeType(0, prop.PropertyType));
                             }
                             else if (prop.PropertyType.ToString() == "System.DateTime")
                             {
@@ -203,7 +203,7 @@ namespace garreLix
                     if (reader[prop.Name] == System.DBNull.Value)
                     {
                         if (prop.PropertyType.ToString() == "System.Int32" || prop.PropertyType.ToString() == "System.Double" || prop.PropertyType.ToString() == "System.Int16")
-                            prop.SetValue(this, 0, null);
+                            prop.SetValue(this, Convert.ChangeType(0, prop.PropertyType), null);
                         else if (prop.PropertyType.ToString() == "System.DateTime")
                             prop.SetValue(this, DateTime.Today, null);
                         else if (prop.PropertyType.ToString() == "System.Drawing.Image")
