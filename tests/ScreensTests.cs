@@ -34,6 +34,8 @@ namespace tests
 			list.List.SelectedIndices.Add(row);
 			Assert.IsTrue(form.Edit());
 			Assert.AreEqual("Test " + code, F(form, name).Text);
+			// Ctrl+P on a screen without a Print method leaves the record shown.
+			Harness.Call(form, "BaseForm_KeyDown", form, new KeyEventArgs(Keys.Control | Keys.P));
 			Assert.AreEqual(extraValue, F(form, extra).Text);
 			// The list searched by the extra field's column, where it has one (the contract item's
 			// unit cost, a number), shows the record.

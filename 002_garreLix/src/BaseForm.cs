@@ -769,7 +769,8 @@ namespace garreLix
             else if (e.Control && e.KeyCode == Keys.P)
             {
                 System.Reflection.MethodInfo mi = this.GetType().GetMethod("Print");
-                mi.Invoke(this, null);
+                if (mi != null)
+                    mi.Invoke(this, null);
             }
             else if (e.KeyCode == Keys.Escape)
             {
