@@ -34,8 +34,10 @@ namespace tests
 			list.List.SelectedIndices.Add(row);
 			Assert.IsTrue(form.Edit());
 			Assert.AreEqual("Test " + code, F(form, name).Text);
-			// Ctrl+P on a screen without a Print method leaves the record shown.
+			// Ctrl+P on a screen without a Print method, and the currency format set over text
+			// boxes without a Tag, leave the record shown.
 			Harness.Call(form, "BaseForm_KeyDown", form, new KeyEventArgs(Keys.Control | Keys.P));
+			form.SetFormatStr(form, UserProfile.cursym);
 			Assert.AreEqual(extraValue, F(form, extra).Text);
 			// The list searched by the extra field's column, where it has one (the contract item's
 			// unit cost, a number), shows the record.

@@ -1873,7 +1873,7 @@ namespace garreLix
             {
                 Type objtype = Child.GetType();
 
-                if (objtype.Name == "VALRARIXTextBox" && Child.Tag.ToString() != "3")
+                if (objtype.Name == "VALRARIXTextBox" && Convert.ToString(Child.Tag) != "3")
                 {
                     if (objtype.GetProperty("DataType").GetValue(Child, null).ToString() == "CurrencyValue")
                     {
