@@ -402,7 +402,8 @@ namespace tests
 
 		// Attachments from a screen's attachment button (the company screen, 4, on its
 		// record): a file is stored in the database, a scanned image (frmScanImg, from the dialog's
-		// Scan button) too, and the dialog opened again lists both for the record.
+		// Scan button) too and one in the document folder, and the dialog opened again lists them
+		// for the record.
 		[Test]
 		public void AttachmentsOfAFileAndAScanFromAScreen()
 		{
@@ -410,7 +411,8 @@ namespace tests
 			Harness.Field<VALRARIXListView>(screen, "lvBrowse").List.SelectedIndices.Add(0);
 			var tabs = Harness.Field<Elegant.Ui.TabControl>(screen, "tabGen");
 			tabs.SelectedTabPage = tabs.TabPages[1];
-			string file = System.IO.Path.GetTempFileName(), step = "file";
+			string file = System.IO.Path.GetTempFileName(), step = "file", docs = UserProfile.documentpath;
+			UserProfile.documentpath = System.IO.Directory.CreateDirectory(file + ".d").FullName;
 			System.IO.File.WriteAllText(file, "minutes");
 			int listed = -1, ticks = 0;
 			var harness = Harness.Closer;
@@ -445,11 +447,11 @@ namespace tests
 						a.DialogResult = DialogResult.Cancel;
 						return;
 					}
-					if (step == "scan" && a.imgScan == null)
+					if ((step == "scan" || step == "folder") && a.imgScan == null)
 					{
 						if (a.fldattachname.Text == "")
 							a.BeginInvoke((Action)(() => Harness.Call(a, "btnScan_Click", null, EventArgs.Empty)));
-						a.fldattachname.Text = "Site photo";
+						a.fldattachname.Text = step == "scan" ? "Site photo" : "Site plan";
 						return;
 					}
 					if (step == "file")
@@ -457,7 +459,8 @@ namespace tests
 						a.fldattachname.Text = "Minutes";
 						a.fldfilename.Text = file;
 					}
-					a.rbsavedata.Checked = true;
+					a.rbsavedata.Checked = step != "folder";
+					a.rbsavefolder.Checked = step == "folder";
 					Harness.Call(a, "btnAttach_Click", null, EventArgs.Empty);
 					return;
 				}
@@ -466,16 +469,16 @@ namespace tests
 			hand.Start();
 			try
 			{
-				foreach (string s in new[] { "file", "scan", "list" })
+				foreach (string s in new[] { "file", "scan", "folder", "list" })
 				{
 					step = s;
 					Harness.Call(screen, "btnActLoadAtt_Click", null, EventArgs.Empty);
 				}
 			}
-			finally { hand.Stop(); harness.Start(); }
+			finally { hand.Stop(); harness.Start(); UserProfile.documentpath = docs; }
 			DataTable t = SQLQuery.GetTable("select attachname, length(attachdata) > 0 from attachment where recid = 1 and compid = 1 order by attachid", null);
-			Assert.AreEqual(new object[] { "Minutes", true, "Site photo", true }, t.AsEnumerable().SelectMany(r => r.ItemArray).ToArray());
-			Assert.AreEqual(2, listed);
+			Assert.AreEqual(new object[] { "Minutes", true, "Site photo", true, "Site plan", DBNull.Value }, t.AsEnumerable().SelectMany(r => r.ItemArray).ToArray());
+			Assert.AreEqual(3, listed);
 			screen.Close();
 		}
 	}

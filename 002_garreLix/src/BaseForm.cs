@@ -2319,8 +2319,7 @@ namespace garreLix
                     {
                         if (dr["fldattachdata"] != null)
                         {
-                            var imgstr = dr["fldattachdata"].ToString();
-                            var imageBytes = Convert.FromBase64String(imgstr);
+                            var imageBytes = (byte[])new ImageConverter().ConvertTo(dr["fldattachdata"], typeof(byte[]));
 
                             using (var ms = new MemoryStream(imageBytes))
                             {
