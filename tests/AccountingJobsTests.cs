@@ -403,7 +403,7 @@ namespace tests
 		// Attachments from a screen's attachment button (the company screen, 4, on its
 		// record): a file is stored in the database, a scanned image (frmScanImg, from the dialog's
 		// Scan button) too and one in the document folder, and the dialog opened again lists them
-		// for the record.
+		// for the record. A file attached to a new company is stored with it when it is saved.
 		[Test]
 		public void AttachmentsOfAFileAndAScanFromAScreen()
 		{
@@ -456,7 +456,7 @@ namespace tests
 					}
 					if (step == "file")
 					{
-						a.fldattachname.Text = "Minutes";
+						a.fldattachname.Text = screen.iMode == 0 ? "Charter" : "Minutes";
 						a.fldfilename.Text = file;
 					}
 					a.rbsavedata.Checked = step != "folder";
@@ -469,16 +469,24 @@ namespace tests
 			hand.Start();
 			try
 			{
-				foreach (string s in new[] { "file", "scan", "folder", "list" })
+				foreach (string s in new[] { "file", "scan", "folder", "list", "new", "file" })
 				{
 					step = s;
-					Harness.Call(screen, "btnActLoadAtt_Click", null, EventArgs.Empty);
+					if (s == "new")
+						Harness.Call(screen, "btnNew_Click", null, EventArgs.Empty);
+					else
+						Harness.Call(screen, "btnActLoadAtt_Click", null, EventArgs.Empty);
 				}
+				Assert.AreEqual(0, SQLQuery.GetTable("select 1 from attachment where attachname = 'Charter'", null).Rows.Count);
+				screen.Controls.Find("fldcompcode", true)[0].Text = "C9650";
+				screen.Controls.Find("fldcompname", true)[0].Text = "Charter company";
+				Assert.IsTrue(screen.Save());
 			}
 			finally { hand.Stop(); harness.Start(); UserProfile.documentpath = docs; }
 			DataTable t = SQLQuery.GetTable("select attachname, length(attachdata) > 0 from attachment where recid = 1 and compid = 1 order by attachid", null);
 			Assert.AreEqual(new object[] { "Minutes", true, "Site photo", true, "Site plan", DBNull.Value }, t.AsEnumerable().SelectMany(r => r.ItemArray).ToArray());
 			Assert.AreEqual(3, listed);
+			Assert.AreEqual(1, SQLQuery.GetTable("select 1 from attachment a join company c on c.compid = a.recid where a.attachname = 'Charter' and c.compcode = 'C9650'", null).Rows.Count);
 			screen.Close();
 		}
 	}

@@ -2258,7 +2258,8 @@ namespace garreLix
 
                 dtattach.Rows.Add(dtrow);
 
-                AttachData();
+                if (iMode != 0)
+                    AttachData();
                 Msg.Info("Attachment added successfully");
             }
 
