@@ -110,7 +110,7 @@ namespace tests
 
 		// Production orders (102): an order of item 9101 by BOM 9101, both picked through the screen's
 		// lookups, with a material line in stock is saved, listed (with its BOM and item) and opened
-		// again with its line.
+		// again with its line; saved again, the line is updated, not added twice.
 		[Test]
 		public void ProductionOrderSavesListsAndOpens()
 		{
@@ -133,6 +133,8 @@ namespace tests
 				grid.Cell(1, cells[i]).Text = cells[i + 1];
 			ProjectJobsTests.SaveListOpen((BaseForm)f, "fldprodno", "fldnotes");
 			Assert.AreEqual("W2 2 1", grid.Cell(1, "MATERIAL").Text + " " + grid.Cell(1, "QTY").Text + " " + grid.Cell(1, "FREEQTY").Text);
+			Assert.IsTrue(((BaseForm)f).Save(), string.Join("|", Harness.Messages));
+			Assert.AreEqual(1, SQLQuery.GetTable("select * from prodorddetail where ditemid = 9102", null).Rows.Count);
 			f.Close();
 		}
 

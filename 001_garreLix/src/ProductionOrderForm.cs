@@ -579,22 +579,23 @@ public sealed class ProductionOrderForm : BaseForm
     private void InitGrid()
     {
         // Visible columns come first. Width-0 columns are hidden: MTID holds the material item ID,
-        // LOCATION the stock location ID, and FREEITEMID links rows to the header. Each column is
-        // named by the ProdOrdDetail property it saves (the hidden QTY by no property) and found by
-        // its caption, the name the code reads it by.
+        // LOCATION the stock location ID, FREEITEMID links rows to the header and TID holds the
+        // line's own ID, so a saved line is updated, not added again. Each column is named by the
+        // ProdOrdDetail property (or key) it saves (BASICQTY by no property) and found by its
+        // caption, the name the code reads it by.
         grdDetail.AddColumn("MATERIAL", "ditemcode", RSGColType.Integer, 100, 30, false, true);
         grdDetail.AddColumn("ITEMNAME", "ditemname", RSGColType.Varchar, 250, 50, false, true);
         grdDetail.AddColumn("MTYPE", "itemtype", RSGColType.Varchar, 80, 15, false, true);
         grdDetail.AddColumn("AMOUNT", "amount", RSGColType.Numeric, 90, 15, false, true);
         grdDetail.AddColumn("QTY", "dqty", RSGColType.Numeric, 60, 15, false, true);
-        grdDetail.AddColumn("QTY", "BASICQTY", RSGColType.Numeric, 0, 15, false, false);
+        grdDetail.AddColumn("BASICQTY", "BASICQTY", RSGColType.Numeric, 0, 15, false, false);
         grdDetail.AddColumn("FREEQTY", "issqty", RSGColType.Numeric, 100, 10, true, false);
         grdDetail.AddColumn("RATE", "rate", RSGColType.Decimal, 60, 15, false, true);
         grdDetail.AddColumn("MTID", "ditemid", 0, 15, false, FlexCell.CellTypeEnum.EditBox, FlexCell.MaskEnum.Numeric, 2, FlexCell.AlignmentEnum.GeneralAlign, "", false);
         grdDetail.AddColumn("BASICAMT", "srno", 0, 15, false, FlexCell.CellTypeEnum.EditBox, FlexCell.MaskEnum.Numeric, 2, FlexCell.AlignmentEnum.GeneralAlign, "", false);
         grdDetail.AddColumn("LOCATION", "dlocid", 0, 15, false, FlexCell.CellTypeEnum.EditBox, FlexCell.MaskEnum.Numeric, 2, FlexCell.AlignmentEnum.GeneralAlign, "", false);
         grdDetail.AddColumn("FREEITEMID", "prodid", 0, 15, false, FlexCell.CellTypeEnum.EditBox, FlexCell.MaskEnum.Numeric, 2, FlexCell.AlignmentEnum.GeneralAlign, "", false);
-        grdDetail.AddColumn("QTY", "qty", 0, 15, false, FlexCell.CellTypeEnum.EditBox, FlexCell.MaskEnum.Numeric, 2, FlexCell.AlignmentEnum.GeneralAlign, "", false);
+        grdDetail.AddColumn("TID", "prodorddetailid", 0, 15, false, FlexCell.CellTypeEnum.EditBox, FlexCell.MaskEnum.Numeric, 2, FlexCell.AlignmentEnum.GeneralAlign, "", false);
         // FREEITEMID is the column that ties detail rows to their header; AfterSave fills it with
         // the header ID.
         grdDetail.InitGrid(new ProdOrdDetail(), "FREEITEMID");
