@@ -319,14 +319,19 @@ namespace tests
 			Assert.AreEqual(new[] { "1 Ann Lee Foreman" }, t.Rows.Cast<DataRow>().Select(r => r["ind"] + " " + r["FullN"] + " " + r["Position"]).ToArray());
 		}
 
-		// Settings' 8 work hours a day: 10 hours give 2 over, 6 are under.
-		[Test]
-		public void WeeklyTimesheetSplitsTheHoursAtTheWorkDay()
+		// Settings' 8 work hours a day: 10 hours give 2 over, 6 are under. Rate 9850: Bo's labor rate
+		// has overtime "2x", which doubles his hours over; Cy's, after it, has none.
+		[TestCase("5", "2 8 80 Ann Lee|Under Hours 6 36 Ann Lee")]
+		[TestCase("9850", "2 8 120 Bo Ray|2 8 80 Cy Day")]
+		public void WeeklyTimesheetSplitsTheHoursAtTheWorkDay(string rate, string rows)
 		{
 			TimeKeeping();
-			DataTable t = Previewed(117, "weeklyts", f => { f.ProjectCombo.Text = "5"; f.ProjectIdLabel.Text = "5"; });
-			Assert.AreEqual(new[] { "2 8 80 Ann Lee", "Under Hours 6 36 Ann Lee" },
-				t.Rows.Cast<DataRow>().Select(r => r["Total"] + " " + r["BenefitAmt"] + " " + r["BenefitAmtOver"] + " " + r["FullN"]).ToArray());
+			Harness.Sql("delete from tktransactions where labornum in (9850, 9851); delete from employee where empid in (9850, 9851); delete from laborrates where id in (9850, 9851)",
+				"insert into tktransactions (labornum, laborrateid, moddate, amount, workgrp, compid) values (9850, 9850, '2024-03-05', 10, 'W1', 1), (9851, 9850, '2024-03-06', 10, 'W1', 1)",
+				"insert into employee (empid, labornum, fulln, laborcatname, compid) values (9850, 9850, 'Bo Ray', 'Welder', 1), (9851, 9851, 'Cy Day', 'Helper', 1)",
+				"insert into laborrates (id, laborrate_id, laborcatname, overtime) values (9850, 0, 'Welder', '2x'), (9851, 0, 'Helper', null)");
+			DataTable t = Previewed(117, "weeklyts", f => { f.ProjectCombo.Text = rate; f.ProjectIdLabel.Text = rate; });
+			Assert.AreEqual(rows, string.Join("|", t.Rows.Cast<DataRow>().Select(r => r["Total"] + " " + r["BenefitAmt"] + " " + r["BenefitAmtOver"] + " " + r["FullN"])));
 		}
 
 		[Test]

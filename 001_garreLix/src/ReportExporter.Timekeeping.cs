@@ -457,9 +457,11 @@ public sealed partial class ReportExporter
                         " and Labornumss=" + row["Labornum"] + " and CoMpID=" + UserProfile.compid);
                     laborrate.Open("laborrate_id=" + labortemplate.ID + " and laborcatname='" + (laborcatname ?? string.Empty).Replace("'", "''") + "'");
 
-                    // doubletrate is declared outside the loop. A row whose rate has no overtime
-                    // value keeps the previous row's rate, or 0 for the first row.
-                    if (laborrate.overtime != null)
+                    // doubletrate is declared outside the loop, so it is reset for each row: a row
+                    // whose rate has no overtime value (null, or empty when the column is NULL)
+                    // gets 0, not the previous row's rate.
+                    doubletrate = 0;
+                    if (!string.IsNullOrEmpty(laborrate.overtime))
                     {
                         if (laborrate.overtime == "100%")
                         {
