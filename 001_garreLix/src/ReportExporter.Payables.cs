@@ -323,17 +323,17 @@ public sealed partial class ReportExporter
                     // The BV detail is tried first, and the CV detail only when no BV detail has
                     // this dockey. A row found in neither keeps a DBNull jrdate but stays in the
                     // report.
-                    if (p2.Exists("dockey = " + dtResult.Rows[i]["dockey"] + " and compid = 10"))
+                    if (p2.Exists("dockey = " + dtResult.Rows[i]["dockey"] + " and compid = " + garreLix.UserProfile.compid))
                     {
-                        p2.Open("dockey = " + dtResult.Rows[i]["dockey"] + " and compid = 10");
+                        p2.Open("dockey = " + dtResult.Rows[i]["dockey"] + " and compid = " + garreLix.UserProfile.compid);
                         // The journal date lives on the header, so the detail is opened first to
                         // get its entryid.
                         p1.Open(p2.entryid);
                         dtResult.Rows[i]["jrdate"] = p1.jrdate;
                     }
-                    else if (p4.Exists("dockey = " + dtResult.Rows[i]["dockey"] + " and compid = 10"))
+                    else if (p4.Exists("dockey = " + dtResult.Rows[i]["dockey"] + " and compid = " + garreLix.UserProfile.compid))
                     {
-                        p4.Open("dockey = " + dtResult.Rows[i]["dockey"] + " and compid = 10");
+                        p4.Open("dockey = " + dtResult.Rows[i]["dockey"] + " and compid = " + garreLix.UserProfile.compid);
                         p3.Open(p4.entryid);
                         dtResult.Rows[i]["jrdate"] = p3.jrdate;
                     }
@@ -376,15 +376,15 @@ public sealed partial class ReportExporter
                 dtResult.Columns.Add("jrdate", System.Type.GetType("System.DateTime"));
                 for (int i = 0; i < dtResult.Rows.Count; i++)
                 {
-                    if (p2.Exists("dockey = " + dtResult.Rows[i]["dockey"] + " and compid = 10"))
+                    if (p2.Exists("dockey = " + dtResult.Rows[i]["dockey"] + " and compid = " + garreLix.UserProfile.compid))
                     {
-                        p2.Open("dockey = " + dtResult.Rows[i]["dockey"] + " and compid = 10");
+                        p2.Open("dockey = " + dtResult.Rows[i]["dockey"] + " and compid = " + garreLix.UserProfile.compid);
                         p1.Open(p2.entryid);
                         dtResult.Rows[i]["jrdate"] = p1.jrdate;
                     }
-                    else if (p4.Exists("dockey = " + dtResult.Rows[i]["dockey"] + " and compid = 10"))
+                    else if (p4.Exists("dockey = " + dtResult.Rows[i]["dockey"] + " and compid = " + garreLix.UserProfile.compid))
                     {
-                        p4.Open("dockey = " + dtResult.Rows[i]["dockey"] + " and compid = 10");
+                        p4.Open("dockey = " + dtResult.Rows[i]["dockey"] + " and compid = " + garreLix.UserProfile.compid);
                         p3.Open(p4.entryid);
                         dtResult.Rows[i]["jrdate"] = p3.jrdate;
                     }
