@@ -79,6 +79,33 @@ namespace tests
 			form.Close();
 		}
 
+		// Estimate import: a row (of a saved customer, phase and cost type) whose Bid Amount is blank
+		// is refused with a warning and nothing is imported.
+		[Test]
+		public void EstimateImportRefusesABlankBidAmount()
+		{
+			if (main == null || main.IsDisposed) main = Harness.OpenMainForm();
+			Harness.Sql("insert into customer (custid, custname, compid) values (9850, 'Acme 9850', 1)", "insert into phases (phaseid, phasecode, phasedesc, compid) values (9850, 'P9850', 'Walls', 1)",
+				"insert into costtype (ct_id, ctcode, ctdesc, ctcatname, compid) values (9850, 'C9850', 'Concrete', 'M', 1)", "insert into phasecosttypes (phasecosttypeid, phaseid, ct_id, compid) values (9850, 9850, 9850, 1)");
+			var form = new EstimateImportForm();
+			form.Show();
+			var grid = Harness.Field<RSFlexGrid>(form, "dataGrid");
+			string[] head = { "Est #", "Job Dsc", "Customer", "Open Date", "Close Date", "Address", "Est Name", "Est Code", "Ph Code", "Ph Desc", "Cos Type Code", "Bid Amount" };
+			string[] row = { "E9850", "Job 9850", "Acme 9850", "1/5/2024", "2/5/2024", "Street 1", "Walls", "P9850", "C9850", "Concrete", "M", "" };
+			grid.Cols = head.Length + 1;
+			grid.Rows = 4;
+			for (int j = 0; j < head.Length; j++)
+			{
+				grid.Cell(1, j + 1).Text = head[j];
+				grid.Cell(2, j + 1).Text = row[j];
+			}
+			Harness.Messages.Clear();
+			Harness.Call(form, "ImportButton_Click", null, EventArgs.Empty);
+			Assert.IsFalse(new Estimates().Open("jobdesc = 'Job 9850'"));
+			StringAssert.StartsWith("Warning", string.Join("|", Harness.Messages));
+			form.Close();
+		}
+
 		// Saves a record of code and name from the screen, selects it in the list and opens it.
 		internal static void SaveListOpen(BaseForm form, string code, string name)
 		{

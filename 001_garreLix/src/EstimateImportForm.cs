@@ -23,6 +23,7 @@ public sealed class EstimateImportForm : ImportForm
 	/// <summary>
 	/// Warns and returns false at the first problem. Every required header must appear at least
 	/// once. Open Date must sit directly before Close Date, and Est Name directly before Est Code.
+	/// Bid Amount and Unit Qty cells must hold numbers.
 	/// </summary>
 	private bool ValidateColumns()
 	{
@@ -198,6 +199,15 @@ public sealed class EstimateImportForm : ImportForm
 						continue;
 					}
 					Msg.Warning("Your Open and/or Close Date are invalid values.");
+					dataGrid.Cell(j, k).SetFocus();
+					return false;
+				}
+				// ImportRows converts these cells to numbers, so a blank or non-numeric one is
+				// refused here.
+				double number;
+				if ((dataGrid.Cell(1, k).Text == "Bid Amount" || dataGrid.Cell(1, k).Text == "Unit Qty") && !double.TryParse(GetValue(value, 10), out number))
+				{
+					Msg.Warning("Your Bid Amount and/or Unit Qty are invalid values.");
 					dataGrid.Cell(j, k).SetFocus();
 					return false;
 				}
