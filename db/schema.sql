@@ -378,10 +378,11 @@ create table valrarix_company (id integer primary key, comp_parent integer, comp
 create table finrecurinvht (recurinvid integer primary key, invno text, prefix text, firstno integer, counterlen integer, frequency text, startdate timestamp, enddate timestamp, noenddate integer, sortid integer, hasddt integer, compid integer, yearid integer);
 -- Printouts: a T&M invoice's items and their labour, equipment and material lines by item
 -- (TmInvoiceForm.Print). The labour lines also give the screen's labour table its rows, with the
--- line's labour category as labid (TmInvoiceForm.LoadCostDetails).
+-- line's labour category as labid, and the equipment lines their rate's id as equipmentrateid, the
+-- name of the screen's equipment table (TmInvoiceForm.LoadCostDetails).
 create view vw_tminvitem as select t.*, t.id as invcol_grp_item_keyno from tmconitem t;
 create view vw_tminvlab as select t.*, t.tmconitemid as invcol_grp_item_keyno, t.tmlabcostid as invlab_keyno, t.laborid as labid from tmlabcost t;
-create view vw_tminvequip as select t.*, t.tmconitemid as invcol_grp_item_keyno, t.id as invequip_keyno from tmequipcost t;
+create view vw_tminvequip as select t.*, t.tmconitemid as invcol_grp_item_keyno, t.id as invequip_keyno, t.equiprateid as equipmentrateid from tmequipcost t;
 create view vw_tminvmat as select t.*, t.tmconitemid as invcol_grp_item_keyno, t.tmmatcostid as invmat_keyno from tmmatcost t;
 -- The reports' relations. Supplier balances (57, 63, 64, 94): a supplier's
 -- purchase journal entries and the cash (CV) and bank (BV) voucher lines that pay them, each line

@@ -772,7 +772,7 @@ public sealed class TmInvoiceForm : BaseForm
 						i01 = Convert.ToInt32(ldr[i]["invequip_keyno"]);
 					}
 					TMEquipCost TMEquip01 = new TMEquipCost();
-					TMEquip01.Delete("invequip_keyno = " + i01 + " and contractitemid = " + i2 + " and itemid = " + row2);
+					TMEquip01.Delete("id = " + i01 + " and contractitemid = " + i2 + " and itemid = " + row2);
 					equipTable.Rows.Remove(ldr[i]);
 				}
 			}
@@ -1796,7 +1796,7 @@ public sealed class TmInvoiceForm : BaseForm
 					j01 = Convert.ToInt32(edr[j]["invequip_keyno"]);
 				}
 				TMEquipCost TMEquip01 = new TMEquipCost();
-				TMEquip01.Delete("invequip_keyno = " + j01 + " and contractitemid = " + i);
+				TMEquip01.Delete("id = " + j01 + " and contractitemid = " + i);
 				equipTable.Rows.Remove(edr[j]);
 			}
 		}
