@@ -388,7 +388,8 @@ namespace tests
 		// the material line with its key, the labour line with its key and category; saved again with a posted receipt of 50 recorded against it, it
 		// shows no error, its balance is net less received (424 - 50) and it keeps its material and labour lines.
 		// On a new invoice for the same item, its labour line given another category is replaced, and deleted
-		// leaves the labour table and total.
+		// leaves the labour table and total. A category, equipment or material picked takes its contract line's rate,
+		// else its own rate.
 		[Test]
 		public void TmInvoiceMadeByPickingProjectContractAndItemIsSaved()
 		{
@@ -477,18 +478,43 @@ namespace tests
 			lab.Cell(1, 1).SetFocus();
 			Assert.AreEqual(1, Harness.Field<DataTable>(form, "laborTable").Rows.Count);
 			// Another category chosen for the line replaces it in the labour table, and the old line's delete from the
-			// database names no missing column; the contract rate's query stops at its item condition (the project
-			// and contract ids joined by a comma).
+			// database names no missing column; with no contract line for it, its rate is its resource's (35).
+			Harness.Sql("insert into laborrates (id, category, regrate, laborid) values (9800, 'Helper', 35, 8600)");
 			Harness.Messages.Clear();
 			lab.Cell(1, "category").SetFocus();
 			lab.ComboBox("category").SelectedIndex = lab.ComboBox("category").Items.Count - 1;
 			Harness.Call(form, "LaborGrid_ComboClick", lab, new FlexCell.Grid.ComboClickEventArgs());
 			Assert.AreEqual("Helper 8600", string.Join(" ", Harness.Field<DataTable>(form, "laborTable").Select().Select(r => r["category"] + " " + r["labid"])));
-			Assert.That(Harness.Messages, Has.None.Contains("does not exist"));
+			Assert.AreEqual("35", lab.Cell(1, "regrate").Text);
+			CollectionAssert.IsEmpty(Harness.Messages);
 			// The line deleted.
 			Harness.Call(form, "DeleteLabor_Click", null, EventArgs.Empty);
 			Assert.AreEqual("0 0", Harness.Field<DataTable>(form, "laborTable").Rows.Count + " " + Harness.Field<Control>(form, "laborTotalTextBox").Text);
+			// Chosen again, now with a contract line for the item, it takes the contract's rate (55); equipment and material
+			// picked take their contract line's rate (70, 15), or without one their item's rate (33, 12).
+			Harness.Sql("insert into prcjobprojlcon (compid, contractid, contractitemid, category, labid, regrate) values (1, 7600, 7600, 'Helper', 8600, 55)",
+				"insert into units (id, unitcode, compid) values (9800, 'U98', 1)", "insert into itemcategory (icid, iccode, compid) values (9800, 'C98', 1)",
+				"insert into item (itemid, itemcode, itemname, unitcode, icid, compid) values (9800, 'E9800', 'Mixer', 'U98', 9800, 1), (9801, 'E9801', 'Drill', 'U98', 9800, 1), "
+				+ "(9802, 'M9802', 'Sand', 'U98', 9800, 1), (9803, 'M9803', 'Gravel', 'U98', 9800, 1)",
+				"insert into prcjobprojecon (compid, contractid, contractitemid, itemid, regrate) values (1, 7600, 7600, 9800, 70)",
+				"insert into prcjobprojmcon (compid, contractid, contractitemid, itemid, regrate) values (1, 7600, 7600, 9802, 15)",
+				"insert into equiprates (rateid, rate, itemid) values (9801, 33, 9801)", "insert into materialrates (rateid, rate, itemid) values (9803, 12, 9803)");
+			lab.Cell(1, "category").SetFocus();
+			lab.ComboBox("category").SelectedIndex = lab.ComboBox("category").Items.Count - 1;
+			Harness.Call(form, "LaborGrid_ComboClick", lab, new FlexCell.Grid.ComboClickEventArgs());
+			var equip = Harness.Field<RSFlexGrid>(form, "equipGrid");
+			string rates = lab.Cell(1, "regrate").Text;
+			foreach (string pick in new[] { "E9800", "E9801", "M9802", "M9803" })
+			{
+				var grid = pick[0] == 'E' ? equip : mat;
+				Harness.Picks.Enqueue(pick);
+				Harness.Call(grid, "RaiseButtonClick", 1, grid.IndexOf("itemcode"));
+				rates += " " + grid.Cell(1, "rate").Text;
+			}
+			Assert.AreEqual("55 70 33 15 12", rates);
+			CollectionAssert.IsEmpty(Harness.Messages);
 			form.Close();
+			Harness.Sql("delete from prcjobprojlcon where labid = 8600", "delete from prcjobprojecon where itemid = 9800", "delete from prcjobprojmcon where itemid = 9802");
 		}
 	}
 }

@@ -654,8 +654,8 @@ public sealed class TmInvoiceForm : BaseForm
 				laborGrid.Cell(row2, "labid").Text = obs.objid.ToString();
 				laborGrid.Cell(row2, "category").Text = obs.objname;
 				SQLQuery LabCost = new SQLQuery();
-				LabCost.Execute("SELECT contractid, compid, tminvid, isnull(regrate,0) as regrate, contractitemid, labid FROM prcjobprojlcon WHERE contractitemid = " + projectIdLabel.IntegerValue +
-					"," + contractIdLabel.IntegerValue + " and labid = " + obs.objid);
+				LabCost.Execute("SELECT contractid, compid, tminvid, isnull(regrate,0) as regrate, contractitemid, labid FROM prcjobprojlcon WHERE contractitemid = " + ci02 +
+					" and contractid = " + contractIdLabel.IntegerValue + " and labid = " + obs.objid);
 				SQLQuery LabCost2 = new SQLQuery();
 				LabCost2.Execute("Select DISTINCT laborrateid, compid, laborrate, isdefaultrate, labourcode, costcode, resourceid from laborrate where resourceid = " + obs.objid);
 				// Rate lookup order is the contract's labour rate, then the resource's rate from
@@ -667,7 +667,7 @@ public sealed class TmInvoiceForm : BaseForm
 				}
 				else if (LabCost2.Count > 0)
 				{
-					laborGrid.Cell(row2, "regrate").Text = LabCost2.GetDouble("regrate").ToString();
+					laborGrid.Cell(row2, "regrate").Text = LabCost2.GetDouble("laborrate").ToString();
 					laborGrid.Cell(row2, "laborrateid").Text = LabCost2.GetInt32("laborrateid").ToString();
 				}
 				else
@@ -791,8 +791,8 @@ public sealed class TmInvoiceForm : BaseForm
 				equipGrid.Cell(x.Row, "itemcode").Text = Row[0]["itemcode"].ToString();
 				equipGrid.Cell(x.Row, "itemname").Text = Row[0]["itemname"].ToString();
 				SQLQuery EquipCost = new SQLQuery();
-				EquipCost.Execute("SELECT contractid, compid, tminvid, isnull(regrate,0) as regrate, contractitemid, itemid FROM prcjobprojecon WHERE contractitemid = " + projectIdLabel.IntegerValue +
-					"," + contractIdLabel.IntegerValue + " and itemid = " + Row[0]["itemid"]);
+				EquipCost.Execute("SELECT contractid, compid, tminvid, isnull(regrate,0) as regrate, contractitemid, itemid FROM prcjobprojecon WHERE contractitemid = " + i2 +
+					" and contractid = " + contractIdLabel.IntegerValue + " and itemid = " + Row[0]["itemid"]);
 				SQLQuery EquipCost2 = new SQLQuery();
 				EquipCost2.Execute("Select DISTINCT equipmentrateid, compid, equiprate, itemid, itemcode, defaultrate from equipmentrate where itemid = " + Row[0]["itemid"].ToString());
 				// Rate lookup order is the contract's equipment rate, then equipmentrate, then 0
@@ -800,13 +800,13 @@ public sealed class TmInvoiceForm : BaseForm
 				if (EquipCost.Count > 0)
 				{
 					equipGrid.Cell(x.Row, "equipmentrateid").Text = EquipCost.GetInt32("equipmentrateid").ToString();
-					equipGrid.Cell(x.Row, "rate").Text = EquipCost.GetDouble("rate").ToString();
+					equipGrid.Cell(x.Row, "rate").Text = EquipCost.GetDouble("regrate").ToString();
 					equipGrid.Cell(x.Row, "unitcode").Text = EquipCost.GetString("unitcode");
 				}
 				else if (EquipCost2.Count > 0)
 				{
 					equipGrid.Cell(x.Row, "equipmentrateid").Text = EquipCost2.GetInt32("equipmentrateid").ToString();
-					equipGrid.Cell(x.Row, "rate").Text = EquipCost2.GetDouble("rate").ToString();
+					equipGrid.Cell(x.Row, "rate").Text = EquipCost2.GetDouble("equiprate").ToString();
 					equipGrid.Cell(x.Row, "unitcode").Text = EquipCost2.GetString("unitcode");
 				}
 				else
@@ -942,8 +942,8 @@ public sealed class TmInvoiceForm : BaseForm
 				matGrid.Cell(x.Row, "itemcode").Text = Row[0]["itemcode"].ToString();
 				matGrid.Cell(x.Row, "itemname").Text = Row[0]["itemname"].ToString();
 				SQLQuery MatCost = new SQLQuery();
-				MatCost.Execute("SELECT contractid, compid, tminvid, isnull(regrate,0) as regrate, contractitemid, itemid FROM prcjobprojmcon WHERE contractitemid = " + projectIdLabel.IntegerValue +
-					"," + contractIdLabel.IntegerValue + " and itemid = " + Row[0]["itemid"]);
+				MatCost.Execute("SELECT contractid, compid, tminvid, isnull(regrate,0) as regrate, contractitemid, itemid FROM prcjobprojmcon WHERE contractitemid = " + i01 +
+					" and contractid = " + contractIdLabel.IntegerValue + " and itemid = " + Row[0]["itemid"]);
 				SQLQuery MatCost2 = new SQLQuery();
 				MatCost2.Execute("SELECT matrateid, compid, unitcode, matrate, itemid, itemcode FROM matrate where itemid = " + Row[0]["itemid"]);
 				SQLQuery ComboData = new SQLQuery();
@@ -961,13 +961,13 @@ public sealed class TmInvoiceForm : BaseForm
 				if (MatCost.Count > 0)
 				{
 					matGrid.Cell(x.Row, "matrateid").Text = MatCost.GetInt32("matrateid").ToString();
-					matGrid.Cell(x.Row, "rate").Text = MatCost.GetDouble("rate").ToString();
+					matGrid.Cell(x.Row, "rate").Text = MatCost.GetDouble("regrate").ToString();
 					matGrid.Cell(x.Row, "unitcode").Text = MatCost.GetString("unitcode");
 				}
 				else if (MatCost2.Count > 0)
 				{
 					matGrid.Cell(x.Row, "matrateid").Text = MatCost2.GetInt32("matrateid").ToString();
-					matGrid.Cell(x.Row, "rate").Text = MatCost2.GetDouble("rate").ToString();
+					matGrid.Cell(x.Row, "rate").Text = MatCost2.GetDouble("matrate").ToString();
 					matGrid.Cell(x.Row, "unitcode").Text = MatCost2.GetString("unitcode");
 				}
 				else
