@@ -25,7 +25,7 @@ namespace tests
 			Assert.IsInstanceOf(screen, form);
 			string code = "T" + DateTime.Now.Ticks % 100000000;
 			F(form, key).Text = code;
-			F(form, name).Text = "Test " + code;
+			F(form, name).Text = "Test " + code + " M8*40 [zinc]";
 			F(form, extra).Text = extraValue;
 			Assert.IsTrue(form.Save());
 			VALRARIXListView list = (VALRARIXListView)F(form, "lvBrowse");
@@ -33,19 +33,20 @@ namespace tests
 			Assert.AreEqual(code, list.List.Items[row].Text);
 			list.List.SelectedIndices.Add(row);
 			Assert.IsTrue(form.Edit());
-			Assert.AreEqual("Test " + code, F(form, name).Text);
+			Assert.AreEqual("Test " + code + " M8*40 [zinc]", F(form, name).Text);
 			// Ctrl+P on a screen without a Print method, and the currency format set over text
 			// boxes without a Tag, leave the record shown.
 			Harness.Call(form, "BaseForm_KeyDown", form, new KeyEventArgs(Keys.Control | Keys.P));
 			form.SetFormatStr(form, UserProfile.cursym);
 			Assert.AreEqual(extraValue, F(form, extra).Text);
-			// The list searched by the extra field's column, where it has one (the contract item's
-			// unit cost, a number), shows the record.
+			// The list searched by the name's column for text with a wildcard and brackets, and by
+			// the extra field's column where it has one (the contract item's unit cost, a number),
+			// shows the record.
 			foreach (ColumnField c in list.cbFields.Items)
-				if (c.column == extra.Substring(3))
+				if (c.column == extra.Substring(3) || c.column == name.Substring(3))
 				{
 					list.cbFields.SelectedItem = c;
-					list.txtSearch.Text = extraValue;
+					list.txtSearch.Text = c.column == name.Substring(3) ? "M8*40 [zinc]" : extraValue;
 					Assert.IsTrue(System.Linq.Enumerable.Any(System.Linq.Enumerable.Range(0, list.List.VirtualListSize), i => list.List.Items[i].Text == code));
 				}
 			form.Close();

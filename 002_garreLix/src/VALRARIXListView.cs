@@ -533,8 +533,8 @@ namespace garreLix
 
         /// <summary>
         /// Rebuilds the filter on each keystroke. Apostrophes are removed so they cannot close the
-        /// quoted pattern, and parentheses are wrapped in brackets for the LIKE expression, e.g.
-        /// "a(b" becomes "like '%a[(]b%'".
+        /// quoted pattern, and brackets, the wildcards '*' and '%' and parentheses are wrapped in
+        /// brackets for the LIKE expression, e.g. "a(b" becomes "like '%a[(]b%'".
         /// </summary>
         private bool SearchList()
         {
@@ -547,6 +547,7 @@ namespace garreLix
 
             //Validate those apostrophes and other special characters
             search = search.Replace("'", String.Empty);
+            search = System.Text.RegularExpressions.Regex.Replace(search, @"[\[\]*%]", "[$0]");
             search = search.Replace("(", "[(]");
             search = search.Replace(")", "[)]");
 
