@@ -102,6 +102,53 @@ namespace tests
 			Assert.AreEqual(value.ToString(), rows[0][column].ToString());
 		}
 
+		// A lookup searched by text the filter can't take (a '%' inside it) warns and lists no row;
+		// searched by text with a bracket, it lists the row holding it, which is picked.
+		[Test]
+		public void SearchesTextWithABracket()
+		{
+			Harness.Sql("insert into itemcategory (icid, iccode, icname, compid) values (9700, 'C9700', 'Pipes [PVC]', 1)");
+			var harness = Harness.Closer;
+			int ticks = 0;
+			int[] shown = { -1, -1 };
+			var type = new Timer { Interval = 20 };
+			type.Tick += delegate
+			{
+				if (++ticks > 500)
+					harness.Start();
+				foreach (Form d in new System.Collections.Generic.List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+					if (d.Modal && !(d is PopupForm))
+					{
+						Harness.Messages.Add(d.Text);
+						d.Close();
+					}
+					else if (d is PopupForm && d.Visible && shown[0] == -1)
+					{
+						shown[0] = -2;
+						d.BeginInvoke((Action)(() =>
+						{
+							d.Controls.Find("txtsearch", true)[0].Text = "Pipes%PVC";
+							shown[0] = ((PopupForm)d).List.VirtualListSize;
+							d.Controls.Find("txtsearch", true)[0].Text = "Pipes [P";
+							shown[1] = ((PopupForm)d).List.VirtualListSize;
+							Harness.Picks.Enqueue("Pipes [PVC]");
+							harness.Start();
+						}));
+					}
+			};
+			Harness.Messages.Clear();
+			harness.Stop();
+			type.Start();
+			try
+			{
+				DataRow[] rows = ItemCategory.ShowList(box);
+				Assert.AreEqual(new[] { 0, 1 }, shown, string.Join(" / ", Harness.Messages));
+				Assert.AreEqual(new[] { "Warning" }, Harness.Messages);
+				Assert.AreEqual(9700, rows[0]["icid"]);
+			}
+			finally { type.Dispose(); harness.Start(); Harness.Sql("delete from itemcategory where icid = 9700"); }
+		}
+
 		// The city lookup's Add New page (the lookup opens once a city is listed): a city typed with
 		// a state already stored is saved under the company, listed in the lookup, and picked from
 		// it (the state's id is not read here: States names its key column in a hidden string, so

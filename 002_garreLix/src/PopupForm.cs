@@ -577,7 +577,7 @@ namespace garreLix
 
 
         /// <summary>
-        /// On a bad filter expression the warning is shown and filrows keeps its previous contents.
+        /// On a bad filter expression the warning is shown and filrows is left empty.
         /// </summary>
         private void GetFilteredRecords(string e)
         {
@@ -587,6 +587,7 @@ namespace garreLix
             }
             catch (Exception ex)
             {
+                filrows = new DataRow[0];
                 Msg.WriteLog(ex.Message.ToString() + " Stack Trace: " + ex.StackTrace.ToString());
                 Msg.Warning("Filter condition is not valid.");
             }
@@ -758,13 +759,14 @@ namespace garreLix
 
         /// <summary>
         /// Rebuilds a DataTable.Select filter from the search box. Single quotes are removed, and
-        /// '*' is bracketed so it matches literally.
+        /// brackets and '*' are bracketed so they match literally.
         /// </summary>
         private void txtsearch_TextChanged(object sender, EventArgs e)
         {
             string input = txtsearch.Text.Trim();
             if (input.IndexOf("'") != -1)
                 input = input.Replace("'", string.Empty);
+            input = System.Text.RegularExpressions.Regex.Replace(input, @"[\[\]]", "[$0]");
             input = input.Replace("*", "[*]");
             input = input.Replace("[%]", "[%][%]");
             string filtersql = string.Empty;
