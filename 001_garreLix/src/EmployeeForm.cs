@@ -925,7 +925,7 @@ public sealed class EmployeeForm : BaseForm
 
     public void Print()
     {
-        ReportPrinter.PrintCompanyVendorReport();
+        ReportPrinter.PrintEmployeeReport();
     }
 
     public bool AfterValidata()

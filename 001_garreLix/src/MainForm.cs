@@ -1232,7 +1232,7 @@ public sealed class MainForm : Form
 			ReportPrinter.PrintRegisterReport();
 			break;
 		case 24:
-			ReportPrinter.PrintCompanyVendorReport();
+			ReportPrinter.PrintEmployeeReport();
 			break;
 		case 25:
 			ReportPrinter.PrintLiabilityReport();

@@ -547,7 +547,7 @@ public sealed class ReportPrinter
         }
     }
 
-    public static void PrintCompanyVendorReport()
+    public static void PrintEmployeeReport()
     {
         DataTable Trans = garreLix.SQLQuery.GetTable(StringTable.Get(1330959362) + garreLix.UserProfile.compid.ToString() + StringTable.Get(1331098377), null);
 
