@@ -57,7 +57,22 @@ namespace tests
 				Harness.Call(form, "btnSave_Click", null, EventArgs.Empty);
 				Assert.AreEqual(db == ConnectionInfo.DatabaseName ? 0 : 1, Harness.Messages.Count, db + ": " + string.Join("|", Harness.Messages));
 			}
-			form.Close();
+			// Its Save writes the settings file where none is yet, and the setup opened again
+			// shows the settings saved.
+			string dir = System.IO.Path.GetPathRoot(Application.StartupPath) + "Program Files", file = dir + "/IDel-Pi/garlaTecDbCon.idpcon";
+			bool made = !System.IO.Directory.Exists(dir);
+			System.IO.File.Delete(file);
+			try
+			{
+				form.databaseBox.Text = ConnectionInfo.DatabaseName;
+				string saved = form.serverBox.Text + "|" + form.userNameBox.Text + "|" + form.databaseBox.Text + "|" + form.passwordBox.Text;
+				Harness.Call(form, "btnCancel_Click", null, EventArgs.Empty);
+				Assert.IsTrue(System.IO.File.Exists(file), string.Join("|", Harness.Messages));
+				form.Close();
+				form = (DatabaseSetupForm)Harness.Open(main, "OpenForm", 105);
+				Assert.AreEqual(saved, form.serverBox.Text + "|" + form.userNameBox.Text + "|" + form.databaseBox.Text + "|" + form.passwordBox.Text);
+			}
+			finally { form.Close(); System.IO.File.Delete(file); if (made && System.IO.Directory.Exists(dir)) System.IO.Directory.Delete(dir, true); }
 		}
 
 		static int Count(string sql) { return SQLQuery.GetTable(sql, null).Rows.Count; }

@@ -99,11 +99,11 @@ public sealed class DatabaseSetupForm : System.Windows.Forms.Form
         // Takes the root of the startup path, e.g. "C:\" from "C:\Pos\bin" ("/" on Linux).
         DriveName = Path.GetPathRoot(Application.StartupPath); 
        
-		XmlTextReader reader = new XmlTextReader(DriveName +  "\\Program Files\\IDel-Pi\\garlaTecDbCon.idpcon");
+		XmlTextReader reader = new XmlTextReader(DriveName +  "Program Files\\IDel-Pi\\garlaTecDbCon.idpcon");
 		// Keeps the reader from fetching external DTDs or entities.
 		reader.XmlResolver = null;
 
-		if (System.IO.File.Exists(DriveName + "\\Program Files\\IDel-Pi\\garlaTecDbCon.idpcon") == false)
+		if (System.IO.File.Exists(DriveName + "Program Files\\IDel-Pi\\garlaTecDbCon.idpcon") == false)
 		{	
 			MessageBox.Show("Connection setting file could not be found. Plese create database by clicking New button.",
 				"garlaTec-POS",MessageBoxButtons.OK,MessageBoxIcon.Warning);
@@ -174,11 +174,10 @@ public sealed class DatabaseSetupForm : System.Windows.Forms.Form
 
 			DriveName = Path.GetPathRoot(Application.StartupPath); 
 
-			// Only an existing file is rewritten. When the file is missing nothing is written, yet
-			// the method still returns true.
-			if (System.IO.File.Exists(DriveName + "\\Program Files\\IDel-Pi\\garlaTecDbCon.idpcon") == true)
+			// The file is written whether it exists yet or not, its folder made when missing.
+			System.IO.Directory.CreateDirectory(DriveName + "Program Files\\IDel-Pi");
 			{
-				SWriter = new StreamWriter(DriveName + "\\Program Files\\IDel-Pi\\garlaTecDbCon.idpcon");
+				SWriter = new StreamWriter(DriveName + "Program Files\\IDel-Pi\\garlaTecDbCon.idpcon");
 				SWriter.WriteLine("<ProjectIdentity>iDel-Pi");
 				SWriter.WriteLine("<DataBase>");
 				SWriter.WriteLine("<ServerName>" + this.serverBox.Text  + "</ServerName>");
@@ -186,6 +185,7 @@ public sealed class DatabaseSetupForm : System.Windows.Forms.Form
 				SWriter.WriteLine("<DBName>" + this.databaseBox.Text  + "</DBName>");
 				SWriter.WriteLine("<ConnectionPwd>" +  Encry.Encrypt(this.passwordBox.Text,garreLix.UserProfile.SaltKeyLogInPwd) + "</ConnectionPwd>");
 				SWriter.WriteLine("</DataBase>");
+				SWriter.WriteLine("</ProjectIdentity>");
 				SWriter.Close(); //close the file
 				Cursor = Cursors.Default;
 			}
@@ -283,7 +283,7 @@ public sealed class DatabaseSetupForm : System.Windows.Forms.Form
 			this.Cursor = Cursors.Default;
 			MessageBox.Show("Database has been created successfully.","iDel-Pi",MessageBoxButtons.OK,MessageBoxIcon.Information);
            
-			// A missing settings file still leads to OK; a failed write does not.
+			// A failed write of the settings file does not lead to OK.
 			if (CreateDBFile())
 				this.DialogResult = DialogResult.OK;
            
