@@ -126,7 +126,8 @@ namespace tests
 		// unique column, a hidden string (SubcontractProgEntry's UniqueID, StringTable.elf(1331039656)),
 		// which names no property of the entry. Opening the entry reads it by its hidden key
 		// (StringTable.elf(1330951831)), so nothing, and the phase grid's rows by theirs
-		// (SubcontractProgPhases' KeyID, StringTable.elf(1330951871)), where its query stops.
+		// (SubcontractProgPhases' KeyID, StringTable.elf(1330951871)), where its query stops. With no
+		// saved cost rows, a current quantity then typed on a cost line still shows its to-date quantity.
 		[Test]
 		public void SubcontractProgressListsAndStopsAtItsHiddenUniqueAndKeyColumns()
 		{
@@ -143,6 +144,13 @@ namespace tests
 			Assert.IsTrue(form.Edit());
 			Application.DoEvents();
 			Assert.That(Harness.Messages, Is.Not.Empty.And.All.Contains("ORDER BY position 1330951871"));
+			var grid = Harness.Field<RSFlexGrid>(form, "costTypeGrid");
+			grid.Cell(1, "ctid").Text = "8500";
+			grid.Cell(1, "unitqty").Text = "12";
+			grid.Cell(1, "lastcompleteunits").Text = "3";
+			grid.Cell(1, "currcompletecost").SetFocus();
+			grid.Cell(1, "currcompletecost").Text = "4";
+			Assert.AreEqual("7", grid.Cell(1, grid.IndexOf("To date ")).Text);
 			form.Close();
 		}
 

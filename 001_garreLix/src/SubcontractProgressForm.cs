@@ -849,6 +849,7 @@ public sealed class SubcontractProgressForm : BaseForm
 		{
 			this.ShowCostTypes();
 		}
+		this.syncCostTypes = true;
 	}
 
 	/// <summary>
