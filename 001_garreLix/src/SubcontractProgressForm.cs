@@ -776,7 +776,7 @@ public sealed class SubcontractProgressForm : BaseForm
 		subcontractProgEntry.Open(this.curtab.ID);
 		forgid = subcontractProgEntry.subcontractid;
 		SQLQuery subcontractQuery = new SQLQuery(false);
-		subcontractQuery.Execute("select * from subcontractprogcost where contractprogphaseid=" + forgid, null);
+		subcontractQuery.Execute("select * from subcontract where subcontractid=" + forgid, null);
 		this.nameTextBox.Text = subcontractQuery.GetString("name");
 		this.addressTextBox.Text = subcontractQuery.GetString("address");
 		this.descriptionTextBox.Text = subcontractQuery.GetString("descr");
