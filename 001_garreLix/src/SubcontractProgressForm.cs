@@ -1076,9 +1076,9 @@ public sealed class SubcontractProgressForm : BaseForm
 						{
 							recordId = System.Convert.ToInt32(dataRow[dataColumn]);
 						}
-						// Keys of rows in the second table are collected as "12,15," for the
-						// follow-up pass below.
-						if (table.Columns.IndexOf(dataColumn) == 0 && tableIndex == 2)
+						// Keys of rows in the first table, the phases, are collected as "12,15,"
+						// for the follow-up pass below.
+						if (table.Columns.IndexOf(dataColumn) == 0 && tableIndex == 1)
 						{
 							phaseIds = phaseIds + recordId.ToString() + ",";
 						}
