@@ -498,12 +498,12 @@ create view tcq_prodorderd as select d.*, prodorddetailid tid, prodid dtid, prod
   dqty qty, null::double precision basicqty, issqty freeqty, dlocid location from prodorddetail d;
 create table tcq_stock (itemid integer, locationid integer, mtype text, costprice double precision);
 -- SubcontractProgressForm's literal SQL reads the subcontract, its cost rows and the progress rows
--- (ctid as ct_id, see README).
+-- (ctid as ct_id, see README), each progress row's phase key first, where its delete log reads it.
 create table subcontract (subcontractid integer primary key, name text, address text, descr text, taxgid integer, subcontractstatid text, deleted integer);
 create table subcontractprogcost (contractprogcostid integer primary key, contractprogphaseid integer, subphaseid integer, ct_id integer, code text, descr text,
   unitdescr text, unitname text, totalunits double precision, unitrates double precision, totalcost double precision, completedcost double precision,
   lastcompletecost double precision, lastcompleteunits double precision, name text, address text, taxgid integer, deleted integer);
-create table subcontractprogphase (subcontractprogid integer, subphaseid integer, contractprogphaseid integer, contractprogcostid integer, ct_id integer, code text,
+create table subcontractprogphase (subphaseid integer, subcontractprogid integer, contractprogphaseid integer, contractprogcostid integer, ct_id integer, code text,
   descr text, unitdescr text, unitname text, unitqty double precision, unitrates double precision, totalcost double precision, currcompletecost double precision,
   currcomp double precision, completedcost double precision, taxgid integer, deleted integer);
 -- Lookups of project phases, cost types and estimates, the sale invoices the advance settlement
