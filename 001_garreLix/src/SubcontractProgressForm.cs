@@ -1295,7 +1295,7 @@ public sealed class SubcontractProgressForm : BaseForm
         this.refreshButton.Name = "cmdrefresh";
         this.refreshButton.Size = new System.Drawing.Size(75, 27);
         this.refreshButton.TabIndex = 10;
-        this.refreshButton.Text = "Remove phase";
+        this.refreshButton.Text = "Delete";
         this.refreshButton.Click += new System.EventHandler(this.OnRemovePhaseClick);
         // 
         // deleteButton
