@@ -108,45 +108,22 @@ namespace tests
 		public void SearchesTextWithABracket()
 		{
 			Harness.Sql("insert into itemcategory (icid, iccode, icname, compid) values (9700, 'C9700', 'Pipes [PVC]', 1)");
-			var harness = Harness.Closer;
-			int ticks = 0;
 			int[] shown = { -1, -1 };
-			var type = new Timer { Interval = 20 };
-			type.Tick += delegate
-			{
-				if (++ticks > 500)
-					harness.Start();
-				foreach (Form d in new System.Collections.Generic.List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
-					if (d.Modal && !(d is PopupForm))
-					{
-						Harness.Messages.Add(d.Text);
-						d.Close();
-					}
-					else if (d is PopupForm && d.Visible && shown[0] == -1)
-					{
-						shown[0] = -2;
-						d.BeginInvoke((Action)(() =>
-						{
-							d.Controls.Find("txtsearch", true)[0].Text = "Pipes%PVC";
-							shown[0] = ((PopupForm)d).List.VirtualListSize;
-							d.Controls.Find("txtsearch", true)[0].Text = "Pipes [P";
-							shown[1] = ((PopupForm)d).List.VirtualListSize;
-							Harness.Picks.Enqueue("Pipes [PVC]");
-							harness.Start();
-						}));
-					}
-			};
-			Harness.Messages.Clear();
-			harness.Stop();
-			type.Start();
 			try
 			{
-				DataRow[] rows = ItemCategory.ShowList(box);
+				DataRow[] rows = OnceShown(c => ItemCategory.ShowList(c), d =>
+				{
+					d.Controls.Find("txtsearch", true)[0].Text = "Pipes%PVC";
+					shown[0] = d.List.VirtualListSize;
+					d.Controls.Find("txtsearch", true)[0].Text = "Pipes [P";
+					shown[1] = d.List.VirtualListSize;
+					Harness.Picks.Enqueue("Pipes [PVC]");
+				});
 				Assert.AreEqual(new[] { 0, 1 }, shown, string.Join(" / ", Harness.Messages));
 				Assert.AreEqual(new[] { "Warning" }, Harness.Messages);
 				Assert.AreEqual(9700, rows[0]["icid"]);
 			}
-			finally { type.Dispose(); harness.Start(); Harness.Sql("delete from itemcategory where icid = 9700"); }
+			finally { Harness.Sql("delete from itemcategory where icid = 9700"); }
 		}
 
 		// The city lookup's Add New page (the lookup opens once a city is listed): a city typed with
@@ -157,13 +134,37 @@ namespace tests
 		public void AddsACityOfAStoredStateAndPicksIt()
 		{
 			Harness.Sql("insert into states (id, statename, compid) values (9400, 'Statia', 1)", "insert into city (cityid, cityname, compid) values (9400, 'Oldtown', 1)");
+			try
+			{
+				DataRow[] rows = OnceShown(c => City.ShowList(c), d =>
+				{
+					d.Controls.Find("tbxcityname", true)[0].Text = "Newtown";
+					d.Controls.Find("tbxzipcode", true)[0].Text = "9400";
+					d.Controls.Find("tbxstatename", true)[0].Text = "Statia";
+					Harness.Call(d, "btncreate_Click", null, EventArgs.Empty);
+					Harness.Picks.Enqueue("Newtown");
+				});
+				Assert.IsNotNull(rows, string.Join(" / ", Harness.Messages));
+				DataRow saved = SQLQuery.GetRow("select * from city where cityname = 'Newtown'");
+				// The refreshed list keeps its first row selected too, so the pick returns both.
+				Assert.AreEqual(saved["cityid"].ToString(), Array.Find(rows, r => r["cityname"].ToString() == "Newtown")["cityid"].ToString());
+				Assert.AreEqual(1, saved["compid"]);
+			}
+			finally { Harness.Sql("delete from city where cityid = 9400 or cityname = 'Newtown'", "delete from states where id = 9400"); }
+		}
+
+		// Runs a lookup with the harness's closer held back until the lookup shows: then act does on
+		// it what a user does, and the closer takes over, picking what act queued. Other dialogs are
+		// closed meanwhile, their titles kept in Messages. Bounded: past 10 s the closer takes over
+		// anyway, and the test fails.
+		static DataRow[] OnceShown(Func<Control, DataRow[]> lookup, Action<PopupForm> act)
+		{
 			var harness = Harness.Closer;
 			int ticks = 0;
-			bool made = false;
+			bool acted = false;
 			var hand = new Timer { Interval = 20 };
 			hand.Tick += delegate
 			{
-				// Bounded: past 10 s the harness closes whatever is left, and the test fails.
 				if (++ticks > 500)
 					harness.Start();
 				foreach (Form d in new System.Collections.Generic.List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
@@ -174,34 +175,18 @@ namespace tests
 						d.DialogResult = DialogResult.Cancel;
 						d.Close();
 					}
-					else if (d is PopupForm && d.Visible && !made)
+					else if (d is PopupForm && d.Visible && !acted)
 					{
-						made = true;
-						d.Controls.Find("tbxcityname", true)[0].Text = "Newtown";
-						d.Controls.Find("tbxzipcode", true)[0].Text = "9400";
-						d.Controls.Find("tbxstatename", true)[0].Text = "Statia";
-						d.BeginInvoke((Action)(() =>
-						{
-							Harness.Call(d, "btncreate_Click", null, EventArgs.Empty);
-							Harness.Picks.Enqueue("Newtown");
-							harness.Start();
-						}));
+						acted = true;
+						d.BeginInvoke((Action)(() => { act((PopupForm)d); harness.Start(); }));
 					}
 				}
 			};
 			Harness.Messages.Clear();
 			harness.Stop();
 			hand.Start();
-			try
-			{
-				DataRow[] rows = City.ShowList(box);
-				Assert.IsNotNull(rows, string.Join(" / ", Harness.Messages));
-				DataRow saved = SQLQuery.GetRow("select * from city where cityname = 'Newtown'");
-				// The refreshed list keeps its first row selected too, so the pick returns both.
-				Assert.AreEqual(saved["cityid"].ToString(), Array.Find(rows, r => r["cityname"].ToString() == "Newtown")["cityid"].ToString());
-				Assert.AreEqual(1, saved["compid"]);
-			}
-			finally { hand.Dispose(); harness.Start(); Harness.Sql("delete from city where cityid = 9400 or cityname = 'Newtown'", "delete from states where id = 9400"); }
+			try { return lookup(box); }
+			finally { hand.Dispose(); harness.Start(); }
 		}
 	}
 }
