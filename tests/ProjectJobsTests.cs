@@ -128,6 +128,7 @@ namespace tests
 		// (StringTable.elf(1330951831)), so nothing, and the phase grid's rows by theirs
 		// (SubcontractProgPhases' KeyID, StringTable.elf(1330951871)), where its query stops. With no
 		// saved cost rows, a current quantity then typed on a cost line still shows its to-date quantity.
+		// A new entry, its numbering not automatic (no SUBPROG format), takes a typed number.
 		[Test]
 		public void SubcontractProgressListsAndStopsAtItsHiddenUniqueAndKeyColumns()
 		{
@@ -151,6 +152,8 @@ namespace tests
 			grid.Cell(1, "currcompletecost").SetFocus();
 			grid.Cell(1, "currcompletecost").Text = "4";
 			Assert.AreEqual("7", grid.Cell(1, grid.IndexOf("To date ")).Text);
+			form.New();
+			Assert.IsFalse(Harness.Field<VALRARIXTextBox>(form, "numberTextBox").ReadOnly);
 			form.Close();
 		}
 

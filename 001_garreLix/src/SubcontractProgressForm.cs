@@ -854,7 +854,7 @@ public sealed class SubcontractProgressForm : BaseForm
 
 	/// <summary>
 	/// Resets both grids and the table for a new entry. With auto-numbering, a number is drawn now.
-	/// Otherwise documentid is 0 and the number box is read-only.
+	/// Otherwise documentid is 0 and the number box takes a typed number.
 	/// </summary>
 	public void AfterNew()
 	{
@@ -871,7 +871,7 @@ public sealed class SubcontractProgressForm : BaseForm
 		}
 		else
 		{
-			this.numberTextBox.ReadOnly = true;
+			this.numberTextBox.ReadOnly = false;
 			this.curtab.SetValue("documentid", 0);
 		}
 		this.phaseGrid.Cell(1, 1).SetFocus();
