@@ -67,6 +67,9 @@ namespace tests
 			table.compid = 77;
 			Assert.AreEqual(8301, table.ID);
 			Assert.IsFalse(table.Save());
+
+			// A new record whose unique code was never set saves it empty.
+			Assert.IsTrue(new HoldCodes { ID = 10002, compid = 77 }.Save());
 		}
 
 		// A record opened from its view takes the view's read-only date, and Prev walks back to the

@@ -1314,7 +1314,7 @@ namespace garreLix
                     last = " and ";
                 if (prop.PropertyType.ToString() == "System.String")
                 {
-                    string sb = prop.GetValue(this, null).ToString();
+                    string sb = Convert.ToString(prop.GetValue(this, null));
                     sb = sb.Replace("'", "''");
                     condition += s + "='" + sb + "'" + last;
                 }
