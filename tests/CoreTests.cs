@@ -85,6 +85,14 @@ namespace tests
 			Assert.AreEqual(9601, invoice.ID);
 			invoice.Prev();
 			Assert.AreEqual(9600, invoice.ID);
+
+			// Read forward, a record takes the columns its select gives and leaves the others.
+			new SQLQuery(false).ExecuteNonQuery("insert into holdcodes (holdid, holdcode, compid) values (10000, 'R1', 77), (10001, 'R2', 77)");
+			var hold = new HoldCodes { UseReader = true };
+			Assert.IsTrue(hold.Open("select holdid, holdcode from holdcodes where compid = 77 order by holdid"));
+			Assert.AreEqual("R1", hold.holdcode);
+			hold.Next();
+			Assert.AreEqual("R2", hold.holdcode);
 		}
 
 		[Test]

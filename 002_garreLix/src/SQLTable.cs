@@ -200,7 +200,22 @@ namespace garreLix
                 {
                     if (prop.PropertyType.ToString() == "System.Byte[]")
                         continue;
-                    if (reader[prop.Name] == System.DBNull.Value)
+                    // A property whose column the result lacks is skipped, as AssignProperties skips it
+                    // (a provider's reader throws IndexOutOfRangeException for it, a DataTableReader ArgumentException).
+                    object value;
+                    try
+                    {
+                        value = reader[prop.Name];
+                    }
+                    catch (IndexOutOfRangeException)
+                    {
+                        continue;
+                    }
+                    catch (ArgumentException)
+                    {
+                        continue;
+                    }
+                    if (value == System.DBNull.Value)
                     {
                         if (prop.PropertyType.ToString() == "System.Int32" || prop.PropertyType.ToString() == "System.Double" || prop.PropertyType.ToString() == "System.Int16")
                             prop.SetValue(this, Convert.ChangeType(0, prop.PropertyType), null);
