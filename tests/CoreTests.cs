@@ -105,6 +105,11 @@ namespace tests
 			table.AssignValues(form);
 			Assert.AreEqual("H1", table.holdcode);
 			Assert.AreEqual(77, table.compid);
+
+			// ReadValues fills the same fields back.
+			table.holdcode = "H2";
+			table.ReadValues(form, "tbx");
+			Assert.AreEqual("H2", form.Controls["tbxholdcode"].Text);
 		}
 	}
 }

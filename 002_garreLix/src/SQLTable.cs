@@ -1217,9 +1217,8 @@ namespace garreLix
             PropertyInfo[] fromprops = type.GetProperties();
             foreach (PropertyInfo prop in fromprops)
             {
-                foreach (Control c in ctrl.Controls)
                 {
-                    Control[] foundctrl = c.Controls.Find(prefix + prop.Name, true);
+                    Control[] foundctrl = ctrl.Controls.Find(prefix + prop.Name, true);
                     if (foundctrl.Length > 0)
                     {
                         Control ctrl1 = foundctrl[0];
