@@ -380,6 +380,8 @@ namespace garreLix
                 }
                 else
                 {
+                    if (reader != null)
+                        reader.Close();
                     reader = c.ExecuteReader();
                 }
                 First();
@@ -761,6 +763,8 @@ namespace garreLix
                 else
                 {
                     
+                    if (reader != null)
+                        reader.Close();
                     reader = command.ExecuteReader();
                 }
                 First();
@@ -807,6 +811,8 @@ namespace garreLix
                 }
                 else
                 {
+                    if (reader != null)
+                        reader.Close();
                     reader = command.ExecuteReader();
                 }
                 First();
@@ -853,6 +859,8 @@ namespace garreLix
                 }
                 else
                 {
+                    if (reader != null)
+                        reader.Close();
                     reader = cmd.ExecuteReader();
                 }
                 First();
@@ -895,6 +903,8 @@ namespace garreLix
                 }
                 else
                 {
+                    if (reader != null)
+                        reader.Close();
                     reader = cmd.ExecuteReader();
                 }
                 First();
