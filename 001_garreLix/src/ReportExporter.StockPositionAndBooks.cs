@@ -480,7 +480,7 @@ public sealed partial class ReportExporter
             // The opening date is the day before the start, so balances brought forward exclude
             // the start date.
             DateTime opendate = fromdate.AddDays(-1);
-            // The parameter objects are created once and passed again on every pass of the loop.
+            // The parameter objects are created once; each pass sets its own dates in them.
             OleDbParameter strOpenDate = new OleDbParameter(StringTable.elf(1330995881), opendate);
             OleDbParameter strDateFrom = new OleDbParameter(StringTable.elf(1330995901), fromdate);
             OleDbParameter strDateTo = new OleDbParameter(StringTable.elf(1330995889), todate);
@@ -491,6 +491,13 @@ public sealed partial class ReportExporter
             // becomes 28 February and later steps stay on the 28th.
             for (; fromdate <= todate; fromdate = fromdate.AddMonths(1))
             {
+                // A pass covers the month up to the day before the next step, the last one ending
+                // at the end date, with the balance brought forward to the day before it.
+                DateTime monthend = fromdate.AddMonths(1).AddDays(-1) < todate ? fromdate.AddMonths(1).AddDays(-1) : todate;
+                opendate = fromdate.AddDays(-1);
+                strOpenDate.Value = opendate;
+                strDateFrom.Value = fromdate;
+                strDateTo.Value = monthend;
                 if ((ConnectionInfo.dbtype == StringTable.elf(1331132187)) || (ConnectionInfo.dbtype == StringTable.elf(1331132202)))
                 {
                     string pname = StringTable.elf(1330995915);
@@ -498,13 +505,13 @@ public sealed partial class ReportExporter
                     // OLE DB binds by position, so this order must match the procedure's parameter
                     // order.
                     Param = new OleDbParameter[6] { strOpenDate, strCompId, strYearId, strAccId, strDateFrom, strDateTo };
-                    dtledger = SQLUtils.ExecuteProc(pname, Param);
+                    dtledger.Merge(SQLUtils.ExecuteProc(pname, Param));
                 }
                 else
                 {
                     // Database types without the stored procedure build the ledger in code from
                     // the same arguments.
-                    dtledger = SQLUtils.GeneralLedger(opendate, UserProfile.compid, UserProfile.yearid, accountid, fromdate, todate);
+                    dtledger.Merge(SQLUtils.GeneralLedger(opendate, UserProfile.compid, UserProfile.yearid, accountid, fromdate, monthend));
                 }
             }
             // When the start date is after the end date the loop never runs, dtledger stays the
