@@ -200,18 +200,13 @@ namespace garreLix
                 {
                     if (prop.PropertyType.ToString() == "System.Byte[]")
                         continue;
-                    // A property whose column the result lacks is skipped, as AssignProperties skips it
-                    // (a provider's reader throws IndexOutOfRangeException for it, a DataTableReader ArgumentException).
+                    // A property whose column the result lacks (the reader throws IndexOutOfRangeException) is skipped, as AssignProperties skips it.
                     object value;
                     try
                     {
                         value = reader[prop.Name];
                     }
                     catch (IndexOutOfRangeException)
-                    {
-                        continue;
-                    }
-                    catch (ArgumentException)
                     {
                         continue;
                     }

@@ -218,7 +218,15 @@ namespace System.Data.OleDb
         public bool Read() => r.Read();
         public void Close() => r.Close();
         public object this[int i] => r[i];
-        public object this[string name] => r[name];
+        public object this[string name]
+        {
+            get
+            {
+                // as a provider's reader: a name the result lacks is an IndexOutOfRangeException
+                try { return r[name]; }
+                catch (ArgumentException) { throw new IndexOutOfRangeException(name); }
+            }
+        }
     }
 
     public class OleDbDataAdapter
