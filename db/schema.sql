@@ -595,7 +595,7 @@ create view vw_prjcontractmat as select r.contractitemid, c.contractno as contra
   left join units u on u.unitcode = r.unitcode and u.compid = c.compid;
 create view laborrate as select r.id as laborrateid, t.compid, r.regrate as laborrate, 0 as isdefaultrate, r.category as labourcode, null::text as costcode,
   r.laborid as resourceid from laborrates r left join labortemplate t on t.id = r.labtempid;
-create view equipmentrate as select r.rateid as equipmentrateid, t.compid, r.rate as equiprate, r.itemid, r.itemcode, 0 as defaultrate
+create view equipmentrate as select r.rateid as equipmentrateid, t.compid, r.rate as equiprate, r.itemid, r.itemcode, 0 as defaultrate, r.unitcode
   from equiprates r left join labortemplate t on t.id = r.labtempid;
 create view matrate as select r.rateid as matrateid, t.compid, r.unitcode, r.rate as matrate, r.itemid, r.itemcode
   from materialrates r left join labortemplate t on t.id = r.labtempid;

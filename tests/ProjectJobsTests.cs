@@ -509,7 +509,7 @@ namespace tests
 				+ "(9802, 'M9802', 'Sand', 'U98', 9800, 1), (9803, 'M9803', 'Gravel', 'U98', 9800, 1)",
 				"insert into prcjobprojecon (compid, contractid, contractitemid, itemid, regrate) values (1, 7600, 7600, 9800, 70)",
 				"insert into prcjobprojmcon (compid, contractid, contractitemid, itemid, regrate) values (1, 7600, 7600, 9802, 15)",
-				"insert into equiprates (rateid, rate, itemid) values (9801, 33, 9801)", "insert into materialrates (rateid, rate, itemid) values (9803, 12, 9803)");
+				"insert into equiprates (rateid, rate, itemid, unitcode) values (9801, 33, 9801, 'Week')", "insert into materialrates (rateid, rate, itemid) values (9803, 12, 9803)");
 			lab.Cell(1, "category").SetFocus();
 			lab.ComboBox("category").SelectedIndex = lab.ComboBox("category").Items.Count - 1;
 			Harness.Call(form, "LaborGrid_ComboClick", lab, new FlexCell.Grid.ComboClickEventArgs());
@@ -523,6 +523,7 @@ namespace tests
 				rates += " " + grid.Cell(1, "rate").Text;
 			}
 			Assert.AreEqual("55 70 33 15 12", rates);
+			Assert.AreEqual("Week", equip.Cell(1, "unitcode").Text);
 			CollectionAssert.IsEmpty(Harness.Messages);
 			form.Close();
 			Harness.Sql("delete from prcjobprojlcon where labid = 8600", "delete from prcjobprojecon where itemid = 9800", "delete from prcjobprojmcon where itemid = 9802");

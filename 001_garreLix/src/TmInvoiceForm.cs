@@ -794,7 +794,7 @@ public sealed class TmInvoiceForm : BaseForm
 				EquipCost.Execute("SELECT contractid, compid, tminvid, isnull(regrate,0) as regrate, contractitemid, itemid FROM prcjobprojecon WHERE contractitemid = " + i2 +
 					" and contractid = " + contractIdLabel.IntegerValue + " and itemid = " + Row[0]["itemid"]);
 				SQLQuery EquipCost2 = new SQLQuery();
-				EquipCost2.Execute("Select DISTINCT equipmentrateid, compid, equiprate, itemid, itemcode, defaultrate from equipmentrate where itemid = " + Row[0]["itemid"].ToString());
+				EquipCost2.Execute("Select DISTINCT equipmentrateid, compid, equiprate, itemid, itemcode, defaultrate, unitcode from equipmentrate where itemid = " + Row[0]["itemid"].ToString());
 				// Rate lookup order is the contract's equipment rate, then equipmentrate, then 0
 				// with a blank unit.
 				if (EquipCost.Count > 0)
