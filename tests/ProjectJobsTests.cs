@@ -436,7 +436,7 @@ namespace tests
 				"retainamt", "taxcode", "taxrate", "taxamt" }.Select(c => items.Cell(1, c).Text)));
 			CollectionAssert.IsEmpty(Harness.Messages);
 			// The contract's lines; the material's quantity is its contract rate (matrate), the labour's hours the contract view's
-			// totalhours, which its SQL does not select (0).
+			// totalhours (none here, 0).
 			var mat = Harness.Field<RSFlexGrid>(form, "matGrid");
 			Assert.AreEqual("M1 Cement 20 20 Bag", string.Join(" ", new[] { "itemcode", "itemname", "rate", "quantity", "unitcode" }.Select(c => mat.Cell(1, c).Text)));
 			var lab = Harness.Field<RSFlexGrid>(form, "laborGrid");
@@ -525,8 +525,22 @@ namespace tests
 			Assert.AreEqual("55 70 33 15 12", rates);
 			Assert.AreEqual("Week", equip.Cell(1, "unitcode").Text);
 			CollectionAssert.IsEmpty(Harness.Messages);
+			// Another item of the contract picked for the row: its labour line's hours (8) and its material's rate (2.5) come
+			// in, and a category chosen on a new labour row takes the same hours.
+			Harness.Sql("insert into projcontractitem (contractitemid, itemcode, itemdesc, totalcost, retainage, retainamt, taxid, projcontractid) values (10100, 'TI2', 'Fit out', 100, 0, 0, 7600, 7600)",
+				"insert into laborrates (id, category, regrate, laborid, contractitemid) values (10100, 'Joiner', 30, 10100, 10100)",
+				"insert into prcjobprojlcon (compid, contractid, contractitemid, category, labid, regrate, tothours) values (1, 7600, 10100, 'Joiner', 10100, 30, 8)",
+				"insert into prcjobprojmcon (compid, contractid, contractitemid, itemcode, itemname, itemid, regrate, unitcode) values (1, 7600, 10100, 'M10100', 'Lime', 10100, 2.5, 'Bag')");
+			Harness.Picks.Enqueue("TI2");
+			Harness.Call(items, "RaiseButtonClick", 1, items.IndexOf("itemcode"));
+			lab.Cell(2, "category").SetFocus();
+			lab.ComboBox("category").SelectedIndex = lab.ComboBox("category").Items.Count - 1;
+			Harness.Call(form, "LaborGrid_ComboClick", lab, new FlexCell.Grid.ComboClickEventArgs());
+			Assert.AreEqual("Joiner 8 240 Helper 8 M10100 2.5", string.Join(" ", lab.Cell(1, "category").Text, lab.Cell(1, "tothours").Text, lab.Cell(1, "totalcost").Text,
+				lab.Cell(2, "category").Text, lab.Cell(2, "tothours").Text, mat.Cell(1, "itemcode").Text, mat.Cell(1, "rate").Text));
+			CollectionAssert.IsEmpty(Harness.Messages);
 			form.Close();
-			Harness.Sql("delete from prcjobprojlcon where labid = 8600", "delete from prcjobprojecon where itemid = 9800", "delete from prcjobprojmcon where itemid = 9802");
+			Harness.Sql("delete from prcjobprojlcon where labid in (8600, 10100)", "delete from prcjobprojecon where itemid = 9800", "delete from prcjobprojmcon where itemid in (9802, 10100)");
 		}
 	}
 }

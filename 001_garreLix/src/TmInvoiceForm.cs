@@ -677,7 +677,7 @@ public sealed class TmInvoiceForm : BaseForm
 				}
 				SQLQuery ComboData = new SQLQuery();
 				ComboData.Execute("SELECT a.contractitemid, contractcode, contractdesc, taxid, a.contractid, a.labourcode, a.resourceid, "
-					+ "a.labourcode, a.costcode, a.laborrate, unitid, laborrateid "
+					+ "a.labourcode, a.costcode, a.laborrate, unitid, laborrateid, b.totalhours "
 					+ "FROM vw_prjcontractlab a INNER JOIN prcjobproc b on b.prcprojid = a.resourceid "
 					+ "WHERE a.projid = " + projectIdLabel.IntegerValue + " AND a.contractid = " + contractIdLabel.IntegerValue
 					+ " and contractitemid = " + ci02 + " AND a.compid = " + UserProfile.compid + " and yearid=" + UserProfile.yearid);
@@ -1875,7 +1875,7 @@ public sealed class TmInvoiceForm : BaseForm
 		c.Execute("SELECT category, isnull(regrate,0.00) as regrate, tothours, isnull(totalcost,0.00) as totalcost, contractid, compid, tminvid, contractitemid, labid, laborrateid FROM prcjobprojlcon");
 		SQLQuery c2 = new SQLQuery();
 		c2.Execute("SELECT a.contractitemid, contractcode, contractdesc, taxid, a.contractid, a.labourcode, a.resourceid, "
-			+ "a.labourcode, a.costcode, a.laborrate, unitid, laborrateid "
+			+ "a.labourcode, a.costcode, a.laborrate, unitid, laborrateid, b.totalhours "
 			+ "FROM vw_prjcontractlab a INNER JOIN prcjobproc b on b.prcprojid = a.resourceid "
 			+ "WHERE a.projid = " + projectIdLabel.IntegerValue + " AND a.contractid = " + contractIdLabel.IntegerValue
 			+ " and contractitemid = " + opt + " AND a.compid = " + UserProfile.compid + " and yearid=" + UserProfile.yearid);
@@ -1991,7 +1991,7 @@ public sealed class TmInvoiceForm : BaseForm
 			{
 				matGrid.Cell(i, "itemcode").Text = cmrlist.GetString("itemcode");
 				matGrid.Cell(i, "itemname").Text = cmrlist.GetString("itemname");
-				matGrid.Cell(i, "rate").Text = cmrlist.GetInt32("rate").ToString();
+				matGrid.Cell(i, "rate").Text = cmrlist.GetDouble("rate").ToString();
 				matGrid.Cell(i, "itemid").Text = cmrlist.GetInt32("itemid").ToString();
 				matGrid.Cell(i, "matrateid").Text = cmrlist.GetInt32("matrateid").ToString();
 				matGrid.Cell(i, "contractitemid").Text = opt.ToString();
@@ -2015,7 +2015,7 @@ public sealed class TmInvoiceForm : BaseForm
 			{
 				matGrid.Cell(i, "itemcode").Text = c.GetString("itemcode");
 				matGrid.Cell(i, "itemname").Text = c.GetString("itemname");
-				matGrid.Cell(i, "rate").Text = c.GetInt32("rate").ToString();
+				matGrid.Cell(i, "rate").Text = c.GetDouble("rate").ToString();
 				matGrid.Cell(i, "unitcode").Text = c.GetString("unitcode");
 				matGrid.Cell(i, "itemid").Text = c.GetInt32("itemid").ToString();
 				matGrid.Cell(i, "matrateid").Text = c.GetInt32("matrateid").ToString();
