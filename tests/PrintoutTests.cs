@@ -57,6 +57,16 @@ namespace tests
 			Assert.AreEqual(3, Rows(p));
 			StringAssert.Contains("prtmerrpt.rpt: " + UserProfile.compname, Parameters(p));
 			p.Close();
+			// An invoice whose first item has no lines: the second item gets a row of its own, and its labour line another.
+			Harness.Sql("delete from tminvoice where tminvid = 10100; delete from tmconitem where tminvid = 10100; delete from tmlabcost where tminvid = 10100");
+			Harness.Sql("insert into tminvoice (tminvid, tminvno, tminvdate, compid, yearid, custname) values (10100, 'TM-10100', '2024-01-06', 1, 1, 'Acme')");
+			Harness.Sql("insert into tmconitem (id, itemcode, totalcost, tminvid) values (10100, 'CI-A', 100, 10100), (10101, 'CI-B', 50, 10100)");
+			Harness.Sql("insert into tmlabcost (tmlabcostid, category, regrate, tothours, totalcost, tminvid, tmconitemid) values (10100, 'Mason', 10, 5, 50, 10100, 10101)");
+			p = Print(79, "invoiceListView", 10100);
+			Assert.IsNotNull(p, string.Join(" / ", Harness.Messages));
+			var table = (System.Data.DataTable)((DataGridView)p.Preview.Controls[0]).DataSource;
+			Assert.AreEqual("CI-A |CI-B | Mason", string.Join("|", table.Select().Select(r => r["itemcode"] + " " + r["invlabourcode"])));
+			p.Close();
 		}
 
 		// DP16 (102): the order selected in the list prints its material lines, each with its item's code.

@@ -2079,9 +2079,9 @@ public sealed class TmInvoiceForm : BaseForm
 		for (int i = 1; i <= s01.Count; i++)
 		{
 			DataRow dm = null;
-			// When the header query returned one row, each item is written into that row instead
-			// of a new one.
-			if (dt.Rows.Count != 1)
+			// When the header query returned one row, the first item is written into that row
+			// instead of a new one.
+			if (i > 1 || dt.Rows.Count != 1)
 			{
 				dm = dt.NewRow();
 			}
@@ -2097,7 +2097,7 @@ public sealed class TmInvoiceForm : BaseForm
 			dm["taxamt"] = s01.GetDouble("taxamt");
 			dm["invcol_grp_item_keyno"] = s01.GetInt32("invcol_grp_item_keyno");
 			dm["tminvid"] = id;
-			if (dt.Rows.Count != 1) { dt.Rows.Add(dm); }
+			if (i > 1 || dt.Rows.Count != 1) { dt.Rows.Add(dm); }
 
 			//Labor
 			SQLQuery m = new SQLQuery();
