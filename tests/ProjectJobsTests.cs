@@ -146,12 +146,8 @@ namespace tests
 			Application.DoEvents();
 			Assert.That(Harness.Messages, Is.Not.Empty.And.All.Contains("ORDER BY position 1330951871"));
 			var grid = Harness.Field<RSFlexGrid>(form, "costTypeGrid");
-			grid.Cell(1, "ctid").Text = "8500";
 			grid.Cell(1, "unitqty").Text = "12";
-			grid.Cell(1, "lastcompleteunits").Text = "3";
-			grid.Cell(1, "currcompletecost").SetFocus();
-			grid.Cell(1, "currcompletecost").Text = "4";
-			Assert.AreEqual("7", grid.Cell(1, grid.IndexOf("To date ")).Text);
+			Assert.AreEqual("7", TypedToDate(grid));
 			form.New();
 			Assert.IsFalse(Harness.Field<VALRARIXTextBox>(form, "numberTextBox").ReadOnly);
 			form.Close();
@@ -174,12 +170,18 @@ namespace tests
 			grid.ComboBox("unitname").SelectedIndex = grid.ComboBox("unitname").Items.Count - 1;
 			Harness.Call(form, "OnCostTypeComboClick", grid, new FlexCell.Grid.ComboClickEventArgs());
 			Assert.AreEqual("m3 12", grid.Cell(1, "unitname").Text + " " + grid.Cell(1, "unitqty").Text);
+			Assert.AreEqual("7", TypedToDate(grid));
+			form.Close();
+		}
+
+		// Cost line 1 of a Total Qty already set: last quantity 3, current 4 typed; its To date text.
+		static string TypedToDate(RSFlexGrid grid)
+		{
 			grid.Cell(1, "ctid").Text = "8500";
 			grid.Cell(1, "lastcompleteunits").Text = "3";
 			grid.Cell(1, "currcompletecost").SetFocus();
 			grid.Cell(1, "currcompletecost").Text = "4";
-			Assert.AreEqual("7", grid.Cell(1, grid.IndexOf("To date ")).Text);
-			form.Close();
+			return grid.Cell(1, grid.IndexOf("To date ")).Text;
 		}
 
 		// Project contracts (35): the load stops at the list's hidden SQL, before the item grid is
